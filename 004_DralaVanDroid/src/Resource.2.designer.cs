@@ -1,0 +1,13 @@
+#pragma warning disable 1591
+namespace DralaVan.Droid {
+	public partial class Resource {
+		public partial class Style {
+			static Style() {
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			private Style() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,38 @@
+using DralaVan.Shared.Enums;
+using DralaVan.Shared.Models.Chat;
+
+namespace DralaVan.Modules.Chat.Helpers
+{
+    public class CustomChatItemTemplateSelector : DataTemplateSelector
+    {
+        public DataTemplate LoadPreviousTemplate { get; set; }
+        public DataTemplate IncomingTemplate { get; set; }
+        public DataTemplate BreakTemplate { get; set; }
+        public DataTemplate OutgoingTemplate { get; set; }
+
+        protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
+        {
+            var chatItem = item as SimpleChatItem;
+            if (chatItem is null) return null;
+
+            DataTemplate dataTemplate = IncomingTemplate;
+            switch (chatItem.TemplateType)
+            {
+                case ChatTemplateType.LoadPrevious:
+                    dataTemplate = LoadPreviousTemplate;
+                    break;
+                case ChatTemplateType.ChatDetail:
+                    dataTemplate = IncomingTemplate;
+                    break;
+                case ChatTemplateType.ChatDate:
+                    dataTemplate = BreakTemplate;
+                    break;
+                case ChatTemplateType.ChatOutgoing:
+                    dataTemplate = OutgoingTemplate;
+                    break;
+            }
+
+            return dataTemplate;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Net.Mail;
+using System.Runtime.CompilerServices;
+using DralaVan.Modules.CompanyEngagement.Models;
+using DralaVan.Modules.CompanyEngagement.Services;
+using DralaVan.Modules.CompanyEngagement.ViewModels;
+using Telerik.Maui.Controls.Carousel;
+
+namespace DralaVan.Modules.CompanyEngagement.Views.Controls;
+
+public partial class CommentControl : ContentView
+{
+	/// <summary>
+	/// A plain auto-property; it does not read or write CommentObjectProperty.
+	/// </summary>
+	public Comment CommentObject { get; set; }
+	
+	#region bindable Properties
+
+	/// <summary>
+	/// The default is null and the binding is one-way, so the control never pushes changes back to
+	/// the bound source.
+	/// </summary>
+	public static readonly BindableProperty CommentObjectProperty =
+		BindableProperty.Create(nameof(CommentObject), typeof(Comment), typeof(CommentControl), null, BindingMode.OneWay);
+
+	#endregion bindable Properties
+}

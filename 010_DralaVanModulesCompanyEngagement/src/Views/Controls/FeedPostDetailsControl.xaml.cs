@@ -1,0 +1,16 @@
+namespace DralaVan.Modules.CompanyEngagement.Views.Controls;
+
+public partial class FeedPostDetailsControl : ContentView
+{
+    public Shared.Models.CompanyEngagement.FeedPost PostObject { get; set; }
+
+    /// <summary>
+    /// Registered under the name PostObject so XAML bindings can target it by that name; defaults
+    /// to null.
+    /// </summary>
+    public static readonly BindableProperty PostObjectProperty = BindableProperty.Create(
+        propertyName: nameof(PostObject),
+        returnType: typeof(Shared.Models.CompanyEngagement.FeedPost),
+        declaringType: typeof(FeedPostControl),
+        defaultValue: default);
+}

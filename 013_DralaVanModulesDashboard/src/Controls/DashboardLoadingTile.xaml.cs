@@ -1,0 +1,11 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
+namespace DralaVan.Modules.Dashboard.Controls;
+
+public partial class DashboardLoadingTile : ContentView
+{
+	public DashboardLoadingTile()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,30 @@
+using Microsoft.Maui.Controls;
+using DralaVan.Modules.Expense.ViewModels;
+using DralaVan.Shared.Platforms;
+
+namespace DralaVan.Modules.Expense.Views;
+
+public partial class AddExpenseItem : ContentPage
+{
+	public AddExpenseItem()
+    {
+        // Visual state is chosen from the theme before InitializeComponent builds the page.
+        VisualStateManager.GoToState(this, ThemeService.DarkTheme ? "DarkTheme" : "LightTheme");
+        InitializeComponent();
+	}
+    
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+    }
+    
+    /// <summary>
+    /// Runs the view model's GoHome command when one is bound, then still returns the base result,
+    /// so the default back handling also happens.
+    /// </summary>
+    protected override bool OnBackButtonPressed()
+    {
+        (BindingContext as AddExpenseItemViewModel)?.GoHomeCommand.Execute(null);
+        return base.OnBackButtonPressed();
+    }
+}

@@ -1,0 +1,14 @@
+using Microsoft.Maui.Controls;
+using DralaVan.Modules.Expense.ViewModels;
+using DralaVan.Shared.Providers.Navigation;
+
+namespace DralaVan.Modules.Expense.Views;
+
+public partial class ItemizedExpense : ContentPage
+{
+	public ItemizedExpense()
+	{
+		// Builds the XAML-declared controls; named elements stay null until this runs.
+		InitializeComponent();
+	}
+}

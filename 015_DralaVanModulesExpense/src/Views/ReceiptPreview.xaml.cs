@@ -1,0 +1,16 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+using DralaVan.Modules.Expense.ViewModels;
+
+namespace DralaVan.Modules.Expense.Views;
+
+public partial class ReceiptPreview : ContentPage
+{
+    public ReceiptPreview(ReceiptPreviewViewModel _vm)
+	{
+        // InitializeComponent must run first so XAML bindings exist before BindingContext is set.
+        InitializeComponent();
+
+        BindingContext = _vm;
+    }
+}

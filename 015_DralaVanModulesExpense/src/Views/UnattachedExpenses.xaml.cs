@@ -1,0 +1,5 @@
+namespace DralaVan.Modules.Expense.Views;
+
+public partial class UnattachedExpenses
+{
+}

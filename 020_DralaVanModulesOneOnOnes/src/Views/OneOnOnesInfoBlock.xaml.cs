@@ -1,0 +1,11 @@
+using DralaVan.Modules.OneOnOnes.Helpers;
+
+namespace DralaVan.Modules.OneOnOnes.Views;
+
+public partial class OneOnOnesInfoBlock
+{
+    public OneOnOnesInfoBlock()
+    {
+	    InitializeComponent();
+    }
+}

@@ -1,0 +1,110 @@
+using DralaVan.Modules.Pay.ViewModels;
+using DralaVan.Shared.Controls;
+namespace DralaVan.Modules.Pay.Views;
+
+public partial class AddEditDirectDepositAccountView : ContentPage
+{
+    private AddEditDirectDepositAccountViewModel _vm;
+
+    public AddEditDirectDepositAccountView(AddEditDirectDepositAccountViewModel vm)
+    {
+        try
+        {
+            InitializeComponent();
+            BindingContext = vm;
+            _vm = vm;
+
+        }
+        catch (Exception)
+        {
+        }
+    }
+    protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        // Data loads on every navigation to the page, except while an account is being verified,
+        // so verification state is not replaced by a reload.
+        if (!_vm.isVerifyAccount)
+        {
+            _vm.Initialize();
+        }
+    }
+
+    private void RateUnfocused(object sender, FocusEventArgs e)
+    {
+
+        var tmpEntry = sender as Entry;
+
+        if(tmpEntry is not null)
+        {
+            if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            {
+                // Trim removes % only at the ends, then the value shows two decimals: "12.5%"
+                // becomes "12.50%". Parsing follows the current culture.
+                tmpEntry.Text = $"{Convert.ToDecimal(tmpEntry.Text.Trim('%')):#0.00}%";
+            }
+            else
+            {
+                // decimal.Zero formats as "0", so an empty field shows "0%".
+                tmpEntry.Text = $"{decimal.Zero}%";
+            }
+        }
+
+
+    }
+
+    void Ratefocused(object sender, FocusEventArgs e)
+    {
+        var tmpEntry = sender as Entry;
+
+        if (tmpEntry is not null)
+        {
+            if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            {
+                // Sign removed so the user edits only the number; losing focus adds it back.
+                tmpEntry.Text = $"{tmpEntry.Text.Trim('%')}";
+            }
+           
+        }
+    }
+
+
+
+    private void AmountUnfocused(object sender, FocusEventArgs e)
+    {
+
+        var tmpEntry = sender as Entry;
+
+        if (tmpEntry is not null)
+        {
+            if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            {
+                // "$7" or "7" becomes "$7.00".
+                tmpEntry.Text = string.Format("${0:#0.00}", Convert.ToDecimal(tmpEntry?.Text?.Trim('$')));
+            }
+            else
+            {
+                // An empty field shows "$0.00".
+                tmpEntry.Text = string.Format("${0:#0.00}",decimal.Zero);
+                
+            }
+           
+        }
+
+    }
+
+    void Amountfocused(object sender, FocusEventArgs e)
+    {
+        var tmpEntry = sender as Entry;
+
+        if (tmpEntry is not null)
+        {
+            if(!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            {
+                tmpEntry.Text = $"{tmpEntry.Text.Trim('$')}";
+            }
+           
+        }
+
+    }
+}

@@ -1,0 +1,17 @@
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Modules.Recognition.Views;
+
+public partial class RecognitionDetailView : ContentPage
+{
+    private sealed partial class CommentSelector
+    {
+        /// <summary>
+        /// Pairs a comment with its show-sender flag; the flag is always true here.
+        /// </summary>
+        private static (Models.Comment msg, bool showSenderInfo) _getComment(Models.Comment b)
+        {
+            return (b, true);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DralaVan.Modules.Reviews.Models;
+
+public class BooleanQuestionType : QuestionType
+{
+    public string TrueText { get; set; }
+    public string FalseText { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace DralaVan.Modules.Reviews.Models;
+
+public class SnapshotMultipleChoiceInput
+{
+    public int option { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace DralaVan.Modules.Reviews.Views;
+
+public partial class QuestionUnsupported : ContentView
+{
+    public QuestionUnsupported()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,29 @@
+using DralaVan.Modules.Schedule.ViewModels;
+using DralaVan.Shared.Utils;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace DralaVan.Modules.Schedule.Views;
+
+[XamlCompilation (XamlCompilationOptions.Compile)]
+public partial class ScheduleGroupWorksiteShiftDetailsView : ContentPage
+{
+    readonly ScheduleGroupWorksiteShiftDetailsViewModel _viewModel;
+    public ScheduleGroupWorksiteShiftDetailsView(
+        ScheduleGroupWorksiteShiftDetailsViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = viewModel;
+
+        _viewModel = viewModel;
+        // GoogleMap is the map control created by InitializeComponent, so this assignment must
+        // follow that call or the view model would receive null.
+        _viewModel.GoogleMap = GoogleMap;
+    }
+
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        // Base handling runs first, then the view model is told on every navigation to this page.
+        _viewModel.OnNavigatedTo();
+    }
+}

@@ -1,0 +1,9 @@
+namespace DralaVan.Modules.TimeCard
+{
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource
+	{
+		public Resource()
+		{
+		}
+	}
+}

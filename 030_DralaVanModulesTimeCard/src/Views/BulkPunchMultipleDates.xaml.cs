@@ -1,0 +1,187 @@
+using Android.Views;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Handlers;
+using DralaVan.Modules.TimeCard.Models;
+using DralaVan.Modules.TimeCard.ViewModels;
+using System.ComponentModel;
+namespace DralaVan.Modules.TimeCard.Views;
+
+public partial class BulkPunchMultipleDates : ContentPage
+{
+    /// <summary>
+    /// Set by the constructor; UpdateTime and TimePicker_Unfocused re-read it from BindingContext
+    /// before each use.
+    /// </summary>
+    private BulkPunchMultipleDatesViewModel _vm;
+    /// <summary>
+    /// One picker serves every row; these fields record which row and which field (start or end) it
+    /// is editing now.
+    /// </summary>
+    private bool isStartDate = true;
+    private PayPeriodHours payPeriodHours;
+    /// <summary>
+    /// Set only after a Time change reaches the view model, so closing the picker without a change
+    /// skips validation.
+    /// </summary>
+    private bool hasTimeSelection = false;
+
+    public BulkPunchMultipleDates(BulkPunchMultipleDatesViewModel vm)
+    {
+        InitializeComponent();
+        _vm = vm;
+        BindingContext = vm;
+        // Subscribes to every property change; UpdateTime filters for Time.
+        tpTimePicker.PropertyChanged += UpdateTime;
+        tpTimePicker.Unfocused += TimePicker_Unfocused;
+    }
+
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        _vm.Initialize();
+    }
+
+    void ChangeTimePickerFocus(object sender, TappedEventArgs e)
+    {
+        // Runs the picker work after the tap handler returns, on the UI thread.
+        MainThread.BeginInvokeOnMainThread(() =>
+        {
+            #region Action
+
+            // Set before Time is assigned, because that assignment can raise UpdateTime, which
+            // reads this flag and payPeriodHours.
+            isStartDate = true;
+            StackLayout vsender = sender as StackLayout;
+            Frame fsander = sender as Frame;
+
+            // A sender that is neither a StackLayout nor a Frame leaves payPeriodHours as it was.
+            if (vsender is not null)
+            {
+                payPeriodHours = new PayPeriodHours();
+                payPeriodHours = vsender.BindingContext as PayPeriodHours;
+
+                if (tpTimePicker.IsFocused)
+                {
+                    // Unfocusing raises TimePicker_Unfocused, which validates only if a time was
+                    // chosen.
+                    tpTimePicker.Unfocus();
+                }
+                if (payPeriodHours is not null)
+                {
+                    // A null StartDate opens the picker at 00:00. A changed value fires
+                    // UpdateTime; an equal one does not.
+                    tpTimePicker.Time = payPeriodHours.StartDate.GetValueOrDefault().TimeOfDay;
+                }
+            }
+
+            if (fsander is not null)
+            {
+                payPeriodHours = new PayPeriodHours();
+                payPeriodHours = fsander.BindingContext as PayPeriodHours;
+
+                if (tpTimePicker.IsFocused)
+                {
+                    tpTimePicker.Unfocus();
+                }
+                if (payPeriodHours is not null)
+                {
+                    tpTimePicker.Time = payPeriodHours.StartDate.GetValueOrDefault().TimeOfDay;
+                }
+            }
+
+            if (tpTimePicker.Handler is TimePickerHandler handler)
+            {
+                // Opens the native Android time dialog directly instead of waiting for focus to
+                // open it.
+                handler.PlatformView.PerformClick();
+            }
+
+            tpTimePicker.Focus();
+            #endregion
+        });
+    }
+
+    void ChangeEndTimePickerFocus(object sender, EventArgs e)
+    {
+        MainThread.BeginInvokeOnMainThread(() =>
+        {
+            #region Action
+
+            isStartDate = false;
+            StackLayout vsender = sender as StackLayout;
+            Frame fsander = sender as Frame;
+
+            if (vsender is not null)
+            {
+                payPeriodHours = new PayPeriodHours();
+                payPeriodHours = vsender.BindingContext as PayPeriodHours;
+
+                if (tpTimePicker.IsFocused)
+                {
+                    tpTimePicker.Unfocus();
+                }
+
+                if (payPeriodHours is not null)
+                {
+                    tpTimePicker.Time = payPeriodHours.EndDate.GetValueOrDefault().TimeOfDay;
+                }
+            }
+
+            if (fsander is not null)
+            {
+                payPeriodHours = new PayPeriodHours();
+                payPeriodHours = fsander.BindingContext as PayPeriodHours;
+
+                if (tpTimePicker.IsFocused)
+                {
+                    tpTimePicker.Unfocus();
+                }
+
+                if (payPeriodHours is not null)
+                {
+                    tpTimePicker.Time = payPeriodHours.EndDate.GetValueOrDefault().TimeOfDay;
+                }
+            }
+
+            if (tpTimePicker.Handler is TimePickerHandler handler)
+            {
+                handler.PlatformView.PerformClick();
+            }
+
+            tpTimePicker.Focus();
+
+            #endregion
+
+        });
+    }
+
+    public void UpdateTime(object sender, PropertyChangedEventArgs args)
+    {
+        // Other property changes on the picker are ignored.
+        if (args.PropertyName != "Time") { return; }
+
+        _vm = (BulkPunchMultipleDatesViewModel)this.BindingContext;
+        if (_vm is not null)
+        {
+            var time = tpTimePicker.Time;
+            _vm.UpdateDateAndTime(isStartDate, payPeriodHours, time);
+            hasTimeSelection = true;
+        }
+    }
+
+    void TimePicker_Unfocused(object sender, FocusEventArgs e)
+    {
+        _vm = (BulkPunchMultipleDatesViewModel)this.BindingContext;
+        if (_vm is not null && hasTimeSelection)
+        {
+            // The flag is cleared only here, so each chosen time is validated once when the picker
+            // closes.
+            _vm.ValidateTime(isStartDate, payPeriodHours);
+            hasTimeSelection = false;
+        }
+    }
+
+    void ChangeEndTimePickerFocus(object sender, TappedEventArgs e)
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Graphics;
+using DralaVan.Modules.TimeCard.ViewModels;
+
+namespace DralaVan.Modules.TimeCard.Views
+{
+    public partial class ManageTimeCards : ContentView
+    {
+        public ManageTimeCards()
+        {
+            InitializeComponent();
+
+            if (DeviceInfo.Idiom != DeviceIdiom.Phone)
+                Margin = new Thickness(240, 0);
+            vwManageTimeCards.BackgroundColor = (Color)Application.Current.Resources["White"];
+            ViewModel.ResetLayout();
+        }
+
+        ManageTimeCardsViewModel ViewModel => BindingContext as ManageTimeCardsViewModel;
+
+    }
+
+
+}

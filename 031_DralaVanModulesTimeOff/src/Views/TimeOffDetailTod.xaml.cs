@@ -1,0 +1,5 @@
+namespace DralaVan.Modules.TimeOff.Views;
+
+public partial class TimeOffDetailTod
+{
+}

@@ -1,0 +1,11 @@
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Shared.Controls;
+
+public partial class CustomTabView : ContentView
+{
+	public CustomTabView()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,10 @@
+namespace DralaVan.Shared.Helpers
+{
+    public interface IIPAddressHelper
+    {
+        /// <summary>
+        /// Returns the device's current IP address as text.
+        /// </summary>
+        string GetMobileIP();
+    }
+}

@@ -1,0 +1,46 @@
+using DralaVan.Shared.Models.TimeCard;
+using System.Collections.Generic;
+
+namespace DralaVan.Shared.Models.TimeSheet
+{
+    /// <summary>
+    /// Shared by Summary and Department; HoursTotalString is display text kept beside HoursTotal.
+    /// </summary>
+    public class EarningTotal
+    {
+        public string EarningCode { get; set; }
+
+        public double HoursTotal { get; set; }
+
+        public int PayCategorySort { get; set; }
+
+        public string HoursTotalString { get; set; }
+    }
+
+    public class Department
+    {
+        /// <summary>
+        /// Typed as object, unlike the long DepartmentUid in the hour models.
+        /// </summary>
+        public object DepartmentUid { get; set; }
+
+        public string CodeDescription { get; set; }
+
+        public double HoursTotal { get; set; }
+
+        public List<EarningTotal> EarningTotals { get; set; }
+
+        public string HoursTotalString { get; set; }
+    }
+
+    public class Summary
+    {
+        public List<Department> Departments { get; set; }
+
+        public List<EarningTotal> EarningTotals { get; set; }
+
+        public double HourTotal { get; set; }
+
+        public string HourTotalString { get; set; }
+    }
+}

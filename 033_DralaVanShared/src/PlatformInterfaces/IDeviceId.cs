@@ -1,0 +1,10 @@
+namespace DralaVan.Shared.PlatformInterfaces
+{
+    public interface IDeviceId
+    {
+        /// <summary>
+        /// Returns the identifier as a string.
+        /// </summary>
+        string GetDeviceID();
+    }
+}

@@ -1,0 +1,10 @@
+namespace DralaVan.Shared.PlatformInterfaces
+{
+    public interface IRateThisApp
+    {
+        /// <summary>
+        /// Takes no arguments.
+        /// </summary>
+        void ShowRateThisApp();
+    }
+}

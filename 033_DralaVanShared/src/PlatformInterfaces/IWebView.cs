@@ -1,0 +1,7 @@
+namespace DralaVan.Shared.PlatformInterfaces
+{
+    public interface IWebView
+    {
+        void LoadWebView(string url);
+    }
+}

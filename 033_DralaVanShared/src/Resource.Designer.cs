@@ -1,0 +1,5 @@
+namespace DralaVan.Shared;
+
+public class Resource : global::_Microsoft.Android.Resource.Designer.Resource
+{
+}

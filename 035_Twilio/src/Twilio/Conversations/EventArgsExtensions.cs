@@ -1,0 +1,30 @@
+using Android.Runtime;
+
+namespace Twilio.Conversations;
+
+/// <summary>
+/// The byte count is stored as given. With no range check, zero or negative values pass through.
+/// </summary>
+public class ProgressEventArgs : System.EventArgs
+{
+    long bytesSent;
+
+    public ProgressEventArgs(long bytesSent)
+    {
+        this.bytesSent = bytesSent;
+    }
+
+    public long BytesSent => bytesSent;
+}
+
+public class CompletedEventArgs : System.EventArgs
+{
+    string mediaSid;
+
+    public CompletedEventArgs(string mediaSid)
+    {
+        this.mediaSid = mediaSid;
+    }
+
+    public string MediaSid => mediaSid;
+}
