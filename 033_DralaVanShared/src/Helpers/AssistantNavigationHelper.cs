@@ -6,7 +6,6 @@ using System.Web;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
-using DralaVan.Shared.Common.Error;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Extensions;
 using DralaVan.Shared.Logging;

@@ -129,5 +129,13 @@ namespace DralaVan.Shared.Helpers
                     return;
             }
         }
+
+        /// <summary>
+        /// The name of the feature page the notification leads to, or null.
+        /// </summary>
+        public string GetNotificationFeaturePageName()
+        {
+            return GetNotificationFeature()?.ToString();
+        }
     }
 }

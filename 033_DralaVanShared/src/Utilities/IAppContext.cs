@@ -3,15 +3,9 @@ using Microsoft.Extensions.Logging;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.Chat;
-using DralaVan.Shared.Models.SF;
-using DralaVan.Shared.Models.SF.Security;
 using Refit;
 using DralaVan.Shared.ViewModels;
 using System.Threading.Tasks;
-using DralaVan.Shared.Factory;
-using DralaVan.Shared.Models.Home;
-using DralaVan.Shared.Models.Auth;
-using DralaVan.Shared.Services.Router;
 using Microsoft.Maui.ApplicationModel;
 
 namespace DralaVan.Shared.Utilities

@@ -17,7 +17,6 @@ using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.Models.TasksAndNotifications;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.Models.TimeOff;
-using DralaVan.Shared.Utilities.Colors;
 using System.Collections.ObjectModel;
 
 namespace DralaVan.Shared.Utilities

@@ -1,4 +1,3 @@
-using DralaVan.Shared.Models.Response;
 using System;
 
 namespace DralaVan.Shared.Models.Schedule

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using DralaVan.Shared.Enums;
-using DralaVan.Shared.Models.Timeclock;
 using System;
 using System.Collections.Generic;
 

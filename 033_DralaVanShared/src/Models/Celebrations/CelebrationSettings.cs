@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace DralaVan.Shared.Models.Celebrations
+{
+    public class CelebrationSettings
+    {
+        [JsonProperty("showBirthday")]
+        public bool ShowBirthday { get; set; }
+
+        [JsonProperty("showAnniversary")]
+        public bool ShowAnniversary { get; set; }
+    }
+}
