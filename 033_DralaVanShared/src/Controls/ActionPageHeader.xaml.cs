@@ -1,5 +1,7 @@
 using System;
 using CommunityToolkit.Maui.Core.Extensions;
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Shared.Messages;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
@@ -254,14 +256,14 @@ namespace DralaVan.Shared.Controls
 			InitializeComponent();
 
 			SearchEntry.TextChanged += SearchEntry_TextChanged;
-			MessagingCenter.Unsubscribe<string>("ActionPageHeaderParent", "Search");
-			MessagingCenter.Subscribe<string>("ActionPageHeaderParent", "Search", (sender) =>
+			WeakReferenceMessenger.Default.Unregister<ActionPageHeaderSearchMessage>(this);
+			WeakReferenceMessenger.Default.Register<ActionPageHeaderSearchMessage>(this, (r, m) =>
 			{
                 Action_Clicked();
 
 			});
-			MessagingCenter.Unsubscribe<string>("ActionPageHeaderParent", "SearchBarClear");
-			MessagingCenter.Subscribe<string>("ActionPageHeaderParent", "SearchBarClear", (sender) =>
+			WeakReferenceMessenger.Default.Unregister<ActionPageHeaderSearchBarClearMessage>(this);
+			WeakReferenceMessenger.Default.Register<ActionPageHeaderSearchBarClearMessage>(this, (r, m) =>
 			{
 				MainThread.BeginInvokeOnMainThread(() =>
 				{
@@ -275,7 +277,7 @@ namespace DralaVan.Shared.Controls
 			if (!string.IsNullOrEmpty(e.NewTextValue))
 			{
 				string newText = e.NewTextValue.Trim(); 
-				MessagingCenter.Send<string, string>("ActionPageHeaderParent", "EmployeeSearch", newText);
+				WeakReferenceMessenger.Default.Send(new EmployeeSearchMessage(newText));
 			}
 		}
 	}

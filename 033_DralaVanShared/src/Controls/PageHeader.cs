@@ -43,10 +43,10 @@ namespace DralaVan.Shared.Controls
 
         public PageHeader()
         {
-            SetBinding(BackCommandProperty, "GoBackCommand");
-            SetBinding(SearchTextChangedCommandProperty, "SearchTextChangedCommand");
-            SetBinding(ClearSearchCommandProperty, "ClearSearchTappedCommand");
-            SetBinding(ToolBarActionCommandProperty, "ToolBarActionCommand");
+            this.SetBinding(BackCommandProperty, "GoBackCommand");
+            this.SetBinding(SearchTextChangedCommandProperty, "SearchTextChangedCommand");
+            this.SetBinding(ClearSearchCommandProperty, "ClearSearchTappedCommand");
+            this.SetBinding(ToolBarActionCommandProperty, "ToolBarActionCommand");
 
             backButton = new Button { Text = "<", AutomationId = "btnBack", IsVisible = false, WidthRequest = 48 };
             backButton.Clicked += async (s, e) =>

@@ -39,7 +39,7 @@ namespace DralaVan.Shared.Controls
 
         public RetryLoadingView()
         {
-            SetBinding(RetryCommandProperty, "RetryCommand");
+            this.SetBinding(RetryCommandProperty, "RetryCommand");
             retryButton.Text = ResourceHelper.GetText("Retry");
             retryButton.Clicked += (s, e) =>
             {

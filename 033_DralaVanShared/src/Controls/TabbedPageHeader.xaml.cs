@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Shared.Messages;
 using System.Runtime.CompilerServices;
 using DralaVan.Shared.Behaviors;
 using DralaVan.Shared.Helpers;
@@ -187,7 +189,7 @@ public partial class TabbedPageHeader : ContentView
     #region "Close Search Bar"
     private void Clear_Clicked(object sender, EventArgs e)
     {
-        MessagingCenter.Send<string>("TabbedPageHeaderParent", "ClearSearch");
+        WeakReferenceMessenger.Default.Send(new ClearSearchMessage("ClearSearch"));
         Clear_SearchBar();
     }
     private bool mainWasVisible;
@@ -217,13 +219,13 @@ public partial class TabbedPageHeader : ContentView
         ////When User Types In keyboard
         SearchEntry.TextChanged += SearchEntry_TextChanged;
 
-        MessagingCenter.Unsubscribe<string>("TabbedPageHeaderParent", "Search");
-        MessagingCenter.Subscribe<string>("TabbedPageHeaderParent", "Search", (sender) =>
+        WeakReferenceMessenger.Default.Unregister<TabbedPageHeaderSearchMessage>(this);
+        WeakReferenceMessenger.Default.Register<TabbedPageHeaderSearchMessage>(this, (r, m) =>
         {
             Action_Clicked();
         });
-        MessagingCenter.Unsubscribe<string>("TabbedPageHeaderParent", "SearchBarClear");
-        MessagingCenter.Subscribe<string>("TabbedPageHeaderParent", "SearchBarClear", (sender) =>
+        WeakReferenceMessenger.Default.Unregister<TabbedPageHeaderSearchBarClearMessage>(this);
+        WeakReferenceMessenger.Default.Register<TabbedPageHeaderSearchBarClearMessage>(this, (r, m) =>
         {
             Clear_SearchBar();
         });
@@ -235,7 +237,7 @@ public partial class TabbedPageHeader : ContentView
         {
             string value = e.NewTextValue.Trim();
 
-            MessagingCenter.Send<string, string>("TabbedPageHeaderParent", "GroupSearch", value);
+            WeakReferenceMessenger.Default.Send(new GroupSearchMessage(value));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading.Tasks;
 using DralaVan.Shared.Logging;
 using Microsoft.Maui.ApplicationModel;
-using DralaVan.Shared.Constants;
 using DralaVan.Shared.Resources;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Devices;

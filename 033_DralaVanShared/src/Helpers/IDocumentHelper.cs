@@ -9,6 +9,6 @@ namespace DralaVan.Shared.Helpers
         /// serviceClient picks the HTTP client used to fetch url; isValidFileName defaults to
         /// false.
         /// </summary>
-        public Task<string> DownloadDocument(string documentName, string url, ServiceClients serviceClient, bool isValidFileName = false);
+        public Task<string> DownloadDocument(string documentName, string url, Enums.ServiceClients serviceClient, bool isValidFileName = false);
     }
 }

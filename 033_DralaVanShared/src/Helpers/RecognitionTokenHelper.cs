@@ -34,7 +34,7 @@ namespace DralaVan.Shared.Helpers
                 // The cast throws if EmployeeUid is null. The catch below turns that into a logged
                 // null.
                 var response = await
-                    _hcmClient.CreateService<IRecognition>().GetAuthTokenAsync(_appUtil.SelectedClient.ClientId, (Guid)_appUtil.SelectedClient.EmployeeUid);
+                    _hcmClient.CreateService<IRecognition>().GetAuthTokenAsync(_appUtil.SelectedClient.ClientId, (long)_appUtil.SelectedClient.EmployeeUid);
 
                 if (response.StatusCode == HttpStatusCode.OK)
                 {

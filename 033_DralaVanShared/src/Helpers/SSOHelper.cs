@@ -5,6 +5,7 @@ using DralaVan.Shared.Models.Common;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Services;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Shared.Helpers
 {

@@ -15,3 +15,12 @@ public class ChatListviewErrorMessage(string value) : ValueChangedMessage<string
 public class CalendarDataMessage(string value) : ValueChangedMessage<string>(value);
 public class ResizeEngageListItemMessage(string value) : ValueChangedMessage<string>(value);
 public class RefreshTilesMessage(string value) : ValueChangedMessage<string>(value);
+
+// Search header messages (formerly MessagingCenter channels "ActionPageHeaderParent" and "TabbedPageHeaderParent").
+public class ActionPageHeaderSearchMessage(string value) : ValueChangedMessage<string>(value);
+public class ActionPageHeaderSearchBarClearMessage(string value) : ValueChangedMessage<string>(value);
+public class EmployeeSearchMessage(string value) : ValueChangedMessage<string>(value);
+public class TabbedPageHeaderSearchMessage(string value) : ValueChangedMessage<string>(value);
+public class TabbedPageHeaderSearchBarClearMessage(string value) : ValueChangedMessage<string>(value);
+public class ClearSearchMessage(string value) : ValueChangedMessage<string>(value);
+public class GroupSearchMessage(string value) : ValueChangedMessage<string>(value);

@@ -17,7 +17,7 @@ namespace DralaVan.Shared.Models
         public string DeviceToken { get; set; }
 
         [JsonProperty("tags")]
-        public string[] Tags { get; set; }
+        public Tag Tags { get; set; }
 
         [JsonProperty("registrationId")]
         public string RegistrationId { get; set; }

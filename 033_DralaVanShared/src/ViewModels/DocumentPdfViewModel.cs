@@ -20,7 +20,7 @@ public partial class DocumentPdfViewModel : ViewModelBase
     [ObservableProperty] private string? _documentName;
     [ObservableProperty] private string? _filePath;
     [ObservableProperty] private bool _isDocumentLoaded;
-    [ObservableProperty] private ServiceClients _serviceClient;
+    [ObservableProperty] private Enums.ServiceClients _serviceClient;
 
     public ICommand? RetryCommand { get; set; }
 

@@ -1,4 +1,5 @@
 using DralaVan.Shared.PlatformInterfaces;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using System;

@@ -143,6 +143,10 @@ namespace DralaVan.Shared.Models.Schedule
         /// </summary>
         public bool IsLoaded { get; set; }
         public bool IsEmpty { get; set; }
+        /// <summary>
+        /// Set when the settings request answered 404: the user has no scheduling account.
+        /// </summary>
+        public bool NotExistInTalvivan { get; set; }
         public bool HasRestoreShifts { get; set; }
     }
 }

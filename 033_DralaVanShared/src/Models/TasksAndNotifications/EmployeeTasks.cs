@@ -107,9 +107,9 @@ namespace DralaVan.Shared.Models.TasksAndNotifications
                     _ => ResourceHelper.GetText("PastDue"),
                 };
 
-                // Today, tomorrow and past-due all count as Urgent. For example, -5 gives PastDue
-                // text with state Urgent, and 2 to 10 give Due.
-                TaskDueState = days <= 1 ? TaskDueState.Urgent : TaskDueState.Due;
+                // Today, tomorrow and past-due all count as DueTodayOrPastDue. For example, -5 gives PastDue
+                // text with state DueTodayOrPastDue, and 2 to 10 give DueIn10DaysOrLess.
+                TaskDueState = days <= 1 ? TaskDueState.DueTodayOrPastDue : TaskDueState.DueIn10DaysOrLess;
 
                 return displayStr;
             }
