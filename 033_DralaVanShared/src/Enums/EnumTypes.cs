@@ -108,6 +108,23 @@ namespace DralaVan.Shared.Enums
         Retirement,
 
         FlockBenefits,
+
+        // Dashboard tiles (Modules.Dashboard FeatureDataHelper); added after the existing values so those keep their numbers.
+        SyncOfflinePunches,
+        ApprovePayPeriods,
+        ApproveTimeOffRequest,
+        CrewClocking,
+        RecruitingSettings,
+        AccessEarnedWages,
+        PayCard,
+        ExpenseReports,
+        EngageFeeds,
+        Recognition,
+        LMS,
+        PublicDocuments,
+        PerformBenefits,
+        GarvenoFlockBenefits,
+        GarvenoRetirementPlan,
     }
 
     public enum AvailabilityType
