@@ -1,4 +1,6 @@
 using System.Net.Http.Headers;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Logging;
@@ -84,7 +86,8 @@ namespace DralaVan.Shared.ServiceClients
             var settings = newtonsoft
                 ? new RefitSettings(new NewtonsoftJsonContentSerializer())
                 : new RefitSettings();
-            return RestService.For<T>(client, settings);
+            var service = RestService.For<T>(client, settings);
+            return typeof(T).IsInterface && typeof(T).IsVisible ? NetworkErrorProxy<T>.Wrap(service) : service;
         }
 
         public T CreateService<T>() => CreateRefitService<T>(CreateHttpClient());
@@ -120,6 +123,70 @@ namespace DralaVan.Shared.ServiceClients
                 {
                     throw new AppNetworkError(owner.Logger, e.Message, e);
                 }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Refit wraps whatever the HTTP pipeline throws in ApiRequestException; this proxy hands the
+    /// AppNetworkError of a failed connection back to the caller as itself.
+    /// </summary>
+    public class NetworkErrorProxy<T> : DispatchProxy
+    {
+        static readonly MethodInfo UnwrapGeneric = typeof(NetworkErrorProxy<T>).GetMethod(nameof(UnwrapResult), BindingFlags.NonPublic | BindingFlags.Static);
+
+        T _target;
+
+        public static T Wrap(T target)
+        {
+            var proxy = Create<T, NetworkErrorProxy<T>>();
+            ((NetworkErrorProxy<T>)(object)proxy)._target = target;
+            return proxy;
+        }
+
+        protected override object Invoke(MethodInfo targetMethod, object[] args)
+        {
+            object result;
+            try
+            {
+                result = targetMethod.Invoke(_target, args);
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                ExceptionDispatchInfo.Throw(e.InnerException);
+                throw;
+            }
+
+            var returnType = targetMethod.ReturnType;
+            if (returnType.IsGenericType && returnType.GetGenericTypeDefinition() == typeof(Task<>))
+                return UnwrapGeneric.MakeGenericMethod(returnType.GetGenericArguments()[0]).Invoke(null, new[] { result });
+            if (returnType == typeof(Task))
+                return Unwrap((Task)result);
+            return result;
+        }
+
+        static async Task Unwrap(Task task)
+        {
+            try
+            {
+                await task;
+            }
+            catch (ApiRequestException e) when (e.InnerException is AppNetworkError networkError)
+            {
+                ExceptionDispatchInfo.Throw(networkError);
+            }
+        }
+
+        static async Task<TResult> UnwrapResult<TResult>(Task<TResult> task)
+        {
+            try
+            {
+                return await task;
+            }
+            catch (ApiRequestException e) when (e.InnerException is AppNetworkError networkError)
+            {
+                ExceptionDispatchInfo.Throw(networkError);
+                throw;
             }
         }
     }
