@@ -42,6 +42,10 @@ namespace FFImageLoading.Maui
             };
         }
 
+        // Raised when an image fails to load; this stand-in loads through MAUI's Image, which reports
+        // no failures, so it is never raised here.
+        public event EventHandler<CachedImageEvents.ErrorEventArgs> Error;
+
         public ImageSource LoadingPlaceholder { get => (ImageSource)GetValue(LoadingPlaceholderProperty); set => SetValue(LoadingPlaceholderProperty, value); }
         public ImageSource ErrorPlaceholder { get => (ImageSource)GetValue(ErrorPlaceholderProperty); set => SetValue(ErrorPlaceholderProperty, value); }
         public ICommand ErrorCommand { get => (ICommand)GetValue(ErrorCommandProperty); set => SetValue(ErrorCommandProperty, value); }
@@ -70,6 +74,15 @@ namespace FFImageLoading.Maui
                 var r = Math.Min(width, height) / 2;
                 Clip = new EllipseGeometry(new Point(width / 2, height / 2), r, r);
             }
+        }
+    }
+
+    public static class CachedImageEvents
+    {
+        public class ErrorEventArgs : EventArgs
+        {
+            public ErrorEventArgs(Exception exception) => Exception = exception;
+            public Exception Exception { get; }
         }
     }
 
