@@ -41,6 +41,8 @@ namespace CommunityToolkit.Maui.Views
             tcs?.TrySetResult(result);
         }
 
+        internal bool IsShown => _host != null;
+
         internal Task<object> Show(INavigation navigation)
         {
             _result = new TaskCompletionSource<object>();

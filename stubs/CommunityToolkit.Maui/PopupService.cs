@@ -38,8 +38,15 @@ namespace CommunityToolkit.Maui
 
         public void ClosePopup(object result = null) => _ = ClosePopupAsync(result);
 
-        public Task ClosePopupAsync(object result = null, CancellationToken token = default) =>
-            Shown.Count > 0 ? Shown.Pop().CloseAsync(result, token) : Task.CompletedTask;
+        public Task ClosePopupAsync(object result = null, CancellationToken token = default)
+        {
+            while (Shown.Count > 0)
+            {
+                var popup = Shown.Pop();
+                if (popup.IsShown) return popup.CloseAsync(result, token);
+            }
+            return Task.CompletedTask;
+        }
     }
 
     public static class ServiceCollectionExtensions
