@@ -7,14 +7,14 @@ namespace DralaVan.Shared.Utilities
     /// <summary>
     /// Start-up of the signed-in session's services: the chat SDK client when the user has chat.
     /// </summary>
-    public class AppContext : IAppContext
+    public class ApplicationContext : IAppContext
     {
         private readonly IAppUtil _appUtil;
         private readonly IChatTokenHelper _chatTokenHelper;
         private readonly ILogger _logger;
         private readonly ITwilioChatHelper _twilioChatHelper;
 
-        public AppContext(IAppUtil appUtil, IChatTokenHelper chatTokenHelper, ILogger logger, IServiceProvider services)
+        public ApplicationContext(IAppUtil appUtil, IChatTokenHelper chatTokenHelper, ILogger logger, IServiceProvider services)
         {
             _appUtil = appUtil;
             _chatTokenHelper = chatTokenHelper;
