@@ -53,7 +53,7 @@ namespace Twilio.Conversations {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/twilio/conversations/ConversationLimits", typeof (ConversationLimits));
 
 		[Register ("component1", "()I", "")]
-		public int Component1 ()
+		public unsafe int Component1 ()
 		{
 			const string __id = "component1.()I";
 			// Component1 to Component5 map, in order, to the same values as the constructor
@@ -63,7 +63,7 @@ namespace Twilio.Conversations {
 
 
 		[Register ("component2", "()I", "")]
-		public int Component2 ()
+		public unsafe int Component2 ()
 		{
 			const string __id = "component2.()I";
 			return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
@@ -71,7 +71,7 @@ namespace Twilio.Conversations {
 
 
 		[Register ("component3", "()I", "")]
-		public int Component3 ()
+		public unsafe int Component3 ()
 		{
 			const string __id = "component3.()I";
 			return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
@@ -79,7 +79,7 @@ namespace Twilio.Conversations {
 
 
 		[Register ("component4", "()Ljava/util/List;", "")]
-		public IList<string> Component4 ()
+		public unsafe IList<string> Component4 ()
 		{
 			const string __id = "component4.()Ljava/util/List;";
 			// The wrapper takes ownership of the returned local reference. Each call gives back a
@@ -89,7 +89,7 @@ namespace Twilio.Conversations {
 
 
 		[Register ("component5", "()Ljava/util/List;", "")]
-		public IList<string> Component5 ()
+		public unsafe IList<string> Component5 ()
 		{
 			const string __id = "component5.()Ljava/util/List;";
 			return global::Android.Runtime.JavaList<string>.FromJniHandle (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);

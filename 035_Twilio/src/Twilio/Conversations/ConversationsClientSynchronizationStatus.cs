@@ -70,7 +70,7 @@ namespace Twilio.Conversations
 
 		internal ConversationsClientSynchronizationStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		public int Value {
+		public unsafe int Value {
 			[Register ("getValue", "()I", "")]
 			get {
 				const string __id = "getValue.()I";

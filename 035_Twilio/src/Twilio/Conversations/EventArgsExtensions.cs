@@ -28,3 +28,15 @@ public class CompletedEventArgs : System.EventArgs
 
     public string MediaSid => mediaSid;
 }
+
+public class FailedEventArgs : System.EventArgs
+{
+    Com.Twilio.Util.ErrorInfo errorInfo;
+
+    public FailedEventArgs(Com.Twilio.Util.ErrorInfo errorInfo)
+    {
+        this.errorInfo = errorInfo;
+    }
+
+    public Com.Twilio.Util.ErrorInfo ErrorInfo => errorInfo;
+}

@@ -171,3 +171,73 @@ public class UserUpdatedEventArgs : EventArgs
         get { return this.p1; }
     }
 }
+
+public class NewMessageNotificationEventArgs : EventArgs
+{
+    private string p0;
+    private string p1;
+    private long p2;
+    public NewMessageNotificationEventArgs(string p0, string p1, long p2)
+    {
+        this.p0 = p0;
+        this.p1 = p1;
+        this.p2 = p2;
+    }
+
+    public string P0
+    {
+        get { return this.p0; }
+    }
+
+    public string P1
+    {
+        get { return this.p1; }
+    }
+
+    public long P2
+    {
+        get { return this.p2; }
+    }
+}
+
+public class RemovedFromConversationNotificationEventArgs : EventArgs
+{
+    private string p0;
+    public RemovedFromConversationNotificationEventArgs(string p0)
+    {
+        this.p0 = p0;
+    }
+
+    public string P0
+    {
+        get { return this.p0; }
+    }
+}
+
+public class UserSubscribedEventArgs : EventArgs
+{
+    private IUser p0;
+    public UserSubscribedEventArgs(IUser p0)
+    {
+        this.p0 = p0;
+    }
+
+    public IUser P0
+    {
+        get { return this.p0; }
+    }
+}
+
+public class UserUnsubscribedEventArgs : EventArgs
+{
+    private IUser p0;
+    public UserUnsubscribedEventArgs(IUser p0)
+    {
+        this.p0 = p0;
+    }
+
+    public IUser P0
+    {
+        get { return this.p0; }
+    }
+}

@@ -1,5 +1,4 @@
 using System;
-using Com.Twilio.Conversations.Listeners;
 using Com.Twilio.Util;
 using Android.Runtime;
 

@@ -44,7 +44,7 @@ namespace Twilio.Conversations {
         {
         }
 
-        public string Value {
+        public unsafe string Value {
             [Register ("getValue", "()Ljava/lang/String;", "")]
             get {
                 // A nonvirtual call is enough because the class is sealed. TransferLocalRef

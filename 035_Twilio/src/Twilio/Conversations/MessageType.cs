@@ -48,7 +48,7 @@ namespace Twilio.Conversations
 
 		internal MessageType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		public int Value {
+		public unsafe int Value {
 			[Register ("getValue", "()I", "")]
 			get {
 				const string __id = "getValue.()I";

@@ -69,7 +69,7 @@ namespace Twilio.Conversations
 
 		internal MessageUpdateReason (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		public int Value {
+		public unsafe int Value {
 			[Register ("getValue", "()I", "")]
 			get {
 				const string __id = "getValue.()I";

@@ -86,7 +86,7 @@ namespace Twilio.Conversations {
             {
             }
 
-            public int Value {
+            public unsafe int Value {
                 [Register ("getValue", "()I", "")]
                 get {
                     return _members.InstanceMethods.InvokeAbstractInt32Method ("getValue.()I", this, null);
@@ -185,6 +185,26 @@ namespace Twilio.Conversations {
         /// </summary>
         protected NotificationPayload (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
+        }
+
+        // Metadata.xml XPath constructor reference: path="/api/package[@name='com.twilio.conversations']/class[@name='NotificationPayload']/constructor[@name='NotificationPayload' and count(parameter)=1 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;']]"
+        [Register (".ctor", "(Ljava/util/Map;)V", "")]
+        public unsafe NotificationPayload (global::System.Collections.Generic.IDictionary<string, string> payload) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            const string __id = "(Ljava/util/Map;)V";
+            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+                return;
+            IntPtr native_payload = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (payload);
+            try {
+                JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+                __args [0] = new JniArgumentValue (native_payload);
+                var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+                SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+                _members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_payload);
+                global::System.GC.KeepAlive (payload);
+            }
         }
 
         /// <summary>
