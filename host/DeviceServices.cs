@@ -1,0 +1,189 @@
+using System.Collections.Concurrent;
+using System.Reflection;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Networking;
+using Microsoft.Maui.Storage;
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// The device services MAUI Essentials has on a phone and not on plain net10.0: kept in memory
+    /// or in a temp folder, handed to Essentials through its own static hooks
+    /// (SetDefault/SetCurrent, internal, so set by reflection).
+    /// </summary>
+    public sealed class DeviceServices
+    {
+        public DeviceServices(string dataFolder)
+        {
+            DataFolder = dataFolder;
+            Directory.CreateDirectory(Path.Combine(dataFolder, "files"));
+            Directory.CreateDirectory(Path.Combine(dataFolder, "cache"));
+        }
+
+        public string DataFolder { get; }
+        public MemoryPreferences Preferences { get; } = new();
+        public MemorySecureStorage SecureStorage { get; } = new();
+        public DeviceConnectivity Connectivity { get; } = new();
+        /// <summary>Every URL the app asked the phone to open (launcher, browser, dialer, share), oldest first.</summary>
+        public ConcurrentQueue<string> OpenedUrls { get; } = new();
+
+        public void Install(UiThread ui)
+        {
+            SetHook(typeof(Microsoft.Maui.Storage.Preferences), "SetDefault", Preferences);
+            SetHook(typeof(Microsoft.Maui.Storage.SecureStorage), "SetDefault", SecureStorage);
+            SetHook(typeof(Microsoft.Maui.Networking.Connectivity), "SetCurrent", Connectivity);
+            SetHook(typeof(DeviceInfo), "SetCurrent", new PhoneInfo());
+            SetHook(typeof(DeviceDisplay), "SetCurrent", new PhoneDisplay());
+            SetHook(typeof(FileSystem), "SetCurrent", new TempFileSystem(DataFolder));
+            SetHook(typeof(AppInfo), "SetCurrent", new PhoneAppInfo());
+            SetHook(typeof(Launcher), "SetDefault", new RecordingLauncher(OpenedUrls));
+            SetHook(typeof(Browser), "SetDefault", new RecordingBrowser(OpenedUrls));
+            SetHook(typeof(Share), "SetDefault", new RecordingShare(OpenedUrls));
+            SetHook(typeof(Microsoft.Maui.ApplicationModel.Communication.PhoneDialer), "SetDefault", new RecordingDialer(OpenedUrls));
+            typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { (Func<bool>)(() => !ui.IsDispatchRequired), (Action<Action>)(a => ui.Dispatch(a)) });
+        }
+
+        private static void SetHook(Type type, string method, object implementation)
+        {
+            var hook = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static)
+                ?? throw new MissingMethodException(type.FullName, method);
+            hook.Invoke(null, new[] { implementation });
+        }
+
+        public sealed class MemoryPreferences : IPreferences
+        {
+            private readonly ConcurrentDictionary<string, object> _values = new();
+            private static string Key(string key, string sharedName) => (sharedName ?? "") + "\u0001" + key;
+
+            public bool ContainsKey(string key, string sharedName = null) => _values.ContainsKey(Key(key, sharedName));
+            public void Remove(string key, string sharedName = null) => _values.TryRemove(Key(key, sharedName), out _);
+
+            public void Clear(string sharedName = null)
+            {
+                foreach (var k in _values.Keys.Where(k => k.StartsWith((sharedName ?? "") + "\u0001")))
+                    _values.TryRemove(k, out _);
+            }
+
+            public void Set<T>(string key, T value, string sharedName = null)
+            {
+                if (value == null) Remove(key, sharedName);
+                else _values[Key(key, sharedName)] = value;
+            }
+
+            public T Get<T>(string key, T defaultValue, string sharedName = null)
+                => _values.TryGetValue(Key(key, sharedName), out var v) ? (T)Convert.ChangeType(v, typeof(T)) : defaultValue;
+        }
+
+        public sealed class MemorySecureStorage : ISecureStorage
+        {
+            private readonly ConcurrentDictionary<string, string> _values = new();
+            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var v) ? v : null);
+            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
+            public bool Remove(string key) => _values.TryRemove(key, out _);
+            public void RemoveAll() => _values.Clear();
+        }
+
+        public sealed class DeviceConnectivity : IConnectivity
+        {
+            private NetworkAccess _access = NetworkAccess.Internet;
+            public IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
+            public NetworkAccess NetworkAccess => _access;
+            public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+
+            /// <summary>Turns the network on or off as the phone would, raising ConnectivityChanged.</summary>
+            public void Set(NetworkAccess access)
+            {
+                _access = access;
+                ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(access, ConnectionProfiles));
+            }
+        }
+
+        private sealed class PhoneInfo : IDeviceInfo
+        {
+            public string Model => "Host";
+            public string Manufacturer => "DralaVan";
+            public string Name => "host";
+            public string VersionString => "14";
+            public Version Version => new(14, 0);
+            public DevicePlatform Platform => DevicePlatform.Android;
+            public DeviceIdiom Idiom => DeviceIdiom.Phone;
+            public DeviceType DeviceType => DeviceType.Virtual;
+        }
+
+        private sealed class PhoneDisplay : IDeviceDisplay
+        {
+            public bool KeepScreenOn { get; set; }
+            public DisplayInfo MainDisplayInfo => new(1080, 2340, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0, 60);
+            public event EventHandler<DisplayInfoChangedEventArgs> MainDisplayInfoChanged { add { } remove { } }
+        }
+
+        private sealed class TempFileSystem : IFileSystem
+        {
+            private readonly string _root;
+            public TempFileSystem(string root) => _root = root;
+            public string CacheDirectory => Path.Combine(_root, "cache");
+            public string AppDataDirectory => Path.Combine(_root, "files");
+
+            // App package files are the files copied beside the program.
+            public Task<Stream> OpenAppPackageFileAsync(string filename)
+                => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));
+
+            public Task<bool> AppPackageFileExistsAsync(string filename)
+                => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+        }
+
+        private sealed class PhoneAppInfo : IAppInfo
+        {
+            public string PackageName => "com.dralavan.app";
+            public string Name => "DralaVan";
+            public string VersionString => "1.0.0";
+            public Version Version => new(1, 0, 0);
+            public string BuildString => "1";
+            public void ShowSettingsUI() { }
+            public AppTheme RequestedTheme => AppTheme.Light;
+            public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
+            public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
+        }
+
+        private sealed class RecordingLauncher : ILauncher
+        {
+            private readonly ConcurrentQueue<string> _urls;
+            public RecordingLauncher(ConcurrentQueue<string> urls) => _urls = urls;
+            public Task<bool> CanOpenAsync(Uri uri) => Task.FromResult(true);
+            public Task<bool> OpenAsync(Uri uri) { _urls.Enqueue(uri.ToString()); return Task.FromResult(true); }
+            public Task<bool> OpenAsync(OpenFileRequest request) { _urls.Enqueue(request.File?.FullPath); return Task.FromResult(true); }
+            public Task<bool> TryOpenAsync(Uri uri) => OpenAsync(uri);
+        }
+
+        private sealed class RecordingBrowser : IBrowser
+        {
+            private readonly ConcurrentQueue<string> _urls;
+            public RecordingBrowser(ConcurrentQueue<string> urls) => _urls = urls;
+            public Task<bool> OpenAsync(Uri uri, BrowserLaunchOptions options) { _urls.Enqueue(uri.ToString()); return Task.FromResult(true); }
+        }
+
+        private sealed class RecordingShare : IShare
+        {
+            private readonly ConcurrentQueue<string> _urls;
+            public RecordingShare(ConcurrentQueue<string> urls) => _urls = urls;
+            public Task RequestAsync(ShareTextRequest request) { _urls.Enqueue(request.Uri ?? request.Text); return Task.CompletedTask; }
+            public Task RequestAsync(ShareFileRequest request) { _urls.Enqueue(request.File?.FullPath); return Task.CompletedTask; }
+            public Task RequestAsync(ShareMultipleFilesRequest request)
+            {
+                foreach (var f in request.Files) _urls.Enqueue(f.FullPath);
+                return Task.CompletedTask;
+            }
+        }
+
+        private sealed class RecordingDialer : Microsoft.Maui.ApplicationModel.Communication.IPhoneDialer
+        {
+            private readonly ConcurrentQueue<string> _urls;
+            public RecordingDialer(ConcurrentQueue<string> urls) => _urls = urls;
+            public bool IsSupported => true;
+            public void Open(string number) => _urls.Enqueue("tel:" + number);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using Microsoft.Maui;
+using Microsoft.Maui.Graphics;
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// The handler every element gets on this device: it draws nothing, but gives the element the
+    /// MauiContext (services, dispatcher) that a phone's platform handler would give, and marks
+    /// it as on screen (IsPlatformEnabled) so alerts and page events run.
+    /// </summary>
+    public sealed class HeadlessHandler : IViewHandler
+    {
+        public HeadlessHandler(IMauiContext context) => MauiContext = context;
+
+        public object PlatformView { get; } = new object();
+        public IElement VirtualView { get; private set; }
+        IView IViewHandler.VirtualView => VirtualView as IView;
+        public IMauiContext MauiContext { get; private set; }
+        public bool HasContainer { get; set; }
+        public object ContainerView => null;
+
+        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+        public void SetVirtualView(IElement view) => VirtualView = view;
+        public void UpdateValue(string property) { }
+        public void Invoke(string command, object args = null) { }
+        public void DisconnectHandler() => VirtualView = null;
+        public Size GetDesiredSize(double widthConstraint, double heightConstraint) => Size.Zero;
+        public void PlatformArrange(Rect frame) { }
+    }
+}

@@ -1,0 +1,477 @@
+using System.Collections;
+using System.Reflection;
+using System.Text;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Dispatching;
+using Microsoft.Maui.Hosting;
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// Does for the app what Android does: one UI thread as MAUI's dispatcher, the device services,
+    /// the MauiApp, the App's window created and started. Then it is the screen and touch:
+    /// <see cref="Run"/> takes one line (show, tap, type, back, goto) and answers with text.
+    /// The host program and the tests start the app through this class.
+    /// </summary>
+    public sealed class Phone : IPlatformApplication
+    {
+        private static Phone _started;
+        private MauiContext _context;
+        private Dialog _dialog;
+
+        private Phone(string dataFolder)
+        {
+            Device = new DeviceServices(dataFolder);
+        }
+
+        public UiThread Ui { get; private set; }
+        public DeviceServices Device { get; }
+        public MauiApp MauiApp { get; private set; }
+        public Application App { get; private set; }
+        public Window Window { get; private set; }
+        public IServiceProvider Services => MauiApp.Services;
+        IApplication IPlatformApplication.Application => App;
+
+        /// <summary>The text typed into the open prompt dialog.</summary>
+        public string DialogInput { get; private set; }
+
+        /// <summary>
+        /// Starts the app once per process (MAUI's statics hold one app): dispatcher, device
+        /// services, <paramref name="createMauiApp"/>, then the window, created and activated.
+        /// <paramref name="beforeWindow"/> runs with the built services before the App is made.
+        /// </summary>
+        public static Phone Start(Func<MauiApp> createMauiApp, Action<IServiceProvider> beforeWindow = null, string dataFolder = null)
+        {
+            if (_started != null)
+                throw new InvalidOperationException("The app is already running in this process.");
+            var phone = _started = new Phone(dataFolder ?? Path.Combine(Path.GetTempPath(), "dralavan-host-" + Guid.NewGuid().ToString("N")));
+            phone.Ui = new UiThread();
+            DispatcherProvider.SetCurrent(phone.Ui);
+            phone.Device.Install(phone.Ui);
+            phone.Ui.Run(() => phone.Launch(createMauiApp, beforeWindow));
+            phone.Settle();
+            return phone;
+        }
+
+        private void Launch(Func<MauiApp> createMauiApp, Action<IServiceProvider> beforeWindow)
+        {
+            MauiApp = createMauiApp();
+            IPlatformApplication.Current = this;
+            beforeWindow?.Invoke(MauiApp.Services);
+            _context = new MauiContext(new DeviceServiceProvider(MauiApp.Services.CreateScope().ServiceProvider, this));
+            App = (Application)MauiApp.Services.GetRequiredService<IApplication>();
+            App.Handler = new HeadlessHandler(_context);
+            Window = (Window)((IApplication)App).CreateWindow(new ActivationState(_context));
+            Window.DescendantAdded += (s, e) => Attach(e.Element);
+            Window.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Window.Page)) WatchShell(); };
+            WatchShell();
+            Attach(Window);
+            foreach (var e in ((IElementController)Window).LogicalChildren.SelectMany(Descendants))
+                Attach(e);
+            ((IWindow)Window).Created();
+            ((IWindow)Window).Activated();
+        }
+
+        /// <summary>
+        /// As a phone's Shell renderer does: the shown ShellContent gets its page made (through DI)
+        /// when the shell appears and after each navigation.
+        /// </summary>
+        private void WatchShell()
+        {
+            if (Window.Page is not Shell shell) return;
+            shell.PropertyChanged -= OnShellChanged;
+            shell.PropertyChanged += OnShellChanged;
+            ShowShellContent(shell);
+        }
+
+        private void OnShellChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName is nameof(Shell.CurrentItem) or nameof(Shell.CurrentState))
+                ShowShellContent((Shell)sender);
+        }
+
+        private static void ShowShellContent(Shell shell)
+        {
+            var content = shell.CurrentItem?.CurrentItem?.CurrentItem;
+            (content as IShellContentController)?.GetOrCreateContent();
+        }
+
+        private static IEnumerable<Element> Descendants(Element e)
+            => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Descendants));
+
+        private void Attach(Element element)
+        {
+            if (element is IElement e && e.Handler == null)
+                element.Handler = new HeadlessHandler(_context);
+        }
+
+        /// <summary>Waits for the app to finish what the last touch started (UI work and network answers).</summary>
+        public void Settle() => Ui.WaitIdle(TimeSpan.FromMilliseconds(250), TimeSpan.FromSeconds(15));
+
+        /// <summary>The page the user sees: the top modal page, else Shell's current page.</summary>
+        public Page CurrentPage => Ui.IsDispatchRequired ? RunOnUi(() => FindCurrentPage()) : FindCurrentPage();
+
+        private Page FindCurrentPage()
+        {
+            var modal = Window?.Navigation.ModalStack.LastOrDefault();
+            if (modal != null) return Unwrap(modal);
+            return Unwrap(Window?.Page);
+        }
+
+        private static Page Unwrap(Page page) => page switch
+        {
+            Shell shell => shell.CurrentPage,
+            NavigationPage nav => Unwrap(nav.CurrentPage),
+            FlyoutPage flyout => Unwrap(flyout.Detail),
+            TabbedPage tabs => Unwrap(tabs.CurrentPage),
+            _ => page
+        };
+
+        public T RunOnUi<T>(Func<T> func) => Ui.Run(() => Task.FromResult(func()), TimeSpan.FromSeconds(30));
+
+        public Task<string> ShowDialog(string title, string message, string[] buttons, string input)
+        {
+            DialogInput = input;
+            var d = new Dialog(title, message, buttons.Where(b => !string.IsNullOrEmpty(b)).ToArray());
+            _dialog = d;
+            return d.Answer.Task;
+        }
+
+        /// <summary>Runs one line of touch (show, tap, type, back, goto) and returns what the screen answers.</summary>
+        public string Run(string line)
+        {
+            line = (line ?? "").Trim();
+            var space = line.IndexOf(' ');
+            var verb = (space < 0 ? line : line[..space]).ToLowerInvariant();
+            var rest = space < 0 ? "" : line[(space + 1)..].Trim();
+            string result;
+            try
+            {
+                result = verb switch
+                {
+                    "show" => RunOnUi(Show),
+                    "tap" => Ui.Run(() => Tap(rest), TimeSpan.FromSeconds(30)),
+                    "type" => RunOnUi(() => Type(rest)),
+                    "back" => Ui.Run(Back, TimeSpan.FromSeconds(30)),
+                    "goto" => Ui.Run(async () => { await Shell.Current.GoToAsync(rest); return ""; }, TimeSpan.FromSeconds(30)),
+                    "" => "",
+                    _ => "commands: show, tap <text>, type <field> <text>, back, goto <route>, quit"
+                };
+            }
+            catch (Exception ex)
+            {
+                result = "error: " + (ex is AggregateException a ? a.InnerException : ex).Message;
+            }
+            if (verb != "show") Settle();
+            return result;
+        }
+
+        // ---- screen ----
+
+        private string Show()
+        {
+            var sb = new StringBuilder();
+            var page = FindCurrentPage();
+            var route = Shell.Current?.CurrentState?.Location?.ToString();
+            sb.AppendLine($"== {page?.GetType().Name ?? "(no page)"}{(string.IsNullOrEmpty(page?.Title) ? "" : " \"" + page.Title + "\"")}{(route == null ? "" : " " + route)}");
+            if (page != null)
+            {
+                foreach (var item in page.ToolbarItems.Where(t => t.IsEnabled && !string.IsNullOrEmpty(t.Text)))
+                    sb.AppendLine("[tool] " + item.Text);
+                foreach (var (element, text) in Screen(page))
+                    sb.AppendLine(text);
+                var tabs = Tabs();
+                if (tabs.Count > 0)
+                    sb.AppendLine("[tabs] " + string.Join(" | ", tabs.Select(t => t.Title)));
+            }
+            if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
+            {
+                sb.AppendLine($"[dialog] {_dialog.Title}");
+                if (!string.IsNullOrEmpty(_dialog.Message)) sb.AppendLine("[dialog] " + _dialog.Message);
+                if (DialogInput != null) sb.AppendLine("[dialog entry] " + DialogInput);
+                sb.AppendLine("[dialog buttons] " + string.Join(" | ", _dialog.Buttons));
+            }
+            return sb.ToString().TrimEnd();
+        }
+
+        /// <summary>The visible tabs of Shell's current tab bar, when the current page shows the bar.</summary>
+        private List<BaseShellItem> Tabs()
+        {
+            var shell = Shell.Current;
+            var page = shell?.CurrentPage;
+            if (shell?.CurrentItem == null || page == null || !Shell.GetTabBarIsVisible(page))
+                return new List<BaseShellItem>();
+            var sections = shell.CurrentItem.Items.Where(s => s.IsVisible).ToList();
+            return sections.Count > 1 ? sections.Cast<BaseShellItem>().ToList() : new List<BaseShellItem>();
+        }
+
+        /// <summary>Every visible element that shows text or takes touch, in tree order, as a line of text.</summary>
+        private IEnumerable<(Element, string)> Screen(Element root)
+        {
+            foreach (var element in Visible(root))
+            {
+                var line = Describe(element);
+                if (line != null) yield return (element, line);
+            }
+        }
+
+        private IEnumerable<Element> Visible(Element element)
+        {
+            if (element is VisualElement ve && !ve.IsVisible) yield break;
+            yield return element;
+            foreach (var child in Children(element))
+                foreach (var e in Visible(child))
+                    yield return e;
+        }
+
+        private IEnumerable<Element> Children(Element element)
+        {
+            if (element is ItemsView || element is ListView)
+                return ItemViews(element).Select(i => i.view);
+            if (element is Page && element is not ContentPage)
+                return Enumerable.Empty<Element>();
+            return ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>();
+        }
+
+        private readonly Dictionary<(Element, object), Element> _itemViews = new();
+
+        /// <summary>The item views of a list, made from its item template as the platform list would.</summary>
+        private IEnumerable<(object item, Element view)> ItemViews(Element list)
+        {
+            IEnumerable source = list is ItemsView iv ? iv.ItemsSource : ((ListView)list).ItemsSource;
+            if (source == null) yield break;
+            var grouped = list is GroupableItemsView g ? g.IsGrouped : list is ListView lv && lv.IsGroupingEnabled;
+            var items = grouped ? source.Cast<object>().SelectMany(group => (group as IEnumerable)?.Cast<object>() ?? new[] { group }) : source.Cast<object>();
+            foreach (var item in items.ToList())
+            {
+                if (item == null) continue;
+                if (!_itemViews.TryGetValue((list, item), out var view))
+                {
+                    view = MakeItemView(list, item);
+                    _itemViews[(list, item)] = view;
+                }
+                yield return (item, view);
+            }
+        }
+
+        private static Element MakeItemView(Element list, object item)
+        {
+            var template = list is ItemsView iv ? iv.ItemTemplate : ((ListView)list).ItemTemplate;
+            if (template is DataTemplateSelector selector)
+                template = selector.SelectTemplate(item, list);
+            var content = template?.CreateContent();
+            Element view = content switch
+            {
+                ViewCell cell => cell.View,
+                TextCell text => new Label { Text = text.Text + (string.IsNullOrEmpty(text.Detail) ? "" : " - " + text.Detail) },
+                View v => v,
+                _ => new Label { Text = item.ToString() }
+            };
+            if (content is Cell c) { c.BindingContext = item; c.Parent = list; }
+            view.BindingContext = item;
+            if (view.Parent == null) view.Parent = list;
+            return view;
+        }
+
+        private static string Describe(Element e)
+        {
+            switch (e)
+            {
+                case Label label:
+                    var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
+                    return string.IsNullOrWhiteSpace(text) ? null : (Tappable(label) ? "[link] " : "") + text.Trim();
+                case Button button:
+                    return string.IsNullOrEmpty(button.Text) ? null : "[button] " + button.Text + (button.IsEnabled ? "" : " (disabled)");
+                case ImageButton image:
+                    return "[button] " + FieldName(image);
+                case Entry entry:
+                    return $"[entry] {FieldName(entry)}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}";
+                case Editor editor:
+                    return $"[entry] {FieldName(editor)}: {editor.Text}";
+                case SearchBar search:
+                    return $"[search] {FieldName(search)}: {search.Text}";
+                case Picker picker:
+                    return $"[picker] {picker.Title}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : picker.SelectedItem)}";
+                case DatePicker date:
+                    return $"[date] {date.Date:d}";
+                case TimePicker time:
+                    return $"[time] {time.Time}";
+                case CheckBox check:
+                    return $"[{(check.IsChecked ? "x" : " ")}] {FieldName(check)}";
+                case Switch sw:
+                    return $"[switch {(sw.IsToggled ? "on" : "off")}] {FieldName(sw)}";
+                case RadioButton radio:
+                    return $"[radio {(radio.IsChecked ? "x" : " ")}] {radio.Content}";
+                case ActivityIndicator busy when busy.IsRunning:
+                    return "[busy]";
+                case WebView web:
+                    return "[web] " + (web.Source as UrlWebViewSource)?.Url;
+            }
+            return null;
+        }
+
+        private static bool Tappable(Element e)
+        {
+            for (var x = e; x != null && x is not Page; x = x.Parent)
+                if (x is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+                    return true;
+            return false;
+        }
+
+        private static string FieldName(VisualElement e) => e switch
+        {
+            Entry entry when !string.IsNullOrEmpty(entry.Placeholder) => entry.Placeholder,
+            Editor editor when !string.IsNullOrEmpty(editor.Placeholder) => editor.Placeholder,
+            SearchBar search when !string.IsNullOrEmpty(search.Placeholder) => search.Placeholder,
+            _ => !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId : e.StyleId ?? ""
+        };
+
+        private static string TextOf(Element e) => e switch
+        {
+            Label l => l.FormattedText != null ? string.Concat(l.FormattedText.Spans.Select(s => s.Text)) : l.Text,
+            Button b => b.Text,
+            ImageButton ib => FieldName(ib),
+            RadioButton r => r.Content?.ToString(),
+            CheckBox c => FieldName(c),
+            Switch s => FieldName(s),
+            _ => null
+        };
+
+        // ---- touch ----
+
+        private async Task<string> Tap(string text)
+        {
+            if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
+            {
+                var button = _dialog.Buttons.FirstOrDefault(b => string.Equals(b, text, StringComparison.OrdinalIgnoreCase));
+                if (button == null) return $"no '{text}' in the dialog";
+                _dialog.Answer.TrySetResult(button);
+                return "";
+            }
+            var page = FindCurrentPage();
+            if (page == null) return "no page";
+            var tool = page.ToolbarItems.FirstOrDefault(t => string.Equals(t.Text, text, StringComparison.OrdinalIgnoreCase));
+            if (tool != null) { ((IMenuItemController)tool).Activate(); return ""; }
+
+            var visible = Visible(page).ToList();
+            var target = visible.FirstOrDefault(e => string.Equals(TextOf(e)?.Trim(), text, StringComparison.OrdinalIgnoreCase))
+                ?? visible.FirstOrDefault(e => TextOf(e)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true);
+            if (target == null)
+            {
+                var tab = Tabs().FirstOrDefault(t => string.Equals(t.Title, text, StringComparison.OrdinalIgnoreCase));
+                if (tab == null) return $"no '{text}' on screen";
+                Shell.Current.CurrentItem.CurrentItem = (ShellSection)tab;
+                return "";
+            }
+            return await Touch(target);
+        }
+
+        private async Task<string> Touch(Element target)
+        {
+            switch (target)
+            {
+                case Button b:
+                    if (!b.IsEnabled) return "disabled";
+                    b.SendClicked();
+                    return "";
+                case ImageButton ib:
+                    ((IButtonController)ib).SendClicked();
+                    return "";
+                case CheckBox c:
+                    c.IsChecked = !c.IsChecked;
+                    return "";
+                case Switch s:
+                    s.IsToggled = !s.IsToggled;
+                    return "";
+                case RadioButton r:
+                    r.IsChecked = true;
+                    return "";
+            }
+            if (target is Label label && label.FormattedText != null)
+            {
+                var span = label.FormattedText.Spans.FirstOrDefault(s => s.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+                if (span != null) { Fire(span.GestureRecognizers.OfType<TapGestureRecognizer>().First(), label); return ""; }
+            }
+            for (var x = target; x != null && x is not Page; x = x.Parent)
+            {
+                if (x is View v && v.IsEnabled)
+                {
+                    var tap = v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                    if (tap != null) { Fire(tap, v); return ""; }
+                }
+                if (x.Parent is SelectableItemsView list && list.SelectionMode != SelectionMode.None)
+                {
+                    var item = x.BindingContext;
+                    if (list.SelectionMode == SelectionMode.Single) list.SelectedItem = item;
+                    else list.SelectedItems.Add(item);
+                    return "";
+                }
+                if (x.Parent is ListView listView)
+                {
+                    var index = listView.ItemsSource.Cast<object>().ToList().IndexOf(x.BindingContext);
+                    listView.NotifyRowTapped(index, null);
+                    return "";
+                }
+            }
+            await Task.CompletedTask;
+            return "nothing to tap there";
+        }
+
+        private static void Fire(TapGestureRecognizer tap, View sender)
+            => typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tap, new object[] { sender, null });
+
+        private string Type(string rest)
+        {
+            if (_dialog != null && !_dialog.Answer.Task.IsCompleted && DialogInput != null)
+            {
+                DialogInput = rest.Contains(' ') ? rest[(rest.IndexOf(' ') + 1)..] : rest;
+                return "";
+            }
+            var page = FindCurrentPage();
+            var fields = Visible(page).OfType<InputView>()
+                .Select(f => (field: (VisualElement)f, name: FieldName(f))).Where(f => f.name.Length > 0).ToList();
+            var match = fields.Where(f => rest.StartsWith(f.name + " ", StringComparison.OrdinalIgnoreCase) || rest.Equals(f.name, StringComparison.OrdinalIgnoreCase))
+                .OrderByDescending(f => f.name.Length).FirstOrDefault();
+            if (match.field == null)
+                return $"no field for '{rest}' (fields: {string.Join(", ", fields.Select(f => f.name))})";
+            var text = rest.Length > match.name.Length ? rest[(match.name.Length + 1)..] : "";
+            ((InputView)match.field).Text = text;
+            return "";
+        }
+
+        private async Task<string> Back()
+        {
+            if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
+            {
+                _dialog.Answer.TrySetResult(_dialog.Buttons.LastOrDefault());
+                return "";
+            }
+            if (Window.Navigation.ModalStack.Count > 0)
+            {
+                var modal = Window.Navigation.ModalStack[^1];
+                if (!modal.SendBackButtonPressed())
+                    await Window.Navigation.PopModalAsync();
+                return "";
+            }
+            return Window.Page.SendBackButtonPressed() ? "" : "(nothing to go back to: the app would close)";
+        }
+
+        private sealed class Dialog
+        {
+            public Dialog(string title, string message, string[] buttons)
+            {
+                Title = title;
+                Message = message;
+                Buttons = buttons;
+            }
+
+            public string Title { get; }
+            public string Message { get; }
+            public string[] Buttons { get; }
+            public TaskCompletionSource<string> Answer { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
+        }
+    }
+}
