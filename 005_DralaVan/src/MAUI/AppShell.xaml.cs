@@ -1,33 +1,85 @@
 using DralaVan.MAUI.ViewModels;
+#if WITH_AUTH
 using DralaVan.Modules.Auth.Views;
+#endif
+#if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
+#endif
+#if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
+#endif
+#if WITH_MANAGEEMPLOYEES
 using DralaVan.Modules.ManageEmployees.Views;
+#endif
+#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
+#endif
+#if WITH_SCHEDULE
 using DralaVan.Modules.Schedule.Views;
+#endif
+#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
+#endif
 using Microsoft.Maui.Controls;
+#if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
+#endif
+#if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
+#endif
+#if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
+#endif
 using DralaVan.Shared.Views;
+#if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
+#endif
+#if WITH_PAY
 using DralaVan.Modules.Pay.Views;
+#endif
+#if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
+#endif
+#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Views;
+#endif
+#if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
+#endif
+#if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
+#endif
+#if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
+#endif
+#if WITH_COMPANYENGAGEMENT
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
+#endif
+#if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Views;
+#endif
+#if WITH_PATHS
 using DralaVan.Modules.Paths.Views;
+#endif
+#if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
+#endif
+#if WITH_EXPENSE
 using DralaVan.Modules.Expense.Views;
+#endif
+#if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
+#endif
+#if WITH_LEARNINGMANAGEMENTSYSTEM
 using DralaVan.Modules.LearningManagementSystem.Views;
+#endif
+#if WITH_SKILLS
 using DralaVan.Modules.Skills.Views;
+#endif
+#if WITH_CONVERSATIONALASSISTANT
 using DralaVan.Modules.ConversationalAssistant.Views;
+#endif
 
 namespace DralaVan.MAUI
 {
@@ -50,26 +102,41 @@ namespace DralaVan.MAUI
             BindingContext = _vm = new AppShellViewModel();
 
             //Login Module
+#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoginView), typeof(LoginView));
+#endif
             // Each route string is the class's short name taken from nameof, so renaming a view
             // class changes its route. Any GoToAsync call that spells the old name as a literal
             // then fails to resolve.
+#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoadingPage), typeof(LoadingPage));
             Routing.RegisterRoute(nameof(MFASelectView), typeof(MFASelectView));
             Routing.RegisterRoute(nameof(MFAEnterCodeView), typeof(MFAEnterCodeView));
             Routing.RegisterRoute(nameof(SSOLoginView), typeof(SSOLoginView));
+#endif
 
             //Dashboard Module
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(DashboardView), typeof(DashboardView));
+#endif
             // NavigationView is also the Menu tab's content. This registration lets it be pushed
             // as a separate page on top of any stack as well.
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(NavigationView), typeof(NavigationView));
+#endif
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
+#endif
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
+#endif
+#if WITH_AUTORUN
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
+#endif
 
             //Setitngs Module
+#if WITH_SETTINGS
             Routing.RegisterRoute(nameof(Settings), typeof(Settings));
             Routing.RegisterRoute(nameof(AboutMain), typeof(AboutMain));
             Routing.RegisterRoute(nameof(AccordionLayout), typeof(AccordionLayout));
@@ -79,67 +146,105 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(FAQ), typeof(FAQ));
             Routing.RegisterRoute(nameof(TermsOfUse), typeof(TermsOfUse));
             Routing.RegisterRoute(nameof(CustomizationPage), typeof(CustomizationPage));
+#endif
 
             //CompanyNews Module
+#if WITH_COMPANYNEWS
             Routing.RegisterRoute(nameof(CompanyNews), typeof(CompanyNews));
             Routing.RegisterRoute(nameof(ArticleDetails), typeof(ArticleDetails));
+#endif
 
             //My Documents
+#if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
+#endif
 
             // Tasks
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(TasksAndNotifications), typeof(TasksAndNotifications));
+#endif
 
             // Feedback Request
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(FeedbackRequest), typeof(FeedbackRequest));
+#endif
 
             // Go To Web
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(GoToWeb), typeof(GoToWeb));
+#endif
 
             // No Details
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NoDetails), typeof(NoDetails));
+#endif
 
             // Notification Details
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
+#endif
 
             // Process Flow Details
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(ProcessFlow), typeof(ProcessFlow));
+#endif
 
             // Workflow
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
+#endif
 
             // AcknowledgeOrSign 
+#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
+#endif
 
             // Immunization Records View
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditImmunization), typeof(EditImmunization));
             Routing.RegisterRoute(nameof(ImmunizationRecords), typeof(ImmunizationRecords));
+#endif
 
             // Emergency Contacts
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EmergencyContacts), typeof(EmergencyContacts));
             Routing.RegisterRoute(nameof(EmergencyContactEdit), typeof(EmergencyContactEdit));
+#endif
 
             // Edit Contact
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditContact), typeof(EditContact));
+#endif
 
             // Edit Personal Infomation
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditPersonalInfo), typeof(EditPersonalInfo));
+#endif
 
             // Pending Changes
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PendingChanges), typeof(PendingChanges));
             Routing.RegisterRoute(nameof(CancelPendingChanges), typeof(CancelPendingChanges));
+#endif
 
             // Apply Filter
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(FilterView), typeof(FilterView));
+#endif
 
             // PointsBalance
+#if WITH_RECOGNITION
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
+#endif
 
             // Schedule
+#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
+#endif
             // ScheduleView is also the Schedule tab's content. A pushed instance is a separate
             // page from the tab's own instance.
+#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ManageScheduleView), typeof(ManageScheduleView));
             Routing.RegisterRoute(nameof(PickUpRequestDetailsView), typeof(PickUpRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftOpenSendRequestView), typeof(ShiftOpenSendRequestView));
@@ -158,8 +263,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftRequestsView), typeof(ShiftRequestsView));
             Routing.RegisterRoute(nameof(ShiftRequestDetailsView), typeof(ShiftRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
+#endif
 
             // Time Off Tod
+#if WITH_TIMEOFF
             Routing.RegisterRoute(nameof(AddEditTimeOffTod), typeof(AddEditTimeOffTod));
             Routing.RegisterRoute(nameof(ManageTimeOffDetail), typeof(ManageTimeOffDetail));
             Routing.RegisterRoute(nameof(ManageTimeOff), typeof(ManageTimeOff));
@@ -169,8 +276,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOffDetail), typeof(TimeOffDetail));
             Routing.RegisterRoute(nameof(TimeOffRules), typeof(TimeOffRules));
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
+#endif
 
             //Pay
+#if WITH_PAY
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
             Routing.RegisterRoute(nameof(AllPaystubs), typeof(AllPaystubs));
             Routing.RegisterRoute(nameof(ComparePayStubs), typeof(ComparePayStubs));
@@ -198,8 +307,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPayrates), typeof(MyPayrates));
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
+#endif
 
             // Manage Employees
+#if WITH_MANAGEEMPLOYEES
             Routing.RegisterRoute(nameof(ManageEmployee), typeof(ManageEmployee));
             Routing.RegisterRoute(nameof(ManageEmployeeSummary), typeof(ManageEmployeeSummary));
             Routing.RegisterRoute(nameof(ManageEmployeeTimeCard), typeof(ManageEmployeeTimeCard));
@@ -207,30 +318,44 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ManageEmployeeTimeOff), typeof(ManageEmployeeTimeOff));
             Routing.RegisterRoute(nameof(EmployeePayRateDetails), typeof(EmployeePayRateDetails));
             Routing.RegisterRoute(nameof(PayrateTransferDepartments), typeof(PayrateTransferDepartments));
+#endif
+#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(BulkPunchByAllocation), typeof(BulkPunchByAllocation));
+#endif
 
             // Company Directory
+#if WITH_COMPANYDIRECTORY
             Routing.RegisterRoute(nameof(CompanyDirectory), typeof(CompanyDirectory));
+#endif
             // nameof yields only the short name "EmployeeProfile", so this route is
             // "EmployeeProfile". The Reviews module's EmployeeProfile has the same short name and
             // is registered under the literal "EmployeeProfileReviews", so the two routes stay
             // distinct and each resolves to its own page.
+#if WITH_COMPANYDIRECTORY
             Routing.RegisterRoute(nameof(DralaVan.Modules.CompanyDirectory.Views.EmployeeProfile), typeof(DralaVan.Modules.CompanyDirectory.Views.EmployeeProfile));
+#endif
 
             // Recognition
+#if WITH_RECOGNITION
             Routing.RegisterRoute(nameof(EmployeeSearchView), typeof(EmployeeSearchView));
             Routing.RegisterRoute(nameof(GiveRecognitionView), typeof(GiveRecognitionView));
             Routing.RegisterRoute(nameof(Recognitions), typeof(Recognitions));
             Routing.RegisterRoute(nameof(RecognitionDetailView), typeof(RecognitionDetailView));
             Routing.RegisterRoute(nameof(TalentDevelopmentView), typeof(TalentDevelopmentView));
+#endif
 
             // Reviews
+#if WITH_REVIEWS
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));
+#endif
             // The full namespace picks the Reviews types. The routes are still the short names
             // "ManagerProfile" and "OtherProfile".
+#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.ManagerProfile), typeof(DralaVan.Modules.Reviews.Views.ManagerProfile));
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.OtherProfile), typeof(DralaVan.Modules.Reviews.Views.OtherProfile));
+#endif
 
+#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(QuestionBoolean), typeof(QuestionBoolean));
             Routing.RegisterRoute(nameof(QuestionLikert), typeof(QuestionLikert));
             Routing.RegisterRoute(nameof(QuestionMultiChoice), typeof(QuestionMultiChoice));
@@ -245,8 +370,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewsList), typeof(ReviewsList));
             Routing.RegisterRoute(nameof(Reviews), typeof(Reviews));
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
+#endif
 
             // OneOnOnes
+#if WITH_ONEONONES
             Routing.RegisterRoute(nameof(OneOnOnes), typeof(OneOnOnes));
             Routing.RegisterRoute(nameof(OneOnOneDetailsView), typeof(OneOnOneDetailsView));
             Routing.RegisterRoute(nameof(EditAgendaView), typeof(EditAgendaView));
@@ -260,8 +387,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RangeAgenda), typeof(RangeAgenda));
             Routing.RegisterRoute(nameof(TextAgenda), typeof(TextAgenda));
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
+#endif
 
             // TimeCard
+#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(AcknowledgeException), typeof(AcknowledgeException));
             Routing.RegisterRoute(nameof(AddPayItem), typeof(AddPayItem));
             Routing.RegisterRoute(nameof(AddPunchOrHours), typeof(AddPunchOrHours));
@@ -286,18 +415,24 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PunchPayItemAttestation), typeof(PunchPayItemAttestation));
             Routing.RegisterRoute(nameof(PunchSurvey), typeof(PunchSurvey));
             Routing.RegisterRoute(nameof(TimeCardDetails), typeof(TimeCardDetails));
+#endif
             // The route is "TimeCard". The type is written with its namespace so that this name
             // refers to the TimeCard view.
+#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(TimeCard), typeof(DralaVan.Modules.TimeCard.Views.TimeCard));
             Routing.RegisterRoute(nameof(ViewAddDailyNoteView), typeof(ViewAddDailyNoteView));
+#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(WalletNavigationAckView), typeof(WalletNavigationAckView));
+#endif
 
             //DashboardSelector
             Routing.RegisterRoute(nameof(NORNENIAWebViewPage), typeof(DralaVan.Shared.Views.NORNENIAWebViewPage));
 
             // Schedule
+#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
             Routing.RegisterRoute(nameof(ScheduleFiltersView), typeof(ScheduleFiltersView));
             Routing.RegisterRoute(nameof(SelectDropdownOptionsView), typeof(SelectDropdownOptionsView));
@@ -307,15 +442,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RejectReasonView), typeof(RejectReasonView));
             Routing.RegisterRoute(nameof(ScheduleGroupWorksiteShiftDetailsView), typeof(ScheduleGroupWorksiteShiftDetailsView));
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
+#endif
 
             //Timesheet
+#if WITH_TIMESHEET
             Routing.RegisterRoute(nameof(PayPeriodTimeSheet), typeof(PayPeriodTimeSheet));
             Routing.RegisterRoute(nameof(TimeSheetAddEditAllocations), typeof(TimeSheetAddEditAllocations));
             Routing.RegisterRoute(nameof(TimeSheetDetails), typeof(TimeSheetDetails));
             Routing.RegisterRoute(nameof(TimeSheetSummary), typeof(TimeSheetSummary));
+#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
             //COMPANY ENGAGEMENT
+#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(AboutGroup), typeof(AboutGroup));
             Routing.RegisterRoute(nameof(MembersControl), typeof(MembersControl));
             Routing.RegisterRoute(nameof(AddGroupMembers), typeof(AddGroupMembers));
@@ -324,8 +463,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(GroupFeed), typeof(GroupFeed));
             Routing.RegisterRoute(nameof(SelectedGroupMembers), typeof(SelectedGroupMembers));
             Routing.RegisterRoute(nameof(ViewMembers), typeof(ViewMembers));
+#endif
             // CompanyEngagement is also the Engage tab's content. As with the schedule and menu
             // tabs, a pushed instance is separate from the tab's own page.
+#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(CompanyEngagement), typeof(CompanyEngagement));
             Routing.RegisterRoute(nameof(CreateEditFeedPost), typeof(CreateEditFeedPost));
             Routing.RegisterRoute(nameof(FeedPostDetails), typeof(FeedPostDetails));
@@ -335,26 +476,34 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PreviewImageOrPdfFile), typeof(PreviewImageOrPdfFile));
             Routing.RegisterRoute(nameof(UpcomingCelebrations), typeof(UpcomingCelebrations));
             Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
+#endif
 
             // MyPaths
+#if WITH_PATHS
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
+#endif
 
             // GroupPunch
+#if WITH_GROUPPUNCH
             Routing.RegisterRoute(nameof(AddGroup), typeof(AddGroup));
             Routing.RegisterRoute(nameof(AddGroupPunch), typeof(AddGroupPunch));
             Routing.RegisterRoute(nameof(Employees), typeof(Employees));
             Routing.RegisterRoute(nameof(RecentPunches), typeof(RecentPunches));
             Routing.RegisterRoute(nameof(SubmitGroupPunchTabs), typeof(SubmitGroupPunchTabs));
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
+#endif
 
             // Chat
+#if WITH_CHAT
             Routing.RegisterRoute(nameof(ChatView), typeof(ChatView));
             Routing.RegisterRoute(nameof(ChatContactsView), typeof(ChatContactsView));
             Routing.RegisterRoute(nameof(ConversationView), typeof(ConversationView));
             Routing.RegisterRoute(nameof(NewChannelView), typeof(NewChannelView));
             Routing.RegisterRoute(nameof(ChatMembersView), typeof(ChatMembersView));
+#endif
 
             // Expense
+#if WITH_EXPENSE
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));
             Routing.RegisterRoute(nameof(ExpenseReports), typeof(ExpenseReports));
             Routing.RegisterRoute(nameof(CreateReport), typeof(CreateReport));
@@ -380,21 +529,30 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
             Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
+#endif
 
             //AI
+#if WITH_CONVERSATIONALASSISTANT
             Routing.RegisterRoute(nameof(ZallariaAssistantView), typeof(ZallariaAssistantView));
             Routing.RegisterRoute(nameof(ChunkViewer), typeof(ChunkViewer));
+#endif
 
             // LMS
+#if WITH_LEARNINGMANAGEMENTSYSTEM
             Routing.RegisterRoute(nameof(AssignedCourses), typeof(AssignedCourses));
+#endif
 
             // Garveno Retirement Plan
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(GarvenoRetirementPlanView), typeof(GarvenoRetirementPlanView));
+#endif
 
             // Skills
+#if WITH_SKILLS
             Routing.RegisterRoute(nameof(Skills), typeof(Skills));
             Routing.RegisterRoute(nameof(EditSkills), typeof(EditSkills));
             Routing.RegisterRoute(nameof(AddSkills), typeof(AddSkills));
+#endif
 
             // ImageView
             Routing.RegisterRoute(nameof(ImageView), typeof(ImageView));

@@ -1,16 +1,21 @@
+#if ANDROID
 using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
+#endif
 using CommunityToolkit.Maui;
 using FFImageLoading.Maui;
 using Microsoft.Extensions.DependencyInjection;
+#if ANDROID
 using Microsoft.Maui.Controls.Compatibility.Hosting;
 using Microsoft.Maui.Controls.Compatibility.Platform.Android;
+#endif
 using Microsoft.Maui.LifecycleEvents;
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Hosting;
 using Microsoft.Maui.Platform;
 using NewRelic.MAUI.Plugin;
+#if ANDROID
 using DralaVan.Droid;
 using DralaVan.Droid.ButtonComponent.Droid;
 using DralaVan.Droid.Handlers;
@@ -20,11 +25,20 @@ using DralaVan.MAUI.Implementations;
 using DralaVan.MAUI.Platforms.Android.Renderers;
 using DralaVan.MAUI.Platforms.Android.Utilities;
 using DralaVan.MAUI.Renderers;
+#endif
 using DralaVan.MAUI.Utilities;
+#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Helpers;
+#endif
+#if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Services;
+#endif
+#if ANDROID
 using DralaVan.Modules.ConversationalAssistant.Handlers;
+#endif
+#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Services;
+#endif
 using DralaVan.Shared;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Controls;
@@ -35,7 +49,9 @@ using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.Utilities.Implementations;
 using DralaVan.Shared.Views;
+#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Services;
+#endif
 using DralaVan.Shared.PlatformInterfaces.Services;
 using DralaVan.MAUI.Services;
 
@@ -94,6 +110,7 @@ namespace DralaVan.MAUI
 
             var builder = MauiApp.CreateBuilder();
             builder.UseMauiApp<App>()
+#if ANDROID
                 .ConfigureMauiHandlers(handler =>
                 {
                     handler.AddHandler(typeof(ContentPage), typeof(DralaVan.MAUI.Handlers.CustomContentPageHandler));
@@ -119,6 +136,7 @@ namespace DralaVan.MAUI
                     handler.AddHandler<ContentSizedWebView, ContentSizedWebViewHandler>();
                     handler.AddHandler<Shell, TabbarBadgeRenderer>();
                 })
+#endif
                 .ConfigureFonts(fonts =>
                 {
                     fonts.AddFont("OpenSans-Regular.ttf", "OpenSansRegular");
@@ -138,6 +156,7 @@ namespace DralaVan.MAUI
                 })
                 .ConfigureLifecycleEvents(events =>
                 {
+#if ANDROID
                     events.AddAndroid(android => // adds android-specific lifecycle actions
                     {
                         android.OnCreate((activity, savedInstanceState) =>
@@ -161,6 +180,7 @@ namespace DralaVan.MAUI
                             RevokeSessionTimer("OnStop");
                         });
                     });
+#endif
                 });
             builder.Services.AddSingleton<IAppConfiguration, AppConfiguration>();
             builder.Services.AddSingleton<IAppUtil, AppUtil>();
@@ -174,6 +194,7 @@ namespace DralaVan.MAUI
             // Runs after the core singletons are registered, so anything it adds can resolve
             // IAppConfiguration and IAppUtil.
             builder.ConfigureMauiBuilder();
+#if ANDROID
             // Clearing both the background and its tint removes the native underline; without the
             // tint the line still draws.
             Microsoft.Maui.Handlers.EntryHandler.Mapper.AppendToMapping("CustomEntry", (handler, view) =>
@@ -189,6 +210,7 @@ namespace DralaVan.MAUI
             {
                 h.PlatformView.BackgroundTintList = ColorStateList.ValueOf(Microsoft.Maui.Graphics.Colors.Transparent.ToAndroid());
             });
+#endif
             return builder.Build();
         }
     }

@@ -1,0 +1,77 @@
+using System.Reflection;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+using Newtonsoft.Json;
+using DralaVan.Shared.Config;
+using DralaVan.Shared.Helpers;
+
+namespace DralaVan.MAUI.Utilities
+{
+    /// <summary>
+    /// The one place that registers the program's services, view models and pages, loads the
+    /// settings file into AppConfiguration, and hands the built service provider to
+    /// ResolveServiceHelper.
+    /// </summary>
+    public static class MauiAppBuilderExtensions
+    {
+        /// <summary>The settings file shipped with the app (embedded in this assembly).</summary>
+        public const string SettingsResource = "DralaVan.MAUI.appsettings.json";
+
+        public static MauiAppBuilder ConfigureMauiBuilder(this MauiAppBuilder builder)
+        {
+            var services = builder.Services;
+
+            services.AddSingleton<IAppConfiguration>(LoadAppConfiguration());
+
+            // Each app class X that implements an interface IX is that interface's one instance
+            // (helpers, settings, logger...), unless registered above; every page and view
+            // model is made fresh where it is asked for, so Shell builds route pages through DI.
+            foreach (var type in AppTypes())
+            {
+                var named = type.GetInterfaces().FirstOrDefault(i => i.Name == "I" + type.Name && !i.IsGenericType);
+                if (named != null)
+                    services.TryAddSingleton(named, type);
+                if (typeof(Page).IsAssignableFrom(type) || type.Name.EndsWith("ViewModel", StringComparison.Ordinal))
+                    services.TryAddTransient(type);
+            }
+
+            services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
+            return builder;
+        }
+
+        private static AppConfiguration LoadAppConfiguration()
+        {
+            var config = new AppConfiguration();
+            using var stream = typeof(MauiAppBuilderExtensions).Assembly.GetManifestResourceStream(SettingsResource);
+            if (stream != null)
+            {
+                using var reader = new StreamReader(stream);
+                JsonConvert.PopulateObject(reader.ReadToEnd(), config);
+            }
+            return config;
+        }
+
+        /// <summary>The concrete classes of the app's own assemblies (DralaVan.*).</summary>
+        private static IEnumerable<Type> AppTypes()
+        {
+            var app = typeof(MauiAppBuilderExtensions).Assembly;
+            var assemblies = new[] { app }.Concat(app.GetReferencedAssemblies()
+                .Where(a => a.Name.StartsWith("DralaVan", StringComparison.Ordinal))
+                .Select(Assembly.Load));
+            foreach (var assembly in assemblies.Distinct())
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.IsNested))
+                    yield return type;
+            }
+        }
+
+        /// <summary>Runs when the app is built: code that cannot take constructor injection reaches the provider through ResolveServiceHelper.</summary>
+        private sealed class ResolveServiceInitializer : IMauiInitializeService
+        {
+            public void Initialize(IServiceProvider services) => ResolveServiceHelper.Initialize(services);
+        }
+    }
+}
