@@ -18,6 +18,8 @@ namespace DralaVan.Host
     public sealed class Phone : IPlatformApplication
     {
         private static Phone _started;
+        private readonly List<string> _toasts = new();
+        private bool _busy;
         private MauiContext _context;
         private Dialog _dialog;
 
@@ -25,6 +27,9 @@ namespace DralaVan.Host
         {
             Device = new DeviceServices(dataFolder);
         }
+
+        /// <summary>The running phone (one app per process).</summary>
+        public static Phone Current => _started;
 
         public UiThread Ui { get; private set; }
         public DeviceServices Device { get; }
@@ -66,10 +71,10 @@ namespace DralaVan.Host
             Window = (Window)((IApplication)App).CreateWindow(new ActivationState(_context));
             Window.DescendantAdded += (s, e) => Attach(e.Element);
             Window.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Window.Page)) WatchShell(); };
-            WatchShell();
             Attach(Window);
             foreach (var e in ((IElementController)Window).LogicalChildren.SelectMany(Descendants))
                 Attach(e);
+            WatchShell();
             ((IWindow)Window).Created();
             ((IWindow)Window).Activated();
         }
@@ -81,6 +86,8 @@ namespace DralaVan.Host
         private void WatchShell()
         {
             if (Window.Page is not Shell shell) return;
+            foreach (var e in Descendants(shell))
+                Attach(e);
             shell.PropertyChanged -= OnShellChanged;
             shell.PropertyChanged += OnShellChanged;
             ShowShellContent(shell);
@@ -131,6 +138,13 @@ namespace DralaVan.Host
 
         public T RunOnUi<T>(Func<T> func) => Ui.Run(() => Task.FromResult(func()), TimeSpan.FromSeconds(30));
 
+        /// <summary>Toasts shown since the last touch, as the screen shows them.</summary>
+        public IReadOnlyList<string> Toasts { get { lock (_toasts) return _toasts.ToList(); } }
+
+        public void ShowToast(string text) { lock (_toasts) _toasts.Add(text); }
+
+        public void SetBusy(bool busy) => _busy = busy;
+
         public Task<string> ShowDialog(string title, string message, string[] buttons, string input)
         {
             DialogInput = input;
@@ -147,6 +161,8 @@ namespace DralaVan.Host
             var verb = (space < 0 ? line : line[..space]).ToLowerInvariant();
             var rest = space < 0 ? "" : line[(space + 1)..].Trim();
             string result;
+            if (verb != "show")
+                lock (_toasts) _toasts.Clear();
             try
             {
                 result = verb switch
@@ -186,6 +202,10 @@ namespace DralaVan.Host
                 if (tabs.Count > 0)
                     sb.AppendLine("[tabs] " + string.Join(" | ", tabs.Select(t => t.Title)));
             }
+            foreach (var toast in Toasts)
+                sb.AppendLine("[toast] " + toast);
+            if (_busy)
+                sb.AppendLine("[busy]");
             if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
             {
                 sb.AppendLine($"[dialog] {_dialog.Title}");

@@ -17,11 +17,20 @@ namespace DralaVan.MAUI.Utilities
         /// <summary>The settings file shipped with the app (embedded in this assembly).</summary>
         public const string SettingsResource = "DralaVan.MAUI.appsettings.json";
 
+        private const string PlatformInterfaces = "DralaVan.Shared.PlatformInterfaces";
+
         public static MauiAppBuilder ConfigureMauiBuilder(this MauiAppBuilder builder)
         {
             var services = builder.Services;
 
             services.AddSingleton<IAppConfiguration>(LoadAppConfiguration());
+
+            // The device's services (MAUI Essentials), as the platform gives them.
+            services.AddSingleton(_ => Connectivity.Current);
+            services.AddSingleton(_ => AppInfo.Current);
+            services.AddSingleton(_ => Browser.Default);
+            services.AddSingleton(_ => Geolocation.Default);
+            services.AddSingleton(_ => Share.Default);
 
             // Each app class X that implements an interface IX is that interface's one instance
             // (helpers, settings, logger...), unless registered above; every page and view
@@ -31,6 +40,9 @@ namespace DralaVan.MAUI.Utilities
                 var named = type.GetInterfaces().FirstOrDefault(i => i.Name == "I" + type.Name && !i.IsGenericType);
                 if (named != null)
                     services.TryAddSingleton(named, type);
+                // The platform's implementations of the app's platform interfaces.
+                foreach (var platform in type.GetInterfaces().Where(i => i.Namespace == PlatformInterfaces))
+                    services.TryAddSingleton(platform, type);
                 if (typeof(Page).IsAssignableFrom(type) || type.Name.EndsWith("ViewModel", StringComparison.Ordinal))
                     services.TryAddTransient(type);
             }
@@ -55,9 +67,11 @@ namespace DralaVan.MAUI.Utilities
         private static IEnumerable<Type> AppTypes()
         {
             var app = typeof(MauiAppBuilderExtensions).Assembly;
+            // The app's assemblies, and the platform's (the device head) when it is loaded.
             var assemblies = new[] { app }.Concat(app.GetReferencedAssemblies()
                 .Where(a => a.Name.StartsWith("DralaVan", StringComparison.Ordinal))
-                .Select(Assembly.Load));
+                .Select(Assembly.Load))
+                .Concat(AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("DralaVan", StringComparison.Ordinal)));
             foreach (var assembly in assemblies.Distinct())
             {
                 Type[] types;

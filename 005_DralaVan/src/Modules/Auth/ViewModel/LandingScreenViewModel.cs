@@ -1,9 +1,9 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using DralaVan.MAUI.Model.Auth.ViewModel;
+using DralaVan.Shared.ViewModels;
+#if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
-using DralaVan.Resources.Localization;
-using DralaVan.Theme;
+#endif
 
 namespace DralaVan.Modules.Auth.ViewModel
 {
