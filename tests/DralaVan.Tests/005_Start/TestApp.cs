@@ -1,0 +1,37 @@
+using ApiServer;
+using DralaVan.Host;
+using DralaVan.MAUI;
+using DralaVan.Shared.Config;
+using Microsoft.Extensions.DependencyInjection;
+
+// One app per process (MAUI keeps it in statics): the tests share it and run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DralaVan.Tests.Start
+{
+    /// <summary>
+    /// Starts the app as the host does (same device, same MauiProgram.CreateMauiApp) against the
+    /// stand-in server on a free loopback port, once for the whole test run.
+    /// </summary>
+    public static class TestApp
+    {
+        private const string SettingsServer = "http://127.0.0.1:5080";
+
+        private static readonly Lazy<(Phone phone, RunningApiServer server)> _app = new(() =>
+        {
+            var server = ApiServerHost.Start();
+            var phone = Phone.Start(MauiProgram.CreateMauiApp, services =>
+            {
+                // The settings file points at the stand-in's usual port; here it runs on a free one.
+                var config = services.GetRequiredService<IAppConfiguration>();
+                foreach (var property in typeof(IAppConfiguration).GetProperties().Where(p => p.PropertyType == typeof(string)))
+                    if (property.GetValue(config) is string url && url.StartsWith(SettingsServer))
+                        property.SetValue(config, server.BaseUrl + url[SettingsServer.Length..]);
+            });
+            return (phone, server);
+        });
+
+        public static Phone Phone => _app.Value.phone;
+        public static RunningApiServer Server => _app.Value.server;
+    }
+}
