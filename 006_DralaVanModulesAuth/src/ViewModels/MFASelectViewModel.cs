@@ -10,6 +10,7 @@ using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Auth.ViewModels;
 

@@ -4,6 +4,8 @@ namespace DralaVan.Modules.Auth.Views;
 
 public partial class LoginView : ContentPage
 {
+	private LoginViewModel _vm;
+
 	/// <summary>
 	/// View model arrives through dependency injection, so the page must be resolved from the
 	/// container.
@@ -12,6 +14,18 @@ public partial class LoginView : ContentPage
 	{
 		InitializeComponent();
 		// Set after InitializeComponent so XAML bindings resolve against the view model.
-		BindingContext = loginViewModel;
+		BindingContext = _vm = loginViewModel;
+	}
+
+	protected override void OnNavigatedTo(NavigatedToEventArgs args)
+	{
+		base.OnNavigatedTo(args);
+		_vm?.OnNavigatedTo();
+	}
+
+	protected override void OnNavigatedFrom(NavigatedFromEventArgs args)
+	{
+		base.OnNavigatedFrom(args);
+		_vm?.OnNavigatedFrom();
 	}
 }

@@ -18,8 +18,8 @@ namespace DralaVan.Modules.Auth.Views
 
             if (control != null)
             {
-                control.BorderColor = (Color)(((Microsoft.Maui.Controls.ResourceDictionary)Application.Current.Resources.MergedDictionaries.ElementAt(2))?[AppStyles.AppColor5]);
-                control.BackgroundColor = (Color)(((Microsoft.Maui.Controls.ResourceDictionary)Application.Current.Resources.MergedDictionaries.ElementAt(2))?[AppStyles.AppColor5]);
+                control.BorderColor = (Color)(Application.Current.Resources[AppStyles.AppColor5]);
+                control.BackgroundColor = (Color)(Application.Current.Resources[AppStyles.AppColor5]);
             }
         }
 
@@ -29,8 +29,8 @@ namespace DralaVan.Modules.Auth.Views
 
             if (control != null)
             {
-                control.BorderColor = (Color)(((Microsoft.Maui.Controls.ResourceDictionary)Application.Current.Resources.MergedDictionaries.ElementAt(2))?[AppStyles.AppBorder3]);
-                control.BackgroundColor = (Color)(((Microsoft.Maui.Controls.ResourceDictionary)Application.Current.Resources.MergedDictionaries.ElementAt(1))?[AppStyles.AppWhite]);
+                control.BorderColor = (Color)(Application.Current.Resources[AppStyles.AppBorder3]);
+                control.BackgroundColor = (Color)(Application.Current.Resources[AppStyles.AppWhite]);
             }
         }
 
