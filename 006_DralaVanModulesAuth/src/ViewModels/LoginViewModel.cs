@@ -23,7 +23,7 @@ namespace DralaVan.Modules.Auth.ViewModels;
 /// Two-step sign-in: the user name is checked for single sign-on first, then the password is
 /// sent. A second factor, when the server asks for one, continues on MFASelectView.
 /// </summary>
-[QueryProperty(nameof(BioLogin), nameof(BioLogin))]
+[QueryProperty(nameof(BioLoginRequested), "BioLogin")]
 public partial class LoginViewModel : ViewModelBase
 {
     private readonly IAppUtil _appUtil;
@@ -52,7 +52,7 @@ public partial class LoginViewModel : ViewModelBase
     [ObservableProperty] private string _pendingPunchesMessage;
     [ObservableProperty] private string _versionNumber;
     [ObservableProperty] private string _copyrightYear;
-    [ObservableProperty] private bool _bioLogin;
+    [ObservableProperty] private bool _bioLoginRequested;
 
     public LoginViewModel(
         IAppUtil appUtil,
@@ -102,11 +102,11 @@ public partial class LoginViewModel : ViewModelBase
     /// Set when TouchIdView comes back after the fingerprint check: the stored user name and the
     /// password TouchIdView put in TempPassword sign in.
     /// </summary>
-    partial void OnBioLoginChanged(bool value)
+    partial void OnBioLoginRequestedChanged(bool value)
     {
         if (!value)
             return;
-        BioLogin = false;
+        BioLoginRequested = false;
         UserName = _appSettings.UserName;
         IsPasswordSectionVisible = true;
         Password = _appUtil.TempPassword;
