@@ -61,6 +61,10 @@ namespace DralaVan.Shared.Models
 
         [JsonProperty("url")]
         public string Url { get; set; }
+
+        /// <summary>Addresses the provider returns to once the user has signed in.</summary>
+        [JsonProperty("callbackUrls")]
+        public string[] CallbackUrls { get; set; }
     }
 
     /// <summary>
