@@ -1,6 +1,5 @@
 using DralaVan.Modules.TimeOff.Models;
 using DralaVan.Modules.TimeOff.Services;
-using DralaVan.Shared.ApimServices;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Models.TimeOff;
 using DralaVan.Shared.ServiceClients;

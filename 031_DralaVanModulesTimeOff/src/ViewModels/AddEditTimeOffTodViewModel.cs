@@ -21,6 +21,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Humanizer;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.TimeOff.ViewModels;
 
@@ -147,7 +148,7 @@ public partial class AddEditTimeOffTodViewModel : ViewModelBase
                 {
                     {"RefreshPage", true }
                 };
-                _toastHelper.ShowToast(TextHelper.GetText("TORSubmittedToast"));
+                _toastHelper.ShowToast(TextHelper.GetText("TORSubmittedToast"), true);
                 await Shell.Current.GoToAsync($"..", backShellNavigationParams);
             }
             else

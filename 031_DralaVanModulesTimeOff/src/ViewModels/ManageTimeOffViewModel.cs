@@ -8,7 +8,8 @@ using Helpers;
 using Models;
 using DralaVan.Shared.Models.TimeOff;
 using DralaVan.Modules.TimeOff.Enums;
-using DralaVan.Modules.TimeOff.Utils;
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Modules.TimeOff.Messages;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Helpers;
@@ -20,6 +21,8 @@ using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using TextHelper = DralaVan.Modules.TimeOff.Helpers.TextHelper;
 using DralaVan.Modules.TimeOff.Services;
+using System.Reactive.Linq;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 [QueryProperty(nameof(RefreshData), nameof(RefreshData))]
 [QueryProperty(nameof(IsNavigationBack), nameof(IsNavigationBack))]
@@ -119,9 +122,9 @@ public partial class ManageTimeOffViewModel : ViewModelBase
 
 		// Clients chosen elsewhere replace the selection as a new list, then the data is filtered
 		// again.
-		MessagingCenter.Subscribe<object, List<int>>(this, "FilteredClients", (sender, clients) =>
+		WeakReferenceMessenger.Default.Register<ManageTimeOffViewModel, FilteredClientsMessage>(this, (recipient, message) =>
 		{
-			SelectedClients = new(clients);
+			SelectedClients = new(message.Value);
 			FilterData();
 		});
 
@@ -371,7 +374,7 @@ public partial class ManageTimeOffViewModel : ViewModelBase
 	{
 		if (_isDataLoadingError)
 		{
-			_toastHelper.ShowToast(TextHelper.GetText("FailedAdditionalTimeOffRecords"));
+			_toastHelper.ShowToast(TextHelper.GetText("FailedAdditionalTimeOffRecords"), false);
 			return;
 		}
 

@@ -7,10 +7,12 @@ namespace DralaVan.Modules.TimeOff.Views;
 
 public partial class AddEditTimeOffTod : ContentPage
 {
-    public AddEditTimeOffTod()
+    public AddEditTimeOffTod(AddEditTimeOffTodViewModel viewModel)
     {
         InitializeComponent();
-        BindingContext = new AddEditTimeOffTodViewModel();
+        BindableLayout.SetItemTemplate(slTimeOffDays, CreateDayItemTemplate());
+        BindingContext = viewModel;
+        viewModel.Initialize();
     }
 
     private DataTemplate CreateDayItemTemplate()

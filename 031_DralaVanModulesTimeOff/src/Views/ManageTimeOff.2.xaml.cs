@@ -10,7 +10,7 @@ using DralaVan.Modules.TimeOff.Extensions;
 using DralaVan.Modules.TimeOff.Messages;
 using DralaVan.Modules.TimeOff.ViewModels;
 using DralaVan.Shared.Controls;
-using DralaVan.Shared.Messages;
+using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Shared.Models.TimeOff;
 
 namespace DralaVan.Modules.TimeOff.Views;
@@ -20,28 +20,25 @@ public partial class ManageTimeOff : ContentView
     private ManageTimeOff vwManageTimeOff;
     private ListView lstRequests;
 
-    public ManageTimeOff()
+    private void SubscribeToCancelMessages()
     {
-        InitializeComponent();
-
-        MessagingCenter.Subscribe<CancelTimeOffRequest, TimeOffRequest>(this, nameof(CancelTimeOffRequest), async (sender, removedTimeOffRequest) =>
+        WeakReferenceMessenger.Default.Register<ManageTimeOff, CancelTimeOffRequest>(this, async (recipient, message) =>
         {
-            if (BindingContext is ManageTimeOffViewModel viewModel && removedTimeOffRequest != null)
+            var removedTimeOffRequest = message.Removed;
+            if (BindingContext is ManageTimeOffViewModel viewModel && removedTimeOffRequest != null && viewModel.TimeOffRequests != null)
             {
-                var index = viewModel.TimeOffRequests.IndexOf(viewModel.TimeOffRequests.FirstOrDefault(x => x.Id.Equals(removedTimeOffRequest.Id)));
+                var index = viewModel.TimeOffRequests.IndexOf(viewModel.TimeOffRequests.FirstOrDefault(x => x.TimeOffRequestId.Equals(removedTimeOffRequest.TimeOffRequestId)));
                 if (index < 0)
                     return;
                 lstRequests.ScrollTo(viewModel.TimeOffRequests[index >= 1 ? index - 1: 0], ScrollToPosition.Start, true);
                 await Task.Delay(1000);
                 viewModel.TimeOffRequests.Remove(viewModel.TimeOffRequests[index]);
             }
-        });
 
-        MessagingCenter.Subscribe<CancelTimeOffRequest, string>(this, nameof(CancelTimeOffRequest), (sender, timeOffRequestId) =>
-        {
-            if (BindingContext is ManageTimeOffViewModel viewModel && timeOffRequestId != null)
+            var timeOffRequestId = message.RequestId;
+            if (BindingContext is ManageTimeOffViewModel cancelViewModel && timeOffRequestId != null && cancelViewModel.TimeOffRequests != null)
             {
-                var timeOffRequestToCancel = viewModel.TimeOffRequests.FirstOrDefault(x => x.Id.Equals(timeOffRequestId));
+                var timeOffRequestToCancel = cancelViewModel.TimeOffRequests.FirstOrDefault(x => x.TimeOffRequestId.ToString().Equals(timeOffRequestId));
                 if (timeOffRequestToCancel != null)
                     timeOffRequestToCancel.Status = TimeOffStatus.Cancellation_Pending;
             }
@@ -51,6 +48,8 @@ public partial class ManageTimeOff : ContentView
     private void InitializeComponent()
     {
         vwManageTimeOff = this;
+        NameScope.SetNameScope(this, new NameScope());
+        this.RegisterName("vwManageTimeOff", this);
 
         var sortByLabel = new Label
         {
@@ -149,6 +148,7 @@ public partial class ManageTimeOff : ContentView
         lstRequests.SetBinding(ListView.ItemsSourceProperty, "TimeOffRequests");
         lstRequests.SetBinding(ListView.RefreshCommandProperty, "RefreshCommand");
         lstRequests.ItemAppearing += ScrollTimeOffRequestList;
+        lstRequests.ItemTemplate = RequestItemTemplate;
 
         Content = new StackLayout
         {
@@ -169,14 +169,5 @@ public partial class ManageTimeOff : ContentView
     private static object Translate(string key)
     {
         return ((IMarkupExtension)new TranslateResourceExtension { Text = key }).ProvideValue(null);
-    }
-
-    private void ScrollTimeOffRequestList(object sender, ItemVisibilityEventArgs e)
-    {
-        var viewModel = BindingContext as ManageTimeOffViewModel;
-        if (viewModel.TimeOffRequests != null && e.ItemIndex == viewModel.TimeOffRequests.Count - 1)
-        {
-            viewModel.LoadMoreRequestsCommand.Execute(null);
-        }
     }
 }

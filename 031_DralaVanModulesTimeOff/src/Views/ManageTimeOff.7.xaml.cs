@@ -9,11 +9,6 @@ namespace DralaVan.Modules.TimeOff.Views;
 
 public partial class ManageTimeOff : ContentView
 {
-    public ManageTimeOff()
-    {
-        this.InitializeComponent();
-    }
-
     /// <summary>
     /// Returns a new template on every read. The factory runs once per realized cell, so each row
     /// gets its own controls, triggers and gesture recognizer.
@@ -218,25 +213,5 @@ public partial class ManageTimeOff : ContentView
         };
         trigger.Setters.Add(new Setter { Property = property, Value = value });
         return trigger;
-    }
-
-    /// <summary>
-    /// Looks in this view's resources first, then the application's, so a local key hides an
-    /// app-wide one. Returns null when neither has the key, and that null is then applied as the
-    /// property value.
-    /// </summary>
-    private object FindResource(string key)
-    {
-        if (Resources != null && Resources.TryGetValue(key, out var value))
-        {
-            return value;
-        }
-
-        if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
-        {
-            return value;
-        }
-
-        return null;
     }
 }

@@ -16,6 +16,7 @@ namespace DralaVan.Modules.TimeOff.Views
         public ManageTimeOff()
         {
             InitializeComponent();
+            SubscribeToCancelMessages();
             BindingContext = ResolveServiceHelper.Services.GetService<ManageTimeOffViewModel>();
             // Keep a typed reference so the scroll handler can reach PAGE_SIZE and the paging
             // call.
@@ -30,6 +31,7 @@ namespace DralaVan.Modules.TimeOff.Views
         public ManageTimeOff(ManageTimeOffViewModel vm)
         {
             InitializeComponent();
+            SubscribeToCancelMessages();
             BindingContext = vm;
             viewModel = vm;
         }

@@ -137,7 +137,7 @@ public partial class ManageTimeOffDetail : ContentPage
         shifts.SetBinding(BindableLayout.ItemsSourceProperty, "Shifts");
         // Shifts are listed only on days the employee is scheduled, matching the dot.
         shifts.SetBinding(VisualElement.IsVisibleProperty, "HasScheduleOnDay");
-        BindableLayout.SetItemTemplate(shifts, CreateShiftTemplate());
+        BindableLayout.SetItemTemplate(shifts, CreateShiftDetailTemplate());
         dayItem.Children.Add(shifts);
 
         var partial = new StackLayout

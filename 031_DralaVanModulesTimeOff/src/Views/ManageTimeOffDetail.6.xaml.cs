@@ -5,7 +5,6 @@ using DralaVan.Modules.TimeOff.Models;
 
 namespace DralaVan.Modules.TimeOff.Views
 {
-    [XamlFilePath("Views/ManageTimeOffDetail.xaml")]
     public partial class ManageTimeOffDetail : Microsoft.Maui.Controls.ContentPage
     {
         /// <summary>

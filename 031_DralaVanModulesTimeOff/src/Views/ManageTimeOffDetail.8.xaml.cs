@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Core;
+using DralaVan.Modules.TimeOff.ViewModels;
 
 namespace DralaVan.Modules.TimeOff.Views;
 
@@ -11,6 +12,13 @@ public partial class ManageTimeOffDetail: ContentPage
 	{
 		// Builds the page from its XAML; named elements are null before this.
 		InitializeComponent();
+		slDetails.Children.Add(CreateRequestDetailsSection());
+		BindableLayout.SetItemTemplate(slDays, new DataTemplate(CreateDayItem));
     }
+
+	public ManageTimeOffDetail(ManageTimeOffDetailViewModel viewModel) : this()
+	{
+		BindingContext = viewModel;
+	}
 
 }

@@ -11,7 +11,6 @@ using Microsoft.Maui.Handlers;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using static Microsoft.Maui.ApplicationModel.Permissions;
 
 public partial class RequestTimeOff : ContentPage
 {
@@ -75,7 +74,7 @@ public partial class RequestTimeOff : ContentPage
     {
         if (_vm is not null)
         {
-            _vm.ToDateValue = toDatePicker.Date;
+            _vm.ToDateValue = toDatePicker.Date ?? _vm.FromDateValue;
 
             // The to date counts as selected only when it falls at least one whole day after the
             // from date; picking the same day leaves it unselected.
@@ -122,17 +121,17 @@ public partial class RequestTimeOff : ContentPage
     {
         if (_vm is not null)
         {
-            _vm.FromDateValue = fromDatePicker.Date;
+            _vm.FromDateValue = fromDatePicker.Date ?? DateTime.Today;
 
-            _vm.FromDate = fromDatePicker.Date.ToString("MMM dd");
+            _vm.FromDate = _vm.FromDateValue.ToString("MMM dd");
 
             // keep the to date in sync with the from date selection
             toDatePicker.Date = fromDatePicker.Date;
             toDatePicker.SetValue(DatePicker.MinimumDateProperty, fromDatePicker.Date);
-            toDatePicker.SetValue(DatePicker.MaximumDateProperty, fromDatePicker.Date.AddDays(30));
+            toDatePicker.SetValue(DatePicker.MaximumDateProperty, _vm.FromDateValue.AddDays(30));
 
-            _vm.ToDateValue = fromDatePicker.Date;
-            _vm.ToDate = fromDatePicker.Date.ToString("MMM dd");
+            _vm.ToDateValue = _vm.FromDateValue;
+            _vm.ToDate = _vm.FromDateValue.ToString("MMM dd");
 
             if (_vm.IsToDateSelected)
             {
@@ -222,12 +221,14 @@ public partial class RequestTimeOff : ContentPage
         {
             MainThread.BeginInvokeOnMainThread(() =>
             {
+#if ANDROID
                 if (fromDatePicker.Handler is DatePickerHandler datePickerHandler)
                 {
                     // Performs a click on the native Android picker so the date dialog opens
                     // directly.
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
 
                 _vm.IsFromDateFocused = true;
             });
@@ -240,10 +241,12 @@ public partial class RequestTimeOff : ContentPage
         {
             MainThread.BeginInvokeOnMainThread(() =>
             {
+#if ANDROID
                 if (toDatePicker.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
 
                 _vm.IsFromDateFocused = false;
             });

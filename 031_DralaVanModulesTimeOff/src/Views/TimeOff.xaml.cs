@@ -1,7 +1,6 @@
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Modules.TimeOff.Extensions;
 using DralaVan.Modules.TimeOff.ViewModels;
-using DralaVan.Modules.TimeOff.ViewModels.Base;
 using DralaVan.Shared;
 using DralaVan.Shared.Controls;
 using DralaVan.Shared.ViewModels;
@@ -15,24 +14,11 @@ public partial class TimeOff : ContentPage
     private RetryLoadingView TORRefreshObj;
     private RefreshView refreshMenu;
 
-    public TimeOff(TimeOffViewModel viewModel)
-    {
-        InitializeComponent();
-        SharedContext = viewModel;
-        // The view model is held as SharedContext and only then set as BindingContext, so every
-        // binding built in InitializeComponent resolves against it.
-        BindingContext = SharedContext;
-    }
-
     protected override void OnAppearing()
     {
         base.OnAppearing();
-        if (SharedContext is ViewModelCore viewModelBase)
+        if (BindingContext is TimeOffViewModel viewModelBase)
     {
-        // Points the refresh bindings at the view model's IsRefreshing and RefreshCommand before
-        // loading starts.
-        RefreshContext.UpdatePropertyName(nameof(viewModelBase.IsRefreshing));
-        RefreshContext.UpdatePropertyName(nameof(viewModelBase.RefreshCommand));
         // Loading is started without awaiting, so OnAppearing returns immediately.
         _ = viewModelBase.OnAppearingAsync();
     }

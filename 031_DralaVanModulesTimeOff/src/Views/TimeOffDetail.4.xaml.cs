@@ -9,7 +9,6 @@ using DralaVan.Shared.Utilities;
 
 namespace DralaVan.Modules.TimeOff.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TimeOffDetail : ContentPage
     {
         /// <summary>

@@ -5,6 +5,7 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
 using DralaVan.Modules.TimeOff.Extensions;
+using DralaVan.Modules.TimeOff.ViewModels;
 
 namespace DralaVan.Modules.TimeOff.Views;
 
@@ -14,6 +15,14 @@ public partial class TimeOffDetail : ContentPage
 	public TimeOffDetail()
 	{
 		InitializeComponent();
+		BindableLayout.SetItemTemplate(slRequestDays, new DataTemplate(CreateRequestDayItem));
+		BindableLayout.SetItemTemplate(slComments, new DataTemplate(new CommentTemplate().LoadDataTemplate));
+		BindRequestActions(btnDelete, btnCancel, slApproved);
+	}
+
+	public TimeOffDetail(TimeOffDetailViewModel viewModel) : this()
+	{
+		BindingContext = viewModel;
 	}
 
 	/// <summary>
@@ -200,7 +209,7 @@ public partial class TimeOffDetail : ContentPage
 		schedulesList.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasScheduleOnDay"));
 		// Each shift entry is built by CreateScheduleItem when the bound Schedules collection is
 		// laid out.
-		BindableLayout.SetItemTemplate(schedulesList, new DataTemplate(CreateScheduleItem));
+		BindableLayout.SetItemTemplate(schedulesList, new DataTemplate(new ck.cl().LoadDataTemplate));
 		gridScheduleInfo.Children.Add(schedulesList);
 		dayItem.Children.Add(gridScheduleInfo);
 

@@ -6,7 +6,6 @@ using Microsoft.Maui.Controls;
 using DralaVan.Modules.TimeOff.Models;
 using DralaVan.Modules.TimeOff.ViewModels;
 using DralaVan.Shared;
-using static DralaVan.Modules.TimeOff.Models.Constants;
 
 namespace DralaVan.Modules.TimeOff.Views;
 
