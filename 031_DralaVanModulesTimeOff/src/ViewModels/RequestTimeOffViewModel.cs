@@ -9,6 +9,7 @@ using DralaVan.Shared;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
+using DralaVan.Shared.Messages;
 using DralaVan.Shared.Models.ManageEmployees;
 using DralaVan.Shared.Models.TimeOff;
 using DralaVan.Shared.PlatformInterfaces;

@@ -9,6 +9,7 @@ using DralaVan.Modules.TimeOff.Services;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
+using DralaVan.Shared.Messages;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Graphics;
 using DralaVan.Modules.TimeOff.Extensions;
 using DralaVan.Modules.TimeOff.Messages;
@@ -40,7 +41,7 @@ public partial class ManageTimeOff : ContentView
             {
                 var timeOffRequestToCancel = cancelViewModel.TimeOffRequests.FirstOrDefault(x => x.TimeOffRequestId.ToString().Equals(timeOffRequestId));
                 if (timeOffRequestToCancel != null)
-                    timeOffRequestToCancel.Status = TimeOffStatus.Cancellation_Pending;
+                    timeOffRequestToCancel.StatusCode = "Cancellation Pending";
             }
         });
     }
@@ -48,8 +49,9 @@ public partial class ManageTimeOff : ContentView
     private void InitializeComponent()
     {
         vwManageTimeOff = this;
-        NameScope.SetNameScope(this, new NameScope());
-        this.RegisterName("vwManageTimeOff", this);
+        var nameScope = new NameScope();
+        NameScope.SetNameScope(this, nameScope);
+        ((INameScope)nameScope).RegisterName("vwManageTimeOff", this);
 
         var sortByLabel = new Label
         {

@@ -6,7 +6,6 @@ using DralaVan.Modules.TimeOff.Extensions;
 
 namespace DralaVan.Modules.TimeOff.Views;
 
-[XamlFilePath("Views/ManageTimeOffDetail.xaml")]
 public partial class ManageTimeOffDetail : ContentPage
 {
     /// <summary>

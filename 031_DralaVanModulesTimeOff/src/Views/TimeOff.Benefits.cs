@@ -1,3 +1,5 @@
+using Microsoft.Maui.Controls.Internals;
+
 namespace DralaVan.Modules.TimeOff.Views;
 
 public partial class TimeOff
@@ -12,7 +14,7 @@ public partial class TimeOff
     private object LoadBenefitTemplate()
     {
         var pageScope = new NameScope();
-        pageScope.RegisterName("vwTimeOff", this);
+        ((INameScope)pageScope).RegisterName("vwTimeOff", this);
         return new ch { _scope0 = pageScope, parentValues = new object[] { this } }.LoadDataTemplate();
     }
 

@@ -26,9 +26,6 @@ public partial class TimeOff : ContentPage
 
     private static object Resource(string key) => Application.Current.Resources[key];
 
-    private static object Translate(string key) =>
-        ((IMarkupExtension)new TranslateResourceExtension { Text = key }).ProvideValue(null);
-
     private void InitializeComponent()
     {
         vwTimeOff = this;

@@ -9,6 +9,7 @@ using DralaVan.Modules.TimeOff.Models;
 using DralaVan.Modules.TimeOff.ViewModels;
 using DralaVan.Shared.Controls;
 using DralaVan.Shared.Extensions;
+using TranslateResourceExtension = DralaVan.Modules.TimeOff.Extensions.TranslateResourceExtension;
 
 public partial class TimeOffDetail : ContentPage
 {

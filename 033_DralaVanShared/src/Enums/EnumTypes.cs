@@ -108,6 +108,8 @@ namespace DralaVan.Shared.Enums
         Retirement,
 
         FlockBenefits,
+
+        FutureTimeOff,
     }
 
     public enum AvailabilityType

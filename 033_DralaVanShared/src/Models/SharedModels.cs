@@ -49,6 +49,7 @@ namespace DralaVan.Shared.Models
         [ObservableProperty] private string _imageName;
         [ObservableProperty] private string _dataRow1;
         [ObservableProperty] private bool _isLoading;
+        [ObservableProperty] private bool _shouldRefreshTile;
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ namespace DralaVan.Shared.Models.ManageEmployees
         public long EmployeeUid { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
+        public string EmployeeName => $"{FirstName} {LastName}";
 
         public EmployeeInfo()
         {

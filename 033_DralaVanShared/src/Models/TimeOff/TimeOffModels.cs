@@ -35,21 +35,62 @@ public partial class ManageTimeOffRequest : ObservableObject
 public class TimeOffAccrualModel
 {
     [JsonPropertyName("balances")]
-    public AccrualBalance[] Balances { get; set; }
+    public TimeOffAccrualDetails[] Balances { get; set; }
 }
 
-public class AccrualBalance
+/// <summary>
+/// One benefit's balance (hours) as the time off screens and tiles show it.
+/// </summary>
+public class TimeOffAccrualDetails
 {
-    [JsonPropertyName("benefitId")]
     public string BenefitId { get; set; }
-
-    [JsonPropertyName("benefitCode")]
     public string BenefitCode { get; set; }
+    public string BenefitDescription { get; set; }
+    public decimal AccruedHours { get; set; }
+    public decimal UsedHours { get; set; }
+    public decimal ApprovedHours { get; set; }
+    public decimal AvailableBalance { get; set; }
+    public DateTime? BenefitYearStart { get; set; }
+    public DateTime? BenefitYearEnd { get; set; }
+    public string TimeOffRuleId { get; set; }
+    public decimal StartingBalance { get; set; }
+    public decimal ExpiredBalance { get; set; }
+    public decimal ScheduledBalance { get; set; }
+    public string EarningCode { get; set; }
+
+    // e.g. "40 hrs" available, "8 hrs used".
+    public string AvailableTitleText => $"{AvailableBalance:#0.##}";
+    public string UsedTitleTextFormatted => $"{UsedHours:#0.##} used";
 }
 
+/// <summary>
+/// A balance as the accruals service answers it.
+/// </summary>
 public class AccrualBalancesModel
 {
-    public string TypeBalance { get; set; }
+    public AccrualTypeBalance TypeBalance { get; set; }
+}
+
+public class AccrualTypeBalance
+{
+    public Guid TimeOffTypeId { get; set; }
+    public string TimeOffTypeCode { get; set; }
+    public string TimeOffTypeName { get; set; }
+    public double AccruedBalance { get; set; }
+    public double UsedBalance { get; set; }
+    public double ScheduledBalance { get; set; }
+    public double CurrentBalance { get; set; }
+    public double StartOfBenefitYearBalance { get; set; }
+    public double ExpiredBalance { get; set; }
+    public DateTime? ActivityStartDate { get; set; }
+    public DateTime? ActivityEndDate { get; set; }
+    public string TimeOffRuleId { get; set; }
+    public AccrualDefaultEarning DefaultEarning { get; set; }
+}
+
+public class AccrualDefaultEarning
+{
+    public string EarningUid { get; set; }
 }
 
 public class DayRestrictionsIncrementInfo
