@@ -27,6 +27,13 @@ public partial class ManageTimeOffRequest : ObservableObject
     public decimal? BalanceHours { get; set; }
     public DateTime? StatusUpdateTime { get; set; }
     [ObservableProperty] private bool _isExpanded;
+
+    // Shown in the manager's request rows.
+    public string EmployeeName => $"{FirstName} {LastName}";
+    public string WhenSubmitted => $"Submitted {CreateDate:MMM dd, yyyy}";
+    public string StatusFormatted => StatusCode;
+    public string HoursTakenFormatted => $"{TotalHours:#0.##} hrs ";
+    public string PTODuration => FromDate.Date == ToDate.Date ? $"{FromDate:MMM dd}" : $"{FromDate:MMM dd} - {ToDate:MMM dd}";
 }
 
 /// <summary>
