@@ -216,12 +216,6 @@ public partial class ManageTimeOffDetailViewModel : ViewModelBase
     }
 
     [RelayCommand]
-    private async Task GoBack()
-    {
-        await Shell.Current.GoToAsync("..");
-    }
-
-    [RelayCommand]
     private async Task NavigateToOverlap()
     {
         await Shell.Current.GoToAsync("OverlappingTimeOffView", new Dictionary<string, object>
