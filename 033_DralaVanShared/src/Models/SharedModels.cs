@@ -49,6 +49,7 @@ namespace DralaVan.Shared.Models
         [ObservableProperty] private string _imageName;
         [ObservableProperty] private string _dataRow1;
         [ObservableProperty] private bool _isLoading;
+        [ObservableProperty] private bool _shouldRefreshTile;
     }
 
     /// <summary>
@@ -61,6 +62,10 @@ namespace DralaVan.Shared.Models
 
         [JsonProperty("url")]
         public string Url { get; set; }
+
+        /// <summary>Addresses the provider returns to once the user has signed in.</summary>
+        [JsonProperty("callbackUrls")]
+        public string[] CallbackUrls { get; set; }
     }
 
     /// <summary>

@@ -1,22 +1,21 @@
+using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Services;
 using DralaVan.Shared.Utilities;
-using Newtonsoft.Json;
 
 namespace DralaVan.Shared.Security
 {
     /// <summary>
-    /// Keeps the signed-in session's access credentials (in IAppUtil.Credentials) and renews the
-    /// access token with the refresh token.
+    /// Keeps the signed-in user's tokens in IAppUtil.Credentials for the session and trades the
+    /// refresh token for a new access token (RefreshToken).
     /// </summary>
     public class AccessCredentialsMaintainer : IAccessCredentialsMaintainer
     {
         private readonly IAppUtil _appUtil;
         private readonly IHcmClient _hcmClient;
         private readonly ILogger _logger;
-        private readonly SemaphoreSlim _refreshLock = new(1, 1);
 
         public AccessCredentialsMaintainer(IAppUtil appUtil, IHcmClient hcmClient, ILogger logger)
         {
@@ -25,45 +24,48 @@ namespace DralaVan.Shared.Security
             _logger = logger;
         }
 
-        public void UpdateStoredCredentials(AccessCredentials credentials) => _appUtil.Credentials = credentials;
+        public void UpdateStoredCredentials(AccessCredentials credentials)
+        {
+            _appUtil.Credentials = credentials;
+        }
 
-        public void ClearStoredCredentials() => _appUtil.Credentials = null;
+        public void ClearStoredCredentials()
+        {
+            _appUtil.Credentials = null;
+        }
 
-        public AccessCredentials FetchStoredAccessCredentialsAsync() => _appUtil.Credentials;
+        public AccessCredentials FetchStoredAccessCredentialsAsync()
+        {
+            return _appUtil.Credentials;
+        }
 
         /// <summary>
-        /// Asks the server for new credentials with the stored refresh token and stores them.
+        /// Returns the new access token, or null when there is no refresh token or the server
+        /// refuses it.
         /// </summary>
-        /// <returns>The new access token, or null when there is nothing to refresh or the server refused.</returns>
         public async Task<string> RefreshAccessTokenOnDemandAsync()
         {
-            await _refreshLock.WaitAsync();
+            var credentials = FetchStoredAccessCredentialsAsync();
+            if (string.IsNullOrEmpty(credentials?.RefreshToken))
+                return null;
+
             try
             {
-                var credentials = _appUtil.Credentials;
-                if (string.IsNullOrEmpty(credentials?.RefreshToken))
+                var response = await _hcmClient.CreateService<IAuthentication>().RefreshAuthToken(new RefreshTokenRequestModel { RefreshToken = credentials.RefreshToken });
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     return null;
 
-                var response = await _hcmClient.CreateService<IAuthentication>()
-                    .RefreshAuthToken(new RefreshTokenRequestModel { RefreshToken = credentials.RefreshToken });
-                if (!response.IsSuccessStatusCode)
+                var refreshed = await ServiceHelper<AccessCredentials>.ReadResponse(response);
+                if (string.IsNullOrEmpty(refreshed?.AccessToken))
                     return null;
 
-                var renewed = JsonConvert.DeserializeObject<AccessCredentials>(await response.Content.ReadAsStringAsync());
-                if (string.IsNullOrEmpty(renewed?.AccessToken))
-                    return null;
-
-                UpdateStoredCredentials(renewed);
-                return renewed.AccessToken;
+                UpdateStoredCredentials(refreshed);
+                return refreshed.AccessToken;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                _logger.ReportException(e);
+                _logger.ReportException(ex);
                 return null;
-            }
-            finally
-            {
-                _refreshLock.Release();
             }
         }
     }

@@ -9,7 +9,7 @@ using DralaVan.Shared.Models.Recognition;
 using DralaVan.Shared.Security;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Services;
-using DralaVan.Shared.Utilities;
+using DralaVan.Shared.Utilities.Implementations;
 using GraphQL;
 
 namespace DralaVan.Tests.Shared;
