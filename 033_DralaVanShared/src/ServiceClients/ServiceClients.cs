@@ -71,7 +71,7 @@ namespace DralaVan.Shared.ServiceClients
             var client = new HttpClient(handler, disposeHandler: false);
             var url = baseUrl ?? BaseUrl;
             if (!string.IsNullOrEmpty(url))
-                client.BaseAddress = new Uri(url.EndsWith('/') ? url : url + "/");
+                client.BaseAddress = new Uri(url);
             var key = subscriptionKey ?? SubscriptionKey;
             if (!string.IsNullOrEmpty(key))
                 client.DefaultRequestHeaders.TryAddWithoutValidation(ApimKeyHeader, key);
