@@ -1,4 +1,3 @@
-using DralaVan.Modules.Schedule.BizObjects.Models.Requests;
 using Telerik.Maui.Controls.Compatibility;
 using Telerik.Maui.Controls.Compatibility.Primitives;
 

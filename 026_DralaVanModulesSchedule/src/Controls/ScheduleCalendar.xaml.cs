@@ -14,15 +14,14 @@ public partial class ScheduleCalendar : ContentView
         InitializeComponent();
     }
     /// <summary>
-    /// BindingContext must be a CalendarViewModel, or this handler throws.
+    /// Switches between the week strip and the month grid.
     /// </summary>
     private void TapGestureRecognizer_Tapped(object sender, TappedEventArgs e)
     {
-        if (App.ShowWeeklyViewCommand.CanExecute(null))
         {
             // The flag still holds the old mode here because it is flipped only after this block,
             // so weekly mode switches the grid back to Month.
-            if (((BindingContext as CalendarViewModel).IsWeeklyViewShowed))
+            if ((this.IsWeeklyViewShowed))
             {
                 calendar.DisplayMode = CalendarDisplayMode.Month;
             }
@@ -31,15 +30,15 @@ public partial class ScheduleCalendar : ContentView
                 calendar.DisplayMode = CalendarDisplayMode.Week;
             }
         }
-        (BindingContext as CalendarViewModel).IsWeeklyViewShowed = !(BindingContext as CalendarViewModel).IsWeeklyViewShowed;
+        this.IsWeeklyViewShowed = !this.IsWeeklyViewShowed;
     }
 
     private void calendar_DisplayDateChanged(object sender, ValueChangedEventArgs<DateTime> e)
     {
         // The month grid is hidden in weekly mode, so only month-mode paging updates SelectedDate.
-        if (!(BindingContext as CalendarViewModel).IsWeeklyViewShowed)
+        if (!this.IsWeeklyViewShowed)
         {
-            (BindingContext as CalendarViewModel).SelectedDate = calendar.DisplayDate;
+            this.SelectedDate = calendar.DisplayDate;
 
         }
     }

@@ -315,14 +315,14 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
                 // The en-US culture keeps the date text in Gregorian form with Western digits,
                 // whatever the device culture is.
-                var responseMessage = await ScheduleManager.GetXimbleService().GetAvailabilities(startOfMonth.ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US")), startOfMonth.AddMonths(2).ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US")));
+                var responseMessage = await ScheduleManager.GetTalvivanService().GetAvailabilities(startOfMonth.ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US")), startOfMonth.AddMonths(2).ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US")));
 
                 var endTime = startOfMonth.AddMonths(2).ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US"));
 
-                var responseMessageAvailabilities = await ScheduleManager.GetXimbleService().GetCustomAvailabilities(ScheduleManager.GetUserSettings().EmployeeId.ToString(), startOfMonth.ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US")), endTime);
+                var responseMessageAvailabilities = await ScheduleManager.GetTalvivanService().GetCustomAvailabilities(ScheduleManager.GetUserSettings().EmployeeId.ToString(), startOfMonth.ToString("yyyy-MM-ddT00:00", new System.Globalization.CultureInfo("en-US")), endTime);
 
                 // Repeating availabilities are fetched without a date range.
-                var responseMessageRepeatedAvailabilities = await ScheduleManager.GetXimbleService().GetRepeatedAvailabilities(ScheduleManager.GetUserSettings().EmployeeId.ToString());
+                var responseMessageRepeatedAvailabilities = await ScheduleManager.GetTalvivanService().GetRepeatedAvailabilities(ScheduleManager.GetUserSettings().EmployeeId.ToString());
 
                 // All three calls must succeed. Otherwise Availabilities stays empty and nothing
                 // else changes.

@@ -128,7 +128,7 @@ public partial class ShiftCoverSendRequestViewModel : ViewModelBase
             };
 
             var response =
-                await ScheduleManager.GetXimbleService()
+                await ScheduleManager.GetTalvivanService()
                     .PostCoverRequest(actualShiftsDto);
             if (response.IsSuccessStatusCode)
             {

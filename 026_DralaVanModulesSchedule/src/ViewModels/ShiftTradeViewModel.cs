@@ -21,8 +21,16 @@ using DralaVan.Shared.PlatformInterfaces;
 
 namespace DralaVan.Modules.Schedule.ViewModels
 {
+    [QueryProperty(nameof(TradeFilters), "TradeFilters")]
     public partial class ShiftTradeViewModel : ViewModelBase
     {
+        /// <summary>
+        /// The filters ShiftTradeFiltersView hands back; they replace the default window and
+        /// position.
+        /// </summary>
+        [ObservableProperty]
+        ShiftTradeRequestModel _tradeFilters;
+
         readonly ILogger _logger;
         readonly IActivityIndicator _activityIndicator;
         readonly IAlertsHelper _alertsHelper;
@@ -132,6 +140,13 @@ namespace DralaVan.Modules.Schedule.ViewModels
                     SelectedPositionId = MyShift.PositionId,
                     ShiftId = MyShift.Id,
                 };
+                if (TradeFilters != null)
+                {
+                    reqModel.StartAt = TradeFilters.StartAt;
+                    reqModel.EndAt = TradeFilters.EndAt;
+                    reqModel.SelectedPositionId = TradeFilters.SelectedPositionId ?? reqModel.SelectedPositionId;
+                    reqModel.EmployeeIdForTrade = TradeFilters.EmployeeIdForTrade;
+                }
 
                 ShouldShowSelectedShifts = true;
                 ShouldShowAvailableShifts = true;

@@ -31,8 +31,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
         // focus sequence makes the focus change again even when the picker already had focus.
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (AvailabilityTypesPicker.Handler is Microsoft.Maui.Handlers.PickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (AvailabilityTypesPicker.IsFocused)
                 AvailabilityTypesPicker.Unfocus();
@@ -45,8 +47,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (StartDaysPicker.Handler is Microsoft.Maui.Handlers.PickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (StartDaysPicker.IsFocused)
                 StartDaysPicker.Unfocus();
@@ -87,8 +91,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (fromTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (fromTimePicker.IsFocused)
                 fromTimePicker.Unfocus();
@@ -126,8 +132,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (toTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (toTimePicker.IsFocused)
                 toTimePicker.Unfocus();
@@ -153,8 +161,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (customAvailabiltyStartDate.Handler is Microsoft.Maui.Handlers.DatePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (customAvailabiltyStartDate.IsFocused)
                 customAvailabiltyStartDate.Unfocus();
@@ -171,8 +181,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (tpStartTimeCustomAvailabiltyTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (tpStartTimeCustomAvailabiltyTimePicker.IsFocused)
                 tpStartTimeCustomAvailabiltyTimePicker.Unfocus();
@@ -202,8 +214,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (tpEndTimeCustomAvailabiltyTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (tpEndTimeCustomAvailabiltyTimePicker.IsFocused)
                 tpEndTimeCustomAvailabiltyTimePicker.Unfocus();
@@ -230,8 +244,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (RepeatOptionsPicker.Handler is Microsoft.Maui.Handlers.PickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (RepeatOptionsPicker.IsFocused)
                 RepeatOptionsPicker.Unfocus();
@@ -249,8 +265,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (customAvailabiltyEndDate.Handler is Microsoft.Maui.Handlers.DatePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (customAvailabiltyEndDate.IsFocused)
                 customAvailabiltyEndDate.Unfocus();

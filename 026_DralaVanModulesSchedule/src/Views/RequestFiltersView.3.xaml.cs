@@ -8,9 +8,10 @@ namespace DralaVan.Modules.Schedule.Views;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class RequestFiltersView : ContentPage
 {
-    public RequestFiltersView()
+    public RequestFiltersView(DralaVan.Modules.Schedule.ViewModels.RequestFiltersViewModel vm)
     {
         InitializeComponent();
+        BindingContext = vm;
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using Microsoft.Maui.Controls.Maps;
-using DralaVan.Localization.Services;
 using Telerik.Maui.Controls;
 
 namespace DralaVan.Modules.Schedule.Views;

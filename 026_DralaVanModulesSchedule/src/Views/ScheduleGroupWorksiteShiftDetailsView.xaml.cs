@@ -1,5 +1,4 @@
 using DralaVan.Modules.Schedule.ViewModels;
-using DralaVan.Shared.Utils;
 using Microsoft.Maui.Controls.Xaml;
 
 namespace DralaVan.Modules.Schedule.Views;
@@ -11,6 +10,9 @@ public partial class ScheduleGroupWorksiteShiftDetailsView : ContentPage
     public ScheduleGroupWorksiteShiftDetailsView(
         ScheduleGroupWorksiteShiftDetailsViewModel viewModel)
     {
+        // The map's pin template is built in code (ScheduleGroupWorksiteShiftDetailsView.3) and must
+        // be in the page resources before the markup asks for it.
+        Resources.Add("ScheduleRoutePinItemTemplate", CreateWorksitePinTemplate());
         InitializeComponent();
         BindingContext = viewModel;
 

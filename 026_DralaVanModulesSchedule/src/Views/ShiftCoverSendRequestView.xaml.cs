@@ -12,14 +12,21 @@ namespace DralaVan.Modules.Schedule.Views;
 public partial class ShiftCoverSendRequestView : ContentPage
 {
 	/// <summary>
-	/// Builds the shift cover request page in code; all bindings resolve against the page's
-	/// BindingContext, which is set outside this class.
+	/// Builds the shift cover request page in code; all bindings resolve against the view model
+	/// handed in.
 	/// </summary>
-	public ShiftCoverSendRequestView()
+	public ShiftCoverSendRequestView(DralaVan.Modules.Schedule.ViewModels.ShiftCoverSendRequestViewModel vm)
 	{
 		Shell.SetTabBarIsVisible(this, true);
 		Shell.SetNavBarIsVisible(this, false);
 		InitializeComponent();
+		BindingContext = vm;
+	}
+
+	protected override void OnNavigatedTo(NavigatedToEventArgs args)
+	{
+		base.OnNavigatedTo(args);
+		((DralaVan.Modules.Schedule.ViewModels.ShiftCoverSendRequestViewModel)BindingContext).OnNavigatedTo();
 	}
 
 	/// <summary>

@@ -10,8 +10,15 @@ public partial class ShiftCoverView : ContentPage
 	/// Layout comes from the compiled XAML; InitializeComponent must run before touching named
 	/// elements.
 	/// </summary>
-	public ShiftCoverView()
+	public ShiftCoverView(DralaVan.Modules.Schedule.ViewModels.ShiftCoverViewModel vm)
 	{
 		InitializeComponent();
+		BindingContext = vm;
+	}
+
+	protected override void OnNavigatedTo(NavigatedToEventArgs args)
+	{
+		base.OnNavigatedTo(args);
+		((DralaVan.Modules.Schedule.ViewModels.ShiftCoverViewModel)BindingContext).OnNavigatedTo();
 	}
 }

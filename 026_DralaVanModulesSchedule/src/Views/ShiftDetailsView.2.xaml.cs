@@ -1,15 +1,22 @@
 using DralaVan.Modules.Schedule.ViewModels;
-using DralaVan.Resources.Extensions;
 
 namespace DralaVan.Modules.Schedule.Views;
 
 public partial class ShiftDetailsView : ContentPage
 {
-    public ShiftDetailsView()
+    private readonly ShiftDetailsViewModel _vm;
+
+    public ShiftDetailsView(ShiftDetailsViewModel vm)
     {
         InitializeComponent();
 
-        // Resolved from the service registry; bindings in the XAML read from this view model.
-        BindingContext = AppServices.GetService<ShiftDetailsViewModel>();
+        // Handed in by the service registry; bindings in the XAML read from this view model.
+        BindingContext = _vm = vm;
+    }
+
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        _vm.OnNavigatedTo();
     }
 }

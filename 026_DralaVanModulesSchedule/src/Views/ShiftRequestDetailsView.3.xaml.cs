@@ -21,4 +21,10 @@ public partial class ShiftRequestDetailsView : ContentPage
         // Runs once per page instance, not on each appearance.
         viewModel.TrackScreen(AnalyticsConstants.ScreenNames.ShiftRequestDetails);
     }
+
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        ((ShiftRequestDetailsViewModel)BindingContext).OnNavigatedTo();
+    }
 }

@@ -1,8 +1,6 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Shared.Models;
-using DralaVan.Shared.Models.Extensions;
-using DralaVan.Shared.Resources.Strings.Core;
 using DralaVan.Modules.Schedule.ViewModels;
 using Telerik.Maui.Controls;
 

@@ -1,7 +1,9 @@
 #nullable disable
 
 using System.Globalization;
+#if ANDROID
 using Android.Views;
+#endif
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Modules.Schedule.Helpers;
 using DralaVan.Modules.Schedule.ViewModels;
@@ -40,12 +42,14 @@ public partial class ShiftTradeFiltersView : ContentPage
             // Queued on the main thread because the native view is touched here.
             MainThread.BeginInvokeOnMainThread(() =>
             {
+#if ANDROID
                 // Call PerformClick on the native control to ensure the picker opens
                 if (EmployeePicker.Handler is Microsoft.Maui.Handlers.PickerHandler
                         platformHandler)
                 {
                     platformHandler?.PlatformView?.PerformClick();
                 }
+#endif
 
                 // Dropping focus first lets the Focus call below act even when the picker already
                 // has focus.
@@ -63,11 +67,13 @@ public partial class ShiftTradeFiltersView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             // Call PerformClick on the native control to ensure the picker opens
             if (JobPicker.Handler is Microsoft.Maui.Handlers.PickerHandler platformHandler)
             {
                 platformHandler?.PlatformView?.PerformClick();
             }
+#endif
 
             if (JobPicker.IsFocused)
             {
@@ -82,12 +88,14 @@ public partial class ShiftTradeFiltersView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             // Call PerformClick on the native control to ensure the picker opens
             if (toDatePicker.Handler is Microsoft.Maui.Handlers.DatePickerHandler
                     platformHandler)
             {
                 platformHandler?.PlatformView?.PerformClick();
             }
+#endif
 
             if (toDatePicker.IsFocused)
             {
@@ -112,12 +120,14 @@ public partial class ShiftTradeFiltersView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             // Call PerformClick on the native control to ensure the picker opens
             if (fromDatePicker.Handler is Microsoft.Maui.Handlers.DatePickerHandler
                     platformHandler)
             {
                 platformHandler?.PlatformView?.PerformClick();
             }
+#endif
 
             if (fromDatePicker.IsFocused)
             {

@@ -13,9 +13,10 @@ namespace DralaVan.Modules.Schedule.Views;
 
 public partial class ShiftTradeSendRequestView : ContentPage
 {
-    public ShiftTradeSendRequestView()
+    public ShiftTradeSendRequestView(ShiftTradeSendRequestViewModel vm)
     {
         InitializeComponent();
+        BindingContext = vm;
     }
 
     protected override void OnAppearing()
@@ -26,7 +27,7 @@ public partial class ShiftTradeSendRequestView : ContentPage
         if (BindingContext is not ShiftTradeSendRequestViewModel viewModel)
             return;
 
-        viewModel.OnAppearing();
+        viewModel.OnNavigatedTo();
     }
 
     protected override bool OnBackButtonPressed()

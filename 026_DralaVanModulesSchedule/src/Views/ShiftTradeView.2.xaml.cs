@@ -2,7 +2,6 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Modules.Schedule.ViewModels;
-using DralaVan.Shared.ViewModels.Schedule;
 
 namespace DralaVan.Modules.Schedule.Views;
 
@@ -12,10 +11,16 @@ public partial class ShiftTradeView : ContentPage
     /// <summary>
     /// Page for viewing and arranging shift trades; trade logic lives in the resolved view model.
     /// </summary>
-    public ShiftTradeView()
+    public ShiftTradeView(ShiftTradeViewModel vm)
     {
         InitializeComponent();
-        // Set after InitializeComponent so XAML bindings attach to the resolved view model.
-        BindingContext = ScheduleModule.LocateService<ShiftTradeViewModel>();
+        // Set after InitializeComponent so XAML bindings attach to the view model handed in.
+        BindingContext = vm;
+    }
+
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        ((ShiftTradeViewModel)BindingContext).OnNavigatedTo();
     }
 }

@@ -236,6 +236,12 @@ namespace DralaVan.Shared.Enums
         OpenShift = 3,
         ReplaceShift = 4,
         TimeOff = 5,
+        // The shorter names the schedule screens and dashboard use for the same types.
+        Trade = TradeShift,
+        Drop = DropShift,
+        Open = OpenShift,
+        Replace = ReplaceShift,
+        Cover = ReplaceShift,
 
     }
 
