@@ -75,7 +75,7 @@ public partial class ScheduleHeader : ContentView
         nameof(LeftIconSource),
         typeof(ImageSource),
         typeof(ScheduleHeader),
-        ImageSource.FromResource("chevron_left", null),
+        ImageSource.FromResource("chevron_left", (System.Reflection.Assembly)null),
         BindingMode.OneWay);
 
     public ImageSource LeftIconSource
@@ -88,7 +88,7 @@ public partial class ScheduleHeader : ContentView
         nameof(FirstRightIconSource),
         typeof(ImageSource),
         typeof(ScheduleHeader),
-        ImageSource.FromResource("line_info", null),
+        ImageSource.FromResource("line_info", (System.Reflection.Assembly)null),
         BindingMode.OneWay);
 
     public ImageSource FirstRightIconSource
@@ -105,7 +105,7 @@ public partial class ScheduleHeader : ContentView
         nameof(IndicatorIconSource),
         typeof(ImageSource),
         typeof(ScheduleHeader),
-        ImageSource.FromResource("line_info", null),
+        ImageSource.FromResource("line_info", (System.Reflection.Assembly)null),
         BindingMode.OneWay);
 
     public ImageSource IndicatorIconSource
@@ -118,7 +118,7 @@ public partial class ScheduleHeader : ContentView
         nameof(SecondRightIconSource),
         typeof(ImageSource),
         typeof(ScheduleHeader),
-        ImageSource.FromResource("line_info", null),
+        ImageSource.FromResource("line_info", (System.Reflection.Assembly)null),
         BindingMode.OneWay);
 
     public ImageSource SecondRightIconSource

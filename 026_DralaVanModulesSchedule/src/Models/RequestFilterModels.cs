@@ -4,9 +4,9 @@ namespace DralaVan.Modules.Schedule.Models;
 
 /// <summary>
 /// The request filters RequestFiltersView hands back to the request lists: the types and
-/// statuses to hide, the date range and the coworker.
+/// statuses to hide, the date range (as the request filter text) and the coworker.
 /// </summary>
-public class RequestFiltersModel
+public class Filter
 {
     public bool? HideTradeRequests { get; set; }
     public bool? HideCoverRequests { get; set; }
@@ -16,8 +16,8 @@ public class RequestFiltersModel
     public bool? HideApprovedRequests { get; set; }
     public bool? HideRejectedRequests { get; set; }
     public bool? HideCanceledRequests { get; set; }
-    public DateTime? StartAt { get; set; }
-    public DateTime? EndAt { get; set; }
+    public string StartAt { get; set; }
+    public string EndAt { get; set; }
     public Guid? SelectedEmployeeId { get; set; }
 
     public bool HasActiveFilters =>

@@ -1,12 +1,8 @@
-using Newtonsoft.Json;
-
 namespace DralaVan.Modules.Schedule.Models;
 
-public class WorkSiteModel
+/// <summary>
+/// A work site offered by the schedule filters.
+/// </summary>
+public class WorkSiteModel : DropdownModel
 {
-    [JsonProperty("id")]
-    public Guid Id { get; set; }
-
-    [JsonProperty("name")]
-    public string Name { get; set; }
 }

@@ -14,6 +14,7 @@ using DralaVan.Shared.Managers;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 
@@ -492,7 +493,7 @@ public partial class AddOrEditAvailabilityViewModel : ViewModelBase
                 // The indicator is hidden before navigating so it does not stay over the previous
                 // page. The finally block covers the error and exception paths.
                 _activityIndicator?.HideActivityIndicator();
-                _toastHelper.ShowToast(TextHelper.GetText("SuccessfullySavedAvailability"));
+                _toastHelper.ShowToast(TextHelper.GetText("SuccessfullySavedAvailability"), true);
                 _logger.TrackEvent("Availability saved");
                 await GoBack();
             }
@@ -502,7 +503,7 @@ public partial class AddOrEditAvailabilityViewModel : ViewModelBase
                 foreach (var error in serviceResponse.Result.ErrorsOrWarnings)
                 {
                     _logger.ReportError(error);
-                    _toastHelper.ShowToast(error, dismissAfter: false);
+                    _toastHelper.ShowToast(error, false);
                 }
             }
         }
@@ -558,7 +559,7 @@ public partial class AddOrEditAvailabilityViewModel : ViewModelBase
                 if (response.IsSuccessStatusCode)
                 {
                     _activityIndicator?.HideActivityIndicator();
-                    _toastHelper.ShowToast(TextHelper.GetText("SuccessfullyDeletedAvailability"));
+                    _toastHelper.ShowToast(TextHelper.GetText("SuccessfullyDeletedAvailability"), true);
                     _logger.TrackEvent("Availability deleted");
                     await GoBack();
                 }
@@ -571,7 +572,7 @@ public partial class AddOrEditAvailabilityViewModel : ViewModelBase
                         foreach (var e in error)
                         {
                             _logger.ReportError(e);
-                            _toastHelper.ShowToast(e, dismissAfter: false);
+                            _toastHelper.ShowToast(e, false);
                         }
                     }
                 }

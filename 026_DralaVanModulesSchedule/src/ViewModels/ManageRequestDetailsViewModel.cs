@@ -12,6 +12,7 @@ using DralaVan.Shared.ViewModels;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Windows.Input;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 

@@ -18,6 +18,7 @@ namespace DralaVan.Modules.Schedule.ViewModels;
 /// type and status on RequestFiltersView; a request opens ManageRequestDetailsView.
 /// </summary>
 [QueryProperty(nameof(RequestFilters), "RequestFilters")]
+[QueryProperty(nameof(WidgetPath), "WidgetPath")]
 public partial class ManageRequestViewModel : ViewModelBase
 {
     private readonly ILogger _logger;
@@ -28,7 +29,7 @@ public partial class ManageRequestViewModel : ViewModelBase
     private bool _pendingHasMore;
     private bool _allHasMore;
 
-    [ObservableProperty] private RequestFiltersModel _requestFilters = new();
+    [ObservableProperty] private Filter _requestFilters = new();
     [ObservableProperty] private ObservableCollection<ManageRequestData> _pendingRequests = new();
     [ObservableProperty] private ObservableCollection<ManageRequestData> _allRequests = new();
     [ObservableProperty] private ObservableCollection<TabItem> _tabs = new();
@@ -50,6 +51,26 @@ public partial class ManageRequestViewModel : ViewModelBase
         Tabs.Add(new TabItem { TabId = (int)ManageRequestsTab.Pending, Title = TextHelper.GetText("Pending"), IsSelected = true });
         Tabs.Add(new TabItem { TabId = (int)ManageRequestsTab.All, Title = TextHelper.GetText("All") });
         SelectedTab = Tabs[0];
+    }
+
+    /// <summary>
+    /// The dashboard tile that opened the page ("Trade", "Cover", "Drop", "Pick Up"): only its
+    /// request type shows.
+    /// </summary>
+    public string WidgetPath
+    {
+        set
+        {
+            if (string.IsNullOrEmpty(value))
+                return;
+            RequestFilters = new Filter
+            {
+                HideTradeRequests = value != "Trade",
+                HideCoverRequests = value != "Cover",
+                HideDropRequests = value != "Drop",
+                HideOpenRequests = value != "Pick Up",
+            };
+        }
     }
 
     public async void OnNavigatedTo()
@@ -99,7 +120,7 @@ public partial class ManageRequestViewModel : ViewModelBase
     /// </summary>
     private async Task<List<ManageRequestData>> GetRequests(int page, bool pendingOnly)
     {
-        var f = RequestFilters ?? new RequestFiltersModel();
+        var f = RequestFilters ?? new Filter();
         DateTime start, end;
         if (pendingOnly)
         {

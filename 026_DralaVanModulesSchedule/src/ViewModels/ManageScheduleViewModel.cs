@@ -17,18 +17,19 @@ namespace DralaVan.Modules.Schedule.ViewModels;
 /// adding and editing shifts and publishing the schedule.
 /// </summary>
 [QueryProperty(nameof(Filters), "Filters")]
+[QueryProperty(nameof(ShowOpenShiftTabOnStartup), "showOpenShiftTabOnStartup")]
 public partial class ManageScheduleViewModel : ViewModelBase
 {
     private readonly ILogger _logger;
     private readonly CultureInfo _culture = new CultureInfo("en-US");
     private List<ScheduleItemModel> _shifts = new();
-    private List<ScheduleItemModel> _openShifts = new();
+    private List<ScheduleItemModel> _openShiftItems = new();
 
     public int PAGE_SIZE = 20;
     public int PAGE_NUMBER_Shifts = 1;
     public int PAGE_NUMBER_Open_Shifts = 1;
     public int ShiftsCount => _shifts.Count;
-    public int OpenShiftsCount => _openShifts.Count;
+    public int OpenShiftsCount => _openShiftItems.Count;
 
     [ObservableProperty] private ManageScheduleFiltersModel _filters = new();
     [ObservableProperty] private ObservableCollection<ScheduleItemModel> _manageScheduleEvents = new();
@@ -52,10 +53,22 @@ public partial class ManageScheduleViewModel : ViewModelBase
         SelectedTab = Tabs[0];
     }
 
+    /// <summary>
+    /// Set by the dashboard's open shifts tile: the page opens on the open shifts tab.
+    /// </summary>
+    public bool ShowOpenShiftTabOnStartup { get; set; }
+
     public async void OnNavigatedTo()
     {
         if (await ScheduleManager.IsSessionExpired())
             return;
+        if (ShowOpenShiftTabOnStartup)
+        {
+            ShowOpenShiftTabOnStartup = false;
+            foreach (var tab in Tabs)
+                tab.IsSelected = tab.TabId == (int)ManageScheduleTabs.OpenShifts;
+            SelectedTab = Tabs.First(t => t.IsSelected);
+        }
         await LoadWeek();
     }
 
@@ -79,13 +92,13 @@ public partial class ManageScheduleViewModel : ViewModelBase
                 : new List<EmployeeWeekScheduleModel>();
 
             _shifts = ToItems(rows.Where(r => r.EmployeeId != null));
-            _openShifts = ToItems(rows.Where(r => r.EmployeeId == null));
-            Appointments = new ObservableCollection<CalendarEvent>(_shifts.Concat(_openShifts).Select(i => new CalendarEvent { EventDateTime = i.StartAt }));
+            _openShiftItems = ToItems(rows.Where(r => r.EmployeeId == null));
+            Appointments = new ObservableCollection<CalendarEvent>(_shifts.Concat(_openShiftItems).Select(i => new CalendarEvent { EventDateTime = i.StartAt }));
             TotalNumberOfShifts = $"{_shifts.Count} {TextHelper.GetText("Shifts")}";
 
             ManageScheduleEvents = new ObservableCollection<ScheduleItemModel>(_shifts.Take(PAGE_SIZE));
             PAGE_NUMBER_Shifts = 1;
-            OpenShifts = new ObservableCollection<ScheduleItemModel>(_openShifts.Take(PAGE_SIZE));
+            OpenShifts = new ObservableCollection<ScheduleItemModel>(_openShiftItems.Take(PAGE_SIZE));
             PAGE_NUMBER_Open_Shifts = 1;
             RefreshObj = new RefreshObject { DataRefresh = false, IsNoRecordsTextVisible = _shifts.Count == 0 };
         }
@@ -155,7 +168,7 @@ public partial class ManageScheduleViewModel : ViewModelBase
     public void PopulateOpenShiftsListItems()
     {
         PAGE_NUMBER_Open_Shifts++;
-        foreach (var item in _openShifts.Skip(OpenShifts.Count).Take(PAGE_SIZE * PAGE_NUMBER_Open_Shifts - OpenShifts.Count))
+        foreach (var item in _openShiftItems.Skip(OpenShifts.Count).Take(PAGE_SIZE * PAGE_NUMBER_Open_Shifts - OpenShifts.Count))
             OpenShifts.Add(item);
     }
 

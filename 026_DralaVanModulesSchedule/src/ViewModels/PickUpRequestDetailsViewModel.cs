@@ -9,6 +9,7 @@ using DralaVan.Shared.Managers;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 
@@ -97,7 +98,7 @@ public partial class PickUpRequestDetailsViewModel : ViewModelBase
                 BreakType = item.Paid ? TextHelper.GetText("Paid") : TextHelper.GetText("Unpaid")
             });
         }
-        foreach (var item in model.Breaks ?? Enumerable.Empty<Break>())
+        foreach (var item in model.Breaks ?? Enumerable.Empty<DralaVan.Shared.Models.Schedule.Break>())
         {
             formattedRules.Add(new BreakRuleFormated
             {

@@ -9,6 +9,7 @@ using DralaVan.Shared.Managers;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 
@@ -36,6 +37,11 @@ public partial class RequestDetailsViewModel : ViewModelBase
         _activityIndicator = activityIndicator;
         _toastHelper = toastHelper;
     }
+
+    /// <summary>
+    /// Reports the screen as opened.
+    /// </summary>
+    public void TrackScreen(string screenName) => _logger.TrackEvent(screenName);
 
     public void OnNavigatedTo()
     {

@@ -26,7 +26,7 @@ public partial class RequestFiltersViewModel : ViewModelBase
     private readonly ILogger _logger;
     private readonly CultureInfo _culture = new CultureInfo("en-US");
 
-    [ObservableProperty] private RequestFiltersModel _requestFilters;
+    [ObservableProperty] private Filter _requestFilters;
     [ObservableProperty] private bool _isOriginManageSchedule = true;
     [ObservableProperty] private string _fromDate;
     [ObservableProperty] private string _toDate;
@@ -63,7 +63,7 @@ public partial class RequestFiltersViewModel : ViewModelBase
             IsBackNavigation = false;
             return;
         }
-        var f = RequestFilters ?? new RequestFiltersModel();
+        var f = RequestFilters ?? new Filter();
         Check(ShiftRequestType.Trade, f.HideTradeRequests);
         Check(ShiftRequestType.Cover, f.HideCoverRequests);
         Check(ShiftRequestType.Drop, f.HideDropRequests);
@@ -72,8 +72,8 @@ public partial class RequestFiltersViewModel : ViewModelBase
         Check(RequestStatus.Approved, f.HideApprovedRequests);
         Check(RequestStatus.Rejected, f.HideRejectedRequests);
         Check(RequestStatus.Canceled, f.HideCanceledRequests);
-        if (f.StartAt.HasValue) FromDate = DateTimeHelper.Get_enUS_DateString(f.StartAt.Value);
-        if (f.EndAt.HasValue) ToDate = DateTimeHelper.Get_enUS_DateString(f.EndAt.Value);
+        if (f.StartAt != null) FromDate = DateTimeHelper.Get_enUS_DateString(DateTime.Parse(f.StartAt, _culture));
+        if (f.EndAt != null) ToDate = DateTimeHelper.Get_enUS_DateString(DateTime.Parse(f.EndAt, _culture));
 
         if (IsOriginManageSchedule)
             return;
@@ -146,7 +146,7 @@ public partial class RequestFiltersViewModel : ViewModelBase
     [RelayCommand]
     private async Task ApplyFilters()
     {
-        var filters = new RequestFiltersModel
+        var filters = new Filter
         {
             HideTradeRequests = Hidden(ShiftRequestType.Trade),
             HideCoverRequests = Hidden(ShiftRequestType.Cover),
@@ -156,8 +156,8 @@ public partial class RequestFiltersViewModel : ViewModelBase
             HideApprovedRequests = Hidden(RequestStatus.Approved),
             HideRejectedRequests = Hidden(RequestStatus.Rejected),
             HideCanceledRequests = Hidden(RequestStatus.Canceled),
-            StartAt = IsOriginManageSchedule ? null : Convert.ToDateTime(FromDate, _culture),
-            EndAt = IsOriginManageSchedule ? null : Convert.ToDateTime(ToDate, _culture),
+            StartAt = IsOriginManageSchedule ? null : Convert.ToDateTime(FromDate, _culture).ToString("yyyy-MM-ddT00:00:00", _culture),
+            EndAt = IsOriginManageSchedule ? null : Convert.ToDateTime(ToDate, _culture).ToString("yyyy-MM-ddT23:59:59", _culture),
             SelectedEmployeeId = ExpandedSelectedItemsFilters?.SelectedEmployees?.FirstOrDefault()?.Id,
         };
         await Shell.Current.GoToAsync("..", new Dictionary<string, object> { { "RequestFilters", filters } });

@@ -28,7 +28,7 @@ public partial class RequestsViewModel : ViewModelBase
     private int _sentPage = 1;
     private int _receivedPage = 1;
 
-    [ObservableProperty] private RequestFiltersModel _requestFilters = new();
+    [ObservableProperty] private Filter _requestFilters = new();
     [ObservableProperty] private ObservableCollection<ReceivedRequestData> _sentRequests = new();
     [ObservableProperty] private ObservableCollection<ReceivedRequestData> _receivedRequests = new();
     [ObservableProperty] private ObservableCollection<TabItem> _tabs = new();
@@ -91,9 +91,9 @@ public partial class RequestsViewModel : ViewModelBase
 
     private async Task<List<ReceivedRequestData>> GetRequests(int page, bool received)
     {
-        var f = RequestFilters ?? new RequestFiltersModel();
-        var start = (f.StartAt ?? DateTime.Today).ToString("yyyy-MM-ddT00:00:00", _culture);
-        var end = (f.EndAt ?? DateTime.Today.AddDays(14)).ToString("yyyy-MM-ddT23:59:59", _culture);
+        var f = RequestFilters ?? new Filter();
+        var start = f.StartAt ?? DateTime.Today.ToString("yyyy-MM-ddT00:00:00", _culture);
+        var end = f.EndAt ?? DateTime.Today.AddDays(14).ToString("yyyy-MM-ddT23:59:59", _culture);
         var service = ScheduleManager.GetTalvivanService();
         if (received)
         {

@@ -31,7 +31,7 @@ public partial class ScheduleGroupWorksiteShiftDetailsViewModel : ViewModelBase
         public string Label { get; set; }
     }
 
-    public Map GoogleMap { get; set; }
+    public Microsoft.Maui.Controls.Maps.Map GoogleMap { get; set; }
 
     [ObservableProperty] private NextShiftDetails _shiftDetails;
     [ObservableProperty] private bool _isWorksiteDetails;
@@ -69,7 +69,6 @@ public partial class ScheduleGroupWorksiteShiftDetailsViewModel : ViewModelBase
             if (location != null)
             {
                 Positions = new ObservableCollection<WorksitePin> { new WorksitePin { Location = location, Address = Address, Label = ScheduleOrWorksiteName } };
-                GoogleMap?.MoveToRegion(MapSpan.FromCenterAndRadius(location, Microsoft.Maui.Maps.Distance.FromKilometers(1)));
             }
         }
         catch (Exception e)

@@ -10,6 +10,7 @@ using System.Windows.Input;
 using DralaVan.Modules.Schedule.Helpers;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Managers;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 

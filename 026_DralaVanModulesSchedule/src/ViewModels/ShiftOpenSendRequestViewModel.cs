@@ -8,6 +8,7 @@ using DralaVan.Shared.Managers;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 

@@ -11,6 +11,7 @@ using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.Models.TimeOff;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels;
 
@@ -118,7 +119,7 @@ public partial class ShiftTradeSendRequestViewModel : ViewModelBase
                 // Hidden before the toast and navigation on success. The finally block covers the
                 // error and exception paths.
                 _activityIndicator?.HideActivityIndicator();
-                _toastHelper.ShowToast(TextHelper.GetText("SuccessfullySentRequest"));
+                _toastHelper.ShowToast(TextHelper.GetText("SuccessfullySentRequest"), true);
 
                 _logger.TrackEvent("Trade request sent");
                 // Goes back two pages in the navigation stack.

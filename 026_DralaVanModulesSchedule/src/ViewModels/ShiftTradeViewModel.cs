@@ -18,6 +18,7 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.Models.TimeOff;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Schedule.ViewModels
 {

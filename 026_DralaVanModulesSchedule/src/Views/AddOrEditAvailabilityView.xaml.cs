@@ -82,7 +82,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
                 }
                 // Only the picker's time of day is kept, and it is anchored to today's date. For
                 // example, 09:30 becomes today at 09:30.
-                _vm.SelectedWeeklyStartTime = DateTime.Today.Add(fromTimePicker.Time);
+                _vm.SelectedWeeklyStartTime = DateTime.Today.Add(fromTimePicker.Time.GetValueOrDefault());
             }
         }
     }
@@ -122,7 +122,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
                 }
                 // The end time is stored as today plus the picked time, the same way the start
                 // time is, so the two values can be compared by TimeOfDay.
-                _vm.SelectedWeeklyEndTime = DateTime.Today.Add(toTimePicker.Time);
+                _vm.SelectedWeeklyEndTime = DateTime.Today.Add(toTimePicker.Time.GetValueOrDefault());
                
             }
         }
@@ -148,12 +148,12 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
     private void SetCustomAvailabiltyStartDate(object sender, Microsoft.Maui.Controls.DateChangedEventArgs e)
     {
-        _vm.CustomAvailabiltyStartDate = customAvailabiltyStartDate.Date;
+        _vm.CustomAvailabiltyStartDate = customAvailabiltyStartDate.Date.GetValueOrDefault();
         // If the new start date is later than the stored end date, the end date is moved up to
         // match it, so the range never ends before it starts.
         if (customAvailabiltyStartDate.Date>Convert.ToDateTime(_vm.CustomAvailabiltyEndDate))
         {
-            _vm.CustomAvailabiltyEndDate = customAvailabiltyStartDate.Date;
+            _vm.CustomAvailabiltyEndDate = customAvailabiltyStartDate.Date.GetValueOrDefault();
         }
     }
 
@@ -203,7 +203,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
         if (_vm != null)
         {
-            var rawDuration = tpStartTimeCustomAvailabiltyTimePicker.Time;
+            var rawDuration = tpStartTimeCustomAvailabiltyTimePicker.Time.GetValueOrDefault();
             // Today's date plus the picked time of day. For example, 14:15 becomes today at 14:15.
             var timeToSend = DateTime.Today + rawDuration;
             _vm.SelectedStartTimeCustomAvailability = timeToSend;
@@ -234,7 +234,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
         if (_vm != null)
         {
-            var rawDuration = tpEndTimeCustomAvailabiltyTimePicker.Time;
+            var rawDuration = tpEndTimeCustomAvailabiltyTimePicker.Time.GetValueOrDefault();
             var timeToSend = DateTime.Today + rawDuration;
             _vm.SelectedEndTimeCustomAvailability = timeToSend;
         }
@@ -258,7 +258,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
     private void SetCustomAvailabiltyEndDate(object sender, Microsoft.Maui.Controls.DateChangedEventArgs e)
     {
-        _vm.CustomAvailabiltyEndDate = customAvailabiltyEndDate.Date;
+        _vm.CustomAvailabiltyEndDate = customAvailabiltyEndDate.Date.GetValueOrDefault();
     }
 
     private void ChangeCustomAvailabiltyEndDateFocus(object sender, Microsoft.Maui.Controls.TappedEventArgs e)

@@ -2,7 +2,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 namespace DralaVan.Modules.Schedule.Views;
 
-[XamlFilePath("Views/PickUpRequestDetailsView.xaml")]
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PickUpRequestDetailsView : ContentPage
 {

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace DralaVan.Modules.Schedule.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PickUpRequestDetailsView : ContentPage
 {
 }

@@ -1,3 +1,4 @@
+using ImageSourceConverter = Microsoft.Maui.Controls.ImageSourceConverter;
 using FFImageLoading.Maui;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -5,7 +6,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace DralaVan.Modules.Schedule.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class RequestFiltersView : ContentPage
 {
     public RequestFiltersView(DralaVan.Modules.Schedule.ViewModels.RequestFiltersViewModel vm)

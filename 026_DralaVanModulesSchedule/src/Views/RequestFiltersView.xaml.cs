@@ -2,10 +2,8 @@ using CommunityToolkit.Maui.Core.Extensions;
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Shared.Controls;
 using DralaVan.Shared.Extensions;
-using DralaVan.Shared.Layouts;
 using DralaVan.Modules.Schedule.Enums;
 using DralaVan.Modules.Schedule.Extensions;
-using DralaVan.Modules.Schedule.Services;
 using DralaVan.Modules.Schedule.ViewModels;
 
 namespace DralaVan.Modules.Schedule.Views

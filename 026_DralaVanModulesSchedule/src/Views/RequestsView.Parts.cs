@@ -1,3 +1,4 @@
+using Microsoft.Maui.Controls.Internals;
 using DralaVan.Modules.Schedule.ViewModels;
 
 namespace DralaVan.Modules.Schedule.Views;

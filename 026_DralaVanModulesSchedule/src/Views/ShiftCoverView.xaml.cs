@@ -4,7 +4,6 @@ using DralaVan.Modules.Schedule.ViewModels;
 
 namespace DralaVan.Modules.Schedule.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ShiftCoverView : ContentPage
 {
 }

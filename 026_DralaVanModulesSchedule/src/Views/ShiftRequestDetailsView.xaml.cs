@@ -6,7 +6,6 @@ using Telerik.Maui.Controls;
 
 namespace DralaVan.Modules.Schedule.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ShiftRequestDetailsView : ContentPage
 {
 }

@@ -152,16 +152,16 @@ public partial class ShiftTradeFiltersView : ContentPage
 
     private void SetFromDate(object sender, DateChangedEventArgs e)
     {
-        _vm.FromDate = DateTimeHelper.Get_enUS_DateString(fromDatePicker.Date);
+        _vm.FromDate = DateTimeHelper.Get_enUS_DateString(fromDatePicker.Date.GetValueOrDefault());
         // Picking a start date always overwrites the end date and its upper limit with the start
         // plus 14 days, so 3 March gives 17 March for both and any earlier end choice is lost.
-        _vm.ToDate = DateTimeHelper.Get_enUS_DateString(fromDatePicker.Date.AddDays(14));
-        _vm.MaxAllowedToDate = DateTimeHelper.Get_enUS_DateString(fromDatePicker.Date.AddDays(14));
+        _vm.ToDate = DateTimeHelper.Get_enUS_DateString(fromDatePicker.Date.GetValueOrDefault().AddDays(14));
+        _vm.MaxAllowedToDate = DateTimeHelper.Get_enUS_DateString(fromDatePicker.Date.GetValueOrDefault().AddDays(14));
     }
 
     private void SetToDate(object sender, EventArgs args)
     {
         // Only the end date changes; the limit set from the start date stays.
-        _vm.ToDate = DateTimeHelper.Get_enUS_DateString(toDatePicker.Date);
+        _vm.ToDate = DateTimeHelper.Get_enUS_DateString(toDatePicker.Date.GetValueOrDefault());
     }
 }
