@@ -100,11 +100,3 @@ public partial class ScheduleCalendar
         }
     }
 }
-
-/// <summary>
-/// A day that has something scheduled; the calendar marks it.
-/// </summary>
-public class CalendarEvent
-{
-    public DateTime EventDateTime { get; set; }
-}
