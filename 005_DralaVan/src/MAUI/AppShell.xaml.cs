@@ -14,9 +14,7 @@ using DralaVan.Modules.ManageEmployees.Views;
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
 #endif
-#if WITH_SCHEDULE
 using DralaVan.Modules.Schedule.Views;
-#endif
 #if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
 #endif
@@ -239,12 +237,9 @@ namespace DralaVan.MAUI
 #endif
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
-#endif
             // ScheduleView is also the Schedule tab's content. A pushed instance is a separate
             // page from the tab's own instance.
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ManageScheduleView), typeof(ManageScheduleView));
             Routing.RegisterRoute(nameof(PickUpRequestDetailsView), typeof(PickUpRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftOpenSendRequestView), typeof(ShiftOpenSendRequestView));
@@ -263,7 +258,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftRequestsView), typeof(ShiftRequestsView));
             Routing.RegisterRoute(nameof(ShiftRequestDetailsView), typeof(ShiftRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
-#endif
 
             // Time Off Tod
 #if WITH_TIMEOFF
@@ -432,7 +426,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NORNENIAWebViewPage), typeof(DralaVan.Shared.Views.NORNENIAWebViewPage));
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
             Routing.RegisterRoute(nameof(ScheduleFiltersView), typeof(ScheduleFiltersView));
             Routing.RegisterRoute(nameof(SelectDropdownOptionsView), typeof(SelectDropdownOptionsView));
@@ -442,7 +435,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RejectReasonView), typeof(RejectReasonView));
             Routing.RegisterRoute(nameof(ScheduleGroupWorksiteShiftDetailsView), typeof(ScheduleGroupWorksiteShiftDetailsView));
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
-#endif
 
             //Timesheet
 #if WITH_TIMESHEET
