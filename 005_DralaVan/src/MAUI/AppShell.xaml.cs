@@ -40,9 +40,7 @@ using DralaVan.Modules.Pay.Views;
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
-#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Views;
-#endif
 #if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
 #endif
@@ -345,17 +343,12 @@ namespace DralaVan.MAUI
 #endif
 
             // Reviews
-#if WITH_REVIEWS
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));
-#endif
             // The full namespace picks the Reviews types. The routes are still the short names
             // "ManagerProfile" and "OtherProfile".
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.ManagerProfile), typeof(DralaVan.Modules.Reviews.Views.ManagerProfile));
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.OtherProfile), typeof(DralaVan.Modules.Reviews.Views.OtherProfile));
-#endif
 
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(QuestionBoolean), typeof(QuestionBoolean));
             Routing.RegisterRoute(nameof(QuestionLikert), typeof(QuestionLikert));
             Routing.RegisterRoute(nameof(QuestionMultiChoice), typeof(QuestionMultiChoice));
@@ -370,7 +363,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewsList), typeof(ReviewsList));
             Routing.RegisterRoute(nameof(Reviews), typeof(Reviews));
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
-#endif
 
             // OneOnOnes
 #if WITH_ONEONONES

@@ -49,9 +49,7 @@ using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.Utilities.Implementations;
 using DralaVan.Shared.Views;
-#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Services;
-#endif
 using DralaVan.Shared.PlatformInterfaces.Services;
 using DralaVan.MAUI.Services;
 

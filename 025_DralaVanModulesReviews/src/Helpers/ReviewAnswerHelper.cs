@@ -1,4 +1,5 @@
 using DralaVan.Modules.Reviews.Enums;
+using Permissions = DralaVan.Modules.Reviews.Enums.Permissions;
 using DralaVan.Modules.Reviews.Models;
 
 namespace DralaVan.Modules.Reviews.Helpers;

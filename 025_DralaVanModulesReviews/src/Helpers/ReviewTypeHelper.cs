@@ -1,6 +1,6 @@
 using GraphQL;
 using DralaVan.Modules.Reviews.Enums;
-using DralaVan.Modules.Reviews.Services.Queries;
+using static DralaVan.Modules.Reviews.Services.Queries;
 
 
 namespace DralaVan.Modules.Reviews.Helpers;

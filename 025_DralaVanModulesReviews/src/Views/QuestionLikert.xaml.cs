@@ -21,7 +21,7 @@ public partial class QuestionLikert : ContentView
 		    sender is RadioButton {IsChecked: true} radioButton)
 		{
 			Element parentElement = this.Parent;
-			while (parentElement.BindingContext is not ReviewDetailsViewModel vm)
+			while (parentElement.BindingContext is not ReviewDetailsViewModel)
 			{
 				parentElement = parentElement.Parent;
 				if (parentElement == null)
@@ -29,6 +29,7 @@ public partial class QuestionLikert : ContentView
 					return;
 				}
 			}
+			var vm = (ReviewDetailsViewModel)parentElement.BindingContext;
 			
 			KeyValuePair<int, string> selectedLabel = (KeyValuePair<int, string>)radioButton.BindingContext;
 			var item = new Item

@@ -23,11 +23,6 @@ namespace DralaVan.Modules.Reviews.Views
             }
         }
 
-        public QuestionMultiChoice()
-        {
-            InitializeComponent();
-        }
-
         DataTemplate CreateChoiceTemplate()
         {
             return new DataTemplate(() =>
@@ -61,18 +56,6 @@ namespace DralaVan.Modules.Reviews.Views
 
                 return choice;
             });
-        }
-
-        void MultiChoice_OnCheckedChanged(System.Object sender, Microsoft.Maui.Controls.CheckedChangedEventArgs e)
-        {
-            var item = (sender as RadioButton);
-            // Climbs five parents to reach the element whose BindingContext is the question, so
-            // changing how deeply this button is nested changes which element is reached.
-            var question = item.Parent.Parent.Parent.Parent.Parent.BindingContext as QuestionAndAnswers;
-            var pk = item.BindingContext as ReviewChoiceEdge;
-            // Runs for both checking and unchecking, so the edge losing its check is linked to the
-            // saved answer too.
-            pk.EmployeeAnswerPk = question.EmployeeAnswer.Node.Pk;
         }
     }
 }

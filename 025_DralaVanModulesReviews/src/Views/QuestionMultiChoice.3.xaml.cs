@@ -8,7 +8,7 @@ using DralaVan.Modules.Reviews.Models;
 namespace DralaVan.Modules.Reviews.Views;
 
 public partial class QuestionMultiChoice : ContentView {
-    private sealed partial class cc
+    private sealed partial class EmployeeMultiChoiceOptionTemplate
     {
         /// <summary>
         /// Builds one option row. Each call makes its own name scope, so every row can register

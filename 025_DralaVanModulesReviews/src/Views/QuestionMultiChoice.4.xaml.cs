@@ -5,11 +5,6 @@ namespace DralaVan.Modules.Reviews.Views;
 
 public partial class QuestionMultiChoice : ContentView
 {
-    public QuestionMultiChoice()
-    {
-        InitializeComponent();
-    }
-
     private DataTemplate CreateChoiceItemTemplate()
     {
         return new DataTemplate(() =>
@@ -76,9 +71,5 @@ public partial class QuestionMultiChoice : ContentView
             return value as IMultiValueConverter;
 
         return null;
-    }
-
-    private void MultiChoice_OnMultiCheckedChanged(object? sender, CheckedChangedEventArgs e)
-    {
     }
 }

@@ -95,7 +95,7 @@ namespace DralaVan.Modules.Reviews.Views {
             employeeSection.Children.Add(employeeAnswerContainer);
 
             var employeeInputFrame = new Frame();
-            employeeInputFrame.SetValue(Frame.BorderColorProperty, StaticResource("Gray100"));
+            employeeInputFrame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, StaticResource("Gray100"));
             employeeInputFrame.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowEmployeeInput"));
             employeeInputFrame.HasShadow = false;
 
@@ -180,7 +180,7 @@ namespace DralaVan.Modules.Reviews.Views {
             managerSection.Children.Add(managerAnswerContainer);
 
             var managerInputFrame = new Frame();
-            managerInputFrame.SetValue(Frame.BorderColorProperty, StaticResource("Gray100"));
+            managerInputFrame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, StaticResource("Gray100"));
             managerInputFrame.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowManagerInput"));
             managerInputFrame.HasShadow = false;
 

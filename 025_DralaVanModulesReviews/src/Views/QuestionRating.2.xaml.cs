@@ -13,34 +13,6 @@ namespace DralaVan.Modules.Reviews.Views;
 public partial class QuestionRating : ContentView
 {
     /// <summary>
-    /// The cast throws if the BindingContext is not a QuestionRatingViewModel, so the handlers need
-    /// that context set before they fire.
-    /// </summary>
-    private QuestionRatingViewModel ViewModel => (QuestionRatingViewModel)this.BindingContext;
-
-    public QuestionRating()
-    {
-        InitializeComponent();
-    }
-
-    public void RatingQuestion_OnTextChanged(object? sender, EventArgs eventArgs)
-    {
-        if (sender is CustomEditor editor)
-        {
-            // Empty or null text gives a null answer, so clearing the comment clears the answer
-            // rather than sending an empty comment.
-            var answer = string.IsNullOrEmpty(editor.Text) ? null : new Answer { Node = new() { Comment = editor.Text } };
-
-            AnswerQuestion(answer);
-        }
-    }
-
-    private void AnswerQuestion(Answer? answer)
-    {
-        ViewModel.Parent.AnswerQuestion(answer);
-    }
-
-    /// <summary>
     /// This tells the compiler that both editor fields are set after this call, so the constructor
     /// compiles without null warnings.
     /// </summary>
@@ -164,7 +136,7 @@ public partial class QuestionRating : ContentView
     private Frame CreateInputFrame(View profile, DataTemplate optionTemplate, CustomEditor editor)
     {
         var frame = new Frame { HasShadow = false };
-        frame.SetValue(Frame.BorderColorProperty, GetResource("Gray100"));
+        frame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, GetResource("Gray100"));
 
         var content = new StackLayout { Padding = new Thickness(0, 10, 0, 10) };
         content.Children.Add(profile);
@@ -178,7 +150,7 @@ public partial class QuestionRating : ContentView
         content.Children.Add(CreateTranslatedLabel("CommentsOptionalLabel", new Thickness(0)));
 
         var editorFrame = new Frame { HasShadow = false, Content = editor };
-        editorFrame.SetValue(Frame.BorderColorProperty, GetResource("Gray500"));
+        editorFrame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, GetResource("Gray500"));
         content.Children.Add(editorFrame);
 
         frame.Content = content;
