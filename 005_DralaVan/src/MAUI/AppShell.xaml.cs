@@ -157,8 +157,8 @@ namespace DralaVan.MAUI
             //My Documents
 #if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 #endif
+            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
 #if WITH_TASKSANDNOTIFICATIONS
