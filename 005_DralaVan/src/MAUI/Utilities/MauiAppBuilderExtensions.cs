@@ -32,6 +32,10 @@ namespace DralaVan.MAUI.Utilities
             services.AddSingleton(_ => Geolocation.Default);
             services.AddSingleton(_ => Share.Default);
 
+            // Shared: the session start-up (not named after its interface) and the local database.
+            services.TryAddSingleton<DralaVan.Shared.Utilities.IAppContext, DralaVan.Shared.Utilities.ApplicationContext>();
+            services.TryAddSingleton(_ => App.Database);
+
             // Each app class X that implements an interface IX is that interface's one instance
             // (helpers, settings, logger...), unless registered above; every page and view
             // model is made fresh where it is asked for, so Shell builds route pages through DI.
