@@ -2,6 +2,8 @@ using System.Globalization;
 using DralaVan.Shared.Converters;
 using DralaVan.Shared.Extensions;
 using DralaVan.Shared.Helpers;
+using DralaVan.Shared.Interfaces;
+using DralaVan.Shared.Models;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.Chat;
 using DralaVan.Shared.Models.Schedule;
@@ -28,6 +30,21 @@ public class SharedRulesTests
         var cipher = EncryptionHelper.Encrypt("p@ssw0rd");
         Assert.NotEqual("p@ssw0rd", cipher);
         Assert.Equal("p@ssw0rd", EncryptionHelper.Decrypt(cipher));
+    }
+
+    sealed class Tapped : ITapLock
+    {
+        public TapLockVars TapLockVars { get; set; }
+    }
+
+    [Fact]
+    public void TapLock_LetsTheFirstTapThrough_AndBlocksARepeatUntilReleased()
+    {
+        var screen = new Tapped();
+        Assert.True(screen.AcquireTapLock());
+        Assert.False(screen.AcquireTapLock());
+        screen.ReleaseTapLock();
+        Assert.True(screen.AcquireTapLock());
     }
 
     [Fact]
