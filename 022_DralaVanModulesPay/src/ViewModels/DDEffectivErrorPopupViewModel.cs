@@ -13,6 +13,7 @@ using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using System.Collections.ObjectModel;
 using System.Net;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Pay.ViewModels
 {

@@ -15,6 +15,7 @@ using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using DralaVan.Modules.Pay.Services;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Pay.ViewModels;
 
@@ -78,7 +79,7 @@ public partial class DirectDepositChangeRequestViewModel : ViewModelBase, ITapLo
     [ObservableProperty]
     private bool _isWorkflowInProgress;
 
-    public TapLockVars? TapLockVars { get; set; }
+    public TapLockVars TapLockVars { get; set; }
 
     #endregion
 
@@ -255,7 +256,7 @@ public partial class DirectDepositChangeRequestViewModel : ViewModelBase, ITapLo
         // The indicator is hidden only after navigation, so it covers the page change.
         _activityIndicator.HideActivityIndicator();
         // Shown after navigation so the toast appears on the previous page.
-        _toastHelper.ShowToast(TextHelper.GetText("DirectDepositChangeRequestDeleted"), isActionLabelVisable: true, isSelfDismissing: true);
+        _toastHelper.ShowToast(TextHelper.GetText("DirectDepositChangeRequestDeleted"), true);
         _logger.TrackEvent("Direct Deposit - User clicked on Cancel Change Request");
     }
     

@@ -10,11 +10,11 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using Refit;
 using DralaVan.Shared.PlatformInterfaces;
-using DralaVan.Shared.Service;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using System.Diagnostics.CodeAnalysis;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 
 namespace DralaVan.Modules.Pay.ViewModels;

@@ -17,6 +17,8 @@ public partial class EmployeeTransferDepartmentsViewModel : ViewModelBase, IQuer
     /// </summary>
     private readonly IAuthenticatedApimClient _mobileAuthApimClient;
 
+    [ObservableProperty] private RefreshObject _refreshObj;
+
     [ObservableProperty]
     private List<TransferDepartment> _rateTransferDepartments;
     [ObservableProperty]

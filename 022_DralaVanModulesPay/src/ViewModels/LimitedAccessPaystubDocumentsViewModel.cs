@@ -174,7 +174,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 					{ "documentId", paystub.UniqueId },
 					{ "documentUrl", paystub.DownloadUrl },
 					{ "documentName", paystub.Filename },
-					{ "serviceClient", Shared.Enums.ServiceClients.IPhsng }
+					{ "serviceClient", Shared.Enums.ServiceClients.MobileAuthHcmClient }
 				};
 				await Shell.Current.GoToAsync("DocumentPdf", queryAttributes);
 			}

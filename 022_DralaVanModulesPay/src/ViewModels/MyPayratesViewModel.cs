@@ -21,7 +21,9 @@ namespace DralaVan.Modules.Pay.ViewModels
         private readonly IAppUtil _appUtil;
         private readonly ILogger _logger;
         private readonly IPay _payService;
-        [ObservableProperty] private ObservableCollection<Payrate> _myPayrates;
+        [ObservableProperty] private RefreshObject _refreshObj;
+
+    [ObservableProperty] private ObservableCollection<Payrate> _myPayrates;
         private List<Payrate> _payrates;
 
         [ObservableProperty]

@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Pay.Models;
 using DralaVan.Modules.Pay.Services;
-using DralaVan.Shared.Constants;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;

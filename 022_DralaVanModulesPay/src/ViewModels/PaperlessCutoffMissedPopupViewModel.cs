@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.ApplicationModel;
-using DralaVan.Shared.Analytics.Events;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;

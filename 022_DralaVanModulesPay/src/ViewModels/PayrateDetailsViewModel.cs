@@ -6,6 +6,7 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.Pay;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Modules.Pay.Views;
 
 namespace DralaVan.Modules.Pay.ViewModels
 {

@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using DralaVan.Shared.Models.Pay;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Modules.Pay.Views;
 using System.Windows.Input;
 
 namespace DralaVan.Modules.Pay.ViewModels

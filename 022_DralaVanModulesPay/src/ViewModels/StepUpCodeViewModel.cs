@@ -15,6 +15,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Pay.ViewModels
 {

@@ -12,10 +12,13 @@ using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Shared.Views;
 using Newtonsoft.Json;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 
 namespace DralaVan.Modules.Pay.ViewModels
 {
@@ -332,7 +335,7 @@ namespace DralaVan.Modules.Pay.ViewModels
                     { "documentId", taxDocument.UniqueId },
                     { "documentUrl", taxDocument.DownloadUrl },
                     { "documentName", taxDocument.FileName },
-                    { "serviceClient", Shared.Enums.ServiceClients.MobileAuth },
+                    { "serviceClient", Shared.Enums.ServiceClients.MobileAuthHcmClient },
                 };
 
                 // The server decides whether step-up verification is needed before a document

@@ -13,6 +13,7 @@ public partial class ComparePayStubs : ContentPage
 	public ComparePayStubs(ComparePayStubsViewModel viewModel)
 	{
 		InitializeComponent();
+		BindableLayout.SetItemTemplate(lvAccrualsDistribution, CreateVarianceItemTemplate());
 		// Set after InitializeComponent so XAML bindings resolve against this view model.
 		BindingContext = viewModel;
 	}

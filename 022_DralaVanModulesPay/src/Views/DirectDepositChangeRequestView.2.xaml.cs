@@ -10,6 +10,8 @@ namespace DralaVan.Modules.Pay.Views
 {
 	public partial class DirectDepositChangeRequestView : ContentPage
 	{
+	private StackLayout UpdateRequestDeatilsInformationList;
+
 		/// <summary>
 		/// The name string must match the field assigned below, or the nullability contract no
 		/// longer holds.
@@ -161,7 +163,7 @@ namespace DralaVan.Modules.Pay.Views
 			}
 			UpdateRequestDeatilsInformationList = informationList;
 			informationList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PendingRequestDetails"));
-			BindableLayout.SetItemTemplate(informationList, new DataTemplate(LoadChangedFieldTemplate));
+			BindableLayout.SetItemTemplate(informationList, new DataTemplate(new bs().LoadDataTemplate));
 			detailsPageLayout.Children.Add(informationList);
 
 			mainStackLayout.Children.Add(detailsPageLayout);

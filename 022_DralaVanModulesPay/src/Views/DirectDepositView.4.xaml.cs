@@ -8,9 +8,18 @@ namespace DralaVan.Modules.Pay.Views;
 
 public partial class DirectDepositView : ContentPage
 {
-	public DirectDepositView()
+	private readonly DirectDepositViewModel _viewModel;
+
+	public DirectDepositView(DirectDepositViewModel viewModel)
 	{
 		InitializeComponent();
+		BindingContext = _viewModel = viewModel;
+	}
+
+	protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+	{
+		base.OnNavigatedTo(args);
+		await _viewModel.OnNavigatedTo();
 	}
 
 	private DataTemplate CreateDirectDepositItemTemplate()

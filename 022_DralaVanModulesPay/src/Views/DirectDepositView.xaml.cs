@@ -8,6 +8,9 @@ namespace DralaVan.Modules.Pay.Views;
 
 public partial class DirectDepositView : ContentPage
 {
+    private DirectDepositView vwDirectDepositView;
+    private ListView lvDepositGroup;
+
     /// <summary>
     /// Builds the page tree in code; the two headers, the empty-state panel and the list are
     /// toggled by view-model bindings rather than added or removed.
@@ -159,8 +162,8 @@ public partial class DirectDepositView : ContentPage
         depositGroupList.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasDirectDepopsitAccounts"));
         depositGroupList.SetBinding(ListView.IsRefreshingProperty, new Binding("IsRefreshing"));
         depositGroupList.SetBinding(ListView.RefreshCommandProperty, new Binding("RefreshGroupCommand"));
-        depositGroupList.GroupHeaderTemplate = new DataTemplate(new GroupHeaderTemplateLoader { root = this }.LoadDataTemplate);
-        depositGroupList.ItemTemplate = new DataTemplate(new ItemTemplateLoader { root = this }.LoadDataTemplate);
+        depositGroupList.GroupHeaderTemplate = new DataTemplate(new GroupHeaderTemplate().LoadDataTemplate);
+        depositGroupList.ItemTemplate = CreateDirectDepositItemTemplate();
         payLayout.Children.Add(depositGroupList);
 
         scrollView.Content = payLayout;

@@ -9,7 +9,7 @@ using DralaVan.Shared.Models.Pay;
 namespace DralaVan.Modules.Pay.Views;
 
 [XamlFilePath("Views/EmployeeTransferDepartments.xaml")]
-[XamlCompilation(XamlCompilationOptions.Compile)]
+
 public partial class EmployeeTransferDepartments : ContentPage
 {
     /// <summary>

@@ -9,9 +9,18 @@ using SharedExtensions = DralaVan.Shared.Extensions;
 
 namespace DralaVan.Modules.Pay.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EmployeeTransferDepartments : ContentPage
     {
+        private EmployeeTransferDepartments vwEmployeeTransferDepartments;
+        private StackLayout lvTransferDepartment;
+        private StackLayout lvTransferLaborCodes;
+
+        public EmployeeTransferDepartments(DralaVan.Modules.Pay.ViewModels.EmployeeTransferDepartmentsViewModel viewModel)
+        {
+            InitializeComponent();
+            BindingContext = viewModel;
+        }
+
         /// <summary>
         /// Builds the page in code: two headers and two bindable lists that show by their Has...
         /// flags, with a loading/retry panel shown only while HasTransferDepartmentOrLaborCodes is
@@ -116,7 +125,7 @@ namespace DralaVan.Modules.Pay.Views
             transferDepartmentLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("RateTransferDepartments"));
             transferDepartmentLayout.HorizontalOptions = LayoutOptions.FillAndExpand;
             transferDepartmentLayout.VerticalOptions = LayoutOptions.FillAndExpand;
-            BindableLayout.SetItemTemplate(transferDepartmentLayout, new DataTemplate(LoadTransferDepartmentItem));
+            BindableLayout.SetItemTemplate(transferDepartmentLayout, new DataTemplate(LoadDataTemplate));
             mainStackLayout.Children.Add(transferDepartmentLayout);
 
             var transferLaborCodesLayout = new StackLayout();
@@ -131,7 +140,7 @@ namespace DralaVan.Modules.Pay.Views
             transferLaborCodesLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("RateTransferLaborCodes"));
             transferLaborCodesLayout.HorizontalOptions = LayoutOptions.FillAndExpand;
             transferLaborCodesLayout.VerticalOptions = LayoutOptions.FillAndExpand;
-            BindableLayout.SetItemTemplate(transferLaborCodesLayout, new DataTemplate(LoadTransferLaborCodeItem));
+            BindableLayout.SetItemTemplate(transferLaborCodesLayout, new DataTemplate(LoadDataTemplate));
             mainStackLayout.Children.Add(transferLaborCodesLayout);
 
             mainScrollView.Content = mainStackLayout;

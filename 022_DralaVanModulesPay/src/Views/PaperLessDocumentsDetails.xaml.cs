@@ -5,7 +5,6 @@ using DralaVan.Modules.Pay.ViewModels;
 
 namespace DralaVan.Modules.Pay.Views
 {
-    [XamlFilePath("Views/PaperLessDocumentsDetails.xaml")]
     public partial class PaperLessDocumentsDetails : ContentPage
     {
         public PaperLessDocumentsDetails(PaperLessDocumentsDetailsViewModel vm)

@@ -8,11 +8,6 @@ namespace DralaVan.Modules.Pay.Views;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PaperLessDocumentsSummary : ContentPage
 {
-	public PaperLessDocumentsSummary()
-	{
-		InitializeComponent();
-	}
-
 	internal DataTemplate CreatePaperLessDocumentTemplate(Element paperLessDocuments)
 	{
 		// Each row gets its own cell and recognizers; the element is captured so every row binds

@@ -3,13 +3,14 @@ namespace DralaVan.Modules.Pay.Views;
 
 public partial class PaperLessDocumentsSummary : ContentPage
 {
-	public PaperLessDocumentsSummary()
+	public PaperLessDocumentsSummary(PaperLessDocumentsSummaryViewModel viewModel)
 	{
 		this.InitializeComponent();
+		BindingContext = viewModel;
 	}
 
 	/// <summary>
-	/// Bindings resolve against BindingContext, which this page never sets.
+	/// Bindings resolve against BindingContext, the view model given to the constructor.
 	/// </summary>
 	private void InitializeComponent()
 	{

@@ -1,10 +1,33 @@
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
 
 namespace DralaVan.Modules.Pay.Views
 {
     public partial class Pay
     {
+        private Pay vwPay;
+        private Button btnAllPaystubs;
+        private Button btnDirectDeposit;
+        private Button btnTaxDocuments;
+        private Button btnPaperlessOptions;
+        private Button btnPayRates;
+        private StackLayout lvPaystubs;
+
+        private readonly DralaVan.Modules.Pay.ViewModels.PayViewModel _viewModel;
+
+        public Pay(DralaVan.Modules.Pay.ViewModels.PayViewModel viewModel)
+        {
+            InitializeComponent();
+            BindingContext = _viewModel = viewModel;
+        }
+
+        protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+        {
+            base.OnNavigatedTo(args);
+            await _viewModel.OnNavigatedTo();
+        }
+
         /// <summary>
         /// Builds the Pay page tree in code; visibility follows HasPay and permission flags.
         /// </summary>
@@ -32,6 +55,8 @@ namespace DralaVan.Modules.Pay.Views
             var payView = new DralaVan.Shared.Controls.RetryLoadingView();
 
             vwPay = this;
+            NameScope.SetNameScope(this, new NameScope());
+            NameScope.GetNameScope(this).RegisterName("vwPay", this);
             btnAllPaystubs = new Button();
             btnDirectDeposit = new Button();
             btnTaxDocuments = new Button();
@@ -53,14 +78,14 @@ namespace DralaVan.Modules.Pay.Views
             scrollView.SetValue(ScrollView.OrientationProperty, ScrollOrientation.Vertical);
             scrollView.SetValue(View.VerticalOptionsProperty, LayoutOptions.FillAndExpand);
 
-            payLayout.SetValue(Layout.PaddingProperty, new Thickness(0));
+            payLayout.SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(0));
             payLayout.SetValue(Element.AutomationIdProperty, "slPay");
             payLayout.SetValue(VisualElement.BackgroundColorProperty, Resource("White"));
             payLayout.SetValue(View.HorizontalOptionsProperty, LayoutOptions.FillAndExpand);
             payLayout.SetValue(StackBase.SpacingProperty, 0d);
             payLayout.SetValue(View.VerticalOptionsProperty, LayoutOptions.FillAndExpand);
 
-            nextPaydayLayout.SetValue(Layout.PaddingProperty, new Thickness(0, 24, 0, 0));
+            nextPaydayLayout.SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(0, 24, 0, 0));
             nextPaydayLayout.SetValue(View.HorizontalOptionsProperty, LayoutOptions.Fill);
             nextPaydayLayout.SetValue(StackLayout.OrientationProperty, StackOrientation.Vertical);
             nextPaydayLayout.SetValue(StackBase.SpacingProperty, 0d);
@@ -156,7 +181,7 @@ namespace DralaVan.Modules.Pay.Views
             payLayout.Children.Add(nextPaydayLayout);
 
             assistantLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsConversationalAssistantLinkVisible"));
-            assistantLayout.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 12));
+            assistantLayout.SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(0, 0, 0, 12));
             assistantLink.SetValue(DralaVan.Shared.Controls.SparklesLink.LinkTextProperty, Translate("ConversationalAssistantPayLinkText"));
             assistantLink.SetBinding(DralaVan.Shared.Controls.SparklesLink.ContextProperty, new Binding("ConversationalAssistantContext"));
             assistantLink.SetValue(View.HorizontalOptionsProperty, LayoutOptions.Center);
@@ -178,7 +203,7 @@ namespace DralaVan.Modules.Pay.Views
             recentPaystubsGrid.Children.Add(recentPaystubsLabel);
             payLayout.Children.Add(recentPaystubsGrid);
 
-            payStatusLayout.SetValue(Layout.PaddingProperty, new Thickness(0));
+            payStatusLayout.SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(0));
             payStatusLayout.SetValue(VisualElement.BackgroundColorProperty, Resource("Gray100"));
             payStatusLayout.SetValue(View.HorizontalOptionsProperty, LayoutOptions.FillAndExpand);
             payStatusLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasPay", converter: (IValueConverter)Resource("InverseBoolConverter")));
@@ -199,7 +224,7 @@ namespace DralaVan.Modules.Pay.Views
             lvPaystubs.SetValue(VisualElement.BackgroundColorProperty, Resource("White"));
             lvPaystubs.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PaystubListItems"));
             lvPaystubs.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasPay"));
-            lvPaystubs.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(LoadPaystubTemplate));
+            lvPaystubs.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(LoadDataTemplate));
             payLayout.Children.Add(lvPaystubs);
 
             scrollView.Content = payLayout;

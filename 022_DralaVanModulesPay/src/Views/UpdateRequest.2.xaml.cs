@@ -18,21 +18,9 @@ namespace DralaVan.Modules.Pay.Views;
 public partial class UpdateRequest : ContentPage
 {    
     private UpdateRequestViewModel _viewModel; 
-    private GetTimeOffRequestsResponse _timeOffRequests;
     private bool _isCheckSignatureCalled;
 
     private StackLayout UpdateRequestDeatilsInformationList;
-
-    /// <summary>
-    /// The page builds its whole view tree in code, then binds it to a new view model that carries
-    /// the launch-pad flag.
-    /// </summary>
-    public UpdateRequest(bool isWorkflowFromLaunchPad = false)
-    {
-        this.InitializeComponent();
-        _viewModel = new UpdateRequestViewModel(isWorkflowFromLaunchPad);
-        BindingContext = _viewModel;         
-    }   
 
     /// <summary>
     /// Visibility rule: the loading/error view shows while HasUpdateRequestDetails is false, the
@@ -129,7 +117,7 @@ public partial class UpdateRequest : ContentPage
         };
         UpdateRequestDeatilsInformationList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PendingRequestDetails"));
         BindableLayout.SetItemTemplate(UpdateRequestDeatilsInformationList,
-            new DataTemplate(new PendingRequestDetailTemplate { root = this }.LoadDataTemplate));
+            new DataTemplate(new cr().LoadDataTemplate));
 
         var okButton = new Button
         {

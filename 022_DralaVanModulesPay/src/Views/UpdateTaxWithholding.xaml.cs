@@ -29,10 +29,12 @@ public partial class UpdateTaxWithholding : ContentPage
 		{
 			if (datePicker.IsFocused) datePicker.Unfocus();
 			datePicker.Focus();
+#if ANDROID
 			if (datePicker.Handler is Microsoft.Maui.Handlers.DatePickerHandler handler)
 			{
 				handler.PlatformView?.PerformClick();
 			}
+#endif
 		});
 	}
 
@@ -42,22 +44,24 @@ public partial class UpdateTaxWithholding : ContentPage
 		{
 			if (overrideDatePicker.IsFocused) overrideDatePicker.Unfocus();
 			overrideDatePicker.Focus();
+#if ANDROID
 			if (overrideDatePicker.Handler is Microsoft.Maui.Handlers.DatePickerHandler handler)
 			{
 				handler.PlatformView?.PerformClick();
 			}
+#endif
 		});
 	}
 
 	public void SetFromDate(object sender, DateChangedEventArgs e)
 	{
 		_vm.EffectiveStartDate.Value = datePicker.Date;
-		_vm.EffectiveStartDateFormated = datePicker.Date.ToString("MM/dd/yyyy");
+		_vm.EffectiveStartDateFormated = datePicker.Date?.ToString("MM/dd/yyyy");
 	}
 
 	public void SetOverrideDate(object sender, DateChangedEventArgs e)
 	{
-		_vm.OverrideWithholdingDateFormatted = overrideDatePicker.Date.ToString("MM/dd/yyyy");
+		_vm.OverrideWithholdingDateFormatted = overrideDatePicker.Date?.ToString("MM/dd/yyyy");
 	}
 
 	private void RateUnfocused(object sender, FocusEventArgs e)

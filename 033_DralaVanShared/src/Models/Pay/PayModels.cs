@@ -46,8 +46,17 @@ namespace DralaVan.Shared.Models.Pay
 
     public class PayStubModel
     {
+        [JsonProperty("id")]
+        public Guid Id { get; set; }
+
         [JsonProperty("checkDate")]
         public DateTime CheckDate { get; set; }
+
+        [JsonProperty("processDate")]
+        public DateTime? ProcessDate { get; set; }
+
+        [JsonProperty("checkType")]
+        public string CheckType { get; set; }
 
         public string FormattedDate => CheckDate.ToString("MM/dd/yyyy");
     }
@@ -66,6 +75,6 @@ namespace DralaVan.Shared.Models.Pay
         [JsonProperty("checkDate")]
         public DateTime CheckDate { get; set; }
 
-        public string FormattedDate => CheckDate.ToString("MM/dd/yyyy");
+        public string FormattedDate { get; set; }
     }
 }
