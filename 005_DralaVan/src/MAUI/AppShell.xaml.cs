@@ -34,9 +34,7 @@ using DralaVan.Shared.Views;
 #if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
 #endif
-#if WITH_PAY
 using DralaVan.Modules.Pay.Views;
-#endif
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
@@ -279,7 +277,6 @@ namespace DralaVan.MAUI
 #endif
 
             //Pay
-#if WITH_PAY
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
             Routing.RegisterRoute(nameof(AllPaystubs), typeof(AllPaystubs));
             Routing.RegisterRoute(nameof(ComparePayStubs), typeof(ComparePayStubs));
@@ -291,7 +288,9 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PaperlessCutoffMissedPopup), typeof(PaperlessCutoffMissedPopup));
             Routing.RegisterRoute(nameof(PaperLessDocumentsSummary), typeof(PaperLessDocumentsSummary));
             Routing.RegisterRoute(nameof(TaxDocs), typeof(TaxDocs));
+#if WITH_PAY_TAXDOCUMENTS // TaxDocumentsSummary waits for Shared's DocumentPdf page
             Routing.RegisterRoute(nameof(TaxDocumentsSummary), typeof(TaxDocumentsSummary));
+#endif
             Routing.RegisterRoute(nameof(TurboTaxAd), typeof(TurboTaxAd));
             Routing.RegisterRoute(nameof(WithholdingTaxDetail), typeof(WithholdingTaxDetail));
             Routing.RegisterRoute(nameof(UpdateTaxWithholding), typeof(UpdateTaxWithholding));
@@ -307,7 +306,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPayrates), typeof(MyPayrates));
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
-#endif
 
             // Manage Employees
 #if WITH_MANAGEEMPLOYEES
