@@ -108,6 +108,8 @@ namespace DralaVan.Shared.Enums
         Retirement,
 
         FlockBenefits,
+
+        FutureTimeOff,
     }
 
     public enum AvailabilityType
@@ -236,6 +238,12 @@ namespace DralaVan.Shared.Enums
         OpenShift = 3,
         ReplaceShift = 4,
         TimeOff = 5,
+        // The shorter names the schedule screens and dashboard use for the same types.
+        Trade = TradeShift,
+        Drop = DropShift,
+        Open = OpenShift,
+        Replace = ReplaceShift,
+        Cover = ReplaceShift,
 
     }
 
