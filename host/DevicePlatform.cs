@@ -12,6 +12,11 @@ namespace DralaVan.Host
             => Phone.Current?.ShowToast((isWarning ? "warning: " : isSuccess ? "" : "error: ") + toastMessage);
     }
 
+    public sealed class DeviceId : IDeviceId
+    {
+        public string GetDeviceID() => "stand-in-device-id";
+    }
+
     public sealed class DeviceActivityIndicator : IActivityIndicator
     {
         public void ShowActivityIndicator() => Phone.Current?.SetBusy(true);

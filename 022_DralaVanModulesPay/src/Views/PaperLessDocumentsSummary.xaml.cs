@@ -73,7 +73,7 @@ public partial class PaperLessDocumentsSummary : ContentPage
 		banner.Add(closeBanner, 1, 0);
 		bannerContainer.Add(banner);
 
-		var optionsList = new CollectionView();
+		var optionsList = new CollectionView { ItemTemplate = CreatePaperLessDocumentTemplate(this) };
 		optionsList.SetBinding(ItemsView.ItemsSourceProperty, nameof(PaperLessDocumentsSummaryViewModel.PaperLessListItems));
 
 		electionsContent.Add(bannerContainer);
