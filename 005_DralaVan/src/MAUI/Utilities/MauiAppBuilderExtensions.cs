@@ -47,6 +47,9 @@ namespace DralaVan.MAUI.Utilities
                     services.TryAddTransient(type);
             }
 
+            // Services the rules above do not cover (an interface whose class has another name, a
+            // service made by a factory): one block per module below.
+
             services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
             return builder;
         }
