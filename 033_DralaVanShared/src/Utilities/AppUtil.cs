@@ -22,7 +22,7 @@ using System.Collections.ObjectModel;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Managers;
 
-namespace DralaVan.Shared.Utilities
+namespace DralaVan.Shared.Utilities.Implementations
 {
     /// <summary>
     /// The app-wide state of the signed-in session (IAppUtil). The session timer counts idle
