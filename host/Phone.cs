@@ -99,10 +99,19 @@ namespace DralaVan.Host
                 ShowShellContent((Shell)sender);
         }
 
-        private static void ShowShellContent(Shell shell)
+        private void ShowShellContent(Shell shell)
         {
             var content = shell.CurrentItem?.CurrentItem?.CurrentItem;
-            (content as IShellContentController)?.GetOrCreateContent();
+            try
+            {
+                (content as IShellContentController)?.GetOrCreateContent();
+            }
+            catch (Exception ex)
+            {
+                // The page could not be made: the screen stays empty and says why.
+                Ui.Errors.Enqueue(ex);
+                Console.Error.WriteLine($"page {content?.Route}: {ex}");
+            }
         }
 
         private static IEnumerable<Element> Descendants(Element e)

@@ -17,8 +17,6 @@ namespace DralaVan.MAUI.Utilities
         /// <summary>The settings file shipped with the app (embedded in this assembly).</summary>
         public const string SettingsResource = "DralaVan.MAUI.appsettings.json";
 
-        private const string PlatformInterfaces = "DralaVan.Shared.PlatformInterfaces";
-
         public static MauiAppBuilder ConfigureMauiBuilder(this MauiAppBuilder builder)
         {
             var services = builder.Services;
@@ -32,22 +30,25 @@ namespace DralaVan.MAUI.Utilities
             services.AddSingleton(_ => Geolocation.Default);
             services.AddSingleton(_ => Share.Default);
 
-            // Each app class X that implements an interface IX is that interface's one instance
-            // (helpers, settings, logger...), unless registered above; every page and view
-            // model is made fresh where it is asked for, so Shell builds route pages through DI.
-            foreach (var type in AppTypes())
+            // An interface of the app that one app class implements is that class's one
+            // instance (helpers, settings, logger, clients, and the platform's implementations of
+            // the platform interfaces); where several implement it, the class named after it.
+            // Every page and view model is made fresh where it is asked for, so Shell builds
+            // route pages through DI. Registrations above come first.
+            var types = AppTypes().ToList();
+            var implementers = types
+                .SelectMany(t => t.GetInterfaces().Where(IsAppInterface).Select(i => (service: i, type: t)))
+                .GroupBy(x => x.service, x => x.type);
+            foreach (var group in implementers)
             {
-                var named = type.GetInterfaces().FirstOrDefault(i => i.Name == "I" + type.Name && !i.IsGenericType);
-                if (named != null)
-                    services.TryAddSingleton(named, type);
-                // The platform's implementations of the app's platform interfaces.
-                foreach (var platform in type.GetInterfaces().Where(i => i.Namespace == PlatformInterfaces))
-                    services.TryAddSingleton(platform, type);
-                if (typeof(Page).IsAssignableFrom(type) || type.Name.EndsWith("ViewModel", StringComparison.Ordinal))
-                    services.TryAddTransient(type);
+                var type = group.Count() == 1 ? group.First() : group.FirstOrDefault(t => group.Key.Name == "I" + t.Name);
+                if (type != null)
+                    services.TryAddSingleton(group.Key, type);
             }
+            foreach (var type in types.Where(t => typeof(Page).IsAssignableFrom(t) || t.Name.EndsWith("ViewModel", StringComparison.Ordinal)))
+                services.TryAddTransient(type);
 
-            // Services the rules above do not cover (an interface whose class has another name, a
+            // Services the rules above do not cover (an interface several classes implement, a
             // service made by a factory): one block per module below.
 
             services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
@@ -66,7 +67,7 @@ namespace DralaVan.MAUI.Utilities
             return config;
         }
 
-        /// <summary>The concrete classes of the app's own assemblies (DralaVan.*).</summary>
+        /// <summary>The concrete classes of the app's own assemblies and namespaces (DralaVan.*).</summary>
         private static IEnumerable<Type> AppTypes()
         {
             var app = typeof(MauiAppBuilderExtensions).Assembly;
@@ -80,10 +81,14 @@ namespace DralaVan.MAUI.Utilities
                 Type[] types;
                 try { types = assembly.GetTypes(); }
                 catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-                foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.IsNested))
+                foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.IsNested &&
+                                                      t.Namespace?.StartsWith("DralaVan", StringComparison.Ordinal) == true))
                     yield return type;
             }
         }
+
+        private static bool IsAppInterface(Type type)
+            => !type.IsGenericType && type.Namespace?.StartsWith("DralaVan", StringComparison.Ordinal) == true;
 
         /// <summary>Runs when the app is built: code that cannot take constructor injection reaches the provider through ResolveServiceHelper.</summary>
         private sealed class ResolveServiceInitializer : IMauiInitializeService
