@@ -31,3 +31,16 @@ namespace DralaVan.Host
         }
     }
 }
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// This machine has no push service (on Android: PushNotifications, through Firebase), so the
+    /// device declines push registration and reports notifications as off.
+    /// </summary>
+    public sealed class DevicePushNotifications : DralaVan.Shared.PlatformInterfaces.IPushNotifications
+    {
+        public Task<bool> RegisterForNotifications() => Task.FromResult(false);
+        public bool AreDeviceLevelNotificationsAllowed() => false;
+    }
+}

@@ -341,6 +341,17 @@ namespace DralaVan.Host
             return null;
         }
 
+        private static bool Touchable(Element e)
+            => e is Button or ImageButton or CheckBox or Switch or RadioButton || Tappable(e) ||
+               (e as Label)?.FormattedText?.Spans.Any(s => s.GestureRecognizers.Count > 0) == true ||
+               Ancestors(e).Any(a => a.Parent is ItemsView or ListView);
+
+        private static IEnumerable<Element> Ancestors(Element e)
+        {
+            for (var x = e; x != null && x is not Page; x = x.Parent)
+                yield return x;
+        }
+
         private static bool Tappable(Element e)
         {
             for (var x = e; x != null && x is not Page; x = x.Parent)
@@ -385,8 +396,11 @@ namespace DralaVan.Host
             if (tool != null) { ((IMenuItemController)tool).Activate(); return ""; }
 
             var visible = Visible(page).ToList();
-            var target = visible.FirstOrDefault(e => string.Equals(TextOf(e)?.Trim(), text, StringComparison.OrdinalIgnoreCase))
-                ?? visible.FirstOrDefault(e => TextOf(e)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true);
+            // What the text names: an exact match before a partial one, a control that takes
+            // touch before plain text.
+            var exact = visible.Where(e => string.Equals(TextOf(e)?.Trim(), text, StringComparison.OrdinalIgnoreCase)).ToList();
+            var partial = visible.Where(e => TextOf(e)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true).ToList();
+            var target = exact.FirstOrDefault(Touchable) ?? exact.FirstOrDefault() ?? partial.FirstOrDefault(Touchable) ?? partial.FirstOrDefault();
             if (target == null)
             {
                 var tab = Tabs().FirstOrDefault(t => string.Equals(t.Title, text, StringComparison.OrdinalIgnoreCase));

@@ -1,7 +1,5 @@
 using DralaVan.MAUI.ViewModels;
-#if WITH_AUTH
 using DralaVan.Modules.Auth.Views;
-#endif
 #if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
 #endif
@@ -102,18 +100,14 @@ namespace DralaVan.MAUI
             BindingContext = _vm = new AppShellViewModel();
 
             //Login Module
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoginView), typeof(LoginView));
-#endif
             // Each route string is the class's short name taken from nameof, so renaming a view
             // class changes its route. Any GoToAsync call that spells the old name as a literal
             // then fails to resolve.
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoadingPage), typeof(LoadingPage));
             Routing.RegisterRoute(nameof(MFASelectView), typeof(MFASelectView));
             Routing.RegisterRoute(nameof(MFAEnterCodeView), typeof(MFAEnterCodeView));
             Routing.RegisterRoute(nameof(SSOLoginView), typeof(SSOLoginView));
-#endif
 
             //Dashboard Module
 #if WITH_DASHBOARD

@@ -14,8 +14,10 @@ namespace DralaVan.Tests.Start
             var phone = TestApp.Phone;
             phone.Run("goto //Login");
 
-            Assert.Equal("LoginView", phone.CurrentPage.GetType().Name);
-            Assert.StartsWith("== LoginView", phone.Run("show"));
+            Assert.IsType<DralaVan.Modules.Auth.Views.LoginView>(phone.CurrentPage);
+            var screen = phone.Run("show");
+            Assert.StartsWith("== LoginView", screen);
+            Assert.Contains("[entry] User name", screen);
         }
 
         [Fact]

@@ -13,7 +13,6 @@ namespace DralaVan.MAUI.Placeholders
         }
     }
 
-    public class LoginView : PlaceholderPage { }
     public class DashboardView : PlaceholderPage { }
     public class NavigationView : PlaceholderPage { }
     public class ScheduleView : PlaceholderPage { }

@@ -1,6 +1,8 @@
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
+using CommunityToolkit.Maui;
+using FFImageLoading.Maui;
 using Newtonsoft.Json;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
@@ -20,6 +22,10 @@ namespace DralaVan.MAUI.Utilities
         public static MauiAppBuilder ConfigureMauiBuilder(this MauiAppBuilder builder)
         {
             var services = builder.Services;
+
+            // The libraries MauiProgram brings in (their services, popups, image loading).
+            builder.UseMauiCommunityToolkit();
+            builder.UseFFImageLoading();
 
             services.AddSingleton<IAppConfiguration>(LoadAppConfiguration());
 
