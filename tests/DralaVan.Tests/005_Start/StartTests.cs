@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.MAUI.ViewModels;
 using DralaVan.Shared.Messages;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -18,6 +19,23 @@ namespace DralaVan.Tests.Start
             var screen = phone.Run("show");
             Assert.StartsWith("== LoginView", screen);
             Assert.Contains("[entry] User name", screen);
+        }
+
+        [Fact]
+        public void SignIn_ShowsTheMainTabsTheUsersRightsAllow()
+        {
+            var phone = TestApp.Phone;
+            phone.Run("goto //Login");
+            phone.Run("type User name demo");
+            phone.Run("tap Continue");
+            phone.Run("type Password secret");
+            phone.Run("tap Sign in");
+
+            var (location, vm) = phone.RunOnUi(() => (Shell.Current.CurrentState.Location.ToString(), (AppShellViewModel)Shell.Current.BindingContext));
+            Assert.Equal("//MainTabBar/Home", location);
+            // The sample user (a manager with every privilege) may use the assistant and engage feeds.
+            Assert.True(vm.IsAssistantVisible);
+            Assert.True(vm.IsEngageVisible);
         }
 
         [Fact]
