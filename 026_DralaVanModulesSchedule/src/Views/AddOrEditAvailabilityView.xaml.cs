@@ -31,8 +31,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
         // focus sequence makes the focus change again even when the picker already had focus.
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (AvailabilityTypesPicker.Handler is Microsoft.Maui.Handlers.PickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (AvailabilityTypesPicker.IsFocused)
                 AvailabilityTypesPicker.Unfocus();
@@ -45,8 +47,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (StartDaysPicker.Handler is Microsoft.Maui.Handlers.PickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (StartDaysPicker.IsFocused)
                 StartDaysPicker.Unfocus();
@@ -78,7 +82,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
                 }
                 // Only the picker's time of day is kept, and it is anchored to today's date. For
                 // example, 09:30 becomes today at 09:30.
-                _vm.SelectedWeeklyStartTime = DateTime.Today.Add(fromTimePicker.Time);
+                _vm.SelectedWeeklyStartTime = DateTime.Today.Add(fromTimePicker.Time.GetValueOrDefault());
             }
         }
     }
@@ -87,8 +91,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (fromTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (fromTimePicker.IsFocused)
                 fromTimePicker.Unfocus();
@@ -116,7 +122,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
                 }
                 // The end time is stored as today plus the picked time, the same way the start
                 // time is, so the two values can be compared by TimeOfDay.
-                _vm.SelectedWeeklyEndTime = DateTime.Today.Add(toTimePicker.Time);
+                _vm.SelectedWeeklyEndTime = DateTime.Today.Add(toTimePicker.Time.GetValueOrDefault());
                
             }
         }
@@ -126,8 +132,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (toTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (toTimePicker.IsFocused)
                 toTimePicker.Unfocus();
@@ -140,12 +148,12 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
     private void SetCustomAvailabiltyStartDate(object sender, Microsoft.Maui.Controls.DateChangedEventArgs e)
     {
-        _vm.CustomAvailabiltyStartDate = customAvailabiltyStartDate.Date;
+        _vm.CustomAvailabiltyStartDate = customAvailabiltyStartDate.Date.GetValueOrDefault();
         // If the new start date is later than the stored end date, the end date is moved up to
         // match it, so the range never ends before it starts.
         if (customAvailabiltyStartDate.Date>Convert.ToDateTime(_vm.CustomAvailabiltyEndDate))
         {
-            _vm.CustomAvailabiltyEndDate = customAvailabiltyStartDate.Date;
+            _vm.CustomAvailabiltyEndDate = customAvailabiltyStartDate.Date.GetValueOrDefault();
         }
     }
 
@@ -153,8 +161,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (customAvailabiltyStartDate.Handler is Microsoft.Maui.Handlers.DatePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (customAvailabiltyStartDate.IsFocused)
                 customAvailabiltyStartDate.Unfocus();
@@ -171,8 +181,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (tpStartTimeCustomAvailabiltyTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (tpStartTimeCustomAvailabiltyTimePicker.IsFocused)
                 tpStartTimeCustomAvailabiltyTimePicker.Unfocus();
@@ -191,7 +203,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
         if (_vm != null)
         {
-            var rawDuration = tpStartTimeCustomAvailabiltyTimePicker.Time;
+            var rawDuration = tpStartTimeCustomAvailabiltyTimePicker.Time.GetValueOrDefault();
             // Today's date plus the picked time of day. For example, 14:15 becomes today at 14:15.
             var timeToSend = DateTime.Today + rawDuration;
             _vm.SelectedStartTimeCustomAvailability = timeToSend;
@@ -202,8 +214,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (tpEndTimeCustomAvailabiltyTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (tpEndTimeCustomAvailabiltyTimePicker.IsFocused)
                 tpEndTimeCustomAvailabiltyTimePicker.Unfocus();
@@ -220,7 +234,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
         if (_vm != null)
         {
-            var rawDuration = tpEndTimeCustomAvailabiltyTimePicker.Time;
+            var rawDuration = tpEndTimeCustomAvailabiltyTimePicker.Time.GetValueOrDefault();
             var timeToSend = DateTime.Today + rawDuration;
             _vm.SelectedEndTimeCustomAvailability = timeToSend;
         }
@@ -230,8 +244,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (RepeatOptionsPicker.Handler is Microsoft.Maui.Handlers.PickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (RepeatOptionsPicker.IsFocused)
                 RepeatOptionsPicker.Unfocus();
@@ -242,15 +258,17 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
     private void SetCustomAvailabiltyEndDate(object sender, Microsoft.Maui.Controls.DateChangedEventArgs e)
     {
-        _vm.CustomAvailabiltyEndDate = customAvailabiltyEndDate.Date;
+        _vm.CustomAvailabiltyEndDate = customAvailabiltyEndDate.Date.GetValueOrDefault();
     }
 
     private void ChangeCustomAvailabiltyEndDateFocus(object sender, Microsoft.Maui.Controls.TappedEventArgs e)
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+#if ANDROID
             if (customAvailabiltyEndDate.Handler is Microsoft.Maui.Handlers.DatePickerHandler handler)
                 handler.PlatformView.PerformClick();
+#endif
 
             if (customAvailabiltyEndDate.IsFocused)
                 customAvailabiltyEndDate.Unfocus();
