@@ -10,6 +10,7 @@ using DralaVan.Shared.Security;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Services;
 using DralaVan.Shared.Utilities;
+using DralaVan.Shared.Utilities.Implementations;
 using GraphQL;
 
 namespace DralaVan.Tests.Shared;

@@ -6,6 +6,7 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.Chat;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.Utilities;
+using DralaVan.Shared.Utilities.Implementations;
 
 namespace DralaVan.Tests.Shared;
 
