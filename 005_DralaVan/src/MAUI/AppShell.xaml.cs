@@ -14,9 +14,7 @@ using DralaVan.Modules.ManageEmployees.Views;
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
 #endif
-#if WITH_SCHEDULE
 using DralaVan.Modules.Schedule.Views;
-#endif
 #if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
 #endif
@@ -40,9 +38,7 @@ using DralaVan.Modules.Pay.Views;
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
-#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Views;
-#endif
 #if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
 #endif
@@ -239,12 +235,9 @@ namespace DralaVan.MAUI
 #endif
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
-#endif
             // ScheduleView is also the Schedule tab's content. A pushed instance is a separate
             // page from the tab's own instance.
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ManageScheduleView), typeof(ManageScheduleView));
             Routing.RegisterRoute(nameof(PickUpRequestDetailsView), typeof(PickUpRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftOpenSendRequestView), typeof(ShiftOpenSendRequestView));
@@ -263,7 +256,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftRequestsView), typeof(ShiftRequestsView));
             Routing.RegisterRoute(nameof(ShiftRequestDetailsView), typeof(ShiftRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
-#endif
 
             // Time Off Tod
 #if WITH_TIMEOFF
@@ -345,17 +337,12 @@ namespace DralaVan.MAUI
 #endif
 
             // Reviews
-#if WITH_REVIEWS
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));
-#endif
             // The full namespace picks the Reviews types. The routes are still the short names
             // "ManagerProfile" and "OtherProfile".
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.ManagerProfile), typeof(DralaVan.Modules.Reviews.Views.ManagerProfile));
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.OtherProfile), typeof(DralaVan.Modules.Reviews.Views.OtherProfile));
-#endif
 
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(QuestionBoolean), typeof(QuestionBoolean));
             Routing.RegisterRoute(nameof(QuestionLikert), typeof(QuestionLikert));
             Routing.RegisterRoute(nameof(QuestionMultiChoice), typeof(QuestionMultiChoice));
@@ -370,7 +357,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewsList), typeof(ReviewsList));
             Routing.RegisterRoute(nameof(Reviews), typeof(Reviews));
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
-#endif
 
             // OneOnOnes
 #if WITH_ONEONONES
@@ -432,7 +418,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NORNENIAWebViewPage), typeof(DralaVan.Shared.Views.NORNENIAWebViewPage));
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
             Routing.RegisterRoute(nameof(ScheduleFiltersView), typeof(ScheduleFiltersView));
             Routing.RegisterRoute(nameof(SelectDropdownOptionsView), typeof(SelectDropdownOptionsView));
@@ -442,7 +427,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RejectReasonView), typeof(RejectReasonView));
             Routing.RegisterRoute(nameof(ScheduleGroupWorksiteShiftDetailsView), typeof(ScheduleGroupWorksiteShiftDetailsView));
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
-#endif
 
             //Timesheet
 #if WITH_TIMESHEET

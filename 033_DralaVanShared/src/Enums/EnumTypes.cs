@@ -110,6 +110,7 @@ namespace DralaVan.Shared.Enums
         FlockBenefits,
 
         FutureTimeOff,
+
         // Dashboard tiles (Modules.Dashboard FeatureDataHelper); added after the existing values so those keep their numbers.
         SyncOfflinePunches,
         ApprovePayPeriods,

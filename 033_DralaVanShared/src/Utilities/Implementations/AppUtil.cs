@@ -19,24 +19,19 @@ using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.Models.TimeOff;
 using System.Collections.ObjectModel;
 
-using DralaVan.Shared.Helpers;
-using DralaVan.Shared.Managers;
+using System.Globalization;
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Shared.Messages;
 
 namespace DralaVan.Shared.Utilities.Implementations
 {
     /// <summary>
-    /// The app-wide state of the signed-in session (IAppUtil). The session timer counts idle
-    /// minutes; HasValidSession answers false once SessionTimeoutMinutes pass without activity.
+    /// The app's one IAppUtil (registered by MauiProgram): the signed-in user's session, rights
+    /// and data shared between screens, and the session timer that ends the session when the
+    /// access token expires.
     /// </summary>
     public class AppUtil : IAppUtil
     {
-        /// <summary>Idle minutes after which the session ends.</summary>
-        public const int SessionTimeoutMinutes = 15;
-
-        private readonly object _timerLock = new();
-        private System.Threading.Timer _sessionTimer;
-        private DateTime? _pausedAt;
-
         public string TempPassword { get; set; }
         public int SessionTimerTickCount { get; set; }
         public AccessCredentials Credentials { get; set; }
@@ -109,7 +104,7 @@ namespace DralaVan.Shared.Utilities.Implementations
         public ManageEmployeeProfileModel SelectedEmployee { get; set; }
         public UserSettings UserSettings { get; set; }
         public FeedInfo FeedData { get; set; }
-        public Dictionary<string, bool> FeatureFlagDictionary { get; set; } = new();
+        public Dictionary<string, bool> FeatureFlagDictionary { get; set; }
         public bool HasActivityTypes { get; set; }
         public bool OnMFAScreen { get; set; }
         public bool OnLoginScreen { get; set; }
@@ -125,7 +120,7 @@ namespace DralaVan.Shared.Utilities.Implementations
         public bool ChatSdkSyncCompleted { get; set; }
         public bool HasChannels { get; set; }
         public ChatDataModel ChatData { get; set; }
-        public Dictionary<string, Member> ChatUsers { get; set; } = new();
+        public Dictionary<string, Member> ChatUsers { get; set; }
         public bool ConversationLoaded { get; set; }
         public string ResetUnreadMessageCountOnChannelId { get; set; }
         public bool ResetUnreadMessagesOnChannel { get; set; }
@@ -174,127 +169,84 @@ namespace DralaVan.Shared.Utilities.Implementations
         public AssignedCourseCounts AssignedCourseCounts { get; set; }
         public ObservableCollection<AssignedCourse> AssignedCourses { get; set; }
 
-        #region Session timer
+        #region Session
+
         public void InitializeSessionTimer(string callerName)
         {
-            lock (_timerLock)
-            {
-                SessionTimerTickCount = 0;
-                _pausedAt = null;
-                _sessionTimer?.Dispose();
-                _sessionTimer = new System.Threading.Timer(_ => OnSessionTimerTick(), null, TimeSpan.FromMinutes(1), TimeSpan.FromMinutes(1));
-            }
-        }
-
-        /// <summary>
-        /// The app came back to the foreground: the minutes it spent in the background count as idle.
-        /// </summary>
-        public Task InvokeSessionTimer(string eventName)
-        {
-            lock (_timerLock)
-            {
-                if (_pausedAt.HasValue && IsValidSession)
-                {
-                    SessionTimerTickCount += (int)(DateTime.UtcNow - _pausedAt.Value).TotalMinutes;
-                    _pausedAt = null;
-                    CheckSessionTimeout();
-                    _sessionTimer?.Change(TimeSpan.FromMinutes(1), TimeSpan.FromMinutes(1));
-                }
-            }
-            return Task.CompletedTask;
-        }
-
-        /// <summary>
-        /// The app went to the background: the timer stops and the time is kept.
-        /// </summary>
-        public Task RevokeSessionTimer(string eventName)
-        {
-            lock (_timerLock)
-            {
-                if (_sessionTimer != null && !_pausedAt.HasValue)
-                {
-                    _pausedAt = DateTime.UtcNow;
-                    _sessionTimer.Change(Timeout.Infinite, Timeout.Infinite);
-                }
-            }
-            return Task.CompletedTask;
-        }
-
-        private void OnSessionTimerTick()
-        {
-            lock (_timerLock)
+            RefreshTokenTimer?.Stop();
+            SessionTimerTickCount = 0;
+            IsValidSession = true;
+            SessionTimedOut = false;
+            RefreshTokenTimer = Application.Current?.Dispatcher.CreateTimer();
+            if (RefreshTokenTimer == null)
+                return;
+            RefreshTokenTimer.Interval = TimeSpan.FromMinutes(1);
+            RefreshTokenTimer.Tick += async (s, e) =>
             {
                 SessionTimerTickCount++;
-                CheckSessionTimeout();
-            }
+                if (!await HasValidSession())
+                    await ExpiredSession();
+            };
+            RefreshTokenTimer.Start();
         }
 
-        private void CheckSessionTimeout()
+        public async Task InvokeSessionTimer(string eventName)
         {
-            if (SessionTimerTickCount >= SessionTimeoutMinutes)
-            {
-                SessionTimedOut = true;
-                IsValidSession = false;
-                _sessionTimer?.Change(Timeout.Infinite, Timeout.Infinite);
-            }
+            if (RefreshTokenTimer == null || !IsValidSession)
+                return;
+            if (!await HasValidSession())
+                await ExpiredSession();
+            else
+                RefreshTokenTimer.Start();
         }
 
-        /// <summary>
-        /// True while the session is signed in and not timed out; each check counts as activity
-        /// and restarts the idle count.
-        /// </summary>
+        public Task RevokeSessionTimer(string eventName)
+        {
+            RefreshTokenTimer?.Stop();
+            return Task.CompletedTask;
+        }
+
         public Task<bool> HasValidSession()
         {
-            lock (_timerLock)
-            {
-                var valid = IsValidSession && !SessionTimedOut;
-                if (valid)
-                    SessionTimerTickCount = 0;
-                return Task.FromResult(valid);
-            }
+            var valid = IsValidSession && Credentials != null &&
+                        (Credentials.Expires == default || Credentials.Expires > DateTimeOffset.Now);
+            return Task.FromResult(valid);
         }
 
         public Task<bool> HasValidRecognitionSession()
         {
-            var valid = IsValidRecognitionSession && !string.IsNullOrEmpty(RecognitionAuthToken?.token)
-                && (!DateTime.TryParse(RecognitionAuthToken.expires, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out var expires)
-                    || expires > DateTime.UtcNow);
+            var valid = IsValidRecognitionSession && !string.IsNullOrEmpty(RecognitionAuthToken?.token) &&
+                        (!DateTimeOffset.TryParse(RecognitionAuthToken.expires, CultureInfo.InvariantCulture, DateTimeStyles.None, out var expires) || expires > DateTimeOffset.Now);
             return Task.FromResult(valid);
         }
-        #endregion
 
-        #region Logout
-        /// <summary>
-        /// Ends the signed-in session: credentials, user, clients and the session timer are cleared.
-        /// </summary>
         public void LogoutApp()
         {
-            lock (_timerLock)
-            {
-                _sessionTimer?.Dispose();
-                _sessionTimer = null;
-                _pausedAt = null;
-                SessionTimerTickCount = 0;
-            }
             RefreshTokenTimer?.Stop();
+            RefreshTokenTimer = null;
+            SessionTimerTickCount = 0;
             IsValidSession = false;
             IsValidRecognitionSession = false;
             Credentials = null;
+            TempPassword = null;
             AuthResult = null;
             UserInfo = null;
             AuthorizedAccess = null;
             ActiveClients = null;
             SelectedClient = null;
+            CurrentUserId = null;
             RecognitionAuthToken = null;
             Features = null;
-            FeatureFlagDictionary = new();
+            FeatureFlagDictionary = null;
+            UserSettings = null;
             ResetChatData();
+            WeakReferenceMessenger.Default.Send(new TabBarContentVisibilityMessage("ShowHideTabBarContent"));
         }
 
         public async Task ShowLoginPage()
         {
             LogoutApp();
-            await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.GoToAsync("//LoginTabBar/Login"));
+            await Shell.Current.GoToAsync("//LoginTabBar/Login");
         }
 
         public async Task LogoutOnSessionExpiry()
@@ -303,67 +255,82 @@ namespace DralaVan.Shared.Utilities.Implementations
             await ShowLoginPage();
         }
 
-        public async Task ExpiredSession()
-        {
-            await LogoutOnSessionExpiry();
-        }
+        public Task ExpiredSession() => LogoutOnSessionExpiry();
 
-        public void ResetChatData()
-        {
-            ChatData = null;
-            ChatUsers = new();
-            CurrentChatUserId = null;
-            HasChannels = false;
-            ChatSdkRegistrationInitialized = false;
-            ChatSdkSyncCompleted = false;
-            ConversationLoaded = false;
-            UnreadChatMessagesCount = 0;
-            ChatNotificationData = null;
-        }
         #endregion
 
         #region Features
-        public bool HasBswiftFeature() => AuthorizedAccess?.HasBenefits == true && AuthorizedAccess.HasAccessBenefitsAdvisor;
-        public bool HasPerformBenefitsFeature() => AuthorizedAccess?.HasBenefits == true && AuthorizedAccess.HasAccessManageBenefits;
+
+        public bool HasBswiftFeature() => AuthorizedAccess?.HasAccessBenefitsAdvisor == true;
+        public bool HasPerformBenefitsFeature() => AuthorizedAccess?.HasBenefits == true;
         public bool HasGarvenoFlockBenefitsFeature() => AuthorizedAccess?.HasViewGarvenoFlockBenefits == true;
-        public bool HasScheduleFeature() => AuthorizedAccess != null && (AuthorizedAccess.HasSchedule || AuthorizedAccess.HasPerformSchedule || AuthorizedAccess.HasZallariaScheduling);
-        public bool HasRecognitionFeature() => AuthorizedAccess != null && (AuthorizedAccess.HasRecognitionEmployeeAccess || AuthorizedAccess.HasRecognitionManagerAccess || AuthorizedAccess.HasRecognitionAdminAccess);
-        public bool HasReviewFeature() => AuthorizedAccess != null && (AuthorizedAccess.HasReviewEmployeeAccess || AuthorizedAccess.HasReviewManagerAccess || AuthorizedAccess.HasReviewAdminAccess);
-        public bool HasTimeOffFeature() => AuthorizedAccess != null && (AuthorizedAccess.HasViewTimeOffRequest || AuthorizedAccess.HasTimeOffBalance || AuthorizedAccess.HasRTOPerform || AuthorizedAccess.HasRTOTod);
+
+        /// <summary>
+        /// Scheduling access counts once the user's schedule settings are loaded and the user
+        /// exists in the scheduling system.
+        /// </summary>
+        public bool HasScheduleFeature() =>
+            AuthorizedAccess != null && (AuthorizedAccess.HasZallariaScheduling || AuthorizedAccess.HasZallariaSchedulingAdmin) &&
+            UserSettings != null && !UserSettings.NotExistInTalvivan;
+
+        public bool HasRecognitionFeature() => AuthorizedAccess != null &&
+            (AuthorizedAccess.HasRecognitionAdminAccess || AuthorizedAccess.HasRecognitionManagerAccess || AuthorizedAccess.HasRecognitionEmployeeAccess);
+
+        public bool HasReviewFeature() => AuthorizedAccess != null &&
+            (AuthorizedAccess.HasReviewAdminAccess || AuthorizedAccess.HasReviewManagerAccess || AuthorizedAccess.HasReviewEmployeeAccess);
+
+        public bool HasTimeOffFeature() => AuthorizedAccess != null &&
+            (AuthorizedAccess.HasViewTimeOffRequest || AuthorizedAccess.HasTimeOffBalance || AuthorizedAccess.HasRTOPerform || AuthorizedAccess.HasRTOTod);
+
         public bool HasCreateTimeOffPermissions() => AuthorizedAccess?.HasCreateTimeOffRequest == true;
+
         public bool HasChatFeature() => AuthorizedAccess?.HasViewChatMessages == true;
-        public bool CanManageRequests() => ScheduleManager.CanManageRequests();
-        public bool CanScheduleRequests() => ScheduleManager.CanLoadScheduleRequest();
+
+        public bool CanManageRequests() => HasScheduleFeature() && AuthorizedAccess.HasZallariaSchedulingAdmin;
+
+        public bool CanScheduleRequests() => HasScheduleFeature();
+
         public bool HasDirectDepositFeature() => AuthorizedAccess?.HasEmployeeDirectDepositView == true;
+
         public bool HasPathsFeature() => AuthorizedAccess?.HasPathsView == true;
+
         public bool HasPathsManage() => AuthorizedAccess?.HasPathsManage == true;
+
         #endregion
 
+        public void ResetChatData()
+        {
+            CurrentChatUserId = null;
+            ChatSdkRegistrationInitialized = false;
+            ChatSdkSyncCompleted = false;
+            HasChannels = false;
+            ChatData = null;
+            ChatUsers = null;
+            ConversationLoaded = false;
+            ResetUnreadMessageCountOnChannelId = null;
+            ResetUnreadMessagesOnChannel = false;
+            ShouldUpdateChatList = false;
+            ChatNotificationData = null;
+            UnreadChatMessagesCount = 0;
+            RefreshChatList = false;
+        }
+
         /// <summary>
-        /// Truncates rather than rounds, so 2.679 gives "2.67".
+        /// Truncates rather than rounds, so 2.679 gives "2.67"; worked in decimal so 0.29 stays "0.29".
         /// </summary>
         public string TruncateToTwoDecimals(double input)
-        {
-            var truncated = Math.Truncate((decimal)input * 100m) / 100m;
-            return truncated.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-        }
+            => (Math.Truncate((decimal)input * 100m) / 100m).ToString("0.00");
 
-        /// <summary>
-        /// The photo URL of an employee of the selected client.
-        /// </summary>
+        /// <summary>The signed-in user's own picture (the only one the sign-in answer gives).</summary>
         public string GetProfilePicture(long employeeUId)
-        {
-            return $"{AuthResult?.PictureUrl}{EmployeeIdHelper.NewGuid(employeeUId, SelectedClient?.ClientId ?? 0)}/photo";
-        }
+            => SelectedClient?.EmployeeUid == employeeUId ? AuthResult?.PictureUrl : null;
 
-        /// <summary>
-        /// Puts the checked filter items into MyTeamFilters under "ClientId".
-        /// </summary>
+        /// <summary>The checked filter entries become the "ClientId" filter values.</summary>
         public void ConvertToDictionaryParam()
         {
             MyTeamFilters = new Dictionary<string, List<string>>
             {
-                { "ClientId", FilterCache?.Where(f => f.IsChecked).Select(f => f.Id).ToList() ?? new List<string>() }
+                ["ClientId"] = FilterCache?.Where(f => f.IsChecked).Select(f => f.Id).ToList() ?? new List<string>()
             };
         }
     }
