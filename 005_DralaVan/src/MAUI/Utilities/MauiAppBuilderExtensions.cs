@@ -4,6 +4,9 @@ using Microsoft.Extensions.DependencyInjection.Extensions;
 using Newtonsoft.Json;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
+using DralaVan.Shared.Interfaces;
+using TimeOff = DralaVan.Modules.TimeOff;
+using TimeOffModels = DralaVan.Shared.Models.TimeOff;
 
 namespace DralaVan.MAUI.Utilities
 {
@@ -46,6 +49,16 @@ namespace DralaVan.MAUI.Utilities
                 if (typeof(Page).IsAssignableFrom(type) || type.Name.EndsWith("ViewModel", StringComparison.Ordinal))
                     services.TryAddTransient(type);
             }
+
+            // Services the rules above do not cover (an interface whose class has another name, a
+            // service made by a factory): one block per module below.
+
+            // Time off (031): its mappers.
+            services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestSummaryForManager, TimeOffModels.ManageTimeOffRequest>, TimeOff.Mapping.TimeOffRequestForManagerMapper>();
+            services.AddTransient<IMapper<TimeOffModels.AccrualBalancesModel, TimeOffModels.TimeOffAccrualDetails>, TimeOff.Mapping.AccrualBalancesMapper>();
+            services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestSummaryForEmployee, TimeOff.Models.TimeOffRequestsModel>, TimeOff.Mapping.TimeOffRequestSummaryForEmployeeMapper>();
+            services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestDetailForAccruals, TimeOff.Models.TimeOffRequestDetails>, TimeOff.Mapping.TimeOffRequestDetailMapper>();
+            services.AddTransient<IMapper<TimeOff.Models.AcknowledgmentDetails, TimeOff.Models.TimeOffAcknowledgement>, TimeOff.Mapping.TimeOffAcknowledgmentMapper>();
 
             services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
             return builder;
