@@ -1,14 +1,11 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Shared.Models;
-using DralaVan.Shared.Models.Extensions;
-using DralaVan.Shared.Resources.Strings.Core;
 using DralaVan.Modules.Schedule.ViewModels;
 using Telerik.Maui.Controls;
 
 namespace DralaVan.Modules.Schedule.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ShiftRequestDetailsView : ContentPage
 {
 }
