@@ -31,9 +31,7 @@ using DralaVan.Modules.Documents.Views;
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
 using DralaVan.Shared.Views;
-#if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
-#endif
 #if WITH_PAY
 using DralaVan.Modules.Pay.Views;
 #endif
@@ -266,7 +264,6 @@ namespace DralaVan.MAUI
 #endif
 
             // Time Off Tod
-#if WITH_TIMEOFF
             Routing.RegisterRoute(nameof(AddEditTimeOffTod), typeof(AddEditTimeOffTod));
             Routing.RegisterRoute(nameof(ManageTimeOffDetail), typeof(ManageTimeOffDetail));
             Routing.RegisterRoute(nameof(ManageTimeOff), typeof(ManageTimeOff));
@@ -276,7 +273,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOffDetail), typeof(TimeOffDetail));
             Routing.RegisterRoute(nameof(TimeOffRules), typeof(TimeOffRules));
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
-#endif
 
             //Pay
 #if WITH_PAY

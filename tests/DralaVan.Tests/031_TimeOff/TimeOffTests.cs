@@ -1,0 +1,123 @@
+using ApiServer;
+using DralaVan.Modules.TimeOff.ViewModels;
+using DralaVan.Modules.TimeOff.Views;
+using DralaVan.Shared.Config;
+using DralaVan.Shared.Models;
+using DralaVan.Shared.Utilities;
+using DralaVan.Tests.Start;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Tests.TimeOff
+{
+    public class TimeOffTests
+    {
+        private readonly Host.Phone _phone = TestApp.Phone;
+
+        public TimeOffTests()
+        {
+            // The state sign-in leaves: session, credentials, the employee's client.
+            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
+            var client = new ClientModel { ClientId = 1001, CompanyId = 100, ClientName = "Demo Client", EmployeeUid = 7001 };
+            appUtil.Credentials = new AccessCredentials { AccessToken = "token" };
+            appUtil.IsValidSession = true;
+            appUtil.SelectedClient = client;
+            appUtil.AuthResult = new AuthResult { AllClients = new() { client }, ActiveClients = new() { client } };
+            appUtil.ManageTimeOffRequests = new();
+            _phone.Run("goto //Login");
+            TestApp.Server.ClearRequests();
+        }
+
+        // The answers a test lays over the sample data (beside this file).
+        private static string DataFolder(string name, [System.Runtime.CompilerServices.CallerFilePath] string file = null) =>
+            Path.Combine(Path.GetDirectoryName(file), "data", name);
+
+        private RecordedRequest Sent(string method, string pathEnd) =>
+            TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
+
+        [Fact]
+        public void TimeOff_ListsBalancesAndRequests()
+        {
+            _phone.Run("goto TimeOff");
+
+            var vm = (TimeOffViewModel)_phone.CurrentPage.BindingContext;
+            Assert.Equal(new[] { "Vacation", "Sick" }, vm.Benefits.Select(b => b.BenefitDescription));
+            Assert.Equal(2, vm.TimeOffRequestsCount);
+            Assert.Contains("Pending Approval", _phone.Run("show"));
+        }
+
+        [Fact]
+        public void RequestTimeOff_SendsTheRequest()
+        {
+            _phone.Run("goto TimeOff");
+            _phone.Run("tap Request Time Off");
+            _phone.Run("type Add a note (optional) Family trip");
+            _phone.Run("tap Request Time Off");
+
+            var sent = Sent("POST", "/mobiletimeservice/api/v3/absencemanagement/timeOffRequests");
+            Assert.NotNull(Sent("POST", "/RuleValidation"));
+            Assert.NotNull(sent);
+            Assert.Contains("\"benefitCode\":\"VAC\"", sent.Body);
+            Assert.Contains("\"comment\":\"Family trip\"", sent.Body);
+            Assert.Contains("\"hours\":8", sent.Body);
+            Assert.Contains("Time off request submitted", _phone.Toasts);
+            Assert.Equal(nameof(Modules.TimeOff.Views.TimeOff), _phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void RequestTimeOff_RuleErrorKeepsTheRequest()
+        {
+            using var server = ApiServerHost.Start(0, null, DataFolder("RuleError"), ApiServerHost.DefaultDataFolder);
+            var config = _phone.Services.GetRequiredService<IAppConfiguration>();
+            var (baseUrl, apimUrl) = (config.BaseUrl, config.ApimUrl);
+            config.BaseUrl = config.ApimUrl = server.BaseUrl;
+            try
+            {
+                _phone.Run("goto TimeOff");
+                _phone.Run("tap Request Time Off");
+                _phone.Run("tap Request Time Off");
+
+                Assert.Contains("Vacation must be requested 14 days in advance.", _phone.Run("show"));
+                Assert.DoesNotContain(server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/timeOffRequests"));
+                _phone.Run("back");
+            }
+            finally
+            {
+                (config.BaseUrl, config.ApimUrl) = (baseUrl, apimUrl);
+            }
+        }
+
+        [Fact]
+        public void TimeOffDetail_DeleteSendsTheDelete()
+        {
+            _phone.Run("goto TimeOff");
+            _phone.Run("tap Pending Approval");
+            Assert.Contains("Family visit", _phone.Run("show"));
+
+            _phone.Run("tap Delete");
+            _phone.Run("tap Delete");
+
+            Assert.NotNull(Sent("DELETE", "/employees/7001/timeOffRequests/3f2c1a10-0000-4000-8000-000000000001"));
+            Assert.Contains("Time off request deleted", _phone.Toasts);
+        }
+
+        [Fact]
+        public void ManageTimeOff_ApproveSendsTheStatus()
+        {
+            var vm = _phone.RunOnUi(() => (ManageTimeOffViewModel)new ManageTimeOff().BindingContext);
+            _phone.Ui.Run(async () => { await vm.InitializeData(); return true; }, TimeSpan.FromSeconds(20));
+            Assert.Equal(new[] { "Sam Worker" }, vm.TimeOffRequests.Select(r => r.EmployeeName));
+
+            _phone.RunOnUi(() => { vm.ShowDetailsCommand.Execute(vm.TimeOffRequests[0]); return 0; });
+            _phone.Settle();
+            Assert.Contains("Holiday trip", _phone.Run("show"));
+            _phone.Run("tap Approved");
+            _phone.Run("tap OK");
+
+            var sent = Sent("PATCH", "/updatemanagetimeoffrequeststatus");
+            Assert.NotNull(sent);
+            Assert.Contains("\"status\":\"Approved\"", sent.Body);
+            Assert.Contains("7a0e4b20-0000-4000-8000-000000000001", sent.Body);
+        }
+    }
+}
