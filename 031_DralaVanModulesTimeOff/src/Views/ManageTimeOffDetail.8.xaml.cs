@@ -13,7 +13,6 @@ public partial class ManageTimeOffDetail: ContentPage
 		// Builds the page from its XAML; named elements are null before this.
 		InitializeComponent();
 		slDetails.Children.Add(CreateRequestDetailsSection());
-		BindableLayout.SetItemTemplate(slDays, new DataTemplate(CreateDayItem));
     }
 
 	public ManageTimeOffDetail(ManageTimeOffDetailViewModel viewModel) : this()

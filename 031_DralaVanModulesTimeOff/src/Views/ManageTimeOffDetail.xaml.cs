@@ -3,6 +3,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
 using DralaVan.Shared.Services;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Modules.TimeOff.Helpers;
 using DralaVan.Modules.TimeOff.Models;
 using DralaVan.Modules.TimeOff.ViewModels;
 
@@ -68,6 +69,7 @@ namespace DralaVan.Modules.TimeOff.Views
             var overlapTap = new TapGestureRecognizer();
             overlapTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(ManageTimeOffDetailViewModel.NavigateToOverlapCommand));
             overlapLinkLayout.GestureRecognizers.Add(overlapTap);
+            overlapLinkLayout.Children.Add(new Label { Text = TextHelper.GetText("lblViewBreakdown") });
             overlapLayout.Children.Add(overlapLinkLayout);
             detailsLayout.Children.Add(overlapLayout);
 
@@ -81,6 +83,7 @@ namespace DralaVan.Modules.TimeOff.Views
 
             var daysView = new CollectionView();
             daysView.SetBinding(ItemsView.ItemsSourceProperty, DetailsPath(nameof(TimeOffRequestDetails.Days)));
+            daysView.ItemTemplate = new DataTemplate(CreateDayItem);
             detailsLayout.Children.Add(daysView);
 
             var totalHoursLabel = new Label();

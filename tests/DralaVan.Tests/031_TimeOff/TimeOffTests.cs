@@ -64,28 +64,50 @@ namespace DralaVan.Tests.TimeOff
             Assert.Equal(nameof(Modules.TimeOff.Views.TimeOff), _phone.CurrentPage.GetType().Name);
         }
 
-        [Fact]
-        public void RequestTimeOff_RuleErrorKeepsTheRequest()
+        // Runs the steps against a stand-in server that answers from the named folder first.
+        private void WithAnswers(string folder, Action<RunningApiServer> steps)
         {
-            using var server = ApiServerHost.Start(0, null, DataFolder("RuleError"), ApiServerHost.DefaultDataFolder);
+            using var server = ApiServerHost.Start(0, null, DataFolder(folder), ApiServerHost.DefaultDataFolder);
             var config = _phone.Services.GetRequiredService<IAppConfiguration>();
             var (baseUrl, apimUrl) = (config.BaseUrl, config.ApimUrl);
             config.BaseUrl = config.ApimUrl = server.BaseUrl;
             try
             {
-                _phone.Run("goto TimeOff");
-                _phone.Run("tap Request Time Off");
-                _phone.Run("tap Request Time Off");
-
-                Assert.Contains("Vacation must be requested 14 days in advance.", _phone.Run("show"));
-                Assert.DoesNotContain(server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/timeOffRequests"));
-                _phone.Run("back");
+                steps(server);
             }
             finally
             {
                 (config.BaseUrl, config.ApimUrl) = (baseUrl, apimUrl);
             }
         }
+
+        [Fact]
+        public void RequestTimeOff_RuleErrorKeepsTheRequest() => WithAnswers("RuleError", server =>
+        {
+            _phone.Run("goto TimeOff");
+            _phone.Run("tap Request Time Off");
+            _phone.Run("tap Request Time Off");
+
+            Assert.Contains("Vacation must be requested 14 days in advance.", _phone.Run("show"));
+            Assert.DoesNotContain(server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/timeOffRequests"));
+            _phone.Run("back");
+        });
+
+        [Fact]
+        public void TimeOffDetail_CancelOfAnApprovedRequest() => WithAnswers("Approved", server =>
+        {
+            _phone.Run("goto TimeOff");
+            _phone.Run("tap Pending Approval");
+            Assert.Contains("Enjoy", _phone.Run("show"));
+
+            _phone.Run("tap Cancel request");
+            _phone.Run("tap Yes, cancel");
+
+            var sent = server.Requests.LastOrDefault(r => r.Method == "PATCH" && r.Path.EndsWith("/cancelapprovedtimeoffrequest"));
+            Assert.NotNull(sent);
+            Assert.Contains("\"status\":\"Canceled\"", sent.Body);
+            Assert.Contains("Time off request canceled", _phone.Toasts);
+        });
 
         [Fact]
         public void TimeOffDetail_DeleteSendsTheDelete()
@@ -118,6 +140,20 @@ namespace DralaVan.Tests.TimeOff
             Assert.NotNull(sent);
             Assert.Contains("\"status\":\"Approved\"", sent.Body);
             Assert.Contains("7a0e4b20-0000-4000-8000-000000000001", sent.Body);
+        }
+
+        [Fact]
+        public void ManageTimeOff_DenyWithoutNoteSendsTheDefaultResponse()
+        {
+            _phone.RunOnUi(() => { Shell.Current.GoToAsync("ManageTimeOffDetail", new Dictionary<string, object>
+            {
+                { "TimeOffRequest", new DralaVan.Shared.Models.TimeOff.ManageTimeOffRequest { TimeOffRequestId = Guid.NewGuid(), StatusCode = "Pending", FirstName = "Sam" } }
+            }); return 0; });
+            _phone.Settle();
+            _phone.Run("tap Deny");
+            _phone.Run("tap OK");
+
+            Assert.Contains("Your time off request has been denied.", Sent("PATCH", "/updatemanagetimeoffrequeststatus")?.Body);
         }
     }
 }
