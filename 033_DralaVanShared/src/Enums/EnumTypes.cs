@@ -109,6 +109,8 @@ namespace DralaVan.Shared.Enums
 
         FlockBenefits,
 
+        FutureTimeOff,
+
         // Dashboard tiles (Modules.Dashboard FeatureDataHelper); added after the existing values so those keep their numbers.
         SyncOfflinePunches,
         ApprovePayPeriods,
@@ -125,7 +127,6 @@ namespace DralaVan.Shared.Enums
         PerformBenefits,
         GarvenoFlockBenefits,
         GarvenoRetirementPlan,
-        FutureTimeOff,
     }
 
     public enum AvailabilityType

@@ -32,15 +32,25 @@ namespace DralaVan.Tests.TimeOff
         private static string DataFolder(string name, [System.Runtime.CompilerServices.CallerFilePath] string file = null) =>
             Path.Combine(Path.GetDirectoryName(file), "data", name);
 
+        // Opens the time off screen and waits for its balances and requests (loaded off the UI thread).
+        private TimeOffViewModel OpenTimeOff()
+        {
+            _phone.Run("goto TimeOff");
+            var vm = (TimeOffViewModel)_phone.CurrentPage.BindingContext;
+            for (var i = 0; i < 100 && (vm.Benefits == null || vm.TimeOffRequests == null); i++)
+                Thread.Sleep(100);
+            _phone.Settle();
+            return vm;
+        }
+
         private RecordedRequest Sent(string method, string pathEnd) =>
             TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
 
         [Fact]
         public void TimeOff_ListsBalancesAndRequests()
         {
-            _phone.Run("goto TimeOff");
+            var vm = OpenTimeOff();
 
-            var vm = (TimeOffViewModel)_phone.CurrentPage.BindingContext;
             Assert.Equal(new[] { "Vacation", "Sick" }, vm.Benefits.Select(b => b.BenefitDescription));
             Assert.Equal(2, vm.TimeOffRequestsCount);
             Assert.Contains("Pending Approval", _phone.Run("show"));
@@ -49,7 +59,7 @@ namespace DralaVan.Tests.TimeOff
         [Fact]
         public void RequestTimeOff_SendsTheRequest()
         {
-            _phone.Run("goto TimeOff");
+            OpenTimeOff();
             _phone.Run("tap Request Time Off");
             _phone.Run("type Add a note (optional) Family trip");
             _phone.Run("tap Request Time Off");
@@ -84,7 +94,7 @@ namespace DralaVan.Tests.TimeOff
         [Fact]
         public void RequestTimeOff_RuleErrorKeepsTheRequest() => WithAnswers("RuleError", server =>
         {
-            _phone.Run("goto TimeOff");
+            OpenTimeOff();
             _phone.Run("tap Request Time Off");
             _phone.Run("tap Request Time Off");
 
@@ -96,7 +106,7 @@ namespace DralaVan.Tests.TimeOff
         [Fact]
         public void TimeOffDetail_CancelOfAnApprovedRequest() => WithAnswers("Approved", server =>
         {
-            _phone.Run("goto TimeOff");
+            OpenTimeOff();
             _phone.Run("tap Pending Approval");
             Assert.Contains("Enjoy", _phone.Run("show"));
 
@@ -112,7 +122,7 @@ namespace DralaVan.Tests.TimeOff
         [Fact]
         public void TimeOffDetail_DeleteSendsTheDelete()
         {
-            _phone.Run("goto TimeOff");
+            OpenTimeOff();
             _phone.Run("tap Pending Approval");
             Assert.Contains("Family visit", _phone.Run("show"));
 
