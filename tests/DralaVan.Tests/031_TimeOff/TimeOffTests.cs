@@ -134,6 +134,34 @@ namespace DralaVan.Tests.TimeOff
         }
 
         [Fact]
+        public void TimeOffDetail_EditSendsTheUpdate()
+        {
+            OpenTimeOff();
+            _phone.Run("tap Pending Approval");
+            _phone.Run("tap Resubmit");
+            Assert.Contains("Dec 29", _phone.Run("show"));
+            _phone.Run("tap Request Time Off");
+
+            var sent = Sent("PUT", "/timeOffRequests/update");
+            Assert.NotNull(sent);
+            Assert.Contains("3f2c1a10-0000-4000-8000-000000000001", sent.Body);
+            Assert.Contains("Time off request updated", _phone.Toasts);
+        }
+
+        [Fact]
+        public void AddEditTimeOffTod_SendsTheDaysRequest()
+        {
+            OpenTimeOff();
+            _phone.Run("goto AddEditTimeOffTod");
+            _phone.Run("type txtTotalHours 6");
+            _phone.Run("tap Request Time Off");
+
+            var sent = Sent("POST", "/mobiletimeservice/api/v2/absencemanagement/timeOffRequests");
+            Assert.NotNull(sent);
+            Assert.Contains("\"hours\":6", sent.Body);
+        }
+
+        [Fact]
         public void ManageTimeOff_ApproveSendsTheStatus()
         {
             var vm = _phone.RunOnUi(() => (ManageTimeOffViewModel)new ManageTimeOff().BindingContext);
