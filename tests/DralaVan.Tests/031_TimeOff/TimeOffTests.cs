@@ -162,6 +162,19 @@ namespace DralaVan.Tests.TimeOff
         }
 
         [Fact]
+        public void AddEditTimeOffTod_NoHoursShowsTheMessage()
+        {
+            OpenTimeOff();
+            _phone.Run("goto AddEditTimeOffTod");
+            _phone.Run("type txtTotalHours 0");
+            _phone.Run("tap Request Time Off");
+
+            Assert.Contains("Please enter the hours of your request.", _phone.Run("show"));
+            Assert.Null(Sent("POST", "/mobiletimeservice/api/v2/absencemanagement/timeOffRequests"));
+            _phone.Run("back");
+        }
+
+        [Fact]
         public void ManageTimeOff_ApproveSendsTheStatus()
         {
             var vm = _phone.RunOnUi(() => (ManageTimeOffViewModel)new ManageTimeOff().BindingContext);
