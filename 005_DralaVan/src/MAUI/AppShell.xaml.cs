@@ -30,15 +30,11 @@ using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
-#if WITH_PAY
 using DralaVan.Modules.Pay.Views;
-#endif
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
-#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Views;
-#endif
 #if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
 #endif
@@ -153,8 +149,8 @@ namespace DralaVan.MAUI
             //My Documents
 #if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 #endif
+            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
 #if WITH_TASKSANDNOTIFICATIONS
@@ -269,7 +265,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
 
             //Pay
-#if WITH_PAY
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
             Routing.RegisterRoute(nameof(AllPaystubs), typeof(AllPaystubs));
             Routing.RegisterRoute(nameof(ComparePayStubs), typeof(ComparePayStubs));
@@ -281,7 +276,9 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PaperlessCutoffMissedPopup), typeof(PaperlessCutoffMissedPopup));
             Routing.RegisterRoute(nameof(PaperLessDocumentsSummary), typeof(PaperLessDocumentsSummary));
             Routing.RegisterRoute(nameof(TaxDocs), typeof(TaxDocs));
+#if WITH_PAY_TAXDOCUMENTS // TaxDocumentsSummary waits for Shared's DocumentPdf page
             Routing.RegisterRoute(nameof(TaxDocumentsSummary), typeof(TaxDocumentsSummary));
+#endif
             Routing.RegisterRoute(nameof(TurboTaxAd), typeof(TurboTaxAd));
             Routing.RegisterRoute(nameof(WithholdingTaxDetail), typeof(WithholdingTaxDetail));
             Routing.RegisterRoute(nameof(UpdateTaxWithholding), typeof(UpdateTaxWithholding));
@@ -297,7 +294,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPayrates), typeof(MyPayrates));
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
-#endif
 
             // Manage Employees
 #if WITH_MANAGEEMPLOYEES
@@ -335,17 +331,12 @@ namespace DralaVan.MAUI
 #endif
 
             // Reviews
-#if WITH_REVIEWS
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));
-#endif
             // The full namespace picks the Reviews types. The routes are still the short names
             // "ManagerProfile" and "OtherProfile".
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.ManagerProfile), typeof(DralaVan.Modules.Reviews.Views.ManagerProfile));
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.OtherProfile), typeof(DralaVan.Modules.Reviews.Views.OtherProfile));
-#endif
 
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(QuestionBoolean), typeof(QuestionBoolean));
             Routing.RegisterRoute(nameof(QuestionLikert), typeof(QuestionLikert));
             Routing.RegisterRoute(nameof(QuestionMultiChoice), typeof(QuestionMultiChoice));
@@ -360,7 +351,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewsList), typeof(ReviewsList));
             Routing.RegisterRoute(nameof(Reviews), typeof(Reviews));
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
-#endif
 
             // OneOnOnes
 #if WITH_ONEONONES
