@@ -12,6 +12,11 @@ namespace DralaVan.Host
             => Phone.Current?.ShowToast((isWarning ? "warning: " : isSuccess ? "" : "error: ") + toastMessage);
     }
 
+    public sealed class DeviceId : IDeviceId
+    {
+        public string GetDeviceID() => "stand-in-device-id";
+    }
+
     public sealed class DeviceActivityIndicator : IActivityIndicator
     {
         public void ShowActivityIndicator() => Phone.Current?.SetBusy(true);
@@ -29,5 +34,18 @@ namespace DralaVan.Host
             public Hider(DeviceActivityIndicator indicator) => _indicator = indicator;
             public void Dispose() => _indicator.HideActivityIndicator();
         }
+    }
+}
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// This machine has no push service (on Android: PushNotifications, through Firebase), so the
+    /// device declines push registration and reports notifications as off.
+    /// </summary>
+    public sealed class DevicePushNotifications : DralaVan.Shared.PlatformInterfaces.IPushNotifications
+    {
+        public Task<bool> RegisterForNotifications() => Task.FromResult(false);
+        public bool AreDeviceLevelNotificationsAllowed() => false;
     }
 }
