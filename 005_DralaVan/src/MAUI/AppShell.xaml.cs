@@ -27,9 +27,7 @@ using DralaVan.Modules.Documents.Views;
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
 using DralaVan.Shared.Views;
-#if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
-#endif
 using DralaVan.Modules.Pay.Views;
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
@@ -250,7 +248,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
 
             // Time Off Tod
-#if WITH_TIMEOFF
             Routing.RegisterRoute(nameof(AddEditTimeOffTod), typeof(AddEditTimeOffTod));
             Routing.RegisterRoute(nameof(ManageTimeOffDetail), typeof(ManageTimeOffDetail));
             Routing.RegisterRoute(nameof(ManageTimeOff), typeof(ManageTimeOff));
@@ -260,7 +257,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOffDetail), typeof(TimeOffDetail));
             Routing.RegisterRoute(nameof(TimeOffRules), typeof(TimeOffRules));
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
-#endif
 
             //Pay
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
