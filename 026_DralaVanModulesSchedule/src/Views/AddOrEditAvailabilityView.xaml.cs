@@ -13,8 +13,10 @@ public partial class AddOrEditAvailabilityView : ContentPage
     public AddOrEditAvailabilityView(AddOrEditAvailabilityViewModel viewModel)
     {
         InitializeComponent();
-        BindingContext = viewModel;
+        // Kept before the binding context: the pickers' handlers run as soon as the bindings set
+        // their values.
         _vm = viewModel;
+        BindingContext = viewModel;
     }
 
     protected override void OnNavigatedTo(Microsoft.Maui.Controls.NavigatedToEventArgs args)
