@@ -1,0 +1,210 @@
+using DralaVan.Host;
+using DralaVan.Modules.Schedule.ViewModels;
+using DralaVan.Tests.Start;
+
+namespace DralaVan.Tests.Schedule
+{
+    /// <summary>
+    /// The schedule jobs from the Schedule tab (and the manager's pages it leads to) against the
+    /// stand-in's sample week of 13-19 December 2026.
+    /// </summary>
+    public class ScheduleTests
+    {
+        private static readonly DateTime SampleWeek = new(2026, 12, 14);
+
+        private static Phone Phone => ScheduleApp.Phone;
+
+        private static T Vm<T>() => (T)Phone.CurrentPage.BindingContext;
+
+        private static void OnUi(Action action) { Phone.RunOnUi(() => { action(); return 0; }); Phone.Settle(); }
+
+        private static string Sent(string method, string path)
+        {
+            var request = TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.Contains(path, StringComparison.OrdinalIgnoreCase));
+            Assert.True(request != null, $"no {method} {path}");
+            return request.Body ?? "";
+        }
+
+        /// <summary>
+        /// Back to the Schedule tab's own page, with no page pushed over it, and no requests seen.
+        /// </summary>
+        private static void Home()
+        {
+            Phone.Ui.Run(async () =>
+            {
+                await Shell.Current.GoToAsync("//MainTabBar/Schedule");
+                await Shell.Current.Navigation.PopToRootAsync(false);
+                return 0;
+            }, TimeSpan.FromSeconds(30));
+            Phone.Settle();
+            TestApp.Server.ClearRequests();
+        }
+
+        /// <summary>
+        /// The Schedule tab on the sample week, on the given tab (0 my schedule, 1 pick up).
+        /// </summary>
+        private static string OpenScheduleTab(int tab = 0)
+        {
+            Home();
+            Phone.Run("goto //MainTabBar/Schedule");
+            var vm = Vm<ScheduleViewModel>();
+            Phone.Run("tap " + vm.Tabs[tab].Title);
+            OnUi(() => vm.SelectedDate = SampleWeek);
+            // Pulled down, as the user refreshes the list.
+            OnUi(() => vm.RefreshPageCommand.Execute(null));
+            return Phone.Run("show");
+        }
+
+        [Fact]
+        public void MySchedule_ShowsTheWeeksShiftsFromTheServer()
+        {
+            var screen = OpenScheduleTab();
+
+            Assert.Equal(3, Vm<ScheduleViewModel>().ScheduleAdjusted.Count);
+            Assert.Contains("Mon, Dec 14", screen);
+            Assert.Contains("Late shift", screen);
+            Sent("GET", "/paycorschedulingwrapper/Schedule/mySchedule");
+        }
+
+        [Fact]
+        public void ShiftDetails_DropRequestIsSentForTheShift()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Mon, Dec 14");
+            Assert.StartsWith("== ShiftDetailsView", Phone.Run("show"));
+
+            Phone.Run("tap Drop shift");
+            Phone.Run("type Enter a reason Sick");
+            Phone.Run("tap Send request");
+
+            var body = Sent("POST", "/paycorschedulingwrapper/requests/drop");
+            Assert.Contains("00000000-0000-0000-0000-00000000c001", body);
+            Assert.Contains("Sick", body);
+        }
+
+        [Fact]
+        public void ShiftDetails_CoverRequestGoesToTheChosenCoworker()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap Cover shift");
+            Phone.Run("tap Sam Worker");
+            Phone.Run("tap Next");
+            Assert.StartsWith("== ShiftCoverSendRequestView", Phone.Run("show"));
+            Phone.Run("tap Send request");
+
+            var body = Sent("POST", "/paycorschedulingwrapper/requests/cover");
+            Assert.Contains("00000000-0000-0000-0000-000000007002", body);
+        }
+
+        [Fact]
+        public void ShiftDetails_TradeRequestOffersTheChosenShift()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap Trade shift");
+            Assert.Contains("Sam Worker", Phone.Run("show"));
+            Sent("GET", "/paycorschedulingwrapper/requests/tradeshifts/period");
+
+            Phone.Run("tap Sam Worker");
+            Phone.Run("tap Next");
+            Phone.Run("tap Send request");
+
+            Assert.Contains("00000000-0000-0000-0000-00000000c012", Sent("POST", "/paycorschedulingwrapper/requests/trade"));
+        }
+
+        [Fact]
+        public void PickUp_ListsOfferedShiftsAndPicksUpACover()
+        {
+            var screen = OpenScheduleTab(1);
+            Assert.Contains("Open shift", screen);
+            Assert.Contains("Sam Worker", screen);
+
+            Phone.Run("tap Sam Worker");
+            Assert.StartsWith("== PickUpRequestDetailsView", Phone.Run("show"));
+            Phone.Run("tap Pick up shift");
+
+            Sent("POST", "/paycorschedulingwrapper/requests/pickup/cover/502");
+        }
+
+        [Fact]
+        public void Availability_IsListedAndANewOneSaved()
+        {
+            Home();
+            Phone.Run("goto AvailabilityView");
+            var availability = Vm<AvailabilityViewModel>();
+            OnUi(() => availability.SelectedDate = SampleWeek);
+            Assert.Contains("Weekly", Phone.Run("show"));
+
+            OnUi(() => availability.AddOrEditAvailabilityCommand.Execute(null));
+            Assert.StartsWith("== AddOrEditAvailabilityView", Phone.Run("show"));
+            var edit = Vm<AddOrEditAvailabilityViewModel>();
+            OnUi(() => edit.SelectedStartDay = edit.StartDays[0]);
+            Phone.Run("tap Save");
+
+            Assert.Contains("00000000-0000-0000-0000-000000007001", Sent("POST", "/paycorschedulingwrapper/availability"));
+        }
+
+        [Fact]
+        public void ManageSchedule_ShowsTheWeekAndAddsAShift()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Tap here to manage the schedule.");
+            var manage = Vm<ManageScheduleViewModel>();
+            OnUi(() => manage.SelectedDate = SampleWeek);
+            Assert.Contains("Sam Worker", Phone.Run("show"));
+            Sent("GET", "/paycorschedulingwrapper/Schedule/week/employees");
+
+            Phone.Run("goto AddEditShiftView");
+            Phone.Run("tap Save");
+
+            var body = Sent("POST", "/paycorschedulingwrapper/Schedule/formobile");
+            Assert.Contains("00000000-0000-0000-0000-0000000000a1", body);
+        }
+
+        [Fact]
+        public void ManageSchedule_PublishesTheWeekButNotABackwardRange()
+        {
+            Home();
+            Phone.Run("goto PublishScheduleView");
+            var publish = Vm<PublishScheduleViewModel>();
+            OnUi(() => { publish.StartDate = SampleWeek; publish.EndDate = SampleWeek.AddDays(-1); });
+            Phone.Run("tap Publish");
+            Assert.Contains("The end date can't be before the start date.", Phone.Run("show"));
+
+            OnUi(() => publish.EndDate = SampleWeek.AddDays(6));
+            Phone.Run("tap Publish");
+            Assert.Contains("2026-12-14", Sent("POST", "/paycorschedulingwrapper/v2/Schedule/publish"));
+        }
+
+        [Fact]
+        public void ManageRequests_ApproveOneAndRejectAnotherWithAReason()
+        {
+            Home();
+            Phone.Run("goto ManageRequestView");
+            Sent("GET", "/paycorschedulingwrapper/requests/allrequests/supervisor");
+
+            Phone.Run("tap Drop shift");
+            Phone.Run("tap Approve");
+            Sent("POST", "/paycorschedulingwrapper/Requests/701/approve");
+
+            Phone.Run("tap Cover shift");
+            Phone.Run("tap Reject");
+            Phone.Run("type Enter a reason Short staffed");
+            Phone.Run("tap Submit");
+            Assert.Contains("Short staffed", Sent("POST", "/paycorschedulingwrapper/Requests/702/reject"));
+            Assert.Equal("ManageRequestView", Phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void MyRequests_APendingSentRequestIsCanceled()
+        {
+            Home();
+            Phone.Run("goto RequestsView");
+            Phone.Run("tap Cover shift");
+            Phone.Run("tap Cancel request");
+
+            Sent("POST", "/paycorschedulingwrapper/requests/cover/cancel/601");
+        }
+    }
+}
