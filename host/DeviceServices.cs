@@ -42,6 +42,7 @@ namespace DralaVan.Host
             SetHook(typeof(Browser), "SetDefault", new RecordingBrowser(OpenedUrls));
             SetHook(typeof(Share), "SetDefault", new RecordingShare(OpenedUrls));
             SetHook(typeof(Microsoft.Maui.ApplicationModel.Communication.PhoneDialer), "SetDefault", new RecordingDialer(OpenedUrls));
+            Microsoft.Maui.Controls.DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, PhoneFontSizes>();
             typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { (Func<bool>)(() => !ui.IsDispatchRequired), (Action<Action>)(a => ui.Dispatch(a)) });
         }
@@ -133,6 +134,23 @@ namespace DralaVan.Host
 
             public Task<bool> AppPackageFileExistsAsync(string filename)
                 => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+        }
+
+        /// <summary>The phone's text sizes for Device.GetNamedSize (Android's values, in sp).</summary>
+        private sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+        {
+            public double GetNamedSize(Microsoft.Maui.Controls.NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+            {
+                Microsoft.Maui.Controls.NamedSize.Micro => 10,
+                Microsoft.Maui.Controls.NamedSize.Small => 14,
+                Microsoft.Maui.Controls.NamedSize.Medium => 17,
+                Microsoft.Maui.Controls.NamedSize.Large => 22,
+                Microsoft.Maui.Controls.NamedSize.Body => 16,
+                Microsoft.Maui.Controls.NamedSize.Caption => 12,
+                Microsoft.Maui.Controls.NamedSize.Subtitle => 16,
+                Microsoft.Maui.Controls.NamedSize.Title => 24,
+                _ => 14,
+            };
         }
 
         private sealed class PhoneAppInfo : IAppInfo

@@ -25,7 +25,7 @@ namespace DralaVan.Modules.Reviews.Views
 
             var isSelectedBinding = new MultiBinding
             {
-                Mode = BindingMode.TwoWay,
+                Mode = BindingMode.OneWay,
                 Converter = GetStaticResource("AnswerIsSelectedBoolConverter") as IMultiValueConverter
             };
             isSelectedBinding.Bindings.Add(new Binding("Node.Value"));

@@ -23,7 +23,7 @@ public partial class QuestionRating : ContentView
             // recorded choice value.
             var isSelectedBinding = new MultiBinding
             {
-                Mode = BindingMode.TwoWay,
+                Mode = BindingMode.OneWay,
                 Converter = GetStaticResource("AnswerIsSelectedBoolConverter") as IMultiValueConverter
             };
             isSelectedBinding.Bindings.Add(new Binding("Node.Value"));

@@ -4,6 +4,7 @@ using DralaVan.Host;
 using DralaVan.Modules.Reviews.ViewModels;
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Shared.Config;
+using DralaVan.Shared.ViewModels;
 using DralaVan.Tests.Start;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
@@ -23,9 +24,22 @@ namespace DralaVan.Tests.Reviews
             Phone.Run("goto //Login");
             Server.ClearRequests();
             Phone.Run("goto Reviews");
+            Loaded();
             foreach (var tap in taps)
-                Assert.Equal("", Phone.Run("tap " + tap));
+            {
+                var tapped = Phone.Run("tap " + tap);
+                Assert.True(tapped == "", tapped + "\n" + Phone.Run("show"));
+                Loaded();
+            }
             return Phone.Run("show");
+        }
+
+        /// <summary>Waits while the page's view model loads (its answers may take longer than a settle).</summary>
+        private static void Loaded()
+        {
+            for (var i = 0; i < 200 && Phone.RunOnUi(() => Phone.CurrentPage?.BindingContext is ViewModelBase { IsBusy: true }); i++)
+                Thread.Sleep(25);
+            Phone.Settle();
         }
 
         private static ReviewDetailsViewModel Details => (ReviewDetailsViewModel)Phone.CurrentPage.BindingContext;
