@@ -116,7 +116,7 @@ public partial class ReviewDetailsViewModel : ViewModelBase
                 Title = section.Node.Title,
                 Description = section.Node.Description,
                 ManagerOnly = section.Node.ManagerOnly,
-                QuestionAndAnswers = questions.OrderBy(q => q.Question.Ordinal).ToList(),
+                QuestionAndAnswers = questions,
             });
         }
 

@@ -226,7 +226,7 @@ namespace DralaVan.Modules.Reviews.Views {
             otherAnswerVisibleContainer.Children.Add(new OtherProfile());
 
             var otherSingleAnswerContainer = new StackLayout();
-            otherSingleAnswerContainer.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsSingleOption"));
+            otherSingleAnswerContainer.SetBinding(VisualElement.IsVisibleProperty, new Binding("Question.SingleChoice"));
             var otherSingleAnswer = new Label();
             otherSingleAnswer.SetBinding(Label.TextProperty, new Binding("OtherAnswer.Node.Choices.Edges[0].Node.Option.Title"));
             otherSingleAnswerContainer.Children.Add(otherSingleAnswer);

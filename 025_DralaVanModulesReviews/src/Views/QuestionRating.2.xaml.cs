@@ -84,9 +84,9 @@ public partial class QuestionRating : ContentView
         managerAnswerContainer.Children.Add(managerAnswer);
 
         var managerNoAnswer = new StackLayout();
-        BindVisibility(managerNoAnswer, "EmployeeAnswer", "IsNullAnswerToBoolConverter");
+        BindVisibility(managerNoAnswer, "ManagerAnswer", "IsNullAnswerToBoolConverter");
         var managerNoResponse = CreateTranslatedLabel("NoResponseMessage", new Thickness(0), FontAttributes.Italic);
-        BindVisibility(managerNoResponse, "ForUserHadChanceToAnswer");
+        BindVisibility(managerNoResponse, "ForManagerHadChanceToAnswer");
         managerNoAnswer.Children.Add(managerNoResponse);
         managerAnswerContainer.Children.Add(managerNoAnswer);
         managerSummary.Children.Add(managerAnswerContainer);
