@@ -17,7 +17,18 @@ namespace DralaVan.Tests.Reviews
         private static Phone Phone => TestApp.Phone;
         private static RunningApiServer Server => TestApp.Server;
 
-        private static string DataFolder([CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data");
+        private static string DataFolder(string name, [CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data", name);
+
+        /// <summary>Points the app's GraphQL at a second stand-in that lays the named folder over the sample data.</summary>
+        private static void WithServer(string folder, Action<RunningApiServer> test)
+        {
+            using var server = ApiServerHost.Start(0, null, DataFolder(folder), ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var talentUrl = config.TalentGraphQLUrl;
+            config.TalentGraphQLUrl = server.BaseUrl + "/graphql";
+            try { test(server); }
+            finally { config.TalentGraphQLUrl = talentUrl; }
+        }
 
         private static string Open(params string[] taps)
         {
@@ -150,31 +161,33 @@ namespace DralaVan.Tests.Reviews
         }
 
         [Fact]
-        public void Manager_SeesTheEmployeesAnswersAndSubmitsTheirInput()
+        public void Manager_SeesTheEmployeesAnswersAndSubmitsTheirInput() => WithServer("Manager", server =>
         {
             // The stand-in answers review_details with one file; the manager's review lies in this part's folder.
-            using var managerServer = ApiServerHost.Start(0, null, DataFolder(), ApiServerHost.DefaultDataFolder);
-            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
-            var talentUrl = config.TalentGraphQLUrl;
-            config.TalentGraphQLUrl = managerServer.BaseUrl + "/graphql";
-            try
-            {
-                var screen = Open("Manager input", "Sam Worker");
+            var screen = Open("Manager input", "Sam Worker");
 
-                Assert.Contains("I learned the new scheduling tool.", screen);
-                Assert.True(Details.Sections[0].QuestionAndAnswers[0].ShowManagerInput);
-                Phone.Run("type ManagerInput Sam learned quickly.");
-                Phone.Run("tap Submit review");
-                Phone.Run("tap Submit");
-                Phone.Run("tap OK");
+            Assert.Contains("I learned the new scheduling tool.", screen);
+            Assert.True(Details.Sections[0].QuestionAndAnswers[0].ShowManagerInput);
+            Phone.Run("type ManagerInput Sam learned quickly.");
+            Phone.Run("tap Submit review");
+            Phone.Run("tap Submit");
+            Phone.Run("tap OK");
 
-                Assert.Contains("\"item\":101,\"answer\":\"Sam learned quickly.\"", managerServer.Requests.Last(r => r.OperationName == "saveSnapshotAnswers").Body);
-                Assert.Contains("\"pk\":502", managerServer.Requests.Last(r => r.OperationName == "approveSnapshot").Body);
-            }
-            finally
-            {
-                config.TalentGraphQLUrl = talentUrl;
-            }
-        }
+            Assert.Contains("\"item\":101,\"answer\":\"Sam learned quickly.\"", server.Requests.Last(r => r.OperationName == "saveSnapshotAnswers").Body);
+            Assert.Contains("\"pk\":502", server.Requests.Last(r => r.OperationName == "approveSnapshot").Body);
+        });
+
+        [Fact]
+        public void SaveFailing_SaysSoAndKeepsTheAnswers() => WithServer("SaveFails", server =>
+        {
+            Open("Employee reflection", "2026 Mid-year review");
+
+            Phone.Run("type EmployeeInput We shipped the new tool.");
+            Phone.Run("tap Save");
+
+            Assert.Contains("The review could not be saved.", Phone.Run("show"));
+            Phone.Run("tap OK");
+            Assert.Equal("We shipped the new tool.", Details.AnswerData.Single(a => a.item == 101).answer);
+        });
     }
 }
