@@ -1,7 +1,5 @@
 using DralaVan.MAUI.ViewModels;
-#if WITH_AUTH
 using DralaVan.Modules.Auth.Views;
-#endif
 #if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
 #endif
@@ -32,9 +30,7 @@ using DralaVan.Shared.Views;
 #if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
 #endif
-#if WITH_PAY
 using DralaVan.Modules.Pay.Views;
-#endif
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
@@ -98,18 +94,14 @@ namespace DralaVan.MAUI
             BindingContext = _vm = new AppShellViewModel();
 
             //Login Module
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoginView), typeof(LoginView));
-#endif
             // Each route string is the class's short name taken from nameof, so renaming a view
             // class changes its route. Any GoToAsync call that spells the old name as a literal
             // then fails to resolve.
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoadingPage), typeof(LoadingPage));
             Routing.RegisterRoute(nameof(MFASelectView), typeof(MFASelectView));
             Routing.RegisterRoute(nameof(MFAEnterCodeView), typeof(MFAEnterCodeView));
             Routing.RegisterRoute(nameof(SSOLoginView), typeof(SSOLoginView));
-#endif
 
             //Dashboard Module
 #if WITH_DASHBOARD
@@ -153,8 +145,8 @@ namespace DralaVan.MAUI
             //My Documents
 #if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 #endif
+            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
 #if WITH_TASKSANDNOTIFICATIONS
@@ -271,7 +263,6 @@ namespace DralaVan.MAUI
 #endif
 
             //Pay
-#if WITH_PAY
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
             Routing.RegisterRoute(nameof(AllPaystubs), typeof(AllPaystubs));
             Routing.RegisterRoute(nameof(ComparePayStubs), typeof(ComparePayStubs));
@@ -283,7 +274,9 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PaperlessCutoffMissedPopup), typeof(PaperlessCutoffMissedPopup));
             Routing.RegisterRoute(nameof(PaperLessDocumentsSummary), typeof(PaperLessDocumentsSummary));
             Routing.RegisterRoute(nameof(TaxDocs), typeof(TaxDocs));
+#if WITH_PAY_TAXDOCUMENTS // TaxDocumentsSummary waits for Shared's DocumentPdf page
             Routing.RegisterRoute(nameof(TaxDocumentsSummary), typeof(TaxDocumentsSummary));
+#endif
             Routing.RegisterRoute(nameof(TurboTaxAd), typeof(TurboTaxAd));
             Routing.RegisterRoute(nameof(WithholdingTaxDetail), typeof(WithholdingTaxDetail));
             Routing.RegisterRoute(nameof(UpdateTaxWithholding), typeof(UpdateTaxWithholding));
@@ -299,7 +292,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPayrates), typeof(MyPayrates));
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
-#endif
 
             // Manage Employees
 #if WITH_MANAGEEMPLOYEES

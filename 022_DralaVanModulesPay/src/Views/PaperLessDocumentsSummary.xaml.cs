@@ -3,13 +3,14 @@ namespace DralaVan.Modules.Pay.Views;
 
 public partial class PaperLessDocumentsSummary : ContentPage
 {
-	public PaperLessDocumentsSummary()
+	public PaperLessDocumentsSummary(PaperLessDocumentsSummaryViewModel viewModel)
 	{
 		this.InitializeComponent();
+		BindingContext = viewModel;
 	}
 
 	/// <summary>
-	/// Bindings resolve against BindingContext, which this page never sets.
+	/// Bindings resolve against BindingContext, the view model given to the constructor.
 	/// </summary>
 	private void InitializeComponent()
 	{
@@ -72,7 +73,7 @@ public partial class PaperLessDocumentsSummary : ContentPage
 		banner.Add(closeBanner, 1, 0);
 		bannerContainer.Add(banner);
 
-		var optionsList = new CollectionView();
+		var optionsList = new CollectionView { ItemTemplate = CreatePaperLessDocumentTemplate(this) };
 		optionsList.SetBinding(ItemsView.ItemsSourceProperty, nameof(PaperLessDocumentsSummaryViewModel.PaperLessListItems));
 
 		electionsContent.Add(bannerContainer);
