@@ -1,5 +1,6 @@
 using DralaVan.Shared.PlatformInterfaces;
 using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 
 namespace DralaVan.Host
 {
@@ -15,6 +16,11 @@ namespace DralaVan.Host
     public sealed class DeviceId : IDeviceId
     {
         public string GetDeviceID() => "stand-in-device-id";
+    }
+
+    public sealed class DeviceWebView : IWebView
+    {
+        public void LoadWebView(string url) => Launcher.Default.OpenAsync(url);
     }
 
     public sealed class DeviceActivityIndicator : IActivityIndicator
