@@ -159,7 +159,11 @@ namespace DralaVan.Modules.Pay.ViewModels
 				if (response.IsSuccessStatusCode)
 				{
 					_toastHelper.ShowToast(TextHelper.GetText("DDSaveSuccessToast"), true);
-					await GoBackAndRefresh();
+					// An edited account goes back past its details page to the reloaded list.
+					if (_directDeposit == null)
+						await GoBackAndRefresh();
+					else
+						await Shell.Current.GoToAsync("../..");
 				}
 				else if (response.StatusCode == HttpStatusCode.BadRequest)
 				{
