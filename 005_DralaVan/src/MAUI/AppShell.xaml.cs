@@ -1,7 +1,5 @@
 using DralaVan.MAUI.ViewModels;
-#if WITH_AUTH
 using DralaVan.Modules.Auth.Views;
-#endif
 #if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
 #endif
@@ -14,9 +12,7 @@ using DralaVan.Modules.ManageEmployees.Views;
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
 #endif
-#if WITH_SCHEDULE
 using DralaVan.Modules.Schedule.Views;
-#endif
 #if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
 #endif
@@ -38,9 +34,7 @@ using DralaVan.Modules.Pay.Views;
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
-#if WITH_REVIEWS
 using DralaVan.Modules.Reviews.Views;
-#endif
 #if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
 #endif
@@ -100,18 +94,14 @@ namespace DralaVan.MAUI
             BindingContext = _vm = new AppShellViewModel();
 
             //Login Module
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoginView), typeof(LoginView));
-#endif
             // Each route string is the class's short name taken from nameof, so renaming a view
             // class changes its route. Any GoToAsync call that spells the old name as a literal
             // then fails to resolve.
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoadingPage), typeof(LoadingPage));
             Routing.RegisterRoute(nameof(MFASelectView), typeof(MFASelectView));
             Routing.RegisterRoute(nameof(MFAEnterCodeView), typeof(MFAEnterCodeView));
             Routing.RegisterRoute(nameof(SSOLoginView), typeof(SSOLoginView));
-#endif
 
             //Dashboard Module
 #if WITH_DASHBOARD
@@ -155,8 +145,8 @@ namespace DralaVan.MAUI
             //My Documents
 #if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 #endif
+            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
 #if WITH_TASKSANDNOTIFICATIONS
@@ -237,12 +227,9 @@ namespace DralaVan.MAUI
 #endif
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
-#endif
             // ScheduleView is also the Schedule tab's content. A pushed instance is a separate
             // page from the tab's own instance.
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ManageScheduleView), typeof(ManageScheduleView));
             Routing.RegisterRoute(nameof(PickUpRequestDetailsView), typeof(PickUpRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftOpenSendRequestView), typeof(ShiftOpenSendRequestView));
@@ -261,7 +248,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftRequestsView), typeof(ShiftRequestsView));
             Routing.RegisterRoute(nameof(ShiftRequestDetailsView), typeof(ShiftRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
-#endif
 
             // Time Off Tod
 #if WITH_TIMEOFF
@@ -343,17 +329,12 @@ namespace DralaVan.MAUI
 #endif
 
             // Reviews
-#if WITH_REVIEWS
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));
-#endif
             // The full namespace picks the Reviews types. The routes are still the short names
             // "ManagerProfile" and "OtherProfile".
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.ManagerProfile), typeof(DralaVan.Modules.Reviews.Views.ManagerProfile));
             Routing.RegisterRoute(nameof(DralaVan.Modules.Reviews.Views.OtherProfile), typeof(DralaVan.Modules.Reviews.Views.OtherProfile));
-#endif
 
-#if WITH_REVIEWS
             Routing.RegisterRoute(nameof(QuestionBoolean), typeof(QuestionBoolean));
             Routing.RegisterRoute(nameof(QuestionLikert), typeof(QuestionLikert));
             Routing.RegisterRoute(nameof(QuestionMultiChoice), typeof(QuestionMultiChoice));
@@ -368,7 +349,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewsList), typeof(ReviewsList));
             Routing.RegisterRoute(nameof(Reviews), typeof(Reviews));
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
-#endif
 
             // OneOnOnes
 #if WITH_ONEONONES
@@ -430,7 +410,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NORNENIAWebViewPage), typeof(DralaVan.Shared.Views.NORNENIAWebViewPage));
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
             Routing.RegisterRoute(nameof(ScheduleFiltersView), typeof(ScheduleFiltersView));
             Routing.RegisterRoute(nameof(SelectDropdownOptionsView), typeof(SelectDropdownOptionsView));
@@ -440,7 +419,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RejectReasonView), typeof(RejectReasonView));
             Routing.RegisterRoute(nameof(ScheduleGroupWorksiteShiftDetailsView), typeof(ScheduleGroupWorksiteShiftDetailsView));
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
-#endif
 
             //Timesheet
 #if WITH_TIMESHEET

@@ -13,10 +13,8 @@ namespace DralaVan.MAUI.Placeholders
         }
     }
 
-    public class LoginView : PlaceholderPage { }
     public class DashboardView : PlaceholderPage { }
     public class NavigationView : PlaceholderPage { }
-    public class ScheduleView : PlaceholderPage { }
     public class ZallariaAssistantView : PlaceholderPage { }
     public class CompanyEngagement : PlaceholderPage { }
 }

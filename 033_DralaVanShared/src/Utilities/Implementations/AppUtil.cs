@@ -315,8 +315,11 @@ namespace DralaVan.Shared.Utilities.Implementations
             RefreshChatList = false;
         }
 
+        /// <summary>
+        /// Truncates rather than rounds, so 2.679 gives "2.67"; worked in decimal so 0.29 stays "0.29".
+        /// </summary>
         public string TruncateToTwoDecimals(double input)
-            => (Math.Truncate(input * 100) / 100).ToString("0.00");
+            => (Math.Truncate((decimal)input * 100m) / 100m).ToString("0.00");
 
         /// <summary>The signed-in user's own picture (the only one the sign-in answer gives).</summary>
         public string GetProfilePicture(long employeeUId)
