@@ -274,9 +274,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PaperlessCutoffMissedPopup), typeof(PaperlessCutoffMissedPopup));
             Routing.RegisterRoute(nameof(PaperLessDocumentsSummary), typeof(PaperLessDocumentsSummary));
             Routing.RegisterRoute(nameof(TaxDocs), typeof(TaxDocs));
-#if WITH_PAY_TAXDOCUMENTS // TaxDocumentsSummary waits for Shared's DocumentPdf page
             Routing.RegisterRoute(nameof(TaxDocumentsSummary), typeof(TaxDocumentsSummary));
-#endif
             Routing.RegisterRoute(nameof(TurboTaxAd), typeof(TurboTaxAd));
             Routing.RegisterRoute(nameof(WithholdingTaxDetail), typeof(WithholdingTaxDetail));
             Routing.RegisterRoute(nameof(UpdateTaxWithholding), typeof(UpdateTaxWithholding));

@@ -1,0 +1,153 @@
+using DralaVan.Modules.Pay.Models;
+using DralaVan.Modules.Pay.ViewModels;
+
+namespace DralaVan.Tests.Pay
+{
+    public class PayTests
+    {
+        [Fact]
+        public void Pay_ShowsTheRecentPaystubs()
+        {
+            var phone = PaySession.OpenPay();
+
+            var vm = phone.ViewModel<PayViewModel>();
+            Assert.True(vm.HasPay);
+            Assert.Equal("11/27/2026", vm.PaystubListItems[0].FormattedDate);
+            Assert.Single(PaySession.Sent("GET", "/clients/1001/employees/7001/paystubs"));
+        }
+
+        [Fact]
+        public void Paystub_ShowsEarningsTaxesAndDeductions()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap 11/27/2026");
+
+            var screen = phone.Run("show");
+            Assert.Contains("$1,654.32", screen);
+            Assert.Contains("Overtime", screen);
+            Assert.Contains("$515.68", screen);
+            Assert.Contains("401(k)", screen);
+            Assert.Single(PaySession.Sent("GET", "/paystubs/3f0c1a52-0d7e-4d43-9d5a-000000000103"));
+        }
+
+        [Fact]
+        public void ComparePaystubs_ComputesTheVariances()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap 11/27/2026");
+            phone.Run("tap Compare paystubs");
+            phone.Run("tap 11/13/2026");
+
+            var data = phone.ViewModel<ComparePayStubsViewModel>().ComparePayStubsData;
+            Assert.Equal(1954.90m, data.Accruals.FromTotal);
+            Assert.Equal(2089.60m, data.Accruals.ToTotal);
+            var overtime = data.AccrualsDistribution.Single(x => x.Code == "Overtime");
+            Assert.True(overtime.ShowVarianceIcon && overtime.IsPositiveVariance);
+            Assert.False(data.AccrualsDistribution.Single(x => x.Code == "Regular").ShowVarianceIcon);
+            // the earlier stub is the "from" one whichever was picked first
+            Assert.Single(PaySession.Sent("GET", "/fromPaystub/3f0c1a52-0d7e-4d43-9d5a-000000000102/toPaystub/3f0c1a52-0d7e-4d43-9d5a-000000000103"));
+        }
+
+        [Fact]
+        public void AllPaystubs_ListsAndSearches()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap All paystubs");
+
+            var vm = phone.ViewModel<AllPaystubsViewModel>();
+            Assert.Equal(3, vm.PaystubListItems.Count);
+            phone.RunOnUi(() => { vm.SearchTextChangedCommand.Execute(new TextChangedEventArgs("", "10/")); return 0; });
+            Assert.Equal("10/30/2026", Assert.Single(vm.PaystubListItems).FormattedDate);
+        }
+
+        [Fact]
+        public void Paperless_SigningAConsentSendsIt()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap Paperless options");
+            Assert.Contains("1095-C", phone.Run("show"));
+
+            phone.Run("tap 1095-C");
+            phone.Run("tap Sign and continue");
+
+            var sent = Assert.Single(PaySession.Sent("POST", "/paperlessoptions"));
+            Assert.Contains("\"consentId\":2", sent.Body);
+            Assert.Contains("\"hasConsented\":true", sent.Body);
+        }
+
+        [Fact]
+        public void Taxes_ShowsWithholdingElectionsAndTaxDocuments()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap Taxes");
+
+            var screen = phone.Run("show");
+            Assert.Contains("Federal Income Tax", screen);
+            Assert.Contains("IL - Illinois Income Tax", screen);
+            Assert.DoesNotContain("Medicare", screen);
+            phone.Run("tap Tax documents");
+            Assert.Contains("2024", phone.Run("show"));
+        }
+
+        [Fact]
+        public void Withholding_UpdateSendsTheNewDependentsAndCredits()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap Taxes");
+            phone.Run("tap Federal Income Tax");
+            phone.Run("tap Update withholding");
+
+            var vm = phone.ViewModel<UpdateTaxWithholdingViewModel>();
+            phone.RunOnUi(() => { vm.UpdateDependantCredit("2", "entryOtherDependants"); return 0; });
+            Assert.Equal(1000m, vm.EmployeeTaxWithholding.OtherDependentCredit);
+            Assert.Equal(3000d, vm.EmployeeTaxWithholding.TotalCredits);
+            phone.Run("tap Submit");
+
+            Assert.Single(PaySession.Sent("POST", "/PerformApi/EmployeeTaxWithholding"));
+            Assert.Equal("UpdateTaxformPopup", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void DirectDeposit_StepUpThenListThenAddAccount()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap Direct deposit");
+            phone.Run("tap Submit");
+            Assert.Contains("[dialog] Enter your full Social Security number.", phone.Run("show"));
+            phone.Run("back");
+
+            phone.Run("type Enter your Social Security number 123456789");
+            phone.Run("tap Submit");
+            var groups = phone.ViewModel<DirectDepositViewModel>().CategorizedDirectDepositList;
+            Assert.Equal(2, groups.Single().Count);
+            Assert.EndsWith("of your earnings Every pay", groups[0].Single(d => d.BankName == "Demo Credit Union").PayDetailsDisplayText);
+
+            phone.Run("tap ico_ddadd");
+            phone.Run("type entryRoutingNumber 011000015");
+            phone.Run("type entryAccountNumber 5555");
+            phone.Run("type entryAmount 50");
+            phone.Run("tap Save");
+
+            Assert.Contains("\"ssn\":\"123456789\"", Assert.Single(PaySession.Sent("POST", "/directdeposit/IdentityVerification")).Body);
+            var saved = Assert.Single(PaySession.Sent("POST", "/DirectDepositApi/api/v1/directdeposit")).Body;
+            Assert.Contains("\"routingNumber\":\"011000015\"", saved);
+            Assert.Contains("\"amount\":50", saved);
+            Assert.Equal("DirectDepositView", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void PayRates_ShowTheCurrentRateAndItsDetails()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap My pay rates");
+            Assert.Equal(57200d, Assert.Single(phone.ViewModel<MyPayratesViewModel>().MyPayrates).annualRate);
+
+            phone.Run("tap Base rate");
+            var screen = phone.Run("show");
+            Assert.Contains("03/01/2026 (Current)", screen);
+            Assert.Contains("10.00 %", screen);
+            phone.Run("tap Transfer Department");
+            Assert.Contains("Warehouse", phone.Run("show"));
+        }
+    }
+}
