@@ -13,9 +13,7 @@ using DralaVan.Modules.ManageEmployees.Views;
 using DralaVan.Modules.MyProfile.Views;
 #endif
 using DralaVan.Modules.Schedule.Views;
-#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
-#endif
 using Microsoft.Maui.Controls;
 #if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
@@ -117,9 +115,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
 #endif
-#if WITH_AUTORUN
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
-#endif
 
             //Setitngs Module
 #if WITH_SETTINGS

@@ -27,9 +27,7 @@ using DralaVan.MAUI.Platforms.Android.Utilities;
 using DralaVan.MAUI.Renderers;
 #endif
 using DralaVan.MAUI.Utilities;
-#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Helpers;
-#endif
 #if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Services;
 #endif

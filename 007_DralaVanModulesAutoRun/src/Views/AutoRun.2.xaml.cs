@@ -1,6 +1,5 @@
 using DralaVan.Modules.AutoRun.ViewModels;
 using DralaVan.Shared.Messages;
-using DralaVan.Shared.Messages.Implementation;
 using DralaVan.Shared.Models.AutoRun;
 
 namespace DralaVan.Modules.AutoRun.Views

@@ -1,8 +1,4 @@
-using CommunityToolkit.Maui.Layouts;
-using CommunityToolkit.Maui.Markup;
 using DralaVan.Modules.AutoRun.ViewModels;
-using DralaVan.Modules.AutoRun.Views.AutoRunControls;
-using DralaVan.Modules.AutoRun.Views.AutoRunDetails;
 using DralaVan.Shared.Models.AutoRun;
 using DralaVan.Shared.Views;
 using WeakReferenceMessenger = CommunityToolkit.Mvvm.Messaging.WeakReferenceMessenger;
@@ -18,8 +14,7 @@ public partial class AutoRun : ContentPage
     public AutoRun(AutoRunViewModel autoRunViewModel)
     {
         BindingContext = autoRunViewModel ?? new AutoRunViewModel();
-        // BindingContext is set before Initialize so the setup it does can see the view model.
-        Initialize();
-        MaterialFrame = new BaseMaterialFrame(this);
+        // BindingContext is set before InitializeComponent so the bindings it makes can see the view model.
+        InitializeComponent();
     }
 }
