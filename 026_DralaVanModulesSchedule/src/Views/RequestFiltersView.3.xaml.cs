@@ -11,6 +11,9 @@ public partial class RequestFiltersView : ContentPage
     public RequestFiltersView(DralaVan.Modules.Schedule.ViewModels.RequestFiltersViewModel vm)
     {
         InitializeComponent();
+        // The item templates find the page by this name.
+        Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(this, new Microsoft.Maui.Controls.Internals.NameScope());
+        Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this).RegisterName("vRequestFiltersView", this);
         BindingContext = vm;
     }
 

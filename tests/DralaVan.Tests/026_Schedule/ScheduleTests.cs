@@ -98,6 +98,20 @@ namespace DralaVan.Tests.Schedule
         }
 
         [Fact]
+        public void CoverRequest_WithNoCoworkerChosen_SaysSoAndSendsNothing()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap Cover shift");
+            Phone.Run("tap Next");
+
+            var screen = Phone.Run("show");
+            Phone.Run("back");
+            Assert.Contains("No employee selected", screen);
+            Assert.DoesNotContain(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/requests/cover"));
+        }
+
+        [Fact]
         public void ShiftDetails_TradeRequestOffersTheChosenShift()
         {
             OpenScheduleTab();
