@@ -169,7 +169,8 @@ namespace DralaVan.Tests.Schedule
             Assert.Contains("Sam Worker", Phone.Run("show"));
             Sent("GET", "/paycorschedulingwrapper/Schedule/week/employees");
 
-            Phone.Run("goto AddEditShiftView");
+            OnUi(() => manage.InvokeShiftActionSheetCommand.Execute(null));
+            Phone.Run("tap Add shift");
             Phone.Run("tap Save");
 
             var body = Sent("POST", "/paycorschedulingwrapper/Schedule/formobile");
@@ -179,8 +180,11 @@ namespace DralaVan.Tests.Schedule
         [Fact]
         public void ManageSchedule_PublishesTheWeekButNotABackwardRange()
         {
-            Home();
-            Phone.Run("goto PublishScheduleView");
+            OpenScheduleTab();
+            Phone.Run("tap Tap here to manage the schedule.");
+            var manage = Vm<ManageScheduleViewModel>();
+            OnUi(() => manage.InvokeShiftActionSheetCommand.Execute(null));
+            Phone.Run("tap Publish schedule");
             var publish = Vm<PublishScheduleViewModel>();
             OnUi(() => { publish.StartDate = SampleWeek; publish.EndDate = SampleWeek.AddDays(-1); });
             Phone.Run("tap Publish");
