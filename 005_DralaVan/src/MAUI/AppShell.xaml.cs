@@ -1,7 +1,5 @@
 using DralaVan.MAUI.ViewModels;
-#if WITH_AUTH
 using DralaVan.Modules.Auth.Views;
-#endif
 #if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
 #endif
@@ -29,9 +27,7 @@ using DralaVan.Modules.Documents.Views;
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
 using DralaVan.Shared.Views;
-#if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
-#endif
 using DralaVan.Modules.Pay.Views;
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
@@ -96,18 +92,14 @@ namespace DralaVan.MAUI
             BindingContext = _vm = new AppShellViewModel();
 
             //Login Module
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoginView), typeof(LoginView));
-#endif
             // Each route string is the class's short name taken from nameof, so renaming a view
             // class changes its route. Any GoToAsync call that spells the old name as a literal
             // then fails to resolve.
-#if WITH_AUTH
             Routing.RegisterRoute(nameof(LoadingPage), typeof(LoadingPage));
             Routing.RegisterRoute(nameof(MFASelectView), typeof(MFASelectView));
             Routing.RegisterRoute(nameof(MFAEnterCodeView), typeof(MFAEnterCodeView));
             Routing.RegisterRoute(nameof(SSOLoginView), typeof(SSOLoginView));
-#endif
 
             //Dashboard Module
 #if WITH_DASHBOARD
@@ -256,7 +248,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
 
             // Time Off Tod
-#if WITH_TIMEOFF
             Routing.RegisterRoute(nameof(AddEditTimeOffTod), typeof(AddEditTimeOffTod));
             Routing.RegisterRoute(nameof(ManageTimeOffDetail), typeof(ManageTimeOffDetail));
             Routing.RegisterRoute(nameof(ManageTimeOff), typeof(ManageTimeOff));
@@ -266,7 +257,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOffDetail), typeof(TimeOffDetail));
             Routing.RegisterRoute(nameof(TimeOffRules), typeof(TimeOffRules));
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
-#endif
 
             //Pay
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
@@ -280,9 +270,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PaperlessCutoffMissedPopup), typeof(PaperlessCutoffMissedPopup));
             Routing.RegisterRoute(nameof(PaperLessDocumentsSummary), typeof(PaperLessDocumentsSummary));
             Routing.RegisterRoute(nameof(TaxDocs), typeof(TaxDocs));
-#if WITH_PAY_TAXDOCUMENTS // TaxDocumentsSummary waits for Shared's DocumentPdf page
             Routing.RegisterRoute(nameof(TaxDocumentsSummary), typeof(TaxDocumentsSummary));
-#endif
             Routing.RegisterRoute(nameof(TurboTaxAd), typeof(TurboTaxAd));
             Routing.RegisterRoute(nameof(WithholdingTaxDetail), typeof(WithholdingTaxDetail));
             Routing.RegisterRoute(nameof(UpdateTaxWithholding), typeof(UpdateTaxWithholding));
