@@ -117,8 +117,8 @@ namespace DralaVan.MAUI
 #if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
 #endif
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
 #endif
 #if WITH_AUTORUN

@@ -29,17 +29,31 @@ namespace DralaVan.Tests.Auth
         public static string Run(string line)
         {
             var result = Phone.Run(line);
-            for (var i = 0; i < 100 && Phone.Run("show").Contains("[busy]"); i++)
+            WaitFor(screen => !screen.Contains("[busy]"));
+            return result;
+        }
+
+        /// <summary>The screen once it shows this text (or after 10 s).</summary>
+        public static string WaitFor(string text) => WaitFor(screen => screen.Contains(text));
+
+        private static string WaitFor(Func<string, bool> ready)
+        {
+            var screen = Phone.Run("show");
+            for (var i = 0; i < 100 && !ready(screen); i++)
             {
                 Thread.Sleep(100);
                 Phone.Settle();
+                screen = Phone.Run("show");
             }
-            return result;
+            return screen;
         }
 
         /// <summary>Ends the session the way the app's sign-out does (IAppUtil.ShowLoginPage).</summary>
         public static void LogOut()
         {
+            // A dialog another test left open would hold the app.
+            for (var i = 0; i < 5 && Phone.Run("show").Contains("[dialog buttons]"); i++)
+                Phone.Run("back");
             var appUtil = Phone.Services.GetRequiredService<IAppUtil>();
             Phone.Ui.Run(async () => { await appUtil.ShowLoginPage(); return ""; }, TimeSpan.FromSeconds(30));
             Phone.Settle();

@@ -16,7 +16,7 @@ namespace DralaVan.Tests.Auth
             TestApp.Server.ClearRequests();
             AuthFlow.SignIn("demo", "secret");
 
-            Assert.Contains("//MainTabBar/Home", Phone.Run("show"));
+            Assert.Contains("//MainTabBar/Home", AuthFlow.WaitFor("//MainTabBar/Home"));
             var auth = Assert.Single(TestApp.Server.Requests, r => r.Path.EndsWith("/v2_2/Authenticate"));
             Assert.Contains("username=demo", auth.Body);
             Assert.Contains("grant_type=password", auth.Body);
@@ -28,7 +28,7 @@ namespace DralaVan.Tests.Auth
             using var server = AuthFlow.StartServer("WrongPassword");
             using var _ = AuthFlow.PointAppAt(server);
             AuthFlow.SignIn("demo", "wrong");
-            var screen = Phone.Run("show");
+            var screen = AuthFlow.WaitFor("[dialog]");
             Phone.Run("tap OK");
 
             Assert.Contains("[dialog] Sign in error", screen);
@@ -43,7 +43,7 @@ namespace DralaVan.Tests.Auth
             Phone.Run("type User name");
             TestApp.Server.ClearRequests();
             AuthFlow.Run("tap Continue");
-            var screen = Phone.Run("show");
+            var screen = AuthFlow.WaitFor("[dialog]");
             Phone.Run("tap OK");
 
             Assert.Contains("[dialog] Please enter a valid user name and password.", screen);
@@ -56,16 +56,16 @@ namespace DralaVan.Tests.Auth
             using var server = AuthFlow.StartServer("Mfa");
             using var _ = AuthFlow.PointAppAt(server);
             AuthFlow.SignIn("mfa.user", "secret");
-            Assert.StartsWith("== MFASelectView", Phone.Run("show"));
+            Assert.StartsWith("== MFASelectView", AuthFlow.WaitFor("== MFASelectView"));
 
             Phone.Run("tap TextCheck");
             Phone.Run("tap EmailCheck");
             AuthFlow.Run("tap Send my code");
-            Assert.StartsWith("== MFAEnterCodeView", Phone.Run("show"));
+            Assert.StartsWith("== MFAEnterCodeView", AuthFlow.WaitFor("== MFAEnterCodeView"));
             Phone.Run("type 6-digit code 123456");
             AuthFlow.Run("tap Submit");
 
-            Assert.Contains("//MainTabBar/Home", Phone.Run("show"));
+            Assert.Contains("//MainTabBar/Home", AuthFlow.WaitFor("//MainTabBar/Home"));
             var send = Assert.Single(server.Requests, r => r.Path.EndsWith("/MFA/SendChallenge"));
             Assert.Contains("sessionId=mfa-session-1", send.Query);
             Assert.Contains("choice=Email", send.Query);
@@ -79,9 +79,10 @@ namespace DralaVan.Tests.Auth
             using var server = AuthFlow.StartServer("Mfa");
             using var _ = AuthFlow.PointAppAt(server);
             AuthFlow.SignIn("mfa.user", "secret");
+            AuthFlow.WaitFor("== MFASelectView");
             Phone.Run("tap Cancel and sign out");
 
-            Assert.StartsWith("== LoginView", Phone.Run("show"));
+            Assert.StartsWith("== LoginView", AuthFlow.WaitFor("== LoginView"));
         }
 
         [Fact]
@@ -91,7 +92,7 @@ namespace DralaVan.Tests.Auth
             AuthFlow.LogOut();
             Phone.Run("type User name sso.user");
             AuthFlow.Run("tap Continue");
-            var screen = Phone.Run("show");
+            var screen = AuthFlow.WaitFor("== SSOLoginView");
             Phone.Run("tap Cancel");
 
             Assert.StartsWith("== SSOLoginView", screen);
@@ -110,12 +111,12 @@ namespace DralaVan.Tests.Auth
                 Phone.Run("goto //MainTabBar/Home");
                 AuthFlow.LogOut();
                 Phone.Run("tap Biometric sign in");
-                var screen = Phone.Run("show");
+                var screen = AuthFlow.WaitFor("[dialog]");
                 Phone.Run("tap OK");
 
                 Assert.StartsWith("== TouchIdView", screen);
                 Assert.Contains("[dialog] Biometric sign-in is not available on this device. Please sign in with your password.", screen);
-                Assert.StartsWith("== LoginView", Phone.Run("show"));
+                Assert.StartsWith("== LoginView", AuthFlow.WaitFor("== LoginView"));
             }
             finally
             {
@@ -127,12 +128,13 @@ namespace DralaVan.Tests.Auth
         public void ConnectivityLost_AfterSignIn_ToTheLoginScreen()
         {
             AuthFlow.SignIn("demo", "secret");
+            AuthFlow.WaitFor("//MainTabBar/Home");
             Phone.RunOnUi(() => { Phone.Device.Connectivity.Set(NetworkAccess.None); return 0; });
-            Phone.Settle();
+            AuthFlow.WaitFor("[dialog]");
             Phone.Run("tap OK");
             Phone.RunOnUi(() => { Phone.Device.Connectivity.Set(NetworkAccess.Internet); return 0; });
 
-            Assert.StartsWith("== LoginView", Phone.Run("show"));
+            Assert.StartsWith("== LoginView", AuthFlow.WaitFor("== LoginView"));
         }
     }
 }
