@@ -1,5 +1,6 @@
 using DralaVan.Modules.Auth.ViewModels;
 using DralaVan.Shared.Config;
+using DralaVan.Shared.Utilities;
 using DralaVan.Tests.Start;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Networking;
@@ -135,6 +136,33 @@ namespace DralaVan.Tests.Auth
             Phone.RunOnUi(() => { Phone.Device.Connectivity.Set(NetworkAccess.Internet); return 0; });
 
             Assert.StartsWith("== LoginView", AuthFlow.WaitFor("== LoginView"));
+        }
+
+        [Fact]
+        public void SessionTimer_RenewsTheTokenBeforeItRunsOut_ThenEndsTheSessionAtTheTimeOut()
+        {
+            AuthFlow.SignIn("demo", "secret");
+            AuthFlow.WaitFor("//MainTabBar/Home");
+            var appUtil = Phone.Services.GetRequiredService<IAppUtil>();
+            TestApp.Server.ClearRequests();
+            Phone.RunOnUi(() =>
+            {
+                appUtil.Credentials.Expires = DateTimeOffset.Now.AddMilliseconds(200);
+                appUtil.RefreshTokenTimer.Interval = TimeSpan.FromMilliseconds(300);
+                appUtil.RefreshTokenTimer.Start();
+                return 0;
+            });
+            for (var i = 0; i < 50 && !TestApp.Server.Requests.Any(r => r.Path.EndsWith("/v2_2/RefreshToken")); i++)
+                Thread.Sleep(100);
+            Phone.Settle();
+
+            Assert.Contains("refresh_token=stand-in-refresh-token", TestApp.Server.Requests.Single(r => r.Path.EndsWith("/v2_2/RefreshToken")).Body);
+            Assert.Equal(2099, appUtil.Credentials.Expires.Year);
+            Assert.Contains("//MainTabBar/Home", Phone.Run("show"));
+
+            Phone.RunOnUi(() => appUtil.UserInfo.TimeOut = appUtil.SessionTimerTickCount + 1);
+            Assert.StartsWith("== LoginView", AuthFlow.WaitFor("== LoginView"));
+            Assert.True(appUtil.SessionTimedOut);
         }
     }
 }

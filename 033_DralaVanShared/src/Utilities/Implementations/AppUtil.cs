@@ -184,6 +184,17 @@ namespace DralaVan.Shared.Utilities.Implementations
             RefreshTokenTimer.Tick += async (s, e) =>
             {
                 SessionTimerTickCount++;
+                // The session lasts the user's time-out (minutes, from sign-in).
+                if (UserInfo != null && UserInfo.TimeOut > 0 && SessionTimerTickCount >= UserInfo.TimeOut)
+                {
+                    await ExpiredSession();
+                    return;
+                }
+                // The access token is renewed before the next tick would find it expired.
+                var credentialsMaintainer = DralaVan.Shared.Helpers.ResolveServiceHelper.Services?.GetService(typeof(DralaVan.Shared.Security.IAccessCredentialsMaintainer)) as DralaVan.Shared.Security.IAccessCredentialsMaintainer;
+                if (credentialsMaintainer != null && Credentials != null && Credentials.Expires != default
+                    && Credentials.GetTimeToExpiration() <= RefreshTokenTimer.Interval)
+                    await credentialsMaintainer.RefreshAccessTokenOnDemandAsync();
                 if (!await HasValidSession())
                     await ExpiredSession();
             };
