@@ -63,6 +63,11 @@ namespace DralaVan.Tests.Auth
             Phone.Run("tap EmailCheck");
             AuthFlow.Run("tap Send my code");
             Assert.StartsWith("== MFAEnterCodeView", AuthFlow.WaitFor("== MFAEnterCodeView"));
+            // A code under six characters is refused before it is sent.
+            Phone.Run("type 6-digit code 123");
+            Phone.Run("tap Submit");
+            Assert.Contains("[dialog] The verification code is not valid.", AuthFlow.WaitFor("[dialog]"));
+            Phone.Run("tap OK");
             Phone.Run("type 6-digit code 123456");
             AuthFlow.Run("tap Submit");
 
