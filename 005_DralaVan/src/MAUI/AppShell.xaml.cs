@@ -27,12 +27,8 @@ using DralaVan.Modules.Documents.Views;
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
 using DralaVan.Shared.Views;
-#if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
-#endif
-#if WITH_PAY
 using DralaVan.Modules.Pay.Views;
-#endif
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
@@ -147,8 +143,8 @@ namespace DralaVan.MAUI
             //My Documents
 #if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 #endif
+            Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
 #if WITH_TASKSANDNOTIFICATIONS
@@ -252,7 +248,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
 
             // Time Off Tod
-#if WITH_TIMEOFF
             Routing.RegisterRoute(nameof(AddEditTimeOffTod), typeof(AddEditTimeOffTod));
             Routing.RegisterRoute(nameof(ManageTimeOffDetail), typeof(ManageTimeOffDetail));
             Routing.RegisterRoute(nameof(ManageTimeOff), typeof(ManageTimeOff));
@@ -262,10 +257,8 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOffDetail), typeof(TimeOffDetail));
             Routing.RegisterRoute(nameof(TimeOffRules), typeof(TimeOffRules));
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
-#endif
 
             //Pay
-#if WITH_PAY
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
             Routing.RegisterRoute(nameof(AllPaystubs), typeof(AllPaystubs));
             Routing.RegisterRoute(nameof(ComparePayStubs), typeof(ComparePayStubs));
@@ -293,7 +286,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPayrates), typeof(MyPayrates));
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
-#endif
 
             // Manage Employees
 #if WITH_MANAGEEMPLOYEES

@@ -4,6 +4,7 @@ using DralaVan.Host;
 using DralaVan.Modules.Reviews.ViewModels;
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Shared.Config;
+using DralaVan.Shared.ViewModels;
 using DralaVan.Tests.Start;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
@@ -16,16 +17,40 @@ namespace DralaVan.Tests.Reviews
         private static Phone Phone => TestApp.Phone;
         private static RunningApiServer Server => TestApp.Server;
 
-        private static string DataFolder([CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data");
+        private static string DataFolder(string name, [CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data", name);
+
+        /// <summary>Points the app's GraphQL at a second stand-in that lays the named folder over the sample data.</summary>
+        private static void WithServer(string folder, Action<RunningApiServer> test)
+        {
+            using var server = ApiServerHost.Start(0, null, DataFolder(folder), ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var talentUrl = config.TalentGraphQLUrl;
+            config.TalentGraphQLUrl = server.BaseUrl + "/graphql";
+            try { test(server); }
+            finally { config.TalentGraphQLUrl = talentUrl; }
+        }
 
         private static string Open(params string[] taps)
         {
             Phone.Run("goto //Login");
             Server.ClearRequests();
             Phone.Run("goto Reviews");
+            Loaded();
             foreach (var tap in taps)
-                Assert.Equal("", Phone.Run("tap " + tap));
+            {
+                var tapped = Phone.Run("tap " + tap);
+                Assert.True(tapped == "", tapped + "\n" + Phone.Run("show"));
+                Loaded();
+            }
             return Phone.Run("show");
+        }
+
+        /// <summary>Waits while the page's view model loads (its answers may take longer than a settle).</summary>
+        private static void Loaded()
+        {
+            for (var i = 0; i < 200 && Phone.RunOnUi(() => Phone.CurrentPage?.BindingContext is ViewModelBase { IsBusy: true }); i++)
+                Thread.Sleep(25);
+            Phone.Settle();
         }
 
         private static ReviewDetailsViewModel Details => (ReviewDetailsViewModel)Phone.CurrentPage.BindingContext;
@@ -136,31 +161,33 @@ namespace DralaVan.Tests.Reviews
         }
 
         [Fact]
-        public void Manager_SeesTheEmployeesAnswersAndSubmitsTheirInput()
+        public void Manager_SeesTheEmployeesAnswersAndSubmitsTheirInput() => WithServer("Manager", server =>
         {
             // The stand-in answers review_details with one file; the manager's review lies in this part's folder.
-            using var managerServer = ApiServerHost.Start(0, null, DataFolder(), ApiServerHost.DefaultDataFolder);
-            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
-            var talentUrl = config.TalentGraphQLUrl;
-            config.TalentGraphQLUrl = managerServer.BaseUrl + "/graphql";
-            try
-            {
-                var screen = Open("Manager input", "Sam Worker");
+            var screen = Open("Manager input", "Sam Worker");
 
-                Assert.Contains("I learned the new scheduling tool.", screen);
-                Assert.True(Details.Sections[0].QuestionAndAnswers[0].ShowManagerInput);
-                Phone.Run("type ManagerInput Sam learned quickly.");
-                Phone.Run("tap Submit review");
-                Phone.Run("tap Submit");
-                Phone.Run("tap OK");
+            Assert.Contains("I learned the new scheduling tool.", screen);
+            Assert.True(Details.Sections[0].QuestionAndAnswers[0].ShowManagerInput);
+            Phone.Run("type ManagerInput Sam learned quickly.");
+            Phone.Run("tap Submit review");
+            Phone.Run("tap Submit");
+            Phone.Run("tap OK");
 
-                Assert.Contains("\"item\":101,\"answer\":\"Sam learned quickly.\"", managerServer.Requests.Last(r => r.OperationName == "saveSnapshotAnswers").Body);
-                Assert.Contains("\"pk\":502", managerServer.Requests.Last(r => r.OperationName == "approveSnapshot").Body);
-            }
-            finally
-            {
-                config.TalentGraphQLUrl = talentUrl;
-            }
-        }
+            Assert.Contains("\"item\":101,\"answer\":\"Sam learned quickly.\"", server.Requests.Last(r => r.OperationName == "saveSnapshotAnswers").Body);
+            Assert.Contains("\"pk\":502", server.Requests.Last(r => r.OperationName == "approveSnapshot").Body);
+        });
+
+        [Fact]
+        public void SaveFailing_SaysSoAndKeepsTheAnswers() => WithServer("SaveFails", server =>
+        {
+            Open("Employee reflection", "2026 Mid-year review");
+
+            Phone.Run("type EmployeeInput We shipped the new tool.");
+            Phone.Run("tap Save");
+
+            Assert.Contains("The review could not be saved.", Phone.Run("show"));
+            Phone.Run("tap OK");
+            Assert.Equal("We shipped the new tool.", Details.AnswerData.Single(a => a.item == 101).answer);
+        });
     }
 }
