@@ -24,6 +24,7 @@ namespace DralaVan.Tests.TimeOff
             appUtil.SelectedClient = client;
             appUtil.AuthResult = new AuthResult { AllClients = new() { client }, ActiveClients = new() { client } };
             appUtil.ManageTimeOffRequests = new();
+            appUtil.HasAccruals = appUtil.HasAccrualsLoaded = false;
             _phone.Run("goto //Login");
             TestApp.Server.ClearRequests();
         }
@@ -43,6 +44,18 @@ namespace DralaVan.Tests.TimeOff
             return vm;
         }
 
+        // The screen once it shows the text (details load off the UI thread), or as it is after 10 s.
+        private string ShowWhen(string text)
+        {
+            var screen = _phone.Run("show");
+            for (var i = 0; i < 100 && !screen.Contains(text); i++)
+            {
+                Thread.Sleep(100);
+                screen = _phone.Run("show");
+            }
+            return screen;
+        }
+
         private RecordedRequest Sent(string method, string pathEnd) =>
             TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
 
@@ -53,7 +66,7 @@ namespace DralaVan.Tests.TimeOff
 
             Assert.Equal(new[] { "Vacation", "Sick" }, vm.Benefits.Select(b => b.BenefitDescription));
             Assert.Equal(2, vm.TimeOffRequestsCount);
-            Assert.Contains("Pending Approval", _phone.Run("show"));
+            Assert.Contains("Pending Approval", ShowWhen("Pending Approval"));
         }
 
         [Fact]
@@ -98,7 +111,7 @@ namespace DralaVan.Tests.TimeOff
             _phone.Run("tap Request Time Off");
             _phone.Run("tap Request Time Off");
 
-            Assert.Contains("Vacation must be requested 14 days in advance.", _phone.Run("show"));
+            Assert.Contains("Vacation must be requested 14 days in advance.", ShowWhen("Vacation must be requested 14 days in advance."));
             Assert.DoesNotContain(server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/timeOffRequests"));
             _phone.Run("back");
         });
@@ -108,7 +121,7 @@ namespace DralaVan.Tests.TimeOff
         {
             OpenTimeOff();
             _phone.Run("tap Pending Approval");
-            Assert.Contains("Enjoy", _phone.Run("show"));
+            Assert.Contains("Enjoy", ShowWhen("Enjoy"));
 
             _phone.Run("tap Cancel request");
             _phone.Run("tap Yes, cancel");
@@ -124,7 +137,7 @@ namespace DralaVan.Tests.TimeOff
         {
             OpenTimeOff();
             _phone.Run("tap Pending Approval");
-            Assert.Contains("Family visit", _phone.Run("show"));
+            Assert.Contains("Family visit", ShowWhen("Family visit"));
 
             _phone.Run("tap Delete");
             _phone.Run("tap Delete");
@@ -138,8 +151,9 @@ namespace DralaVan.Tests.TimeOff
         {
             OpenTimeOff();
             _phone.Run("tap Pending Approval");
+            ShowWhen("Resubmit");
             _phone.Run("tap Resubmit");
-            Assert.Contains("Dec 29", _phone.Run("show"));
+            Assert.Contains("Dec 29", ShowWhen("Dec 29"));
             _phone.Run("tap Request Time Off");
 
             var sent = Sent("PUT", "/timeOffRequests/update");
@@ -169,7 +183,7 @@ namespace DralaVan.Tests.TimeOff
             _phone.Run("type txtTotalHours 0");
             _phone.Run("tap Request Time Off");
 
-            Assert.Contains("Please enter the hours of your request.", _phone.Run("show"));
+            Assert.Contains("Please enter the hours of your request.", ShowWhen("Please enter the hours of your request."));
             Assert.Null(Sent("POST", "/mobiletimeservice/api/v2/absencemanagement/timeOffRequests"));
             _phone.Run("back");
         }
@@ -183,7 +197,7 @@ namespace DralaVan.Tests.TimeOff
 
             _phone.RunOnUi(() => { vm.ShowDetailsCommand.Execute(vm.TimeOffRequests[0]); return 0; });
             _phone.Settle();
-            Assert.Contains("Holiday trip", _phone.Run("show"));
+            Assert.Contains("Holiday trip", ShowWhen("Holiday trip"));
             _phone.Run("tap Approved");
             _phone.Run("tap OK");
 
@@ -200,7 +214,7 @@ namespace DralaVan.Tests.TimeOff
             {
                 { "TimeOffRequest", new DralaVan.Shared.Models.TimeOff.ManageTimeOffRequest { TimeOffRequestId = Guid.NewGuid(), StatusCode = "Pending", FirstName = "Sam" } }
             }); return 0; });
-            _phone.Settle();
+            ShowWhen("Deny");
             _phone.Run("tap Deny");
             _phone.Run("tap OK");
 
