@@ -18,9 +18,7 @@ using Microsoft.Maui.Controls;
 #if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
 #endif
-#if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
-#endif
 #if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
@@ -137,9 +135,7 @@ namespace DralaVan.MAUI
 #endif
 
             //My Documents
-#if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-#endif
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
