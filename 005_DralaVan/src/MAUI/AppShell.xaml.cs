@@ -13,9 +13,7 @@ using DralaVan.Modules.ManageEmployees.Views;
 using DralaVan.Modules.MyProfile.Views;
 #endif
 using DralaVan.Modules.Schedule.Views;
-#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
-#endif
 using Microsoft.Maui.Controls;
 #if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
@@ -27,9 +25,7 @@ using DralaVan.Modules.Documents.Views;
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
 using DralaVan.Shared.Views;
-#if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
-#endif
 using DralaVan.Modules.Pay.Views;
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
@@ -115,13 +111,11 @@ namespace DralaVan.MAUI
 #if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
 #endif
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
 #endif
-#if WITH_AUTORUN
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
-#endif
 
             //Setitngs Module
 #if WITH_SETTINGS
@@ -250,7 +244,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
 
             // Time Off Tod
-#if WITH_TIMEOFF
             Routing.RegisterRoute(nameof(AddEditTimeOffTod), typeof(AddEditTimeOffTod));
             Routing.RegisterRoute(nameof(ManageTimeOffDetail), typeof(ManageTimeOffDetail));
             Routing.RegisterRoute(nameof(ManageTimeOff), typeof(ManageTimeOff));
@@ -260,7 +253,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TimeOffDetail), typeof(TimeOffDetail));
             Routing.RegisterRoute(nameof(TimeOffRules), typeof(TimeOffRules));
             Routing.RegisterRoute(nameof(TimeOff), typeof(TimeOff));
-#endif
 
             //Pay
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));

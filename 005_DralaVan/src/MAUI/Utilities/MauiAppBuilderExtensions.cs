@@ -6,6 +6,9 @@ using FFImageLoading.Maui;
 using Newtonsoft.Json;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
+using DralaVan.Shared.Interfaces;
+using TimeOff = DralaVan.Modules.TimeOff;
+using TimeOffModels = DralaVan.Shared.Models.TimeOff;
 
 namespace DralaVan.MAUI.Utilities
 {
@@ -60,6 +63,13 @@ namespace DralaVan.MAUI.Utilities
 
             // Services the rules above do not cover (an interface several classes implement, a
             // service made by a factory): one block per module below.
+
+            // Time off (031): its mappers.
+            services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestSummaryForManager, TimeOffModels.ManageTimeOffRequest>, TimeOff.Mapping.TimeOffRequestForManagerMapper>();
+            services.AddTransient<IMapper<TimeOffModels.AccrualBalancesModel, TimeOffModels.TimeOffAccrualDetails>, TimeOff.Mapping.AccrualBalancesMapper>();
+            services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestSummaryForEmployee, TimeOff.Models.TimeOffRequestsModel>, TimeOff.Mapping.TimeOffRequestSummaryForEmployeeMapper>();
+            services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestDetailForAccruals, TimeOff.Models.TimeOffRequestDetails>, TimeOff.Mapping.TimeOffRequestDetailMapper>();
+            services.AddTransient<IMapper<TimeOff.Models.AcknowledgmentDetails, TimeOff.Models.TimeOffAcknowledgement>, TimeOff.Mapping.TimeOffAcknowledgmentMapper>();
 
             services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
             return builder;
