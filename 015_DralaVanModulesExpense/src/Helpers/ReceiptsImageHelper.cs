@@ -150,7 +150,7 @@ namespace DralaVan.Modules.Expense.Helpers
         /// which has status 200 OK by default, so callers cannot tell it apart from a real success
         /// by status alone.
         /// </summary>
-        public static async Task<(HttpResponseMessage, ReceiptImage)> UploadReceipt(ReceiptImage receipt, int expenseId, IAuthenticatedApimClient expenseClient)
+        public static async Task<(HttpResponseMessage response, ReceiptImage receiptimage)> UploadReceipt(ReceiptImage receipt, int expenseId, IAuthenticatedApimClient expenseClient)
         {
             try
             {

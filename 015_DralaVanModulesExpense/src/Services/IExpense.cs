@@ -1,8 +1,5 @@
-using Microsoft.AppCenter.Crashes;
 using Newtonsoft.Json.Linq;
 using DralaVan.Shared.Constants;
-using DralaVan.Shared.Network.Models;
-using DralaVan.Shared.Network.Services;
 using DralaVan.Shared.Services;
 using Refit;
 using System.Net.Http;

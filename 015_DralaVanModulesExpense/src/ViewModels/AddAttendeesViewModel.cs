@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using System.Collections.ObjectModel;
 using DralaVan.Modules.Expense.Helpers;
 using DralaVan.Modules.Expense.Models;
@@ -5,7 +6,6 @@ using DralaVan.Modules.Expense.Services;
 using Microsoft.Maui.Controls;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
-using DralaVan.Shared.Platform.Utilities;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;

@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using System.Diagnostics.CodeAnalysis;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -6,7 +7,6 @@ using DralaVan.Modules.Expense.Models;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
-using DralaVan.Shared.NavigationParameters;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;

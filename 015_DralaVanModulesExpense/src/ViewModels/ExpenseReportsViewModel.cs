@@ -1,5 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Modules.Expense.Messages;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.ViewModels;
 using System.Collections.ObjectModel;
@@ -126,7 +128,7 @@ namespace DralaVan.Modules.Expense.ViewModels
             NavigateCommand = new RelayCommand<ExpenseReport>(LoadExpenseDetails);
             // Hides the list until the next LoadDrafts sets HasAllExpenseReports back to true in
             // its finally.
-            MessagingCenter.Subscribe<ExpenseDetailReportViewModel>(this, "Invoke Loader", async (sender) => {
+            WeakReferenceMessenger.Default.Register<InvokeLoaderMessage>(this, (sender, m) => {
                 HasAllExpenseReports = false;
             });
         }
@@ -308,8 +310,10 @@ namespace DralaVan.Modules.Expense.ViewModels
         {
             try
             {
-                MessagingCenter.Subscribe<ExpenseDetailReportViewModel, int>(this, "Submitted Report", async (sender, args) =>
+                if (!WeakReferenceMessenger.Default.IsRegistered<SubmittedReportMessage>(this))
+                WeakReferenceMessenger.Default.Register<SubmittedReportMessage>(this, (sender, m) =>
                 {
+                    var args = m.Value;
                     // A zero argument shows no toast, but the subscriptions are still removed.
                     if (args != 0)
                         _toastHelper.ShowToast(TextHelper.GetText("AlertSubmitSuccess"), true, true, false);
@@ -318,8 +322,10 @@ namespace DralaVan.Modules.Expense.ViewModels
                     UnsubscribeForMessages();
                 });
 
-                MessagingCenter.Subscribe<ExpenseDetailReportViewModel, int>(this, "Withdraw Report", async (sender, args) =>
+                if (!WeakReferenceMessenger.Default.IsRegistered<WithdrawReportMessage>(this))
+                WeakReferenceMessenger.Default.Register<WithdrawReportMessage>(this, (sender, m) =>
                 {
+                    var args = m.Value;
                     if (args != 0)
                         _toastHelper.ShowToast(TextHelper.GetText("AlertWithdrawSuccess"), true, false, false);
                     UnsubscribeForMessages();
@@ -335,8 +341,8 @@ namespace DralaVan.Modules.Expense.ViewModels
         {
             try
             {
-                MessagingCenter.Unsubscribe<ExpenseDetailReportViewModel, int>(this, "Submitted Report");
-                MessagingCenter.Unsubscribe<ExpenseDetailReportViewModel, int>(this, "Withdraw Report");
+                WeakReferenceMessenger.Default.Unregister<SubmittedReportMessage>(this);
+                WeakReferenceMessenger.Default.Unregister<WithdrawReportMessage>(this);
             }
             catch (Exception ex)
             {

@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +11,6 @@ using Microsoft.Maui.Controls;
 using DralaVan.Modules.Expense.Helpers;
 using DralaVan.Modules.Expense.Services;
 using DralaVan.Modules.Expense.Views;
-using DralaVan.Shared.Analytics;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;

@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -77,6 +78,12 @@ namespace DralaVan.Modules.Expense.ViewModels
 
         public RelayCommand CreateExpenseCommand { get; }
 
+        /// <summary>Hides the upload notice shown over the menu.</summary>
+        public RelayCommand HidePopUpsCommand { get; }
+
+        /// <summary>The page's navigation, set by the page.</summary>
+        public INavigation Navigation { get; set; }
+
         #endregion
 
         #region Constructor
@@ -131,6 +138,7 @@ namespace DralaVan.Modules.Expense.ViewModels
             CreateReportCommand = new RelayCommand(CreateNewReport);
             AddReceiptCommand = new RelayCommand(ReceiptsImageHelper.ShowOptions);
             CreateExpenseCommand = new RelayCommand(CreateNewExpense);
+            HidePopUpsCommand = new RelayCommand(() => IsReceiptUploadSuccessStatusMessageVisible = false);
 
             // The service is created once and reused for every dashboard, token and user call.
             _expenseService = _expenseClient.CreateService<IExpense>();

@@ -1,15 +1,15 @@
+using LocationModel = DralaVan.Modules.Expense.Models.Location;
+using Location = Microsoft.Maui.Devices.Sensors.Location;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Devices.Sensors;
 using Newtonsoft.Json;
-using DralaVan.Modules.Expense.Data.Services;
 using DralaVan.Modules.Expense.Helpers;
 using DralaVan.Modules.Expense.Models;
 using DralaVan.Modules.Expense.Views;
 using DralaVan.Shared.Config;
-using DralaVan.Shared.Exceptions;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;

@@ -1,10 +1,10 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Expense.Helpers;
 using DralaVan.Modules.Expense.Models;
 using DralaVan.Modules.Expense.Services;
-using DralaVan.Shared.Exceptions;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.PlatformInterfaces;
@@ -201,13 +201,13 @@ namespace DralaVan.Modules.Expense.ViewModels
         {
             try
             {
-                UnattachedExpenseReport reports = new UnattachedExpenseReport();
+                UnattachedExpenses reports = new UnattachedExpenses();
 
                 var httpResponse = await _expenseService.GetUnattachedExpenseItems(_appUtil.SelectedClient.ClientId);
 
                 if (httpResponse.IsSuccessStatusCode)
                 {
-                    reports = await ServiceHelper<UnattachedExpenseReport>.ReadResponse(httpResponse);
+                    reports = await ServiceHelper<UnattachedExpenses>.ReadResponse(httpResponse);
                     // Without the null check, a missing response body would throw when
                     // DraftReports is read and end in the retry state.
                     if (reports != null && reports.DraftReports.Any())

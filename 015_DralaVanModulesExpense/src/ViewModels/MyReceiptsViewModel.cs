@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -19,6 +20,8 @@ using DralaVan.Modules.Expense.Helpers;
 using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Modules.Expense.Messages;
 using Microsoft.Maui.ApplicationModel;
 using DralaVan.Shared.ViewModels;
 
@@ -262,8 +265,10 @@ namespace DralaVan.Modules.Expense.ViewModels
         {
             try
             {
-                MessagingCenter.Subscribe<NewReceiptViewModel, int>(this, "Added Receipt", async (sender, args) =>
+                if (!WeakReferenceMessenger.Default.IsRegistered<AddedReceiptMessage>(this))
+                WeakReferenceMessenger.Default.Register<AddedReceiptMessage>(this, (sender, m) =>
                 {
+                    var args = m.Value;
                     if (args != 0)
                     {
                         _toastHelper.ShowToast(TextHelper.GetText("ReceiptsSavedMessage").ToString(), true, true);
@@ -278,7 +283,7 @@ namespace DralaVan.Modules.Expense.ViewModels
 
         private void UnsubscribeForMessages()
         {
-            MessagingCenter.Unsubscribe<NewReceiptViewModel, int>(this, "Added Receipt");
+            WeakReferenceMessenger.Default.Unregister<AddedReceiptMessage>(this);
         }
 
         /// <summary>

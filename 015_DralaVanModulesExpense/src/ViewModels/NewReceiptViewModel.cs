@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

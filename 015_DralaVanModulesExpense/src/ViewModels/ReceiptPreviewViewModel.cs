@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -320,7 +321,7 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
                    await Shell.Current.GoToAsync($"../", dictionary);
                 }
                 // Runs after navigation has started, whether or not the upload succeeded.
-                _toastHelper.ShowToast(TextHelper.GetText("ReceiptSaveSuccess"));
+                _toastHelper.ShowToast(TextHelper.GetText("ReceiptSaveSuccess"), true);
             }
             else
             {

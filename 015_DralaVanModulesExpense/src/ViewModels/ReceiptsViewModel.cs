@@ -1,3 +1,4 @@
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using Prism.Navigation;
 using System;
 using Xamarin.Essentials;

@@ -4,21 +4,14 @@ using Newtonsoft.Json;
 using DralaVan.Modules.Expense.Enums;
 using DralaVan.Modules.Expense.Models;
 using DralaVan.Shared;
-using DralaVan.Shared.Business;
 using DralaVan.Shared.Constants;
-using DralaVan.Shared.Exceptions;
 using DralaVan.Shared.Extensions;
-using DralaVan.Shared.Network.Models;
-using DralaVan.Shared.Network.Services;
 using DralaVan.Shared.Resources;
 using DralaVan.Shared.Services;
-using DralaVan.Shared.Services.Navigation;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using Refit;
 using System.Net.Http;
-using static DralaVan.Shared.Constants.ToolbarData;
-using static DralaVan.Shared.Network.Models.LocalizedLaunchItem;
 
 namespace DralaVan.Modules.Expense.ViewModels
 {

@@ -49,6 +49,12 @@ public partial class Expense : ContentPage
         return false;
     }
 
+    protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        await vm.OnNavigatedTo();
+    }
+
     private void InitializeComponent()
     {
         vwExpense = this;
@@ -198,6 +204,40 @@ public partial class Expense : ContentPage
         };
     }
 
+    /// <summary>One menu entry: its name, description and badge, a chevron, and a separator; a tap runs ExpenseReportsCommand.</summary>
+    private object LoadMenuItemTemplate()
+    {
+        var tap = new TapGestureRecognizer { NumberOfTapsRequired = 1 };
+        tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.ExpenseReportsCommand", source: vwExpense));
+        tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+
+        var name = new Label { AutomationId = "lblExpenseMenuItem", Style = (Style)FindResource("Header_Label") };
+        name.SetBinding(Label.TextProperty, "DisplayName");
+        var description = new Label { AutomationId = "lblDescription", Style = (Style)FindResource("Tag") };
+        description.SetBinding(Label.TextProperty, "Description");
+        var badge = new Label { AutomationId = "lblBadgeCount", Style = (Style)FindResource("Body_Regular"), TextColor = (Color)FindResource("Red400") };
+        badge.SetBinding(Label.TextProperty, "BadgeCountText");
+        badge.SetBinding(VisualElement.IsVisibleProperty, "ShowBadgeCount");
+
+        var texts = new VerticalStackLayout { Spacing = 4, Children = { name, description, badge } };
+        var chevron = new FFImageLoading.Maui.SvgCachedImage
+        {
+            AutomationId = "imgChevronTasks", WidthRequest = 9, HeightRequest = 15, Margin = new Thickness(20, 0, 0, 0),
+            HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.Center,
+            Source = "chevron_right"
+        };
+        var item = new Grid { AutomationId = "gridExpenseMenuItem", Margin = new Thickness(24, 16), ColumnDefinitions = { new ColumnDefinition(GridLength.Star), new ColumnDefinition(GridLength.Auto) } };
+        item.GestureRecognizers.Add(tap);
+        item.Add(texts, 0);
+        item.Add(chevron, 1);
+
+        var separator = new BoxView { Style = (Style)FindResource("Gray_Separator"), HeightRequest = 2 };
+        var row = new Grid { AutomationId = "slExpenMenu", BackgroundColor = (Color)FindResource("White"), RowDefinitions = { new RowDefinition(GridLength.Star), new RowDefinition(GridLength.Auto) } };
+        row.Add(item, 0, 0);
+        row.Add(separator, 0, 1);
+        return row;
+    }
+
     private object FindResource(string key)
     {
         // Page resources are checked before application resources, so a page key like
@@ -216,4 +256,11 @@ public partial class Expense : ContentPage
     {
         return ((IMarkupExtension)new TranslateResourceExtension { Text = key }).ProvideValue(null);
     }
+}
+
+/// <summary>The retry popup a page shows when its load failed (its view model's RefreshObj asks for a refresh).</summary>
+internal static class RetryRefreshPopup
+{
+    public static bool IsDisplayed() =>
+        (Shell.Current?.CurrentPage?.BindingContext as ViewModelBase)?.RefreshObj?.DataRefresh == true;
 }

@@ -12,14 +12,12 @@ using Microsoft.Maui;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls.Compatibility;
-using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Telerik.Maui.Controls;
 using CommunityToolkit.Maui.Views;
 using FFImageLoading.Maui;
 
 namespace DralaVan.Modules.Expense.Views;
 
-[XamlFilePath("Views/UnattachedExpenses.xaml")]
 public partial class UnattachedExpenses : ContentPage
 {
 	/// <summary>
