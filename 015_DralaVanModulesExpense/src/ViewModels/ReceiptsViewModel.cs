@@ -1,4 +1,3 @@
-using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using Prism.Navigation;
 using System;
 using Xamarin.Essentials;
