@@ -65,9 +65,7 @@ using DralaVan.Modules.Paths.Views;
 #if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
 #endif
-#if WITH_EXPENSE
 using DralaVan.Modules.Expense.Views;
-#endif
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
 #endif
@@ -503,31 +501,31 @@ namespace DralaVan.MAUI
 #endif
 
             // Expense
-#if WITH_EXPENSE
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));
             Routing.RegisterRoute(nameof(ExpenseReports), typeof(ExpenseReports));
             Routing.RegisterRoute(nameof(CreateReport), typeof(CreateReport));
+            Routing.RegisterRoute(nameof(MapAddress), typeof(MapAddress));
+            Routing.RegisterRoute(nameof(AddNewAttendee), typeof(AddNewAttendee));
+            Routing.RegisterRoute(nameof(MoveExpense), typeof(MoveExpense));
+            Routing.RegisterRoute(nameof(UnattachedExpenses), typeof(UnattachedExpenses));
+            Routing.RegisterRoute(nameof(ExpenseReceipt), typeof(ExpenseReceipt));
+            Routing.RegisterRoute(nameof(MyReceipts), typeof(MyReceipts));
+            Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
+            Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
+            Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
+#if WITH_EXPENSE
             Routing.RegisterRoute(nameof(ExpenseDetailReport), typeof(ExpenseDetailReport));
             Routing.RegisterRoute(nameof(AddExpenseItem), typeof(AddExpenseItem));
             Routing.RegisterRoute(nameof(ExpenseVendors), typeof(ExpenseVendors));
             Routing.RegisterRoute(nameof(Attendees), typeof(Attendees));
             Routing.RegisterRoute(nameof(ExpenseMileageEntry), typeof(ExpenseMileageEntry));
-            Routing.RegisterRoute(nameof(MapAddress), typeof(MapAddress));
             Routing.RegisterRoute(nameof(AddAttendees), typeof(AddAttendees));
-            Routing.RegisterRoute(nameof(AddNewAttendee), typeof(AddNewAttendee));
-            Routing.RegisterRoute(nameof(MoveExpense), typeof(MoveExpense));
-            Routing.RegisterRoute(nameof(UnattachedExpenses), typeof(UnattachedExpenses));
             Routing.RegisterRoute(nameof(ViewExpense), typeof(ViewExpense));
-            Routing.RegisterRoute(nameof(ExpenseReceipt), typeof(ExpenseReceipt));
-            Routing.RegisterRoute(nameof(MyReceipts), typeof(MyReceipts));
             Routing.RegisterRoute(nameof(ItemizedExpense), typeof(ItemizedExpense));
             Routing.RegisterRoute(nameof(EditItemizeExpense), typeof(EditItemizeExpense));
-            Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
             Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
             Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
             Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
-            Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
-            Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
 #endif
 

@@ -1,3 +1,4 @@
+using CommunityToolkit.Maui;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -46,6 +47,10 @@ namespace DralaVan.MAUI.Utilities
                 if (typeof(Page).IsAssignableFrom(type) || type.Name.EndsWith("ViewModel", StringComparison.Ordinal))
                     services.TryAddTransient(type);
             }
+
+            // Expense: the popups its view models show through IPopupService.
+            services.AddTransientPopup<DralaVan.Modules.Expense.Views.NewReceipt, DralaVan.Modules.Expense.ViewModels.NewReceiptViewModel>();
+            services.AddTransientPopup<DralaVan.Modules.Expense.Views.ExpenseItemModelPopup, DralaVan.Modules.Expense.ViewModels.ExpenseItemModelPopupViewModel>();
 
             services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
             return builder;
