@@ -14,9 +14,7 @@ using DralaVan.Modules.ManageEmployees.Views;
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
 #endif
-#if WITH_SCHEDULE
 using DralaVan.Modules.Schedule.Views;
-#endif
 #if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
 #endif
@@ -34,9 +32,7 @@ using DralaVan.Shared.Views;
 #if WITH_TIMEOFF
 using DralaVan.Modules.TimeOff.Views;
 #endif
-#if WITH_PAY
 using DralaVan.Modules.Pay.Views;
-#endif
 #if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
 #endif
@@ -237,12 +233,9 @@ namespace DralaVan.MAUI
 #endif
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
-#endif
             // ScheduleView is also the Schedule tab's content. A pushed instance is a separate
             // page from the tab's own instance.
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ManageScheduleView), typeof(ManageScheduleView));
             Routing.RegisterRoute(nameof(PickUpRequestDetailsView), typeof(PickUpRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftOpenSendRequestView), typeof(ShiftOpenSendRequestView));
@@ -261,7 +254,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ShiftRequestsView), typeof(ShiftRequestsView));
             Routing.RegisterRoute(nameof(ShiftRequestDetailsView), typeof(ShiftRequestDetailsView));
             Routing.RegisterRoute(nameof(ShiftCoverSendRequestView), typeof(ShiftCoverSendRequestView));
-#endif
 
             // Time Off Tod
 #if WITH_TIMEOFF
@@ -277,7 +269,6 @@ namespace DralaVan.MAUI
 #endif
 
             //Pay
-#if WITH_PAY
             Routing.RegisterRoute(nameof(Pay), typeof(Pay));
             Routing.RegisterRoute(nameof(AllPaystubs), typeof(AllPaystubs));
             Routing.RegisterRoute(nameof(ComparePayStubs), typeof(ComparePayStubs));
@@ -289,7 +280,9 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PaperlessCutoffMissedPopup), typeof(PaperlessCutoffMissedPopup));
             Routing.RegisterRoute(nameof(PaperLessDocumentsSummary), typeof(PaperLessDocumentsSummary));
             Routing.RegisterRoute(nameof(TaxDocs), typeof(TaxDocs));
+#if WITH_PAY_TAXDOCUMENTS // TaxDocumentsSummary waits for Shared's DocumentPdf page
             Routing.RegisterRoute(nameof(TaxDocumentsSummary), typeof(TaxDocumentsSummary));
+#endif
             Routing.RegisterRoute(nameof(TurboTaxAd), typeof(TurboTaxAd));
             Routing.RegisterRoute(nameof(WithholdingTaxDetail), typeof(WithholdingTaxDetail));
             Routing.RegisterRoute(nameof(UpdateTaxWithholding), typeof(UpdateTaxWithholding));
@@ -305,7 +298,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPayrates), typeof(MyPayrates));
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
-#endif
 
             // Manage Employees
 #if WITH_MANAGEEMPLOYEES
@@ -430,7 +422,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NORNENIAWebViewPage), typeof(DralaVan.Shared.Views.NORNENIAWebViewPage));
 
             // Schedule
-#if WITH_SCHEDULE
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
             Routing.RegisterRoute(nameof(ScheduleFiltersView), typeof(ScheduleFiltersView));
             Routing.RegisterRoute(nameof(SelectDropdownOptionsView), typeof(SelectDropdownOptionsView));
@@ -440,7 +431,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RejectReasonView), typeof(RejectReasonView));
             Routing.RegisterRoute(nameof(ScheduleGroupWorksiteShiftDetailsView), typeof(ScheduleGroupWorksiteShiftDetailsView));
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
-#endif
 
             //Timesheet
 #if WITH_TIMESHEET
