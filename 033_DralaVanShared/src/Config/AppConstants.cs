@@ -9,7 +9,7 @@ namespace DralaVan.Shared.Config
     /// App-wide lists: the default dashboard features, the app's languages and the push
     /// notification message types the app handles.
     /// </summary>
-    public static class AppConstants
+    public static partial class AppConstants
     {
         /// <summary>The dashboard features in their default order, all shown.</summary>
         static readonly AppFeature[] DefaultFeatureOrder =

@@ -1,12 +1,34 @@
+using ApiServer;
+using DralaVan.Shared.Models;
+using DralaVan.Shared.Utilities;
 using DralaVan.Tests.Start;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json;
 
 namespace DralaVan.Tests.Expense
 {
     public class ExpenseTests
     {
-        private static string Log(params string[] lines)
+        /// <summary>
+        /// The signed-in state the login leaves (its first client and permissions), from the
+        /// stand-in server's sign-in answer (the login screen's module is not built yet).
+        /// </summary>
+        internal static Host.Phone SignedIn()
         {
             var phone = TestApp.Phone;
+            var auth = JsonConvert.DeserializeObject<AuthResult>(File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, "POST/mobileinfrastructureservice/api/v2_2/Authenticate.json")));
+            var appUtil = phone.Services.GetRequiredService<IAppUtil>();
+            appUtil.Credentials = auth.Access_Credentials;
+            appUtil.IsValidSession = true;
+            appUtil.SelectedClient = auth.ClientPrivileges[0].Client;
+            appUtil.AuthorizedAccess = auth.ClientPrivileges[0].AuthorizedAccess;
+            return phone;
+        }
+
+        private static string Log(params string[] lines)
+        {
+            var phone = SignedIn();
+            TestApp.Server.ClearRequests();
             var text = "";
             foreach (var line in lines)
                 text += "> " + line + "\n" + phone.Run(line) + "\n" + phone.Run("show") + "\n";
@@ -16,7 +38,7 @@ namespace DralaVan.Tests.Expense
         [Fact]
         public void Explore()
         {
-            var text = Log("goto //Login", "type Username demo", "type Password x", "tap Sign in", "goto //Home", "goto Expense", "goto ExpenseReports", "tap Submitted", "tap Client visit Chicago", "back", "back", "tap My receipts", "back", "tap Unattached expenses", "back", "tap Create report");
+            var text = Log("goto //Home", "goto Expense", "tap Expense reports", "tap Client visit Chicago", "back", "tap Submitted", "back", "tap My receipts", "back", "tap Unattached expenses", "back", "tap Approver tasks", "back", "tap Create report");
             text += string.Join("\n", TestApp.Server.Requests.Select(r => $"{r.Method} {r.Path}{r.Query}"));
             File.WriteAllText("/tmp/expense_explore.txt", text);
         }
