@@ -503,6 +503,9 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
             Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
             Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
+            Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
+            Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
+            Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
 #if WITH_EXPENSE
             Routing.RegisterRoute(nameof(ExpenseDetailReport), typeof(ExpenseDetailReport));
             Routing.RegisterRoute(nameof(AddExpenseItem), typeof(AddExpenseItem));
@@ -513,9 +516,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ViewExpense), typeof(ViewExpense));
             Routing.RegisterRoute(nameof(ItemizedExpense), typeof(ItemizedExpense));
             Routing.RegisterRoute(nameof(EditItemizeExpense), typeof(EditItemizeExpense));
-            Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
-            Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
-            Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
 #endif
 

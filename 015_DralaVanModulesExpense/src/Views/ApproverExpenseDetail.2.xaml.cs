@@ -3,7 +3,6 @@ using DralaVan.Modules.Expense.ViewModels;
 
 namespace DralaVan.Modules.Expense.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ApproverExpenseDetail : ContentPage
 {
     /// <summary>

@@ -8,8 +8,11 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ApproverExpenseDetail : ContentPage
 {
-    private sealed partial class bp
+    private sealed partial class ExpenseItemTemplate
     {
+        /// <summary>The page the rows are built for (their commands bind to its view model).</summary>
+        internal ApproverExpenseDetail root;
+
         internal object LoadDataTemplate()
         {
             var expense = new StackLayout
@@ -35,7 +38,7 @@ public partial class ApproverExpenseDetail : ContentPage
             // The page is looked up through the template scope first, then the enclosing scopes in
             // order; the first non-null match wins, and null is passed on if no scope has the
             // name.
-            var page = FindByName("approverExpesedetails", templateScope, _scope211, _scope200, _scope47, _scope42, _scope0);
+            var page = FindByName("approverExpesedetails", templateScope, NameScope.GetNameScope(root)) ?? root;
 
             // Both the outer StackLayout and the inner frame get their own recognizer built from
             // the same page, so a tap on either area reaches ViewExpenseCommand with this row's
@@ -235,7 +238,7 @@ public partial class ApproverExpenseDetail : ContentPage
             // Resources are searched from the nearest parent outward; the first dictionary that
             // holds the key wins, and application resources are used only when no parent element
             // defines it.
-            foreach (var parent in parentValues)
+            foreach (var parent in new object[] { root })
             {
                 if (parent is VisualElement element && element.Resources.TryGetValue(key, out var value))
                 {

@@ -8,6 +8,8 @@ namespace DralaVan.Modules.Expense.Views {
     public partial class ApproverExpenseDetail : ContentPage {
 
         private sealed partial class WarningMessageTemplate {
+            /// <summary>The page the rows are built for.</summary>
+            internal ApproverExpenseDetail root;
 
             /// <summary>
             /// Builds one warning row; every binding path is relative to the row's

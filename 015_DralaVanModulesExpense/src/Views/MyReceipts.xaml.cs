@@ -10,4 +10,10 @@ public partial class MyReceipts : ContentPage
         InitializeComponent();
         BindingContext = viewModel;
     }
+
+    protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        await ((MyReceiptsViewModel)BindingContext).LoadReceipts();
+    }
 }

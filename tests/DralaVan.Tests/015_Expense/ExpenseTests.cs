@@ -38,8 +38,10 @@ namespace DralaVan.Tests.Expense
         [Fact]
         public void Explore()
         {
-            var text = Log("goto //Home", "goto Expense", "tap Expense reports", "tap Client visit Chicago", "back", "tap Submitted", "back", "tap My receipts", "back", "tap Unattached expenses", "back", "tap Approver tasks", "back", "tap Create report");
-            text += string.Join("\n", TestApp.Server.Requests.Select(r => $"{r.Method} {r.Path}{r.Query}"));
+            var err = "";
+            try { TestApp.Phone.RunOnUi(() => ActivatorUtilities.CreateInstance(TestApp.Phone.Services, typeof(DralaVan.Modules.Expense.Views.MyReceipts))); } catch (Exception e) { err = e.ToString(); }
+            var text = err + Log("goto //Home", "goto Expense", "tap My receipts", "back", "tap Approver tasks", "tap Sales trip Denver");
+            text += string.Join("\n", TestApp.Server.Requests.Select(r => $"{r.Method} {r.Path}{r.Query} {r.Body}"));
             File.WriteAllText("/tmp/expense_explore.txt", text);
         }
     }

@@ -49,6 +49,7 @@ namespace DralaVan.MAUI.Utilities
             }
 
             // Expense: the popups its view models show through IPopupService.
+            builder.UseMauiCommunityToolkit();
             services.AddTransientPopup<DralaVan.Modules.Expense.Views.NewReceipt, DralaVan.Modules.Expense.ViewModels.NewReceiptViewModel>();
             services.AddTransientPopup<DralaVan.Modules.Expense.Views.ExpenseItemModelPopup, DralaVan.Modules.Expense.ViewModels.ExpenseItemModelPopupViewModel>();
 
