@@ -506,7 +506,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
             Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
             Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
-#if WITH_EXPENSE
             Routing.RegisterRoute(nameof(ExpenseDetailReport), typeof(ExpenseDetailReport));
             Routing.RegisterRoute(nameof(AddExpenseItem), typeof(AddExpenseItem));
             Routing.RegisterRoute(nameof(ExpenseVendors), typeof(ExpenseVendors));
@@ -517,7 +516,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ItemizedExpense), typeof(ItemizedExpense));
             Routing.RegisterRoute(nameof(EditItemizeExpense), typeof(EditItemizeExpense));
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
-#endif
 
             //AI
 #if WITH_CONVERSATIONALASSISTANT

@@ -56,6 +56,9 @@ namespace DralaVan.Modules.Expense.Models
     public partial class Department : ObservableObject
     {
         public long DepartmentID { get; set; }
+        public string Name { get; set; }
+        public string AcctCode { get; set; }
+        public string DisplayName { get; set; }
 
         [ObservableProperty]
         private bool _isSelected;
@@ -71,6 +74,10 @@ namespace DralaVan.Modules.Expense.Models
 
     public class MileageExpense
     {
+        public string StartLocation { get; set; }
+        public string EndLocation { get; set; }
+        public decimal Distance { get; set; }
+        public string DistanceUnit { get; set; }
     }
 
     public class CreateExpenseReportModel

@@ -6,11 +6,12 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class AddExpenseItem : ContentPage
 {
-	public AddExpenseItem()
+	public AddExpenseItem(AddExpenseItemViewModel vm)
     {
         // Visual state is chosen from the theme before InitializeComponent builds the page.
         VisualStateManager.GoToState(this, ThemeService.DarkTheme ? "DarkTheme" : "LightTheme");
         InitializeComponent();
+        BindingContext = vm;
 	}
     
     protected override void OnNavigatedTo(NavigatedToEventArgs args)

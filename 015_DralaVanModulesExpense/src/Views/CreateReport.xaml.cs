@@ -5,9 +5,11 @@ namespace DralaVan.Modules.Expense.Views
 {
     public partial class CreateReport : ContentPage
     {
-        public CreateReport()
+        public CreateReport(CreateReportViewModel vm)
         {
             InitializeComponent();
+            BindingContext = vm;
+            vm.LoadCompanySettings();
         }
     }
 }

@@ -2,12 +2,14 @@ using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Modules.Expense.ViewModels;
-using DralaVan.Shared.Requests;
 
 namespace DralaVan.Modules.Expense.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ExpenseDetailReport : ContentPage
 {
-
+    public ExpenseDetailReport(ExpenseDetailReportViewModel vm)
+    {
+        InitializeComponent();
+        BindingContext = vm;
+    }
 }

@@ -1,5 +1,5 @@
 using DralaVan.Modules.Expense.ViewModels;
-using DralaVan.Modules.Expense.ViewModels.Interfaces;
+using DralaVan.Shared.Controls;
 using Microsoft.Maui.Primitives;
 
 namespace DralaVan.Modules.Expense.Views;
@@ -7,14 +7,18 @@ namespace DralaVan.Modules.Expense.Views;
 /// <summary>
 /// View for expense vendors
 /// </summary>
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ExpenseVendors : ContentPage
 {
-    public ExpenseVendors()
+    private ExpenseVendors vmVendorPage;
+    private StackLayout slSearchBack;
+    private SearchEntry hdrSearchEntry;
+    private FFImageLoading.Maui.SvgCachedImage hdrClearIcon;
+    private BoxView headerPartition;
+    private CollectionView lvSearchResults;
+
+    public ExpenseVendors(ExpenseVendorsViewModel vm)
     {
         InitializeComponent();
-        // Last() takes the most recently registered view model, so later registrations override
-        // earlier ones; throws when none exist.
-        BindingContext = ServiceProvider.GetServices<IExpenseVendorsViewModel>().Last();
+        BindingContext = vm;
     }
 }

@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Expense.ViewModels;
-using DralaVan.Shared.Providers.Navigation;
 
 namespace DralaVan.Modules.Expense.Views;
 

@@ -39,7 +39,7 @@ namespace DralaVan.Modules.Expense.Views
                 HasShadow = false
             };
             frame.SetValue(VisualElement.BackgroundColorProperty, LookupResource("White"));
-            frame.SetValue(Frame.BorderColorProperty, LookupResource("White"));
+            frame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, LookupResource("White"));
             frame.SetValue(CustomFrame.CornerRadiusProperty, new CornerRadius(0));
 
             var tapGesture = new TapGestureRecognizer();

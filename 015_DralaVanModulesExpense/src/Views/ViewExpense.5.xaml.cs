@@ -6,4 +6,9 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ViewExpense : ContentPage
 {
+    public ViewExpense(ViewModels.ViewExpenseViewModel vm)
+    {
+        InitializeComponent();
+        BindingContext = vm;
+    }
 }

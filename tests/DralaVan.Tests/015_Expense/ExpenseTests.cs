@@ -40,7 +40,7 @@ namespace DralaVan.Tests.Expense
         {
             var err = "";
             try { TestApp.Phone.RunOnUi(() => ActivatorUtilities.CreateInstance(TestApp.Phone.Services, typeof(DralaVan.Modules.Expense.Views.MyReceipts))); } catch (Exception e) { err = e.ToString(); }
-            var text = err + Log("goto //Home", "goto Expense", "tap My receipts", "back", "tap Approver tasks", "tap Sales trip Denver");
+            var text = err + Log("goto //Home", "goto Expense", "tap Create report", "tap Create expense report", "type Enter name Team offsite", "tap Create expense report");
             text += string.Join("\n", TestApp.Server.Requests.Select(r => $"{r.Method} {r.Path}{r.Query} {r.Body}"));
             File.WriteAllText("/tmp/expense_explore.txt", text);
         }
