@@ -1,4 +1,6 @@
 using ApiServer;
+using DralaVan.Modules.Expense.Models;
+using DralaVan.Modules.Expense.ViewModels;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Utilities;
 using DralaVan.Tests.Start;
@@ -11,9 +13,10 @@ namespace DralaVan.Tests.Expense
     {
         /// <summary>
         /// The signed-in state the login leaves (its first client and permissions), from the
-        /// stand-in server's sign-in answer (the login screen's module is not built yet).
+        /// stand-in server's sign-in answer (the login screen's module is not built yet), then
+        /// the expense dashboard as the Home tile opens it.
         /// </summary>
-        internal static Host.Phone SignedIn()
+        private static Host.Phone OpenExpenses()
         {
             var phone = TestApp.Phone;
             var auth = JsonConvert.DeserializeObject<AuthResult>(File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, "POST/mobileinfrastructureservice/api/v2_2/Authenticate.json")));
@@ -22,27 +25,163 @@ namespace DralaVan.Tests.Expense
             appUtil.IsValidSession = true;
             appUtil.SelectedClient = auth.ClientPrivileges[0].Client;
             appUtil.AuthorizedAccess = auth.ClientPrivileges[0].AuthorizedAccess;
+            phone.Run("goto //Home");
+            TestApp.Server.ClearRequests();
+            phone.Run("goto Expense");
             return phone;
         }
 
-        private static string Log(params string[] lines)
+        private static T Vm<T>(Host.Phone phone) => phone.RunOnUi(() => (T)phone.CurrentPage.BindingContext);
+
+        private static RecordedRequest Request(string method, string pathEnd) =>
+            TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
+
+        [Fact]
+        public void Dashboard_ShowsTheMenuTheServerGives()
         {
-            var phone = SignedIn();
-            TestApp.Server.ClearRequests();
-            var text = "";
-            foreach (var line in lines)
-                text += "> " + line + "\n" + phone.Run(line) + "\n" + phone.Run("show") + "\n";
-            return text;
+            var phone = OpenExpenses();
+            var screen = phone.Run("show");
+
+            Assert.StartsWith("== Expense ", screen);
+            foreach (var entry in new[] { "Approver tasks", "Expense reports", "Unattached expenses", "My receipts", "[button] Add receipt" })
+                Assert.Contains(entry, screen);
+            Assert.Equal("clientid=1001", Request("GET", "/v1.4/dashboard").Query.TrimStart('?'));
         }
 
         [Fact]
-        public void Explore()
+        public void Dashboard_OffersApproverTasksOnlyToApprovers()
         {
-            var err = "";
-            try { TestApp.Phone.RunOnUi(() => ActivatorUtilities.CreateInstance(TestApp.Phone.Services, typeof(DralaVan.Modules.Expense.Views.MyReceipts))); } catch (Exception e) { err = e.ToString(); }
-            var text = err + Log("goto //Home", "goto Expense", "tap Create report", "tap Create expense report", "type Enter name Team offsite", "tap Create expense report");
-            text += string.Join("\n", TestApp.Server.Requests.Select(r => $"{r.Method} {r.Path}{r.Query} {r.Body}"));
-            File.WriteAllText("/tmp/expense_explore.txt", text);
+            var phone = TestApp.Phone;
+            var access = phone.Services.GetRequiredService<IAppUtil>();
+            OpenExpenses();
+            var approver = phone.Run("show");
+            access.AuthorizedAccess = new AuthorizedAccess();
+            phone.Run("back");
+            phone.Run("goto Expense");
+            var employee = phone.Run("show");
+
+            Assert.Contains("Approver tasks", approver);
+            Assert.DoesNotContain("Approver tasks", employee);
+            Assert.Contains("Expense reports", employee);
+        }
+
+        [Fact]
+        public void Reports_AreSortedIntoTabs_AndADraftIsSubmitted()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            var drafts = phone.Run("show");
+            phone.Run("tap Submitted");
+            var submitted = phone.Run("show");
+            phone.Run("tap Approved");
+            var approved = phone.Run("show");
+
+            Assert.Contains("Client visit Chicago", drafts);
+            Assert.DoesNotContain("Office supplies", drafts);
+            Assert.Contains("Office supplies", submitted);
+            Assert.Contains("Training November", approved);
+
+            phone.Run("tap Drafts");
+            phone.Run("tap Client visit Chicago");
+            var detail = phone.Run("show");
+            Assert.Contains("Hotel Chicago", detail);
+            Assert.Contains("$412.50", detail);
+
+            phone.Run("tap Submit");
+            Assert.NotNull(Request("PUT", "/Reports/301/submit"));
+            Assert.Contains("[toast] Your report has been submitted.", phone.Run("show"));
+            Assert.Equal("ExpenseReports", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void CreateReport_NeedsAName_ThenSavesIt()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Create report");
+            // The page title and its button both read "Create expense report": the button's command is run.
+            var vm = Vm<CreateReportViewModel>(phone);
+
+            phone.RunOnUi(() => { vm.CreateExpenseCommand.Execute(null); return 0; });
+            phone.Settle();
+            Assert.Contains("Report name is required", phone.Run("show"));
+            Assert.Null(Request("POST", "/Reports/save"));
+
+            phone.Run("type Enter name Team offsite");
+            phone.RunOnUi(() => { vm.CreateExpenseCommand.Execute(null); return 0; });
+            phone.Settle();
+
+            var save = Request("POST", "/Reports/save");
+            Assert.Contains("Title=Team+offsite", save.Body);
+            Assert.Contains("DepartmentUid=501", save.Body);
+            Assert.Equal("ExpenseDetailReport", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void AddExpense_NeedsACategory_ThenSavesIntoTheReport()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            phone.Run("tap Client visit Chicago");
+            phone.Run("tap Add expense");
+            phone.Run("type Amount 25.40");
+            phone.Run("type Enter vendor name Cafe Nero");
+            phone.Run("tap Save expense");
+            Assert.Contains("Select a category", phone.Run("show"));
+            Assert.Null(Request("POST", "/Expenses/Save"));
+
+            var vm = Vm<AddExpenseItemViewModel>(phone);
+            phone.RunOnUi(() => { vm.SelectedCategory = vm.Categories.First(c => c.DisplayName == "Meals"); return 0; });
+            phone.Run("tap Save expense");
+
+            var save = Request("POST", "/Expenses/Save");
+            Assert.Contains("Price=25.4", save.Body);
+            Assert.Contains("Category_CategoryID=12", save.Body);
+            Assert.Contains("ExpenseReport_ExpenseReportId=301", save.Body);
+            Assert.Equal("ExpenseDetailReport", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void Approver_DenyNeedsAComment_ThenSendsIt()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Approver tasks");
+            phone.Run("tap Sales trip Denver");
+            Assert.Contains("Hotel Chicago", phone.Run("show"));
+
+            var detail = Vm<ApproverExpenseDetailViewModel>(phone);
+            phone.RunOnUi(() => { detail.DenyTapped.Execute(null); return 0; });
+            phone.Settle();
+            Assert.Equal("ApproverReport", phone.CurrentPage.GetType().Name);
+
+            // The page title and its confirm button both read "Deny": the button's command is run.
+            var confirm = Vm<ApproverReportViewModel>(phone);
+            phone.RunOnUi(() => { confirm.ConfirmationCommand.Execute(null); return 0; });
+            phone.Settle();
+            Assert.Contains("A comment is required to deny this report.", phone.Run("show"));
+            Assert.Null(Request("POST", "/ExpenseReports/deny"));
+
+            phone.Run("type Enter comments Not a customer visit");
+            phone.RunOnUi(() => { confirm.ConfirmationCommand.Execute(null); return 0; });
+            phone.Settle();
+            var deny = Request("POST", "/ExpenseReports/deny");
+            Assert.Contains("\"reportIds\":[311]", deny.Body);
+            Assert.Contains("Not a customer visit", deny.Body);
+        }
+
+        [Fact]
+        public void MyReceipts_AndUnattachedExpenses_ListWhatTheServerHolds()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap My receipts");
+            var receipts = phone.Run("show");
+            phone.Run("back");
+            phone.Run("tap Unattached expenses");
+            var expenses = phone.Run("show");
+
+            Assert.Contains("receipt-hotel.jpg", receipts);
+            Assert.Contains("invoice-course.pdf", receipts);
+            Assert.Contains("Taxi to airport", expenses);
+            Assert.Contains("12/09/2026", expenses);
         }
     }
 }
