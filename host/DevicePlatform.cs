@@ -1,5 +1,6 @@
 using DralaVan.Shared.PlatformInterfaces;
 using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 
 namespace DralaVan.Host
 {
@@ -10,6 +11,16 @@ namespace DralaVan.Host
     {
         public void ShowToast(string toastMessage, bool isSuccess, bool isSingleLine = true, bool isWarning = false)
             => Phone.Current?.ShowToast((isWarning ? "warning: " : isSuccess ? "" : "error: ") + toastMessage);
+    }
+
+    public sealed class DeviceId : IDeviceId
+    {
+        public string GetDeviceID() => "stand-in-device-id";
+    }
+
+    public sealed class DeviceWebView : IWebView
+    {
+        public void LoadWebView(string url) => Launcher.Default.OpenAsync(url);
     }
 
     public sealed class DeviceActivityIndicator : IActivityIndicator
@@ -29,5 +40,18 @@ namespace DralaVan.Host
             public Hider(DeviceActivityIndicator indicator) => _indicator = indicator;
             public void Dispose() => _indicator.HideActivityIndicator();
         }
+    }
+}
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// This machine has no push service (on Android: PushNotifications, through Firebase), so the
+    /// device declines push registration and reports notifications as off.
+    /// </summary>
+    public sealed class DevicePushNotifications : DralaVan.Shared.PlatformInterfaces.IPushNotifications
+    {
+        public Task<bool> RegisterForNotifications() => Task.FromResult(false);
+        public bool AreDeviceLevelNotificationsAllowed() => false;
     }
 }

@@ -95,7 +95,7 @@ namespace DralaVan.Modules.Reviews.Views {
             employeeSection.Children.Add(employeeAnswerContainer);
 
             var employeeInputFrame = new Frame();
-            employeeInputFrame.SetValue(Frame.BorderColorProperty, StaticResource("Gray100"));
+            employeeInputFrame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, StaticResource("Gray100"));
             employeeInputFrame.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowEmployeeInput"));
             employeeInputFrame.HasShadow = false;
 
@@ -180,7 +180,7 @@ namespace DralaVan.Modules.Reviews.Views {
             managerSection.Children.Add(managerAnswerContainer);
 
             var managerInputFrame = new Frame();
-            managerInputFrame.SetValue(Frame.BorderColorProperty, StaticResource("Gray100"));
+            managerInputFrame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, StaticResource("Gray100"));
             managerInputFrame.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowManagerInput"));
             managerInputFrame.HasShadow = false;
 
@@ -226,7 +226,7 @@ namespace DralaVan.Modules.Reviews.Views {
             otherAnswerVisibleContainer.Children.Add(new OtherProfile());
 
             var otherSingleAnswerContainer = new StackLayout();
-            otherSingleAnswerContainer.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsSingleOption"));
+            otherSingleAnswerContainer.SetBinding(VisualElement.IsVisibleProperty, new Binding("Question.SingleChoice"));
             var otherSingleAnswer = new Label();
             otherSingleAnswer.SetBinding(Label.TextProperty, new Binding("OtherAnswer.Node.Choices.Edges[0].Node.Option.Title"));
             otherSingleAnswerContainer.Children.Add(otherSingleAnswer);

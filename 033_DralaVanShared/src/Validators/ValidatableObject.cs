@@ -1,42 +1,41 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 
-namespace DralaVan.Shared.Validators
+namespace DralaVan.Shared.Validators;
+
+/// <summary>
+/// A value with its validation rules: Validate() checks every rule and keeps the messages of the
+/// ones that fail in Errors; IsValid tells whether none failed.
+/// </summary>
+public class ValidatableObject<T> : ObservableObject, IValidity
 {
-    /// <summary>
-    /// A value with its validation rules: Validate() runs every rule on Value, keeps the failed
-    /// rules' messages in Errors and sets IsValid.
-    /// </summary>
-    public partial class ValidatableObject<T> : ObservableObject, IValidity
+    private T _value;
+    private bool _isValid = true;
+    private IEnumerable<string> _errors = Enumerable.Empty<string>();
+
+    public List<IValidationRule<T>> Validations { get; } = new();
+
+    public T Value
     {
-        [ObservableProperty]
-        private T _value;
-
-        [ObservableProperty]
-        private List<string> _errors = new();
-
-        [ObservableProperty]
-        private bool _isValid = true;
-
-        public List<IValidationRule<T>> Validations { get; } = new();
-
-        public bool Validate()
-        {
-            Errors = Validations.Where(v => !v.Check(Value)).Select(v => v.ValidationMessage).ToList();
-            IsValid = !Errors.Any();
-            return IsValid;
-        }
+        get => _value;
+        set => SetProperty(ref _value, value);
     }
 
-    /// <summary>Fails on null and on empty or whitespace strings.</summary>
-    public class IsNotNullOrEmptyRule<T> : IValidationRule<T>
+    public bool IsValid
     {
-        public string ValidationMessage { get; set; }
+        get => _isValid;
+        set => SetProperty(ref _isValid, value);
+    }
 
-        public bool Check(T value)
-        {
-            if (value == null)
-                return false;
-            return !(value is string text) || !string.IsNullOrWhiteSpace(text);
-        }
+    public IEnumerable<string> Errors
+    {
+        get => _errors;
+        set => SetProperty(ref _errors, value);
+    }
+
+    public bool Validate()
+    {
+        Errors = Validations.Where(v => !v.Check(Value)).Select(v => v.ValidationMessage).ToList();
+        IsValid = !Errors.Any();
+        return IsValid;
     }
 }

@@ -55,10 +55,12 @@ namespace DralaVan.Tests.Expense
             var access = phone.Services.GetRequiredService<IAppUtil>();
             OpenExpenses();
             var approver = phone.Run("show");
+            var granted = access.AuthorizedAccess;
             access.AuthorizedAccess = new AuthorizedAccess();
             phone.Run("back");
             phone.Run("goto Expense");
             var employee = phone.Run("show");
+            access.AuthorizedAccess = granted;
 
             Assert.Contains("Approver tasks", approver);
             Assert.DoesNotContain("Approver tasks", employee);
