@@ -21,4 +21,10 @@ public partial class ExpenseVendors : ContentPage
         InitializeComponent();
         BindingContext = vm;
     }
+
+    protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        await ((ExpenseVendorsViewModel)BindingContext).Initialize();
+    }
 }
