@@ -6,9 +6,7 @@ using DralaVan.Modules.CompanyNews.Views;
 #if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
 #endif
-#if WITH_MANAGEEMPLOYEES
 using DralaVan.Modules.ManageEmployees.Views;
-#endif
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
 #endif
@@ -288,15 +286,13 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
 
             // Manage Employees
-#if WITH_MANAGEEMPLOYEES
             Routing.RegisterRoute(nameof(ManageEmployee), typeof(ManageEmployee));
             Routing.RegisterRoute(nameof(ManageEmployeeSummary), typeof(ManageEmployeeSummary));
             Routing.RegisterRoute(nameof(ManageEmployeeTimeCard), typeof(ManageEmployeeTimeCard));
             Routing.RegisterRoute(nameof(MyTeam), typeof(MyTeam));
             Routing.RegisterRoute(nameof(ManageEmployeeTimeOff), typeof(ManageEmployeeTimeOff));
             Routing.RegisterRoute(nameof(EmployeePayRateDetails), typeof(EmployeePayRateDetails));
-            Routing.RegisterRoute(nameof(PayrateTransferDepartments), typeof(PayrateTransferDepartments));
-#endif
+            // PayrateTransferDepartments is the Pay module's EmployeeTransferDepartments (registered above), which EmployeePayRateDetails opens
 #if WITH_TIMECARD
             Routing.RegisterRoute(nameof(BulkPunchByAllocation), typeof(BulkPunchByAllocation));
 #endif

@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.ManageEmployees.Models;
 using DralaVan.Shared.Utilities;
@@ -10,7 +11,7 @@ using DralaVan.Shared.Models.Pay;
 
 namespace DralaVan.Modules.ManageEmployees.ViewModels
 {
-    public partial class EmpPayRateDetailsViewModel : ViewModelBase, IQueryAttributable
+    public partial class EmployeePayRateDetailsViewModel : ViewModelBase, IQueryAttributable
     {
         private readonly IAppUtil _appUtil;
         private readonly ILogger _logger;
@@ -20,9 +21,11 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
         [ObservableProperty] private string _pageTitle;
         [ObservableProperty] private string _empFullName;
         [ObservableProperty] private string _empNumber;
+        [ObservableProperty] private bool _isUnpaidWorker;
+        [ObservableProperty] private bool _hasPayrates;
         private List<Payrate> _payrates;
 
-        public EmpPayRateDetailsViewModel(IAppUtil appUtil, ILogger logger)
+        public EmployeePayRateDetailsViewModel(IAppUtil appUtil, ILogger logger)
         {
             _appUtil = appUtil;
             _logger = logger;
@@ -48,6 +51,7 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                 
                 // An empty or missing rate list returns early, so a "SelectedPayrate" entry in the
                 // same query is never applied and the date list is left unchanged.
+                HasPayrates = _payrates != null && _payrates.Any();
                 if (_payrates == null || !_payrates.Any()) return;
                 
                 // Calculate percentage changes
@@ -61,6 +65,19 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                 SelectedPayrate = query["SelectedPayrate"] as Payrate;
         }
 
+        /// <summary>
+        /// Opens the transfer departments / labor codes of the selected rate (the Pay module's
+        /// EmployeeTransferDepartments screen, which reads it under this key).
+        /// </summary>
+        [RelayCommand]
+        private async Task NavigateToTransferDepartment()
+        {
+            await Shell.Current.GoToAsync("EmployeeTransferDepartments", new Dictionary<string, object>
+            {
+                { "TransferDepartmentOrLaborCodes", SelectedPayrate }
+            });
+        }
+
         private void SetPercentageChange()
         {
             var previousRate = 0.0;
@@ -72,12 +89,12 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                 if (item.payRateId == _payrates.OrderBy(x => x.effectiveStartDate).FirstOrDefault().payRateId)
                 {
                     item.ratePercentagechange = TextHelper.GetText("Start");
-                    previousRate = item.rate;
+                    previousRate = item.rate ?? 0;
                 }
                 else
                 {                    
                     //Calculate change
-                    var val = CalculatePercentageChange(previousRate, item.rate);
+                    var val = CalculatePercentageChange(previousRate, item.rate ?? 0);
                     // Any change above 1000 percent is shown as a fixed ">1000%" label so that a
                     // very low earlier rate does not produce a huge figure; for example 0.50 to
                     // 10.00 gives 1900 percent.
@@ -89,7 +106,7 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                     {
                         item.ratePercentagechange = $"{val:0.00}" + " %";
                     }
-                    previousRate = item.rate;
+                    previousRate = item.rate ?? 0;
                 }
             }
         }

@@ -14,20 +14,17 @@ public partial class ManageEmployeeSummary : ContentView
     /// Exposes the host page's point balance, pay-rate flag and pay-rate list as bindable
     /// properties so the page can set them from XAML.
     /// </summary>
-    public ManageEmployeeSummary()
-    {
-        InitializeComponent();
-    }
+    ManageEmployeeSummaryViewModel ViewModel => BindingContext as ManageEmployeeSummaryViewModel;
 
     public static readonly BindableProperty CurrentPointBalanceProperty = BindableProperty.Create(
         "CurrentPointBalance",
         typeof(decimal),
-        typeof(ManageEmployeeDetailsPage),
+        typeof(ManageEmployeeSummary),
         propertyChanged: (bindable, _, newValue) =>
         {
             // The new value is passed on only when the bound object is a
             // ManageEmployeeSummaryViewModel; otherwise the change is ignored.
-            if (bindable is ManageEmployeeSummaryViewModel context)
+            if (bindable.BindingContext is ManageEmployeeSummaryViewModel context)
             {
                 // The unboxing cast matches the decimal return type declared for this property.
                 context.CurrentPointBalance = (decimal)newValue;
@@ -37,10 +34,10 @@ public partial class ManageEmployeeSummary : ContentView
     public static readonly BindableProperty HasPayratesProperty = BindableProperty.Create(
         "HasPayrates",
         typeof(bool),
-        typeof(ManageEmployeeDetailsPage),
+        typeof(ManageEmployeeSummary),
         propertyChanged: (bindable, _, newValue) =>
         {
-            if (bindable is ManageEmployeeSummaryViewModel context)
+            if (bindable.BindingContext is ManageEmployeeSummaryViewModel context)
             {
                 context.HasPayrates = (bool)newValue;
             }
@@ -49,10 +46,10 @@ public partial class ManageEmployeeSummary : ContentView
     public static readonly BindableProperty ClockInsProperty = BindableProperty.Create(
         "HasPayrates",
         typeof(bool),
-        typeof(ManageEmployeeDetailsPage),
+        typeof(ManageEmployeeSummary),
         propertyChanged: (bindable, _, newValue) =>
         {
-            if (bindable is ManageEmployeeSummaryViewModel context)
+            if (bindable.BindingContext is ManageEmployeeSummaryViewModel context)
             {
                 context.HasPayrates = (bool)newValue;
             }
@@ -61,10 +58,10 @@ public partial class ManageEmployeeSummary : ContentView
     public static readonly BindableProperty MyPayratesProperty = BindableProperty.Create(
         "MyPayrates",
         typeof(ObservableCollection<Payrate>),
-        typeof(ManageEmployeeDetailsPage),
+        typeof(ManageEmployeeSummary),
         propertyChanged: (bindable, _, newValue) =>
         {
-            if (bindable is ManageEmployeeSummaryViewModel context)
+            if (bindable.BindingContext is ManageEmployeeSummaryViewModel context)
             {
                 // A null collection casts to null, so the view model's MyPayrates is cleared
                 // rather than left holding the old list.

@@ -6,8 +6,10 @@ namespace DralaVan.Modules.ManageEmployees.Views;
 
 public partial class ManageEmployeeTimeOff : ContentView
 {
-	private sealed partial class bu
+	private sealed partial class PendingRequestTemplate
 	{
+		internal ManageEmployeeTimeOff root;
+
 		/// <summary>
 		/// Builds one row of the time-off list; the returned Grid is the template root, and each
 		/// row's BindingContext is a single time-off request item.

@@ -2,7 +2,6 @@ namespace DralaVan.Modules.ManageEmployees.Views;
 
 using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Shared.Models.TimeOff;
-using DralaVan.Shared.Utilities.Analytics;
 
 [XamlFilePath("Views/ManageEmployeeTimeOff.xaml")]
 public partial class ManageEmployeeTimeOff : ContentView
@@ -13,11 +12,6 @@ public partial class ManageEmployeeTimeOff : ContentView
 
     private double startY;
     private double translationStart;
-
-    public ManageEmployeeTimeOff()
-    {
-        InitializeComponent();
-    }
 
     public void SetupPanGestures()
     {

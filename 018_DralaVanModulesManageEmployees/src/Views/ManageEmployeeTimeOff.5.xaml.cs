@@ -7,6 +7,13 @@ namespace DralaVan.Modules.ManageEmployees.Views;
 
 public partial class ManageEmployeeTimeOff : global::Microsoft.Maui.Controls.ContentView
 {
+	private sealed class ApprovedRequestTemplate
+	{
+		internal ManageEmployeeTimeOff root;
+
+		internal object LoadDataTemplate() => root.LoadTimeOffRequestTemplate();
+	}
+
 	/// <summary>
 	/// Builds one time-off row for the request list: a 3×3 grid whose BindingContext is a single
 	/// request item, supplying HoursTakenFormatted, BenefitCode and TimeOffDateFormatted.

@@ -6,6 +6,7 @@ using DralaVan.Modules.ManageEmployees.ViewModels;
 using DralaVan.Shared.Controls;
 using DralaVan.Shared.Extensions;
 using DralaVan.Shared.Models.TimeOff;
+using TranslateResourceExtension = DralaVan.Modules.ManageEmployees.Extensions.TranslateResourceExtension;
 
 namespace DralaVan.Modules.ManageEmployees.Views;
 /// <summary>
@@ -13,6 +14,10 @@ namespace DralaVan.Modules.ManageEmployees.Views;
 /// </summary>
 public partial class ManageEmployeeTimeOff : ContentView
 {
+    private ManageEmployeeTimeOff vwManageEmployeeTimeOff;
+    private Label pendingRequestsLabel, noPendingRequestsLabel, approvedRequestsLabel, noApprovedRequestsLabel;
+    private StackLayout slPendingRequests, slApprovedRequests;
+
     public ManageEmployeeTimeOff()
     {
         InitializeComponent();

@@ -16,14 +16,14 @@ namespace Refit.Implementation
 
     [ExcludeFromCodeCoverage]
     [DebuggerNonUserCode]
-    [global::DralaVan.Modules.ManageEmployeesRefitInternalGenerated.Preserve]
+    [global::DralaVan.Modules.ManageEmployees.RefitInternalGenerated.Preserve]
     [global::System.Reflection.Obfuscation(Exclude=true)]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal static partial class Generated
     {
         [ExcludeFromCodeCoverage]
         [DebuggerNonUserCode]
-        [global::DralaVan.Modules.ManageEmployeesRefitInternalGenerated.Preserve]
+        [global::DralaVan.Modules.ManageEmployees.RefitInternalGenerated.Preserve]
         [global::System.Reflection.Obfuscation(Exclude=true)]
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         partial class DralaVanModulesManageEmployeesServicesIImmunization : global::DralaVan.Modules.ManageEmployees.Services.IImmunization
@@ -96,16 +96,11 @@ namespace Refit.Implementation
     using global::System.Diagnostics.CodeAnalysis;
     using Refit;
 
-    [ExcludeFromCodeCoverage]
-    [DebuggerNonUserCode]
-    [global::DralaVan.Modules.ManageEmployeesRefitInternalGenerated.Preserve]
-    [global::System.Reflection.Obfuscation(Exclude=true)]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal static partial class Generated
     {
         [ExcludeFromCodeCoverage]
         [DebuggerNonUserCode]
-        [global::DralaVan.Modules.ManageEmployeesRefitInternalGenerated.Preserve]
+        [global::DralaVan.Modules.ManageEmployees.RefitInternalGenerated.Preserve]
         [global::System.Reflection.Obfuscation(Exclude=true)]
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         partial class DralaVanModulesManageEmployeesServicesIManageEmployeeService : global::DralaVan.Modules.ManageEmployees.Services.IManageEmployeeService
@@ -483,16 +478,11 @@ namespace Refit.Implementation
     using global::System.Diagnostics.CodeAnalysis;
     using Refit;
 
-    [ExcludeFromCodeCoverage]
-    [DebuggerNonUserCode]
-    [global::DralaVan.Modules.ManageEmployeesRefitInternalGenerated.Preserve]
-    [global::System.Reflection.Obfuscation(Exclude=true)]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal static partial class Generated
     {
         [ExcludeFromCodeCoverage]
         [DebuggerNonUserCode]
-        [global::DralaVan.Modules.ManageEmployeesRefitInternalGenerated.Preserve]
+        [global::DralaVan.Modules.ManageEmployees.RefitInternalGenerated.Preserve]
         [global::System.Reflection.Obfuscation(Exclude=true)]
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         partial class DralaVanModulesManageEmployeesServicesIPointBalance : global::DralaVan.Modules.ManageEmployees.Services.IPointBalance
