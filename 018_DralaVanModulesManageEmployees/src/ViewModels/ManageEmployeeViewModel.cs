@@ -17,7 +17,7 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
 {
     /// <summary>
     /// The ManageEmployee page: one employee ("Employee", an EmployeeInfo) with its summary, time
-    /// card and time off tabs. The summary tab binds Summary; the time off tab binds this view model.
+    /// card and time off tabs. The summary tab binds Summary, the time card tab TimeCard; the time off tab binds this view model.
     /// </summary>
     public partial class ManageEmployeeViewModel : ViewModelBase
     {
@@ -32,6 +32,7 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
         [ObservableProperty] private EmployeeInfo _employeeInfo;
         [ObservableProperty] private string _selectedTab = SummaryTab;
         [ObservableProperty] private ManageEmployeeSummaryViewModel _summary;
+        [ObservableProperty] private ManageEmployeeTimeCardViewModel _timeCard;
 
         // time off tab
         [ObservableProperty] private RefreshObject _refreshObj;
@@ -53,6 +54,7 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
             _logger = logger;
             _manageEmployeeService = authenticatedApimClient.CreateService<IManageEmployeeService>();
             Summary = new ManageEmployeeSummaryViewModel(this);
+            TimeCard = new ManageEmployeeTimeCardViewModel(this, _manageEmployeeService, appUtil, logger);
             RefreshObj = new RefreshObject { DataRefresh = false, IsNoRecordsTextVisible = true };
         }
 
@@ -79,7 +81,7 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
 
         public async Task LoadData()
         {
-            await Task.WhenAll(LoadProfile(), LoadPayrates(), LoadTimeOff());
+            await Task.WhenAll(LoadProfile(), LoadPayrates(), LoadTimeOff(), TimeCard.LoadData());
         }
 
         private async Task LoadProfile()

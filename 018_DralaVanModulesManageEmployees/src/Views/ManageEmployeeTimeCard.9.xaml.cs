@@ -5,4 +5,5 @@ namespace DralaVan.Modules.ManageEmployees.Views;
 
 public partial class ManageEmployeeTimeCard : ContentView
 {
+    ManageEmployeeTimeCardViewModel ViewModel => BindingContext as ManageEmployeeTimeCardViewModel;
 }

@@ -131,5 +131,15 @@ namespace DralaVan.Shared.Models
         public string ProfilePicture { get; set; }
 
         public string ProfilePictureFormatted => ProfilePicture;
+
+        [JsonProperty("employeeNumber")]
+        public int EmployeeNumber { get; set; }
+
+        [JsonProperty("clientId")]
+        public int ClientId { get; set; }
+
+        public string NameFormatted => $"{FirstName} {LastName}";
+
+        public string FormatedEEInfo => $"EE#{EmployeeNumber} - {ClientId}";
     }
 }
