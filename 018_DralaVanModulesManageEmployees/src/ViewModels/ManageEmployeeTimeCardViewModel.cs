@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using DralaVan.Modules.ManageEmployees.Helpers;
 using DralaVan.Modules.ManageEmployees.Services;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
@@ -68,6 +69,8 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                 var response = await _manageEmployeeService.GetTimeCardApprovalDetailsForEmployee(_appUtil.SelectedClient.ClientId, EmployeeInfo.EmployeeUid);
                 TimeCardPayPeriodDetails = response.IsSuccessStatusCode ? await ServiceHelper<EmployeePayPeriodReviewDetails>.ReadResponse(response) : null;
                 CanViewPayItemsCurrent = TimeCardPayPeriodDetails?.CurrentPayPeriod?.HasAnyPayItems == true;
+                foreach (var approval in TimeCardApprovalHistory ?? new List<TimeCardApprovalData>())
+                    approval.FormattedApprovalText = $"{TextHelper.GetText("ApprovedBy")} {approval.UserName} {approval.DateApprovedString}";
 
                 var locations = await _manageEmployeeService.GetPunchLocationRestrictions(_appUtil.SelectedClient.ClientId, EmployeeInfo.EmployeeUid);
                 PunchLocationDetails = locations.IsSuccessStatusCode ? await ServiceHelper<PunchLocationData>.ReadResponse(locations) : null;
@@ -101,7 +104,10 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                 {
                     TimeCardApprovalPostDetailsData = await ServiceHelper<TimeCardApprovalResponse>.ReadResponse(response);
                     if (TimeCardApprovalPostDetailsData != null)
+                    {
+                        TimeCardApprovalPostDetailsData.FormattedApprovalText = $"{TextHelper.GetText("ApprovedBy")} {TimeCardApprovalPostDetailsData.UserName} {TimeCardApprovalPostDetailsData.DateApprovedString}";
                         TimeCardApprovalPostDetailsData.IsFormattedApprovedStringVisibile = true;
+                    }
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,92 @@
+using DralaVan.Host;
+using DralaVan.Modules.ManageEmployees.ViewModels;
+using DralaVan.Modules.ManageEmployees.Views;
+using DralaVan.Shared.Utilities;
+using DralaVan.Tests.Start;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Tests.ManageEmployees
+{
+    public class ManageEmployeesTests
+    {
+        /// <summary>
+        /// Signs in as the sample manager, loads the team as the manager dashboard does with its
+        /// MyTeam view (LoadData), and taps Sam Worker, which opens ManageEmployee.
+        /// </summary>
+        private static (Phone phone, ManageEmployeeViewModel vm) OpenSam()
+        {
+            var phone = TestApp.Phone;
+            phone.Run("goto //Login");
+            phone.Run("type User name demo");
+            phone.Run("tap Continue");
+            phone.Run("type Password secret");
+            phone.Run("tap Sign in");
+            var appUtil = phone.Services.GetRequiredService<IAppUtil>();
+            // The person and tenant of the signed-in manager (read by the myteam call).
+            appUtil.TenantId ??= "0000aaaa-0000-0000-0000-000000000064";
+            appUtil.PersonId ??= "00001b5e-0000-0000-0000-0000000003e8";
+            TestApp.Server.ClearRequests();
+
+            var team = phone.RunOnUi(() => new MyTeam()._vm);
+            phone.RunOnUi(() => team.LoadData()).Wait();
+            Assert.Equal(new[] { "Sam Worker", "Lee Helper" }, team.MyTeam.Select(m => m.NameFormatted));
+
+            phone.RunOnUi(() => { team.GoToDetailsCommand.Execute(team.MyTeam[0]); return 0; });
+            phone.Settle();
+            Assert.IsType<ManageEmployee>(phone.CurrentPage);
+            return (phone, phone.RunOnUi(() => (ManageEmployeeViewModel)phone.CurrentPage.BindingContext));
+        }
+
+        [Fact]
+        public void MyTeam_TappedMember_OpensTheirSummaryTimeCardAndTimeOff()
+        {
+            var (phone, vm) = OpenSam();
+
+            Assert.Contains(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/myteam"));
+            var summary = phone.Run("show");
+            Assert.Contains("Sam Worker", summary);
+            Assert.Contains("Warehouse Associate", summary);
+            Assert.True(vm.Summary.HasPayrates);
+
+            phone.Run("tap Time off");
+            Assert.Single(vm.PendingRequests);
+            Assert.Contains("VAC", phone.Run("show"));
+
+            phone.Run("tap Time card");
+            Assert.Contains("32.00 hrs", phone.Run("show"));
+            Assert.Equal("Approved by Dana Demo 9:15 AM ET on November 21, 2026", vm.TimeCard.TimeCardApprovalHistory[0].FormattedApprovalText);
+        }
+
+        [Fact]
+        public void TimeCard_Approve_PostsThePreviousPeriodAndShowsWhoApproved()
+        {
+            var (phone, vm) = OpenSam();
+            phone.Run("tap Time card");
+            phone.Run("tap Approve time card");
+
+            var sent = TestApp.Server.Requests.Single(r => r.Method == "POST" && r.Path.EndsWith("/timecardapproval"));
+            Assert.Contains("\"employeeUid\":7002", sent.Body.Replace(" ", ""));
+            Assert.True(sent.Body.Contains("2026-11-22"), sent.Body);
+            Assert.Contains("Approved by Dana Demo", phone.Run("show"));
+        }
+
+        [Fact]
+        public void PayRateDetails_ShowsTheCurrentRateAndOpensItsTransferDepartments()
+        {
+            var (phone, vm) = OpenSam();
+            phone.Run("tap Pay rate details");
+
+            Assert.IsType<EmployeePayRateDetails>(phone.CurrentPage);
+            var screen = phone.Run("show");
+            Assert.Contains("$27.50", screen);
+            Assert.Contains("10.00 %", screen);
+
+            phone.Run("tap Transfer Department");
+            Assert.Equal("EmployeeTransferDepartments", phone.CurrentPage.GetType().Name);
+            Assert.Contains("Warehouse", phone.Run("show"));
+            phone.Run("back");
+            phone.Run("back");
+        }
+    }
+}
