@@ -11,16 +11,12 @@ using DralaVan.Modules.ManageEmployees.Views;
 using DralaVan.Modules.MyProfile.Views;
 #endif
 using DralaVan.Modules.Schedule.Views;
-#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
-#endif
 using Microsoft.Maui.Controls;
 #if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
 #endif
-#if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
-#endif
 #if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
@@ -111,13 +107,11 @@ namespace DralaVan.MAUI
 #if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
 #endif
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
+#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
 #endif
-#if WITH_AUTORUN
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
-#endif
 
             //Setitngs Module
 #if WITH_SETTINGS
@@ -139,9 +133,7 @@ namespace DralaVan.MAUI
 #endif
 
             //My Documents
-#if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-#endif
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
