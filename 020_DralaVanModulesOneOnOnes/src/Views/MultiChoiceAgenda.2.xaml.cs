@@ -6,11 +6,6 @@ namespace DralaVan.Modules.OneOnOnes.Views;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class MultiChoiceAgenda : ContentView
 {
-	public MultiChoiceAgenda()
-	{
-		InitializeComponent();
-	}
-
 	/// <summary>
 	/// Converters go into Resources first so the lookups below resolve them locally.
 	/// </summary>
@@ -36,7 +31,7 @@ public partial class MultiChoiceAgenda : ContentView
 		var singleChoiceOptions = new StackLayout { Margin = new Thickness(13, 0, 0, 12) };
 		singleChoiceOptions.SetBinding(BindableLayout.ItemsSourceProperty, "OptionsList");
 		singleChoiceOptions.SetBinding(VisualElement.IsVisibleProperty, "SingleChoice");
-		BindableLayout.SetItemTemplate(singleChoiceOptions, new DataTemplate(CreateSingleChoiceOption));
+		BindableLayout.SetItemTemplate(singleChoiceOptions, CreateSingleChoiceTemplate());
 		editableSection.Children.Add(singleChoiceOptions);
 
 		var multiChoiceContainer = new StackLayout { Padding = new Thickness(0, 12, 0, 0) };

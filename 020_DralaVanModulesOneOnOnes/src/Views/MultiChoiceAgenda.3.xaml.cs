@@ -51,6 +51,60 @@ public partial class MultiChoiceAgenda : ContentView
     }
 
     /// <summary>
+    /// One option of a multiple-answer question, as MultiChoiceAgenda.xaml lays it out: a checkbox
+    /// checked when the current user's notes hold the option, and its title; a tap toggles it.
+    /// </summary>
+    private object CreateMultiChoiceOption()
+    {
+        var grid = new Grid
+        {
+            HorizontalOptions = LayoutOptions.FillAndExpand,
+            VerticalOptions = LayoutOptions.Fill,
+            Margin = new Thickness(20, 0, 0, 16),
+            ColumnSpacing = 8,
+            ColumnDefinitions = { new ColumnDefinition(GridLength.Auto), new ColumnDefinition(GridLength.Star) }
+        };
+        var tap = new TapGestureRecognizer { NumberOfTapsRequired = 1 };
+        tap.Tapped += MultiChoiceCheckbox_Tapped;
+        grid.GestureRecognizers.Add(tap);
+
+        var checkbox = new SvgCachedImage
+        {
+            WidthRequest = 18,
+            HeightRequest = 18,
+            AutomationId = "svgChoices",
+            HorizontalOptions = LayoutOptions.Start,
+            VerticalOptions = LayoutOptions.Center
+        };
+        foreach (var (selected, source) in new[] { (true, "checkbox_checked"), (false, "checkbox_unchecked") })
+        {
+            var isSelected = new MultiBinding
+            {
+                Mode = BindingMode.OneWay,
+                Converter = LookupResource("AnswerIsSelectedBoolConverter") as IMultiValueConverter
+            };
+            isSelected.Bindings.Add(new Binding("Pk"));
+            isSelected.Bindings.Add(new Binding("CurrentUserNotes.Choices.Edges",
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(McqQuestionAndNotes))));
+            var trigger = new DataTrigger(typeof(SvgCachedImage)) { Binding = isSelected, Value = selected };
+            trigger.Setters.Add(new Setter { Property = CachedImage.SourceProperty, Value = ImageSource.FromFile(source) });
+            checkbox.Triggers.Add(trigger);
+        }
+        grid.Add(checkbox, 0);
+
+        var title = new Label
+        {
+            TextColor = Colors.Black,
+            HorizontalOptions = LayoutOptions.Start,
+            VerticalOptions = LayoutOptions.Start,
+            Style = LookupResource("Body_Regular") as Style
+        };
+        title.SetBinding(Label.TextProperty, new Binding("Title"));
+        grid.Add(title, 1);
+        return grid;
+    }
+
+    /// <summary>
     /// Checks this view's resources before the application's. Returns null when the key is in
     /// neither, so the callers' "as" casts yield null.
     /// </summary>

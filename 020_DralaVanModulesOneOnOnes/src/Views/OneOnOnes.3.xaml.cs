@@ -140,6 +140,6 @@ public partial class OneOnOnes
             return cell;
         });
 
-        vwOneOnOnes.ItemTemplate = rDataTemplate;
+        lvOneOnOnesList.ItemTemplate = rDataTemplate;
     }
 }

@@ -5,12 +5,10 @@ using Microsoft.Maui.Controls;
 using DralaVan.Modules.OneOnOnes.Models;
 using DralaVan.Modules.OneOnOnes.Services;
 using DralaVan.Modules.OneOnOnes.ViewModels;
-using DralaVan.Modules.OneOnOnes.ViewModels.Login;
 using DralaVan.Modules.Reviews.Helpers;
 using DralaVan.Modules.Reviews.ViewModels;
 using DralaVan.Shared.Constants;
 using DralaVan.Shared.Models;
-using DralaVan.Shared.Models.OneOnOnes;
 using DralaVan.Shared.Services;
 using static Microsoft.Maui.ApplicationModel.Permissions;
 
