@@ -33,9 +33,7 @@ using DralaVan.Modules.Pay.Views;
 using DralaVan.Modules.Recognition.Views;
 #endif
 using DralaVan.Modules.Reviews.Views;
-#if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
-#endif
 #if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
 #endif
@@ -345,7 +343,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
 
             // OneOnOnes
-#if WITH_ONEONONES
             Routing.RegisterRoute(nameof(OneOnOnes), typeof(OneOnOnes));
             Routing.RegisterRoute(nameof(OneOnOneDetailsView), typeof(OneOnOneDetailsView));
             Routing.RegisterRoute(nameof(EditAgendaView), typeof(EditAgendaView));
@@ -359,7 +356,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RangeAgenda), typeof(RangeAgenda));
             Routing.RegisterRoute(nameof(TextAgenda), typeof(TextAgenda));
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
-#endif
 
             // TimeCard
 #if WITH_TIMECARD

@@ -83,24 +83,7 @@ public partial class OneOnOneDetailsViewModel : ViewModelBase
             QuestionAndNotes.Clear();
             foreach (var question in details.QuestionSet?.TypedQuestions?.Edges.Select(e => e.Node) ?? Enumerable.Empty<TypedQuestion>())
             {
-                QuestionAndNotes item = question switch
-                {
-                    McqTypedQuestion mcq => new McqQuestionAndNotes
-                    {
-                        SingleChoice = mcq.SingleChoice,
-                        OptionsList = new ObservableCollection<Option>(mcq.Options?.Edges.Select(e => e.Node) ?? Enumerable.Empty<Option>()),
-                    },
-                    RangeTypedQuestion range => new RangeQuestionAndNotes
-                    {
-                        Start = range.Start, End = range.End, StartText = range.StartText, EndText = range.EndText,
-                    },
-                    _ => new QuestionAndNotes(),
-                };
-                item.Pk = question.Pk;
-                item.Type = question.Type;
-                item.Title = question.Title;
-                item.Description = question.Description;
-                item.State = question.State;
+                var item = CreateQuestionAndNotes(question);
                 item.IsEditable = question.IsEditable && details.CompletedDatetime == null;
                 item.OtherUserName = OtherUser?.FullName;
                 item.OtherUserNotesShared = otherUserNotesShared;
@@ -149,6 +132,33 @@ public partial class OneOnOneDetailsViewModel : ViewModelBase
         {
             IsBusy = false;
         }
+    }
+
+    /// <summary>
+    /// The agenda item of a typed question: its kind (multiple choice with its options, range with
+    /// its ends, or text), pk, type, title, description and state.
+    /// </summary>
+    public static QuestionAndNotes CreateQuestionAndNotes(TypedQuestion question)
+    {
+        QuestionAndNotes item = question switch
+        {
+            McqTypedQuestion mcq => new McqQuestionAndNotes
+            {
+                SingleChoice = mcq.SingleChoice,
+                OptionsList = new ObservableCollection<Option>(mcq.Options?.Edges.Select(e => e.Node) ?? Enumerable.Empty<Option>()),
+            },
+            RangeTypedQuestion range => new RangeQuestionAndNotes
+            {
+                Start = range.Start, End = range.End, StartText = range.StartText, EndText = range.EndText,
+            },
+            _ => new QuestionAndNotes(),
+        };
+        item.Pk = question.Pk;
+        item.Type = question.Type;
+        item.Title = question.Title;
+        item.Description = question.Description;
+        item.State = question.State;
+        return item;
     }
 
     /// <summary>

@@ -49,7 +49,7 @@ public partial class EditAgendaMultiChoice : ContentView
             {
                 foreach (object parent in parentValues)
                 {
-                    if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out object providerValue))
+                    if (parent is VisualElement provider && provider.Resources.TryGetValue(key, out object providerValue))
                         return providerValue;
                     if (parent is ResourceDictionary dictionary && dictionary.TryGetValue(key, out object dictionaryValue))
                         return dictionaryValue;
@@ -113,8 +113,8 @@ public partial class EditAgendaMultiChoice : ContentView
 
             brd_OptionBorder.SetValue(Grid.ColumnProperty, 1);
             brd_OptionBorder.SetValue(Grid.RowProperty, 0);
-            brd_OptionBorder.SetValue(Frame.BorderColorProperty, FindResource("Gray500"));
-            brd_OptionBorder.SetValue(Frame.HasShadowProperty, false);
+            brd_OptionBorder.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, FindResource("Gray500"));
+            brd_OptionBorder.SetValue(Microsoft.Maui.Controls.Frame.HasShadowProperty, false);
 
             // DataTrigger compares values as strings, so "False" matches a false IsNew. Existing
             // options span columns 1 and 2 and take the space the hidden remove icon would use.
@@ -134,7 +134,7 @@ public partial class EditAgendaMultiChoice : ContentView
                 Binding = new Binding("BindingContext.MultipleChoiceValidation.IsValid", converter: (IValueConverter)FindResource("InverseBoolConverter"), source: FindView()),
                 Value = "False",
             };
-            validTrigger.Setters.Add(new Setter { Property = Frame.BorderColorProperty, Value = FindResource("Gray500") });
+            validTrigger.Setters.Add(new Setter { Property = Microsoft.Maui.Controls.Frame.BorderColorProperty, Value = FindResource("Gray500") });
             brd_OptionBorder.Triggers.Add(validTrigger);
 
             DataTrigger invalidTrigger = new DataTrigger(typeof(Frame))
@@ -142,7 +142,7 @@ public partial class EditAgendaMultiChoice : ContentView
                 Binding = new Binding("BindingContext.MultipleChoiceValidation.IsValid", converter: (IValueConverter)FindResource("InverseBoolConverter"), source: FindView()),
                 Value = "True",
             };
-            invalidTrigger.Setters.Add(new Setter { Property = Frame.BorderColorProperty, Value = FindResource("Red400") });
+            invalidTrigger.Setters.Add(new Setter { Property = Microsoft.Maui.Controls.Frame.BorderColorProperty, Value = FindResource("Red400") });
             brd_OptionBorder.Triggers.Add(invalidTrigger);
 
             DataTrigger isEditableTrigger = new DataTrigger(typeof(Frame))

@@ -65,7 +65,7 @@ public partial class EditAgendaMultiChoice : ContentView
 
     private void RemoveOption_Tapped(object sender, EventArgs e)
     {
-        if (sender is not SvgCachedImage svgImage)
+        if (sender is not Image svgImage)
         {
             return;
         }

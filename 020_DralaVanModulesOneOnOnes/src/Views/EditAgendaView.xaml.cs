@@ -12,11 +12,6 @@ namespace DralaVan.Modules.OneOnOnes.Views;
 
 public partial class EditAgendaView : ContentPage
 {
-    public EditAgendaView()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Resources is replaced with the template dictionary before any GetStaticResource call, so
     /// page-level lookups see only these four keys.
@@ -26,8 +21,8 @@ public partial class EditAgendaView : ContentPage
         VwEditAgenda = this;
 
         var editTemplate = new DataTemplate(new EditTemplateLoader { root = this }.LoadDataTemplate);
-        var editTemplateRange = new DataTemplate(new EditTemplateRangeLoader { root = this }.LoadDataTemplate);
-        var editTemplateMultiChoice = new DataTemplate(new EditTemplateMultiChoiceLoader { root = this }.LoadDataTemplate);
+        var editTemplateRange = CreateAgendaItemTemplate();
+        var editTemplateMultiChoice = new DataTemplate(new PublishedQuestionTemplate().LoadDataTemplate);
 
         var questionTemplateSelector = new QuestionTemplateSelector
         {
