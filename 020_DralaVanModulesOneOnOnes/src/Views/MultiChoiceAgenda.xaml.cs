@@ -22,9 +22,12 @@ public partial class MultiChoiceAgenda : ContentView
       {
         var viewmodel = FindParentHelper.FindParentBindingContext<OneOnOneDetailsViewModel>(this);
         var radio = sender as RadioButton;
-        // CheckedChanged also fires for the radio button being unchecked, so only the newly
-        // checked one submits its choice.
-        if (radio != null && radio.IsChecked)
+        // CheckedChanged also fires for the radio button being unchecked, and when the saved
+        // notes check it (also in a multiple-answer question's hidden radio list), so only a
+        // newly checked option of a single-answer question that differs from the saved choice
+        // submits it.
+        if (radio != null && radio.IsChecked && questionAndNotes.SingleChoice
+            && (questionAndNotes.CurrentUserNotes as McqNotesType)?.Choices?.Edges.FirstOrDefault()?.Node?.Option?.Pk != ((Option)radio.BindingContext).Pk)
           if (viewmodel != null)
           {
             // When the question has no Pk, -1 is sent as its id.

@@ -1,0 +1,200 @@
+using ApiServer;
+using DralaVan.Host;
+using DralaVan.Modules.OneOnOnes.Models;
+using DralaVan.Modules.OneOnOnes.ViewModels;
+using DralaVan.Modules.OneOnOnes.Views;
+using DralaVan.Shared.ViewModels;
+using DralaVan.Tests.Start;
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Tests.OneOnOnes
+{
+    public class OneOnOnesTests
+    {
+        private static Phone Phone => TestApp.Phone;
+        private static RunningApiServer Server => TestApp.Server;
+
+        private static string Open(params string[] taps)
+        {
+            Phone.Run("goto //Login");
+            Server.ClearRequests();
+            Phone.Run("goto OneOnOnes");
+            Loaded();
+            foreach (var tap in taps)
+            {
+                var tapped = Phone.Run("tap " + tap);
+                Assert.True(tapped == "", tapped + "\n" + Phone.Run("show"));
+                Loaded();
+            }
+            return Phone.Run("show");
+        }
+
+        private static void Loaded()
+        {
+            for (var i = 0; i < 200 && Phone.RunOnUi(() => Phone.CurrentPage?.BindingContext is ViewModelBase { IsBusy: true }); i++)
+                Thread.Sleep(25);
+            Phone.Settle();
+        }
+
+        private static RecordedRequest Sent(string operation) => Server.Requests.LastOrDefault(r => r.OperationName == operation);
+
+        /// <summary>Taps a header icon (ActionPageHeader shows icons, which have no text to tap).</summary>
+        private static void Tap(System.Windows.Input.ICommand command)
+        {
+            Phone.RunOnUi(() => { command.Execute(null); return 0; });
+            Phone.Settle();
+        }
+
+        private static OneOnOneDetailsViewModel Details => (OneOnOneDetailsViewModel)Phone.CurrentPage.BindingContext;
+
+        [Fact]
+        public void List_ShowsTheOtherParticipantOfEachOneOnOne()
+        {
+            var screen = Open();
+
+            Assert.IsType<Modules.OneOnOnes.Views.OneOnOnes>(Phone.CurrentPage);
+            Assert.Contains("Weekly check-in", screen);
+            Assert.Contains("Sam Worker", screen);
+            Assert.Contains("Not scheduled", screen);
+            Assert.Contains("\"status\":0.0", Sent("GetOneOnOneList").Body);
+        }
+
+        [Fact]
+        public void Details_ShowsTheAgendaWithBothParticipantsNotes()
+        {
+            var screen = Open("Weekly check-in");
+
+            Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
+            Assert.Contains("Our weekly catch-up", screen);
+            Assert.Contains("How did your week go?", screen);
+            Assert.Contains("Finished the inventory count.", screen);
+            Assert.Contains("Team goals.pdf", screen);
+            Assert.Contains("\"oneononeId\":601", Sent("GetOneOnOneDetails").Body);
+        }
+
+        [Fact]
+        public void Notes_AreSavedAsADraft()
+        {
+            Open("Weekly check-in");
+
+            Phone.Run("type CurrentUserInput A quiet week.");
+            Phone.Run("tap Training");
+            Phone.Run("type Enter a number 3");
+            Phone.Run("tap Save as draft");
+            Loaded();
+
+            var body = Sent("SaveOneOnOneNotes").Body;
+            Assert.Contains("\"QuestionId\":801,\"Answer\":\"A quiet week.\"", body);
+            Assert.Contains("\"QuestionId\":802,\"Answer\":null,\"Choices\":[{\"Option\":11},{\"Option\":12}]", body);
+            Assert.Contains("\"QuestionId\":803,\"Answer\":3", body);
+        }
+
+        [Fact]
+        public void RangeAnswer_OutsideTheRange_ShowsTheErrorAndIsNotKept()
+        {
+            Open("Weekly check-in");
+
+            Phone.Run("type Enter a number 9");
+
+            Assert.Contains("The value is out of range", Phone.Run("show"));
+            Assert.False(Details.UserHasMadeChanges);
+        }
+
+        [Fact]
+        public void Finalize_AfterConfirming_FinalizesAndReturnsToTheList()
+        {
+            Open("Weekly check-in");
+
+            Phone.Run("tap Finalize 1-on-1");
+            Phone.Run("tap Finalize");
+            Loaded();
+
+            Assert.Contains("\"oneOnOneId\":601", Sent("FinalizeOneOnOne").Body);
+            Assert.IsType<Modules.OneOnOnes.Views.OneOnOnes>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void DeleteRecurring_TheSeries_SendsSingleFalseAndReturnsToTheList()
+        {
+            Open("Weekly check-in");
+
+            Tap(Details.ActionAdditionalCommand);
+            Phone.Run("tap Delete");
+            Loaded();
+            Assert.IsType<DeleteRecurringView>(Phone.CurrentPage);
+            Phone.Run("tap This and following 1-on-1s");
+            Phone.Run("tap Delete");
+            Loaded();
+
+            Assert.Contains("\"pk\":601,\"single\":false", Sent("DeleteOneOnOne").Body);
+            Assert.IsType<Modules.OneOnOnes.Views.OneOnOnes>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void NotificationEmail_IsSentAndConfirmed()
+        {
+            Open("Weekly check-in");
+
+            Tap(Details.ActionAdditionalCommand);
+            Phone.Run("tap Send notification e-mail");
+            Loaded();
+
+            Assert.Contains("The notification e-mail was sent.", Phone.Run("show"));
+            Phone.Run("tap OK");
+            Assert.Contains("\"id\":601", Sent("SendNotificationEmail").Body);
+        }
+
+        [Fact]
+        public void Reschedule_SendsTheNewStartAndDuration()
+        {
+            Open("Weekly check-in");
+
+            Tap(Details.ActionAdditionalCommand);
+            Phone.Run("tap Reschedule");
+            Loaded();
+            Assert.IsType<RescheduleView>(Phone.CurrentPage);
+            Phone.Run("tap Save");
+            Loaded();
+
+            Assert.Contains("\"startTime\":\"2026-12-15T15:00:00+00:00\",\"duration\":30,\"scope\":\"single\",\"rrule\":{\"Frequency\":2", Sent("RescheduleOneOnOne").Body);
+            Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void EditAgenda_NewTopicIsPublished()
+        {
+            Open("Weekly check-in");
+
+            Tap(Details.ActionMainCommand);
+            Loaded();
+            Assert.IsType<EditAgendaView>(Phone.CurrentPage);
+            Assert.Contains("How did your week go?", Phone.Run("show"));
+            Phone.Run("tap Add new topic");
+            Phone.Run("tap Text");
+            var edit = (EditAgendaViewModel)Phone.CurrentPage.BindingContext;
+            Phone.RunOnUi(() => edit.OneOnOneQuestionAndNotesList.Last().Title = "Next steps");
+            Phone.Run("tap Publish edits");
+            Loaded();
+
+            var body = Sent("PublishOneEditedOnOneAgenda").Body;
+            Assert.Contains("\"Pk\":801,\"Type\":\"text\",\"Title\":\"How did your week go?\"", body);
+            Assert.Contains("\"Pk\":null,\"Type\":\"text\",\"Title\":\"Next steps\"", body);
+            Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void EditAgenda_SingleAnswerTopic_NeedsTwoTitledOptions()
+        {
+            var question = new McqQuestionAndNotes { SingleChoice = true, OptionsList = new() { new Option { Title = "Yes" }, new Option { Title = " " } } };
+            var vm = new EditAgendaViewModel(null, null, null) { UserHasMadeChanges = true };
+            vm.OneOnOneQuestionAndNotesList.Add(question);
+
+            vm.MultipleChoiceValidator(question);
+            Assert.False(vm.UserHasMadeChangesAndCanPublish);
+
+            question.SingleChoice = false;
+            vm.MultipleChoiceValidator(question);
+            Assert.True(vm.UserHasMadeChangesAndCanPublish);
+        }
+    }
+}
