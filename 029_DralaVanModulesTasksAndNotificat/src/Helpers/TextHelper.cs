@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Resources;
 using Microsoft.Maui.Controls.Xaml;
-using DralaVan.Shared.Annotations;
 using DralaVan.Shared.Helpers;
 
 namespace DralaVan.Modules.TasksAndNotifications.Helpers;

@@ -3,7 +3,6 @@ using System;
 using DralaVan.Modules.TasksAndNotifications.Helpers;
 using DralaVan.Shared.Extensions;
 using DralaVan.Shared.Helpers;
-using DralaVan.Shared.Models.Suite;
 
 namespace DralaVan.Modules.TasksAndNotifications.Models;
 

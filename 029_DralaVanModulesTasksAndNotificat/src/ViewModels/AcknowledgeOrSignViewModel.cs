@@ -14,6 +14,7 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.TasksAndNotifications;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
@@ -206,7 +207,7 @@ public partial class AcknowledgeOrSignViewModel : ViewModelBase, ITapLock, IQuer
             { "documentId", $"{AcknowledgeOrSign.PerformDocumentId}" },
             { "documentUrl", documentUrl },
             { "documentName", "Document" },
-            { "serviceClient", ServiceClients.Hcm }
+            { "serviceClient", ServiceClients.HcmClient }
         };
 
         await Shell.Current.GoToAsync("DocumentPdf", url);
