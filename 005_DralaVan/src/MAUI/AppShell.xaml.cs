@@ -23,9 +23,7 @@ using DralaVan.Modules.Settings.Views;
 #if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
 #endif
-#if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
-#endif
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
 using DralaVan.Modules.Pay.Views;
@@ -147,29 +145,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(TasksAndNotifications), typeof(TasksAndNotifications));
-#endif
 
             // Feedback Request
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(FeedbackRequest), typeof(FeedbackRequest));
-#endif
 
             // Go To Web
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(GoToWeb), typeof(GoToWeb));
-#endif
 
             // No Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NoDetails), typeof(NoDetails));
-#endif
 
             // Notification Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
-#endif
 
             // Process Flow Details
 #if WITH_TASKSANDNOTIFICATIONS
@@ -182,9 +170,7 @@ namespace DralaVan.MAUI
 #endif
 
             // AcknowledgeOrSign 
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
-#endif
 
             // Immunization Records View
 #if WITH_MYPROFILE

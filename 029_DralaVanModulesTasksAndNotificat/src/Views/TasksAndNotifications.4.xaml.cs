@@ -7,6 +7,8 @@ public partial class TasksAndNotifications : ContentPage
     public TasksAndNotifications(TasksAndNotificationsViewModel viewModel)
     {
         InitializeComponent();
+        // The task rows are built by LoadDataTemplate (the XAML row binds another version's task model).
+        lvTasks.ItemTemplate = new DataTemplate(LoadDataTemplate);
         BindingContext = viewModel;
     }
 }

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using DralaVan.Modules.TasksAndNotifications.Models;
-using DralaVan.Modules.TasksAndNotifications.Views.Shared;
 using DralaVan.Shared;
-using DralaVan.Shared.Utils;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using CommunityToolkit.Mvvm.Messaging;

@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.TasksAndNotifications.Messages;
+using NavigationType = DralaVan.Modules.TasksAndNotifications.Messages.NavigationType;
 using DralaVan.Modules.TasksAndNotifications.ViewModels;
 using DralaVan.Shared.Constants;
 using DralaVan.Shared.Models.TasksAndNotifications;
@@ -18,23 +19,25 @@ public partial class TasksAndNotifications : ContentPage
 
     private TasksAndNotificationsViewModel? ViewModel => BindingContext as TasksAndNotificationsViewModel;
 
-    public void ScrollTasksList(object? sender, ItemVisibilityEventArgs args)
+    public async void ScrollTasksList(object? sender, ItemVisibilityEventArgs args)
     {
         if (BindingContext is TasksAndNotificationsViewModel viewModel)
         {
             if (viewModel.TasksList.Count - args.ItemIndex == TasksAndNotificationsConstants.ItemCountTaskListEnd)
             {
+                await viewModel.LoadNextTasksPage();
                 lvTasks.ScrollTo(viewModel.ItemToScrollTo, ScrollToPosition.MakeVisible, true);
             }
         }
     }
 
-    public void ScrollNotificationsList(object? sender, ItemVisibilityEventArgs args)
+    public async void ScrollNotificationsList(object? sender, ItemVisibilityEventArgs args)
     {
         if (BindingContext is TasksAndNotificationsViewModel viewModel)
         {
             if (viewModel.NotificationsList.Count - args.ItemIndex == TasksAndNotificationsConstants.ItemCountTaskListEnd)
             {
+                await viewModel.LoadNextNotificationsPage();
                 lvNotifications.ScrollTo(viewModel.ItemToScrollTo, ScrollToPosition.MakeVisible, true);
             }
         }
