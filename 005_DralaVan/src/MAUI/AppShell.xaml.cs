@@ -165,9 +165,7 @@ namespace DralaVan.MAUI
 #endif
 
             // Workflow
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
-#endif
 
             // AcknowledgeOrSign 
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));

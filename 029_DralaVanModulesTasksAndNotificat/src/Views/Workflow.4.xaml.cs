@@ -9,6 +9,7 @@ using DralaVan.Shared.Controls;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Extensions;
 using DralaVan.Shared.Models;
+using TranslateResourceExtension = DralaVan.Modules.TasksAndNotifications.Extensions.TranslateResourceExtension;
 
 namespace DralaVan.Modules.TasksAndNotifications.Views;
 

@@ -10,6 +10,8 @@ public partial class Workflow : ContentPage
     public Workflow(WorkflowViewModel workflowViewModel) : base()
     {
         InitializeComponent();
+        // Each pending change is shown by LoadDataTemplate (field name, old value, new value).
+        BindableLayout.SetItemTemplate(PendingChanges, new DataTemplate(LoadDataTemplate));
         // Set after InitializeComponent so XAML bindings resolve against the view model.
         BindingContext = workflowViewModel;
     }

@@ -56,7 +56,7 @@ namespace DralaVan.Tests.TasksAndNotifications
             Phone.RunOnUi(() => vm.LoadNextTasksPage()).Wait();
             Phone.RunOnUi(() => vm.LoadNextTasksPage()).Wait();
             Assert.Single(TestApp.Server.Requests, r => r.Path.EndsWith("/tasksList") && r.Query == "page=2");
-            Assert.Equal(5, vm.TasksList.Count);
+            Assert.Equal(6, vm.TasksList.Count);
         }
 
         [Fact]
@@ -127,6 +127,23 @@ namespace DralaVan.Tests.TasksAndNotifications
             Open("Enroll in 2027 benefits", "Open on the web");
             Assert.IsType<GoToWeb>(Phone.CurrentPage);
             Assert.Contains("http://127.0.0.1:5080/benefits/enrollment", Phone.Device.OpenedUrls);
+        }
+
+        [Fact]
+        public void Workflow_ShowsTheChangeAndSendsTheApproval()
+        {
+            var screen = Open("Approve Sam Worker's address change");
+            Assert.IsType<Workflow>(Phone.CurrentPage);
+            Assert.Contains("9 New Street", screen);
+            Assert.Contains("Dana Demo", screen);
+
+            Phone.Run("type Reason Confirmed with Sam");
+            Phone.Run("tap Approve");
+
+            var body = Sent("POST", "/task/11111111-0000-0000-0000-000000000006/tasktype/Workflow").Body;
+            Assert.Contains("\"taskAction\":\"approved\"", body);
+            Assert.Contains("\"approvalRequestToken\":\"55555555-0000-0000-0000-000000000002\",\"reason\":\"Confirmed with Sam\"", body);
+            Assert.IsType<DralaVan.Modules.TasksAndNotifications.Views.TasksAndNotifications>(Phone.CurrentPage);
         }
     }
 }
