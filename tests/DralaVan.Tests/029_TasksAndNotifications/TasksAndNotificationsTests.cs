@@ -1,4 +1,6 @@
+using System.Runtime.CompilerServices;
 using ApiServer;
+using DralaVan.Shared.Config;
 using DralaVan.Host;
 using DralaVan.Modules.TasksAndNotifications.ViewModels;
 using DralaVan.Modules.TasksAndNotifications.Views;
@@ -145,5 +147,27 @@ namespace DralaVan.Tests.TasksAndNotifications
             Assert.Contains("\"approvalRequestToken\":\"55555555-0000-0000-0000-000000000002\",\"reason\":\"Confirmed with Sam\"", body);
             Assert.IsType<DralaVan.Modules.TasksAndNotifications.Views.TasksAndNotifications>(Phone.CurrentPage);
         }
+
+        [Fact]
+        public void FailedCompletion_ShowsTheErrorAndStaysOnTheTask()
+        {
+            // A stand-in that answers this task's completion with 500.
+            var folder = Path.Combine(Path.GetDirectoryName(SourceFile()), "data", "failing");
+            using var server = ApiServerHost.Start(0, null, folder, ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var baseUrl = config.BaseUrl;
+            config.BaseUrl = server.BaseUrl;
+            try
+            {
+                Open("Approve Sam Worker's time off", "Mark complete");
+                Assert.Contains("The task could not be completed.", Phone.Run("show"));
+                Assert.Equal("", Phone.Run("tap OK"));
+                Assert.IsType<NoDetails>(Phone.CurrentPage);
+                Assert.Contains(server.Requests, r => r.Method == "POST" && r.Path.Contains("/task/11111111-0000-0000-0000-000000000002/"));
+            }
+            finally { config.BaseUrl = baseUrl; }
+        }
+
+        private static string SourceFile([CallerFilePath] string file = null) => file;
     }
 }
