@@ -13,16 +13,12 @@ using DralaVan.Modules.ManageEmployees.Views;
 using DralaVan.Modules.MyProfile.Views;
 #endif
 using DralaVan.Modules.Schedule.Views;
-#if WITH_AUTORUN
 using DralaVan.Modules.AutoRun.Views;
-#endif
 using Microsoft.Maui.Controls;
 #if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
 #endif
-#if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
-#endif
 using DralaVan.Modules.TasksAndNotifications.Views;
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
@@ -53,9 +49,7 @@ using DralaVan.Modules.Paths.Views;
 #if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
 #endif
-#if WITH_EXPENSE
 using DralaVan.Modules.Expense.Views;
-#endif
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
 #endif
@@ -115,9 +109,7 @@ namespace DralaVan.MAUI
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
 #endif
-#if WITH_AUTORUN
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
-#endif
 
             //Setitngs Module
 #if WITH_SETTINGS
@@ -139,9 +131,7 @@ namespace DralaVan.MAUI
 #endif
 
             //My Documents
-#if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-#endif
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
@@ -457,33 +447,31 @@ namespace DralaVan.MAUI
 #endif
 
             // Expense
-#if WITH_EXPENSE
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));
             Routing.RegisterRoute(nameof(ExpenseReports), typeof(ExpenseReports));
             Routing.RegisterRoute(nameof(CreateReport), typeof(CreateReport));
+            Routing.RegisterRoute(nameof(MapAddress), typeof(MapAddress));
+            Routing.RegisterRoute(nameof(AddNewAttendee), typeof(AddNewAttendee));
+            Routing.RegisterRoute(nameof(MoveExpense), typeof(MoveExpense));
+            Routing.RegisterRoute(nameof(UnattachedExpenses), typeof(UnattachedExpenses));
+            Routing.RegisterRoute(nameof(ExpenseReceipt), typeof(ExpenseReceipt));
+            Routing.RegisterRoute(nameof(MyReceipts), typeof(MyReceipts));
+            Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
+            Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
+            Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
+            Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
+            Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
+            Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
             Routing.RegisterRoute(nameof(ExpenseDetailReport), typeof(ExpenseDetailReport));
             Routing.RegisterRoute(nameof(AddExpenseItem), typeof(AddExpenseItem));
             Routing.RegisterRoute(nameof(ExpenseVendors), typeof(ExpenseVendors));
             Routing.RegisterRoute(nameof(Attendees), typeof(Attendees));
             Routing.RegisterRoute(nameof(ExpenseMileageEntry), typeof(ExpenseMileageEntry));
-            Routing.RegisterRoute(nameof(MapAddress), typeof(MapAddress));
             Routing.RegisterRoute(nameof(AddAttendees), typeof(AddAttendees));
-            Routing.RegisterRoute(nameof(AddNewAttendee), typeof(AddNewAttendee));
-            Routing.RegisterRoute(nameof(MoveExpense), typeof(MoveExpense));
-            Routing.RegisterRoute(nameof(UnattachedExpenses), typeof(UnattachedExpenses));
             Routing.RegisterRoute(nameof(ViewExpense), typeof(ViewExpense));
-            Routing.RegisterRoute(nameof(ExpenseReceipt), typeof(ExpenseReceipt));
-            Routing.RegisterRoute(nameof(MyReceipts), typeof(MyReceipts));
             Routing.RegisterRoute(nameof(ItemizedExpense), typeof(ItemizedExpense));
             Routing.RegisterRoute(nameof(EditItemizeExpense), typeof(EditItemizeExpense));
-            Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
-            Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
-            Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
-            Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
-            Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
-            Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
-#endif
 
             //AI
 #if WITH_CONVERSATIONALASSISTANT
