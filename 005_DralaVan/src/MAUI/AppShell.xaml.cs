@@ -17,9 +17,7 @@ using Microsoft.Maui.Controls;
 using DralaVan.Modules.Settings.Views;
 #endif
 using DralaVan.Modules.Documents.Views;
-#if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
-#endif
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
 using DralaVan.Modules.Pay.Views;
@@ -133,29 +131,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(TasksAndNotifications), typeof(TasksAndNotifications));
-#endif
 
             // Feedback Request
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(FeedbackRequest), typeof(FeedbackRequest));
-#endif
 
             // Go To Web
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(GoToWeb), typeof(GoToWeb));
-#endif
 
             // No Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NoDetails), typeof(NoDetails));
-#endif
 
             // Notification Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
-#endif
 
             // Process Flow Details
 #if WITH_TASKSANDNOTIFICATIONS
@@ -163,14 +151,10 @@ namespace DralaVan.MAUI
 #endif
 
             // Workflow
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
-#endif
 
             // AcknowledgeOrSign 
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
-#endif
 
             // Immunization Records View
 #if WITH_MYPROFILE
