@@ -90,3 +90,32 @@ namespace DralaVan.Tests.ManageEmployees
         }
     }
 }
+
+namespace DralaVan.Tests.ManageEmployees
+{
+    using DralaVan.Shared.Models.Pay;
+
+    public class PayRateRulesTests
+    {
+        [Fact]
+        public void PayRateDetails_TagsAndOrdersRates_AndCapsLargeChanges()
+        {
+            var vm = TestApp.Phone.Services.GetRequiredService<EmployeePayRateDetailsViewModel>();
+            var today = DateTime.Now.Date;
+            var rates = new List<Payrate>
+            {
+                new() { payRateId = "past", rate = 0.5, effectiveStartDate = today.AddYears(-2), effectiveEndDate = today.AddYears(-1) },
+                new() { payRateId = "current", rate = 10, effectiveStartDate = today.AddYears(-1).AddDays(1), effectiveEndDate = today.AddYears(1) },
+                new() { payRateId = "future", rate = 11, effectiveStartDate = today.AddDays(10), effectiveEndDate = today.AddYears(2) },
+            };
+
+            TestApp.Phone.RunOnUi(() => { vm.ApplyQueryAttributes(new Dictionary<string, object> { { "MyPayrate", rates } }); return 0; });
+
+            Assert.Equal(new[] { "future", "current", "past" }, vm.EffectiveDate.Select(r => r.payRateId));
+            Assert.EndsWith("(Past)", rates[0].formattedEffectiveDate);
+            Assert.EndsWith("(Current)", rates[1].formattedEffectiveDate);
+            Assert.EndsWith("(Future)", rates[2].formattedEffectiveDate);
+            Assert.Equal(new[] { "Start", ">1000%", "10.00 %" }, rates.Select(r => r.ratePercentagechange));
+        }
+    }
+}
