@@ -72,6 +72,28 @@ namespace DralaVan.Tests.ManageEmployees
         }
 
         [Fact]
+        public void FailedPayRateAndTimeOffCalls_HidePayRatesAndShowTheRetryView()
+        {
+            using var server = ApiServer.ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "018_ManageEmployees", "data", "Failing"), ApiServer.ApiServerHost.DefaultDataFolder);
+            var config = TestApp.Phone.Services.GetRequiredService<DralaVan.Shared.Config.IAppConfiguration>();
+            var apim = config.ApimUrl;
+            config.ApimUrl = server.BaseUrl + apim[TestApp.Server.BaseUrl.Length..];
+            try
+            {
+                var (phone, vm) = OpenSam();
+
+                Assert.False(vm.Summary.HasPayrates);
+                Assert.DoesNotContain("Pay rate details", phone.Run("show"));
+                Assert.False(vm.HasTimeOffData);
+                Assert.True(vm.RefreshObj.DataRefresh);
+            }
+            finally
+            {
+                config.ApimUrl = apim;
+            }
+        }
+
+        [Fact]
         public void PayRateDetails_ShowsTheCurrentRateAndOpensItsTransferDepartments()
         {
             var (phone, vm) = OpenSam();
