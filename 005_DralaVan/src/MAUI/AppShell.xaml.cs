@@ -29,9 +29,7 @@ using DralaVan.Modules.TasksAndNotifications.Views;
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
 using DralaVan.Modules.Pay.Views;
-#if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
-#endif
 using DralaVan.Modules.Reviews.Views;
 #if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
@@ -220,7 +218,7 @@ namespace DralaVan.MAUI
 #endif
 
             // PointsBalance
-#if WITH_RECOGNITION
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
 #endif
 
@@ -314,13 +312,11 @@ namespace DralaVan.MAUI
 #endif
 
             // Recognition
-#if WITH_RECOGNITION
             Routing.RegisterRoute(nameof(EmployeeSearchView), typeof(EmployeeSearchView));
             Routing.RegisterRoute(nameof(GiveRecognitionView), typeof(GiveRecognitionView));
             Routing.RegisterRoute(nameof(Recognitions), typeof(Recognitions));
             Routing.RegisterRoute(nameof(RecognitionDetailView), typeof(RecognitionDetailView));
             Routing.RegisterRoute(nameof(TalentDevelopmentView), typeof(TalentDevelopmentView));
-#endif
 
             // Reviews
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));

@@ -4,11 +4,9 @@ using System;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Graphics;
 using DralaVan.Modules.Reviews.Models;
-using DralaVan.Shared.CommunityToolkit.Enums;
 using DralaVan.Shared.Helpers;
 using static DralaVan.Shared.Helpers.ChatHelper;
 using static DralaVan.Shared.Helpers.DateTimeHelper;
-using static DralaVan.Shared.Utility.EventStatics;
 
 public class Comment : CommunityToolkit.Mvvm.ComponentModel.ObservableObject
 {

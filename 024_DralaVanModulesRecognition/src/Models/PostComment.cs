@@ -6,7 +6,6 @@ using Microsoft.Maui.Graphics;
 using DralaVan.Modules.Reviews.Models;
 using static DralaVan.Shared.Helpers.ChatHelper;
 using static DralaVan.Shared.Helpers.DateTimeHelper;
-using static DralaVan.Shared.Utility.EventStatics;
 
 /// <summary>
 /// Counts is set independently of Comments, so nothing here keeps it equal to the list size.

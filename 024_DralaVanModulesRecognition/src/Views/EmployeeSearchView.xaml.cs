@@ -7,7 +7,6 @@ using DralaVan.Modules.Recognition.ViewModels;
 
 namespace DralaVan.Modules.Recognition.Views;
 
-[XamlFilePath("Views/EmployeeSearchView.xaml")]
 public partial class EmployeeSearchView : ContentPage
 {
     private EmployeeSearchViewModel _vm;

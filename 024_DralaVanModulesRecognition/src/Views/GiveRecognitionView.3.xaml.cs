@@ -1,15 +1,11 @@
 using DralaVan.Shared.Behaviors;
-using DralaVan.Shared.Bases;
 using DralaVan.Modules.Recognition.ViewModels;
 using DralaVan.Shared.Models.Recognition;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Maui.Core.Extensions;
 using DralaVan.Shared.Extensions;
 using Microsoft.Maui.Layouts;
-using DralaVan.Shared.Framework;
 using DralaVan.Shared.Models;
-using DralaVan.Shared.Enums;
-using DralaVan.Shared.Enums.Recognition;
 
 namespace DralaVan.Modules.Recognition.Views;
 

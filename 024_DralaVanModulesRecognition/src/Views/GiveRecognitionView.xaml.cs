@@ -10,8 +10,15 @@ public partial class GiveRecognitionView : ContentPage
 {
 	public GiveRecognitionView(GiveRecognitionViewModel viewModel)
 	{
+		InitializeComponent();
 		BindingContext = viewModel;
 		BuildLayout();
+	}
+
+	protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+	{
+		base.OnNavigatedTo(args);
+		await ((GiveRecognitionViewModel)BindingContext).OnNavigatedTo();
 	}
 
 	/// <summary>
@@ -26,11 +33,11 @@ public partial class GiveRecognitionView : ContentPage
 		var searchBar = new SearchBar();
 		searchBar.SetBinding(SearchBar.SearchCommandProperty, nameof(GiveRecognitionViewModel.SearchEmployeesCommand));
 
-		var selectedView = new CollectionView();
+		var selectedView = new CollectionView { ItemTemplate = new DataTemplate(LoadDataTemplate) };
 		selectedView.SetBinding(ItemsView.ItemsSourceProperty, nameof(GiveRecognitionViewModel.SelectedUsersAndTeams), BindingMode.TwoWay);
 		selectedView.SetBinding(VisualElement.IsVisibleProperty, nameof(GiveRecognitionViewModel.HasEmployeeSelected), BindingMode.TwoWay);
 
-		var badgesView = new CollectionView();
+		var badgesView = new CollectionView { ItemTemplate = (DataTemplate)Resources["BadgeLoadDataTemplate"] };
 		badgesView.SetBinding(ItemsView.ItemsSourceProperty, nameof(GiveRecognitionViewModel.Badges), BindingMode.TwoWay);
 
 		var commentEditor = new Editor();

@@ -5,6 +5,22 @@ namespace DralaVan.Modules.Recognition.Views;
 
 public partial class RecognitionDetailView : ContentPage
 {
+    private readonly ViewModels.RecognitionDetailViewModel _vm;
+
+    public RecognitionDetailView(ViewModels.RecognitionDetailViewModel recognitionDetailViewModel)
+    {
+        InitializeComponent();
+        BindingContext = _vm = recognitionDetailViewModel;
+        lvComments.ItemTemplate = CreateCommentTemplate();
+    }
+
+    protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        if (!_vm.DoNotRefreshOnBackNavigation)
+            await _vm.OnNavigatedTo();
+    }
+
     private static DataTemplate CreateCommentTemplate()
     {
         // Factory runs per item, giving each comment its own control.

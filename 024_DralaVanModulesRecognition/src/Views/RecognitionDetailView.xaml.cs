@@ -1,6 +1,5 @@
 namespace DralaVan.Modules.Recognition.Views;
 
-[global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Views/RecognitionDetailView.xaml")]
 [global::Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
 public partial class RecognitionDetailView : global::Microsoft.Maui.Controls.ContentPage
 {

@@ -26,11 +26,6 @@ namespace DralaVan.Modules.Recognition.Views
 		Button btnGiveRecognition;
 		ListView lvRecognitions;
 
-		public Recognitions()
-		{
-			InitializeComponent();
-		}
-
 		private void InitializeComponent()
 		{
 			vwRecognitions = this;
@@ -164,7 +159,7 @@ namespace DralaVan.Modules.Recognition.Views
 			lvRecognitions.ItemAppearing += ScrollList;
 			lvRecognitions.SetBinding(ListView.ItemsSourceProperty, new Binding("RecognitionsList"));
 			lvRecognitions.SetBinding(ListView.RefreshCommandProperty, new Binding("RefreshCommand"));
-			lvRecognitions.ItemTemplate = new DataTemplate(LoadRecognitionTemplate);
+			lvRecognitions.ItemTemplate = new DataTemplate(LoadDataTemplate);
 			recognitionsLayout.Children.Add(lvRecognitions);
 			contentLayout.Children.Add(recognitionsLayout);
 
@@ -202,21 +197,6 @@ namespace DralaVan.Modules.Recognition.Views
 			if (BindingContext != null)
 			{
 				ViewModel = BindingContext as RecognitionsViewModel;
-			}
-		}
-		/// <summary>
-		/// Loads the next page when the last item of the list scrolls into view, and only while the
-		/// view model reports that more can be loaded. The cast assumes RecognitionsList is an
-		/// ObservableCollection; ViewModel must already be set from the binding context.
-		/// </summary>
-		public void ScrollList(object sender, ItemVisibilityEventArgs e)
-		{
-			var lastItem = ((ObservableCollection<RecognitionModel>)ViewModel.RecognitionsList).LastOrDefault();
-			if (e.Item.Equals(lastItem) && ViewModel.CanLoadRecognitions)
-			{
-				// The load is started without awaiting, so the event handler returns at once and
-				// the list keeps scrolling.
-				_ = ViewModel.LoadMoreItems();
 			}
 		}
 	}

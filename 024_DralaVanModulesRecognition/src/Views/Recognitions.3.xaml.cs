@@ -381,13 +381,5 @@ namespace DralaVan.Modules.Recognition.Views {
                 return value;
             return Application.Current.Resources[key];
         }
-
-        /// <summary>
-        /// Runs the markup extension directly with a null service provider, so the text is resolved
-        /// once when the row is built and does not follow later culture changes.
-        /// </summary>
-        static object Translate(string text) {
-            return ((IMarkupExtension)new TranslateResourceExtension { Text = text }).ProvideValue(null);
-        }
     }
 }

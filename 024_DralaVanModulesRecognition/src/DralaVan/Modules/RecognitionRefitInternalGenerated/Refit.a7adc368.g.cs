@@ -37,9 +37,9 @@ namespace Refit.Implementation
         {
             readonly global::Refit.IRequestBuilder requestBuilder;
 
-            public @global::System.Net.Http.HttpClient? Client { get; }
+            public global::System.Net.Http.HttpClient? Client { get; }
 
-            public DralaVanModulesRecognitionServicesIRecognition(@global::System.Net.Http.HttpClient? client, global::Refit.IRequestBuilder requestBuilder)
+            public DralaVanModulesRecognitionServicesIRecognition(global::System.Net.Http.HttpClient? client, global::Refit.IRequestBuilder requestBuilder)
             {
                 Client = client;
                 this.requestBuilder = requestBuilder;
