@@ -6,6 +6,7 @@ using DralaVan.Modules.Recognition.Models;
 using DralaVan.Modules.Recognition.Services;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
+using DralaVan.Shared.Models.Recognition;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.ViewModels;
 
@@ -22,6 +23,8 @@ public partial class RecognitionDetailViewModel : ViewModelBase
     readonly IAlertsHelper _alertsHelper;
     readonly ILogger _logger;
     UserInfo _currentUser;
+    // The list's recipient of this recognition: the details query asks for no recipients.
+    GenericProfile _recipient;
 
     public int RecognitionId { get; set; }
 
@@ -46,6 +49,8 @@ public partial class RecognitionDetailViewModel : ViewModelBase
         base.ApplyQueryAttributes(query);
         if (query != null && query.TryGetValue("RecognitionId", out var id))
             RecognitionId = Convert.ToInt32(id);
+        if (query != null && query.TryGetValue("Recipient", out var recipient))
+            _recipient = recipient as GenericProfile;
     }
 
     public async Task OnNavigatedTo()
@@ -63,7 +68,7 @@ public partial class RecognitionDetailViewModel : ViewModelBase
             RefreshObj.IsNoDataFound = CurrentRecognition == null;
             if (CurrentRecognition == null)
                 return;
-            CurrentRecognition.Recipient ??= RecognitionsViewModel.ToRecognitionModel(CurrentRecognition).Recipient;
+            CurrentRecognition.Recipient ??= _recipient ?? RecognitionsViewModel.ToRecognitionModel(CurrentRecognition).Recipient;
             OnPropertyChanged(nameof(CurrentRecognition));
             FormattedCreatedTime = DateTimeHelper.DateForEngage(CurrentRecognition.AwardedDate);
             Comments = new ObservableCollection<Comment>(

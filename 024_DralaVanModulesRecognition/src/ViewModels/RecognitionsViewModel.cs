@@ -160,7 +160,7 @@ public partial class RecognitionsViewModel : ViewModelBase
     {
         if (recognition == null)
             return;
-        await Shell.Current.GoToAsync(nameof(RecognitionDetailView), new Dictionary<string, object> { { "RecognitionId", recognition.Id } });
+        await Shell.Current.GoToAsync(nameof(RecognitionDetailView), new Dictionary<string, object> { { "RecognitionId", recognition.Id }, { "Recipient", recognition.Recipient } });
     }
 
     /// <summary>Likes the recognition, or takes the like back when the user already likes it.</summary>

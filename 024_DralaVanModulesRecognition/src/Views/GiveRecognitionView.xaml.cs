@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using CommunityToolkit.Maui.Core.Platform;
+using DralaVan.Modules.Recognition.Helpers;
 using DralaVan.Modules.Recognition.ViewModels;
 
 namespace DralaVan.Modules.Recognition.Views;
@@ -30,7 +31,7 @@ public partial class GiveRecognitionView : ContentPage
 		var backButton = new Button { Text = "Back" };
 		backButton.SetBinding(Button.CommandProperty, nameof(GiveRecognitionViewModel.GoBackCommand));
 
-		var searchBar = new SearchBar();
+		var searchBar = new SearchBar { Placeholder = TextHelper.GetText("SelectAPerson") };
 		searchBar.SetBinding(SearchBar.SearchCommandProperty, nameof(GiveRecognitionViewModel.SearchEmployeesCommand));
 
 		var selectedView = new CollectionView { ItemTemplate = new DataTemplate(LoadDataTemplate) };
@@ -40,7 +41,7 @@ public partial class GiveRecognitionView : ContentPage
 		var badgesView = new CollectionView { ItemTemplate = (DataTemplate)Resources["BadgeLoadDataTemplate"] };
 		badgesView.SetBinding(ItemsView.ItemsSourceProperty, nameof(GiveRecognitionViewModel.Badges), BindingMode.TwoWay);
 
-		var commentEditor = new Editor();
+		var commentEditor = new Editor { Placeholder = TextHelper.GetText("RecognitionsEditorPlaceholder") };
 		commentEditor.SetBinding(Editor.TextProperty, nameof(GiveRecognitionViewModel.Comment), BindingMode.TwoWay);
 		// The editor's TextChanged is forwarded to the view model so the character count updates
 		// on each keystroke, not only when the binding pushes Comment.
