@@ -101,6 +101,18 @@ namespace DralaVan.Tests.Recognition
         }
 
         [Fact]
+        public void Details_DeleteOwnComment_AfterConfirming()
+        {
+            Open();
+            Run("tap Thanks for covering the weekend shift.");
+            Assert.Contains("Are you sure you want to delete this comment?", Run("tap Delete"));
+            var screen = Run("tap Delete");
+
+            Assert.Contains("\"recognitionPk\":501,\"commentPk\":\"3f2b8c1e-1a2b-4c3d-8e9f-000000000602\"", Body("DeleteRecognitionComment"));
+            Assert.DoesNotContain("Thank you, Sam.", screen);
+        }
+
+        [Fact]
         public void GiveRecognition_SearchAPersonChooseABadgeAndSend()
         {
             Open();
