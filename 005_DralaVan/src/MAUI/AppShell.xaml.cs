@@ -21,9 +21,7 @@ using DralaVan.Modules.TasksAndNotifications.Views;
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
 using DralaVan.Modules.Pay.Views;
-#if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
-#endif
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Modules.OneOnOnes.Views;
 #if WITH_TIMECARD
@@ -190,7 +188,7 @@ namespace DralaVan.MAUI
 #endif
 
             // PointsBalance
-#if WITH_RECOGNITION
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
 #endif
 
@@ -282,13 +280,11 @@ namespace DralaVan.MAUI
 #endif
 
             // Recognition
-#if WITH_RECOGNITION
             Routing.RegisterRoute(nameof(EmployeeSearchView), typeof(EmployeeSearchView));
             Routing.RegisterRoute(nameof(GiveRecognitionView), typeof(GiveRecognitionView));
             Routing.RegisterRoute(nameof(Recognitions), typeof(Recognitions));
             Routing.RegisterRoute(nameof(RecognitionDetailView), typeof(RecognitionDetailView));
             Routing.RegisterRoute(nameof(TalentDevelopmentView), typeof(TalentDevelopmentView));
-#endif
 
             // Reviews
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));
