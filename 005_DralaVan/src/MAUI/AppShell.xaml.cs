@@ -17,9 +17,7 @@ using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 #endif
 using Microsoft.Maui.Controls;
-#if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
-#endif
 #if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
 #endif
@@ -122,7 +120,6 @@ namespace DralaVan.MAUI
 #endif
 
             //Setitngs Module
-#if WITH_SETTINGS
             Routing.RegisterRoute(nameof(Settings), typeof(Settings));
             Routing.RegisterRoute(nameof(AboutMain), typeof(AboutMain));
             Routing.RegisterRoute(nameof(AccordionLayout), typeof(AccordionLayout));
@@ -132,7 +129,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(FAQ), typeof(FAQ));
             Routing.RegisterRoute(nameof(TermsOfUse), typeof(TermsOfUse));
             Routing.RegisterRoute(nameof(CustomizationPage), typeof(CustomizationPage));
-#endif
 
             //CompanyNews Module
 #if WITH_COMPANYNEWS

@@ -6,6 +6,8 @@ using System.Net;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.PlatformInterfaces;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;

@@ -1,6 +1,7 @@
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using System.Net;

@@ -17,6 +17,7 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.Notifications;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.Services;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
@@ -600,7 +601,7 @@ namespace DralaVan.Modules.Settings.ViewModels
                 var flag6 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.DropRequestManager];
                 var flag7 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.OpenShiftRequestManager];
                 // This is false when UserSettings is null.
-                var flag8 = _appUtil.UserSettings?.PerformPlan is PerformPlan.Performance;
+                var flag8 = _appUtil.UserSettings?.PerformPlan is PerformPlan.Advanced;
                 var flag9 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ShiftAcknowledgment] &&
                             _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ShiftAcknowledgmentNotifications];
 
@@ -768,7 +769,7 @@ namespace DralaVan.Modules.Settings.ViewModels
                 "Upcoming Shift 120 Mins Before"
             };
 
-            var isPerformanceCustomer = _appUtil.UserSettings?.PerformPlan == Shared.Enums.PerformPlan.Performance;
+            var isPerformanceCustomer = _appUtil.UserSettings?.PerformPlan == Shared.Enums.PerformPlan.Advanced;
 
             // A null flag dictionary hides every row that depends on a flag.
             if (_appUtil.FeatureFlagDictionary == null ||  !_appUtil.FeatureFlagDictionary[FeatureFlagTypes.TradeRequest] || !isPerformanceCustomer)

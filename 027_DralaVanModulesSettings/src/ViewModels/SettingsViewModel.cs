@@ -15,6 +15,7 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Messages;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using Plugin.Fingerprint;
@@ -290,7 +291,7 @@ namespace DralaVan.Modules.Settings.ViewModels
                     // started later pick up the new language too.
                     CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo(_appSettings.AppLanguage);
                     CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(_appSettings.AppLanguage);
-                    _toast.ShowToast(string.Format(TextHelper.GetText("ToastLanguageChanged"), language));
+                    _toast.ShowToast(string.Format(TextHelper.GetText("ToastLanguageChanged"), language), true);
                     await NavigateToHome();
                 }
             }

@@ -4,6 +4,7 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.PlatformInterfaces;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 using DralaVan.Shared.Extensions;
 
 namespace DralaVan.Modules.Settings.Views;
@@ -98,6 +99,6 @@ public partial class AccordionLayout : ContentView
     private void NavigateToPrivacyPolicy(object sender, EventArgs args)
     {
         // OpenAsync is not awaited, so any failure to open the browser goes unobserved.
-        _browser.OpenAsync(url: "http://www.payrollapp.example/privacy-policy");
+        _browser.OpenAsync(uri: "http://www.payrollapp.example/privacy-policy");
     }
 }

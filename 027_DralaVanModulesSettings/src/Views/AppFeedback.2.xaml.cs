@@ -6,11 +6,16 @@ namespace DralaVan.Modules.Settings.Views;
 
 public partial class AppFeedback : ContentPage
 {
+    public AppFeedback(ViewModels.AppFeedbackViewModel vm) : this()
+    {
+        BindingContext = vm;
+    }
+
     /// <summary>
     /// Builds one accordion entry; it holds no data itself, so each binding resolves against the
     /// entry's BindingContext, which must be an AccordianModel for the paths to match.
     /// </summary>
-    private AccordionLayout CreateAccordionItemLayout()
+    internal AccordionLayout CreateAccordionItemLayout()
     {
         var layout = new AccordionLayout
         {
@@ -23,4 +28,16 @@ public partial class AppFeedback : ContentPage
         layout.SetBinding(AccordionLayout.IsSubmitFeedbackLinkVisibleProperty, new Binding(nameof(AccordianModel.IsSubmitFeedbackLinkVisible)));
         return layout;
     }
+}
+
+/// <summary>
+/// Loader of the FAQ list's item template (the form the code-built InitializeComponent uses): each
+/// item is an accordion entry bound to its AccordianModel.
+/// </summary>
+internal sealed class FaqItemTemplate
+{
+    internal object[] parentValues;
+    internal AppFeedback root;
+
+    internal object LoadDataTemplate() => root.CreateAccordionItemLayout();
 }

@@ -2,7 +2,7 @@ using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Modules.Settings.Extensions;
 using DralaVan.Modules.Settings.ViewModels;
 using DralaVan.Shared.Controls;
-using System.Diagnostics;
+using Switch = Microsoft.Maui.Controls.Switch;
 
 namespace DralaVan.Modules.Settings.Views;
 
