@@ -55,3 +55,15 @@ namespace DralaVan.Host
         public bool AreDeviceLevelNotificationsAllowed() => false;
     }
 }
+
+namespace DralaVan.Host
+{
+    /// <summary>
+    /// The store page the app asks to be rated on (on Android: RateThisApp, an intent to the
+    /// market link); here the launcher records it.
+    /// </summary>
+    public sealed class DeviceRateThisApp : DralaVan.Shared.PlatformInterfaces.IRateThisApp
+    {
+        public void ShowRateThisApp() => Launcher.Default.OpenAsync("market://details?id=com.zallaria.perform");
+    }
+}
