@@ -6,9 +6,7 @@ using DralaVan.Modules.CompanyNews.Views;
 #if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
 #endif
-#if WITH_MANAGEEMPLOYEES
 using DralaVan.Modules.ManageEmployees.Views;
-#endif
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
 #endif
@@ -16,9 +14,7 @@ using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Settings.Views;
-#if WITH_DOCUMENTS
 using DralaVan.Modules.Documents.Views;
-#endif
 #if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
 #endif
@@ -29,9 +25,7 @@ using DralaVan.Modules.Pay.Views;
 using DralaVan.Modules.Recognition.Views;
 #endif
 using DralaVan.Modules.Reviews.Views;
-#if WITH_ONEONONES
 using DralaVan.Modules.OneOnOnes.Views;
-#endif
 #if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
 #endif
@@ -51,9 +45,7 @@ using DralaVan.Modules.Paths.Views;
 #if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
 #endif
-#if WITH_EXPENSE
 using DralaVan.Modules.Expense.Views;
-#endif
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
 #endif
@@ -133,9 +125,7 @@ namespace DralaVan.MAUI
 #endif
 
             //My Documents
-#if WITH_DOCUMENTS
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
-#endif
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
@@ -280,15 +270,13 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
 
             // Manage Employees
-#if WITH_MANAGEEMPLOYEES
             Routing.RegisterRoute(nameof(ManageEmployee), typeof(ManageEmployee));
             Routing.RegisterRoute(nameof(ManageEmployeeSummary), typeof(ManageEmployeeSummary));
             Routing.RegisterRoute(nameof(ManageEmployeeTimeCard), typeof(ManageEmployeeTimeCard));
             Routing.RegisterRoute(nameof(MyTeam), typeof(MyTeam));
             Routing.RegisterRoute(nameof(ManageEmployeeTimeOff), typeof(ManageEmployeeTimeOff));
             Routing.RegisterRoute(nameof(EmployeePayRateDetails), typeof(EmployeePayRateDetails));
-            Routing.RegisterRoute(nameof(PayrateTransferDepartments), typeof(PayrateTransferDepartments));
-#endif
+            // PayrateTransferDepartments is the Pay module's EmployeeTransferDepartments (registered above), which EmployeePayRateDetails opens
 #if WITH_TIMECARD
             Routing.RegisterRoute(nameof(BulkPunchByAllocation), typeof(BulkPunchByAllocation));
 #endif
@@ -337,7 +325,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ReviewInfoBlock), typeof(ReviewInfoBlock));
 
             // OneOnOnes
-#if WITH_ONEONONES
             Routing.RegisterRoute(nameof(OneOnOnes), typeof(OneOnOnes));
             Routing.RegisterRoute(nameof(OneOnOneDetailsView), typeof(OneOnOneDetailsView));
             Routing.RegisterRoute(nameof(EditAgendaView), typeof(EditAgendaView));
@@ -351,7 +338,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(RangeAgenda), typeof(RangeAgenda));
             Routing.RegisterRoute(nameof(TextAgenda), typeof(TextAgenda));
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
-#endif
 
             // TimeCard
 #if WITH_TIMECARD
@@ -465,33 +451,31 @@ namespace DralaVan.MAUI
 #endif
 
             // Expense
-#if WITH_EXPENSE
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));
             Routing.RegisterRoute(nameof(ExpenseReports), typeof(ExpenseReports));
             Routing.RegisterRoute(nameof(CreateReport), typeof(CreateReport));
+            Routing.RegisterRoute(nameof(MapAddress), typeof(MapAddress));
+            Routing.RegisterRoute(nameof(AddNewAttendee), typeof(AddNewAttendee));
+            Routing.RegisterRoute(nameof(MoveExpense), typeof(MoveExpense));
+            Routing.RegisterRoute(nameof(UnattachedExpenses), typeof(UnattachedExpenses));
+            Routing.RegisterRoute(nameof(ExpenseReceipt), typeof(ExpenseReceipt));
+            Routing.RegisterRoute(nameof(MyReceipts), typeof(MyReceipts));
+            Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
+            Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
+            Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
+            Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
+            Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
+            Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
             Routing.RegisterRoute(nameof(ExpenseDetailReport), typeof(ExpenseDetailReport));
             Routing.RegisterRoute(nameof(AddExpenseItem), typeof(AddExpenseItem));
             Routing.RegisterRoute(nameof(ExpenseVendors), typeof(ExpenseVendors));
             Routing.RegisterRoute(nameof(Attendees), typeof(Attendees));
             Routing.RegisterRoute(nameof(ExpenseMileageEntry), typeof(ExpenseMileageEntry));
-            Routing.RegisterRoute(nameof(MapAddress), typeof(MapAddress));
             Routing.RegisterRoute(nameof(AddAttendees), typeof(AddAttendees));
-            Routing.RegisterRoute(nameof(AddNewAttendee), typeof(AddNewAttendee));
-            Routing.RegisterRoute(nameof(MoveExpense), typeof(MoveExpense));
-            Routing.RegisterRoute(nameof(UnattachedExpenses), typeof(UnattachedExpenses));
             Routing.RegisterRoute(nameof(ViewExpense), typeof(ViewExpense));
-            Routing.RegisterRoute(nameof(ExpenseReceipt), typeof(ExpenseReceipt));
-            Routing.RegisterRoute(nameof(MyReceipts), typeof(MyReceipts));
             Routing.RegisterRoute(nameof(ItemizedExpense), typeof(ItemizedExpense));
             Routing.RegisterRoute(nameof(EditItemizeExpense), typeof(EditItemizeExpense));
-            Routing.RegisterRoute(nameof(NewReceipt), typeof(NewReceipt));
-            Routing.RegisterRoute(nameof(ApproverExpenses), typeof(ApproverExpenses));
-            Routing.RegisterRoute(nameof(ApproverExpenseDetail), typeof(ApproverExpenseDetail));
-            Routing.RegisterRoute(nameof(ApproverReport), typeof(ApproverReport));
-            Routing.RegisterRoute(nameof(ReceiptPreview), typeof(ReceiptPreview));
-            Routing.RegisterRoute(nameof(ExpenseItemModelPopup), typeof(ExpenseItemModelPopup));
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
-#endif
 
             //AI
 #if WITH_CONVERSATIONALASSISTANT
