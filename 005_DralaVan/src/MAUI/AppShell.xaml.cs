@@ -15,9 +15,7 @@ using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Settings.Views;
 using DralaVan.Modules.Documents.Views;
-#if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
-#endif
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
 using DralaVan.Modules.Pay.Views;
@@ -129,29 +127,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(TasksAndNotifications), typeof(TasksAndNotifications));
-#endif
 
             // Feedback Request
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(FeedbackRequest), typeof(FeedbackRequest));
-#endif
 
             // Go To Web
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(GoToWeb), typeof(GoToWeb));
-#endif
 
             // No Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NoDetails), typeof(NoDetails));
-#endif
 
             // Notification Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
-#endif
 
             // Process Flow Details
 #if WITH_TASKSANDNOTIFICATIONS
@@ -159,14 +147,10 @@ namespace DralaVan.MAUI
 #endif
 
             // Workflow
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
-#endif
 
             // AcknowledgeOrSign 
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
-#endif
 
             // Immunization Records View
 #if WITH_MYPROFILE
