@@ -13,9 +13,7 @@ using DralaVan.Modules.MyProfile.Views;
 using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
-#if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
-#endif
 using DralaVan.Modules.Documents.Views;
 using DralaVan.Modules.TasksAndNotifications.Views;
 using DralaVan.Shared.Views;
@@ -106,7 +104,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
 
             //Setitngs Module
-#if WITH_SETTINGS
             Routing.RegisterRoute(nameof(Settings), typeof(Settings));
             Routing.RegisterRoute(nameof(AboutMain), typeof(AboutMain));
             Routing.RegisterRoute(nameof(AccordionLayout), typeof(AccordionLayout));
@@ -116,7 +113,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(FAQ), typeof(FAQ));
             Routing.RegisterRoute(nameof(TermsOfUse), typeof(TermsOfUse));
             Routing.RegisterRoute(nameof(CustomizationPage), typeof(CustomizationPage));
-#endif
 
             //CompanyNews Module
 #if WITH_COMPANYNEWS
