@@ -1,8 +1,12 @@
+using System.Runtime.CompilerServices;
 using ApiServer;
 using DralaVan.Host;
 using DralaVan.Modules.Recognition.ViewModels;
 using DralaVan.Modules.Recognition.Views;
+using DralaVan.Shared.Config;
+using DralaVan.Shared.Models.Recognition;
 using DralaVan.Tests.Start;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DralaVan.Tests.Recognition
 {
@@ -29,6 +33,8 @@ namespace DralaVan.Tests.Recognition
         }
 
         private static string Body(string operation) => Server.Requests.LastOrDefault(r => r.OperationName == operation)?.Body;
+
+        private static string DataFolder(string name, [CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data", name);
 
         private static T ViewModel<T>() => Phone.RunOnUi(() => (T)Phone.CurrentPage.BindingContext);
 
@@ -139,14 +145,21 @@ namespace DralaVan.Tests.Recognition
             Assert.Contains("Recognition posted", screen);
         }
 
-        [Fact]
-        public void GiveRecognition_WithoutAMessage_CannotBeSent()
+        /// <summary>Opens GiveRecognitionView with Sam Worker picked (as the person search hands him back) and a badge chosen.</summary>
+        private static GiveRecognitionViewModel GiveToSam()
         {
             Open();
             Run("tap Give Recognition");
             var vm = ViewModel<GiveRecognitionViewModel>();
-            Phone.RunOnUi(() => { vm.ApplyQueryAttributes(new Dictionary<string, object> { { "SelectedUser", new DralaVan.Shared.Models.Recognition.Profile { Pk = 7002, FirstName = "Sam", LastName = "Worker" } } }); return 0; });
+            Phone.RunOnUi(() => { vm.ApplyQueryAttributes(new Dictionary<string, object> { { "SelectedUser", new Profile { Pk = 7002, FirstName = "Sam", LastName = "Worker" } } }); return 0; });
             Run("tap Team Player");
+            return vm;
+        }
+
+        [Fact]
+        public void GiveRecognition_WithoutAMessage_CannotBeSent()
+        {
+            var vm = GiveToSam();
             var screen = Run("type Write a message    ");
 
             Assert.Contains("[button] Give recognition (disabled)", screen);
@@ -169,6 +182,26 @@ namespace DralaVan.Tests.Recognition
             Run("tap Recognition");
 
             Assert.IsType<Recognitions>(Phone.CurrentPage);
+        }
+    
+
+        [Fact]
+        public void GiveRecognition_Failing_SaysItWasNotPostedAndStays()
+        {
+            using var server = ApiServerHost.Start(0, null, DataFolder("GiveFails"), ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var talentUrl = config.TalentGraphQLUrl;
+            config.TalentGraphQLUrl = server.BaseUrl + "/graphql";
+            try
+            {
+                GiveToSam();
+                Run("type Write a message Thanks");
+                var screen = Run("tap Give recognition");
+
+                Assert.Contains("error: Recognition not posted", screen);
+                Assert.IsType<GiveRecognitionView>(Phone.CurrentPage);
+            }
+            finally { config.TalentGraphQLUrl = talentUrl; }
         }
     }
 }
