@@ -57,9 +57,7 @@ using DralaVan.Modules.LearningManagementSystem.Views;
 #if WITH_SKILLS
 using DralaVan.Modules.Skills.Views;
 #endif
-#if WITH_CONVERSATIONALASSISTANT
 using DralaVan.Modules.ConversationalAssistant.Views;
-#endif
 
 namespace DralaVan.MAUI
 {
@@ -482,10 +480,8 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(DepartmentsLookupView), typeof(DepartmentsLookupView));
 
             //AI
-#if WITH_CONVERSATIONALASSISTANT
             Routing.RegisterRoute(nameof(ZallariaAssistantView), typeof(ZallariaAssistantView));
             Routing.RegisterRoute(nameof(ChunkViewer), typeof(ChunkViewer));
-#endif
 
             // LMS
 #if WITH_LEARNINGMANAGEMENTSYSTEM

@@ -19,9 +19,9 @@ public partial class AssistantInputView : ContentView
         set => SetValue(PlaceHolderProperty, value);
     }
 
-    public string IsDefaultView
+    public bool IsDefaultView
     {
-        get => (string)GetValue(IsDefaultViewProperty);
+        get => (bool)GetValue(IsDefaultViewProperty);
         set => SetValue(IsDefaultViewProperty, value);
     }
 

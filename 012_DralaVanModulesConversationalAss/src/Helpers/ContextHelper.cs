@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using DralaVan.Modules.ConversationalAssistant.Models;
 using DralaVan.Shared.Models.ConversationalAssistant;
-using DralaVan.Shared.Pages.MVVM.Views;
 
 namespace DralaVan.Modules.ConversationalAssistant.Helpers;
 
@@ -21,7 +20,7 @@ public class ContextHelper
 
         // This check must stay in step with the one in GetWelcomingText so chips and greeting
         // match.
-        if (context != null && (context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.Paystub || context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.Payroll))
+        if (context != null && (context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.PayStub || context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.Pay))
         {
             chips.Add(new SuggestionChip { Description = TextHelper.GetText("WhyIsMyPaycheckDifferent"), IsVisible = true });
             chips.Add(new SuggestionChip { Description = TextHelper.GetText("EarningAndDeductionCodes"), IsVisible = true });
@@ -42,7 +41,7 @@ public class ContextHelper
     {
 
         // Null context falls through to the general greeting.
-        if (context != null && (context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.Paystub || context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.Payroll))
+        if (context != null && (context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.PayStub || context.Module == DralaVan.Shared.Models.ConversationalAssistant.Module.Pay))
         {
             return TextHelper.GetText("WelcomingTextPaystub");
         }

@@ -9,7 +9,6 @@ using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Graphics.Platform;
 using Microsoft.Maui.Layouts;
-using DralaVan.Modules.ConversationalAssistant.Mappers;
 using DralaVan.Modules.ConversationalAssistant.Resources;
 using DralaVan.Modules.ConversationalAssistant.ViewModels;
 using DralaVan.Shared.Utilities;
@@ -24,10 +23,4 @@ public partial class ZallariaAssistantView : ContentPage
     /// Page shell only: the layout and its bindings come from the XAML half of this partial class,
     /// compiled ahead of time because of the XamlCompilation attribute.
     /// </summary>
-    public ZallariaAssistantView()
-    {
-        // Must run before any named XAML element is touched; until it returns, those generated
-        // fields are still null.
-        InitializeComponent();
-    }
 }

@@ -1,5 +1,5 @@
 using Microsoft.Maui.Controls;
-using DralaVan.Modules.ConversationalAssistant.ViewModel;
+using DralaVan.Modules.ConversationalAssistant.ViewModels;
 
 namespace DralaVan.Modules.ConversationalAssistant.Views;
 public partial class ZallariaAssistantView : ContentPage

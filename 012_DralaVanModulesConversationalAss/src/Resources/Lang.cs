@@ -1,0 +1,11 @@
+namespace DralaVan.Modules.ConversationalAssistant.Resources {
+    /// <summary>
+    /// The module's strings (Lang.resx).
+    /// </summary>
+    internal class Lang {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager =>
+            resourceMan ??= new global::System.Resources.ResourceManager("DralaVan.Modules.ConversationalAssistant.Resources.Lang", typeof(Lang).Assembly);
+    }
+}
