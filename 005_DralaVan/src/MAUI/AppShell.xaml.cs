@@ -13,19 +13,13 @@ using DralaVan.Modules.MyProfile.Views;
 using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
-#if WITH_SETTINGS
 using DralaVan.Modules.Settings.Views;
-#endif
 using DralaVan.Modules.Documents.Views;
-#if WITH_TASKSANDNOTIFICATIONS
 using DralaVan.Modules.TasksAndNotifications.Views;
-#endif
 using DralaVan.Shared.Views;
 using DralaVan.Modules.TimeOff.Views;
 using DralaVan.Modules.Pay.Views;
-#if WITH_RECOGNITION
 using DralaVan.Modules.Recognition.Views;
-#endif
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Modules.OneOnOnes.Views;
 #if WITH_TIMECARD
@@ -108,7 +102,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
 
             //Setitngs Module
-#if WITH_SETTINGS
             Routing.RegisterRoute(nameof(Settings), typeof(Settings));
             Routing.RegisterRoute(nameof(AboutMain), typeof(AboutMain));
             Routing.RegisterRoute(nameof(AccordionLayout), typeof(AccordionLayout));
@@ -118,7 +111,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(FAQ), typeof(FAQ));
             Routing.RegisterRoute(nameof(TermsOfUse), typeof(TermsOfUse));
             Routing.RegisterRoute(nameof(CustomizationPage), typeof(CustomizationPage));
-#endif
 
             //CompanyNews Module
 #if WITH_COMPANYNEWS
@@ -131,29 +123,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(DocumentPdf), typeof(DocumentPdf));
 
             // Tasks
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(TasksAndNotifications), typeof(TasksAndNotifications));
-#endif
 
             // Feedback Request
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(FeedbackRequest), typeof(FeedbackRequest));
-#endif
 
             // Go To Web
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(GoToWeb), typeof(GoToWeb));
-#endif
 
             // No Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NoDetails), typeof(NoDetails));
-#endif
 
             // Notification Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
-#endif
 
             // Process Flow Details
 #if WITH_TASKSANDNOTIFICATIONS
@@ -161,14 +143,10 @@ namespace DralaVan.MAUI
 #endif
 
             // Workflow
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
-#endif
 
             // AcknowledgeOrSign 
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
-#endif
 
             // Immunization Records View
 #if WITH_MYPROFILE
@@ -204,7 +182,7 @@ namespace DralaVan.MAUI
 #endif
 
             // PointsBalance
-#if WITH_RECOGNITION
+#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
 #endif
 
@@ -296,13 +274,11 @@ namespace DralaVan.MAUI
 #endif
 
             // Recognition
-#if WITH_RECOGNITION
             Routing.RegisterRoute(nameof(EmployeeSearchView), typeof(EmployeeSearchView));
             Routing.RegisterRoute(nameof(GiveRecognitionView), typeof(GiveRecognitionView));
             Routing.RegisterRoute(nameof(Recognitions), typeof(Recognitions));
             Routing.RegisterRoute(nameof(RecognitionDetailView), typeof(RecognitionDetailView));
             Routing.RegisterRoute(nameof(TalentDevelopmentView), typeof(TalentDevelopmentView));
-#endif
 
             // Reviews
             Routing.RegisterRoute("EmployeeProfileReviews", typeof(DralaVan.Modules.Reviews.Views.EmployeeProfile));

@@ -72,6 +72,28 @@ namespace DralaVan.Tests.ManageEmployees
         }
 
         [Fact]
+        public void FailedPayRateAndTimeOffCalls_HidePayRatesAndShowTheRetryView()
+        {
+            using var server = ApiServer.ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "018_ManageEmployees", "data", "Failing"), ApiServer.ApiServerHost.DefaultDataFolder);
+            var config = TestApp.Phone.Services.GetRequiredService<DralaVan.Shared.Config.IAppConfiguration>();
+            var apim = config.ApimUrl;
+            config.ApimUrl = server.BaseUrl + apim[TestApp.Server.BaseUrl.Length..];
+            try
+            {
+                var (phone, vm) = OpenSam();
+
+                Assert.False(vm.Summary.HasPayrates);
+                Assert.DoesNotContain("Pay rate details", phone.Run("show"));
+                Assert.False(vm.HasTimeOffData);
+                Assert.True(vm.RefreshObj.DataRefresh);
+            }
+            finally
+            {
+                config.ApimUrl = apim;
+            }
+        }
+
+        [Fact]
         public void PayRateDetails_ShowsTheCurrentRateAndOpensItsTransferDepartments()
         {
             var (phone, vm) = OpenSam();
@@ -87,6 +109,35 @@ namespace DralaVan.Tests.ManageEmployees
             Assert.Contains("Warehouse", phone.Run("show"));
             phone.Run("back");
             phone.Run("back");
+        }
+    }
+}
+
+namespace DralaVan.Tests.ManageEmployees
+{
+    using DralaVan.Shared.Models.Pay;
+
+    public class PayRateRulesTests
+    {
+        [Fact]
+        public void PayRateDetails_TagsAndOrdersRates_AndCapsLargeChanges()
+        {
+            var vm = TestApp.Phone.Services.GetRequiredService<EmployeePayRateDetailsViewModel>();
+            var today = DateTime.Now.Date;
+            var rates = new List<Payrate>
+            {
+                new() { payRateId = "past", rate = 0.5, effectiveStartDate = today.AddYears(-2), effectiveEndDate = today.AddYears(-1) },
+                new() { payRateId = "current", rate = 10, effectiveStartDate = today.AddYears(-1).AddDays(1), effectiveEndDate = today.AddYears(1) },
+                new() { payRateId = "future", rate = 11, effectiveStartDate = today.AddDays(10), effectiveEndDate = today.AddYears(2) },
+            };
+
+            TestApp.Phone.RunOnUi(() => { vm.ApplyQueryAttributes(new Dictionary<string, object> { { "MyPayrate", rates } }); return 0; });
+
+            Assert.Equal(new[] { "future", "current", "past" }, vm.EffectiveDate.Select(r => r.payRateId));
+            Assert.EndsWith("(Past)", rates[0].formattedEffectiveDate);
+            Assert.EndsWith("(Current)", rates[1].formattedEffectiveDate);
+            Assert.EndsWith("(Future)", rates[2].formattedEffectiveDate);
+            Assert.Equal(new[] { "Start", ">1000%", "10.00 %" }, rates.Select(r => r.ratePercentagechange));
         }
     }
 }
