@@ -1,8 +1,6 @@
 using DralaVan.MAUI.ViewModels;
 using DralaVan.Modules.Auth.Views;
-#if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
-#endif
 #if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
 #endif
@@ -123,10 +121,8 @@ namespace DralaVan.MAUI
 #endif
 
             //CompanyNews Module
-#if WITH_COMPANYNEWS
             Routing.RegisterRoute(nameof(CompanyNews), typeof(CompanyNews));
             Routing.RegisterRoute(nameof(ArticleDetails), typeof(ArticleDetails));
-#endif
 
             //My Documents
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
