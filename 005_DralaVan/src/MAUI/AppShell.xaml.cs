@@ -36,9 +36,7 @@ using DralaVan.Modules.TimeSheet.Views;
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 #endif
-#if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Views;
-#endif
 #if WITH_PATHS
 using DralaVan.Modules.Paths.Views;
 #endif
@@ -282,16 +280,12 @@ namespace DralaVan.MAUI
 #endif
 
             // Company Directory
-#if WITH_COMPANYDIRECTORY
             Routing.RegisterRoute(nameof(CompanyDirectory), typeof(CompanyDirectory));
-#endif
             // nameof yields only the short name "EmployeeProfile", so this route is
             // "EmployeeProfile". The Reviews module's EmployeeProfile has the same short name and
             // is registered under the literal "EmployeeProfileReviews", so the two routes stay
             // distinct and each resolves to its own page.
-#if WITH_COMPANYDIRECTORY
             Routing.RegisterRoute(nameof(DralaVan.Modules.CompanyDirectory.Views.EmployeeProfile), typeof(DralaVan.Modules.CompanyDirectory.Views.EmployeeProfile));
-#endif
 
             // Recognition
 #if WITH_RECOGNITION

@@ -28,9 +28,7 @@ using DralaVan.MAUI.Renderers;
 #endif
 using DralaVan.MAUI.Utilities;
 using DralaVan.Modules.AutoRun.Helpers;
-#if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Services;
-#endif
 #if ANDROID
 using DralaVan.Modules.ConversationalAssistant.Handlers;
 #endif

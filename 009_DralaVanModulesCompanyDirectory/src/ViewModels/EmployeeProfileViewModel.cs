@@ -19,11 +19,13 @@ using DralaVan.Modules.CompanyDirectory.Helpers;
 using System;
 using DralaVan.Shared.Config;
 using System.Text.RegularExpressions;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 
 namespace DralaVan.Modules.CompanyDirectory.ViewModels
 {
 #pragma warning disable CS0618 // Type or member is obsolete
-    public class EmployeeProfileViewModel : ViewModelBase, IQueryAttributable
+    public partial class EmployeeProfileViewModel : ViewModelBase, IQueryAttributable
 #pragma warning restore CS0618 // Type or member is obsolete
     {
         #region Fields and Properties

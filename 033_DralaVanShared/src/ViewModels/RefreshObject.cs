@@ -11,4 +11,5 @@ public partial class RefreshObject : ObservableObject
     [ObservableProperty] private bool _dataRefresh;
     [ObservableProperty] private bool _isNoRecordsTextVisible;
     [ObservableProperty] private bool _isNoDataFound;
+    [ObservableProperty] private string _noRecordsText;
 }

@@ -6,5 +6,8 @@ namespace DralaVan.Shared.Models.CompanyDirectory
     {
         [JsonProperty("isEnabled")]
         public bool IsEnabled { get; set; }
+
+        [JsonProperty("fields")]
+        public List<FieldConfiguration> Fields { get; set; }
     }
 }

@@ -51,5 +51,11 @@ public class CompanyEmployee : INotifyPropertyChanged
     /// </summary>
     public string NameFormatted => $"{FirstName?.Trim()} {LastName?.Trim()}";
 
+    /// <summary>The name a directory row shows.</summary>
+    public string FullName => NameFormatted;
+
+    [JsonProperty("countryCode")]
+    public string CountryCode { get; set; }
+
     protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 }
