@@ -10,6 +10,11 @@ namespace FFImageLoading.Maui
 {
     public class CachedImage : Image
     {
+        /// <summary>Which safe-area edges the image keeps clear of (set from XAML).</summary>
+        public static readonly BindableProperty SafeAreaEdgesProperty =
+            BindableProperty.Create(nameof(SafeAreaEdges), typeof(SafeAreaEdges), typeof(CachedImage), SafeAreaEdges.Default);
+        public SafeAreaEdges SafeAreaEdges { get => (SafeAreaEdges)GetValue(SafeAreaEdgesProperty); set => SetValue(SafeAreaEdgesProperty, value); }
+
         public static readonly BindableProperty LoadingPlaceholderProperty =
             BindableProperty.Create(nameof(LoadingPlaceholder), typeof(ImageSource), typeof(CachedImage), null, propertyChanged: OnImageChanged);
         public static readonly BindableProperty ErrorPlaceholderProperty =

@@ -84,8 +84,7 @@ public partial class CompanyDirectoryViewModel : ViewModelBase
             if (page?.Employees != null)
             {
                 _pageNumber++;
-                foreach (var employee in page.Employees)
-                    DirectoryListItems.Add(employee);
+                DirectoryListItems = new ObservableCollection<CompanyEmployeeGroup>(DirectoryListItems.Concat(page.Employees));
             }
             HasCompanyDirectoryData = DirectoryListItems.Any();
             RefreshObj = new RefreshObject { DataRefresh = false, IsNoRecordsTextVisible = !HasCompanyDirectoryData, IsNoDataFound = response.IsSuccessStatusCode };

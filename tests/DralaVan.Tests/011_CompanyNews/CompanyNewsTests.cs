@@ -1,0 +1,49 @@
+using DralaVan.Modules.CompanyNews.ViewModels;
+using DralaVan.Shared.Models;
+using DralaVan.Shared.Utilities;
+using DralaVan.Tests.Start;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace DralaVan.Tests.CompanyNews
+{
+    public class CompanyNewsTests
+    {
+        private readonly Host.Phone _phone = TestApp.Phone;
+
+        public CompanyNewsTests()
+        {
+            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
+            appUtil.Credentials = new AccessCredentials { AccessToken = "token" };
+            appUtil.IsValidSession = true;
+            appUtil.SelectedClient = new ClientModel { ClientId = 1001, CompanyId = 100, EmployeeUid = 7001 };
+            _phone.Run("goto //Login");
+            TestApp.Server.ClearRequests();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (var i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void News_ListsAndRefreshes_ThenOpensAnArticle()
+        {
+            _phone.Run("goto CompanyNews");
+            var vm = (CompanyNewsViewModel)_phone.CurrentPage.BindingContext;
+            WaitFor(() => vm.HasData);
+            _phone.Settle();
+            Assert.Equal(new[] { "Holiday schedule", "New parking rules" }, vm.Articles.Select(a => a.Title));
+            Assert.Contains("New parking rules", _phone.Run("show"));
+
+            _phone.RunOnUi(() => vm.RefreshArticlesListCommand.ExecuteAsync(null)).Wait();
+            Assert.Equal(2, TestApp.Server.Requests.Count(r => r.Path.EndsWith("/clients/1001/articlelist")));
+
+            _phone.Run("tap Holiday schedule");
+            var details = (ArticleDetailsViewModel)_phone.CurrentPage.BindingContext;
+            WaitFor(() => details.Article?.Body?.Contains("January") == true);
+            Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/articledetails/33333333-0000-0000-0000-000000000001"));
+            Assert.Contains("Dec 1, 2026", _phone.Run("show"));
+        }
+    }
+}
