@@ -1,8 +1,6 @@
 using DralaVan.MAUI.ViewModels;
 using DralaVan.Modules.Auth.Views;
-#if WITH_COMPANYNEWS
 using DralaVan.Modules.CompanyNews.Views;
-#endif
 #if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
 #endif
@@ -32,9 +30,7 @@ using DralaVan.Modules.TimeSheet.Views;
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 #endif
-#if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Views;
-#endif
 #if WITH_PATHS
 using DralaVan.Modules.Paths.Views;
 #endif
@@ -113,10 +109,8 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(CustomizationPage), typeof(CustomizationPage));
 
             //CompanyNews Module
-#if WITH_COMPANYNEWS
             Routing.RegisterRoute(nameof(CompanyNews), typeof(CompanyNews));
             Routing.RegisterRoute(nameof(ArticleDetails), typeof(ArticleDetails));
-#endif
 
             //My Documents
             Routing.RegisterRoute(nameof(MyDocuments), typeof(MyDocuments));
@@ -262,16 +256,12 @@ namespace DralaVan.MAUI
 #endif
 
             // Company Directory
-#if WITH_COMPANYDIRECTORY
             Routing.RegisterRoute(nameof(CompanyDirectory), typeof(CompanyDirectory));
-#endif
             // nameof yields only the short name "EmployeeProfile", so this route is
             // "EmployeeProfile". The Reviews module's EmployeeProfile has the same short name and
             // is registered under the literal "EmployeeProfileReviews", so the two routes stay
             // distinct and each resolves to its own page.
-#if WITH_COMPANYDIRECTORY
             Routing.RegisterRoute(nameof(DralaVan.Modules.CompanyDirectory.Views.EmployeeProfile), typeof(DralaVan.Modules.CompanyDirectory.Views.EmployeeProfile));
-#endif
 
             // Recognition
             Routing.RegisterRoute(nameof(EmployeeSearchView), typeof(EmployeeSearchView));
