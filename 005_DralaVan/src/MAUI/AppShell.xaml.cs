@@ -54,9 +54,7 @@ using DralaVan.Modules.Chat.Views;
 #if WITH_LEARNINGMANAGEMENTSYSTEM
 using DralaVan.Modules.LearningManagementSystem.Views;
 #endif
-#if WITH_SKILLS
 using DralaVan.Modules.Skills.Views;
-#endif
 #if WITH_CONVERSATIONALASSISTANT
 using DralaVan.Modules.ConversationalAssistant.Views;
 #endif
@@ -498,11 +496,9 @@ namespace DralaVan.MAUI
 #endif
 
             // Skills
-#if WITH_SKILLS
             Routing.RegisterRoute(nameof(Skills), typeof(Skills));
             Routing.RegisterRoute(nameof(EditSkills), typeof(EditSkills));
             Routing.RegisterRoute(nameof(AddSkills), typeof(AddSkills));
-#endif
 
             // ImageView
             Routing.RegisterRoute(nameof(ImageView), typeof(ImageView));

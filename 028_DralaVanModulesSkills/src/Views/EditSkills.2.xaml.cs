@@ -1,4 +1,5 @@
 using FFImageLoading.Maui;
+using ImageSourceConverter = FFImageLoading.Maui.ImageSourceConverter;
 using DralaVan.Modules.Skills.ViewModels;
 
 namespace DralaVan.Modules.Skills.Views;
@@ -6,9 +7,10 @@ namespace DralaVan.Modules.Skills.Views;
 [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EditSkills : ContentPage
     {
-        public EditSkills()
+        public EditSkills(EditSkillsViewModel viewModel)
         {
             InitializeComponent();
+            BindingContext = viewModel;
         }
 
         private DataTemplate CreateSkillItemTemplate()
@@ -32,10 +34,9 @@ namespace DralaVan.Modules.Skills.Views;
 
                 var tapGesture = new TapGestureRecognizer { NumberOfTapsRequired = 1 };
                 // The row's BindingContext is the skill item, so the command is read from the
-                // BindingContext of the element named vwEditSkills, looked up each time a row is
-                // built.
+                // BindingContext of the page (vwEditSkills).
                 tapGesture.SetBinding(TapGestureRecognizer.CommandProperty,
-                    new Binding("BindingContext.CheckBoxTappedCommand", source: FindByName("vwEditSkills")));
+                    new Binding("BindingContext.CheckBoxTappedCommand", source: vwEditSkills));
                 // "." passes the tapped skill item itself as the command parameter.
                 tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
                 row.GestureRecognizers.Add(tapGesture);

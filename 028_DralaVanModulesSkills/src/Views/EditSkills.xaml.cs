@@ -11,6 +11,13 @@ namespace DralaVan.Modules.Skills.Views;
 
 public partial class EditSkills : ContentPage
 {
+    private EditSkills vwEditSkills;
+    private ColumnDefinition leftOption1, leftOption2, title, rightOption, leftEnd, rightEnd;
+    private Grid gridHeader, gridSelection;
+    private StackLayout slBack, slAdd;
+    private Label lblTitle, lblSave;
+    private DralaVan.Shared.Controls.SearchEntry SearchEntry;
+
     /// <summary>
     /// Builds the page in code; bindings resolve against the page BindingContext, missing resource
     /// keys yield null.
@@ -304,7 +311,7 @@ public partial class EditSkills : ContentPage
             IsVisible = true
         };
         skillsList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PersonSkills"));
-        BindableLayout.SetItemTemplate(skillsList, new DataTemplate(LoadDataTemplate));
+        BindableLayout.SetItemTemplate(skillsList, CreateSkillItemTemplate());
         scrollView.Content = skillsList;
         skillsPanel.Children.Add(scrollView);
         root.Children.Add(skillsPanel);
