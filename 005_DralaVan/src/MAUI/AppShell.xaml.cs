@@ -51,9 +51,7 @@ using DralaVan.Modules.Expense.Views;
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
 #endif
-#if WITH_LEARNINGMANAGEMENTSYSTEM
 using DralaVan.Modules.LearningManagementSystem.Views;
-#endif
 using DralaVan.Modules.Skills.Views;
 #if WITH_CONVERSATIONALASSISTANT
 using DralaVan.Modules.ConversationalAssistant.Views;
@@ -486,9 +484,7 @@ namespace DralaVan.MAUI
 #endif
 
             // LMS
-#if WITH_LEARNINGMANAGEMENTSYSTEM
             Routing.RegisterRoute(nameof(AssignedCourses), typeof(AssignedCourses));
-#endif
 
             // Garveno Retirement Plan
 #if WITH_DASHBOARD

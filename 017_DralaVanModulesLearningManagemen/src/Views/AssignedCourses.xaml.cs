@@ -114,7 +114,7 @@ public partial class AssignedCourses : ContentPage
         MyAssignedCourses.SetBinding(ListView.ItemsSourceProperty, new Binding("AssignedCourses"));
         MyAssignedCourses.SetBinding(ListView.RefreshCommandProperty, new Binding("RefreshAssignedCoursesListCommand"));
         MyAssignedCourses.SeparatorVisibility = SeparatorVisibility.None;
-        MyAssignedCourses.ItemTemplate = new DataTemplate(LoadDataTemplate);
+        MyAssignedCourses.ItemTemplate = new DataTemplate(() => new ViewCell { View = (View)CreateAssignedCourseTemplate().CreateContent() });
         content.Children.Add(MyAssignedCourses);
 
         grid.Children.Add(content);
