@@ -41,9 +41,7 @@ using DralaVan.Modules.CompanyEngagement.Views.Controls;
 #if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Views;
 #endif
-#if WITH_PATHS
 using DralaVan.Modules.Paths.Views;
-#endif
 #if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
 #endif
@@ -427,9 +425,7 @@ namespace DralaVan.MAUI
 #endif
 
             // MyPaths
-#if WITH_PATHS
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
-#endif
 
             // GroupPunch
 #if WITH_GROUPPUNCH

@@ -1,21 +1,15 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Shapes;
-using DralaVan.Modules.ManageEmployees.Messages;
 using DralaVan.Modules.Paths.Models;
 using DralaVan.Modules.Paths.Services;
 using DralaVan.Modules.Paths.ViewModels;
-using DralaVan.Shared.Dtos;
 using DralaVan.Shared.Helpers;
 
 namespace DralaVan.Modules.Paths.Views;
 
 public partial class MyPaths : ContentPage
 {
-    public MyPaths()
-	{
-		InitializeComponent();
-	}
 
     // Card shown for each collection (InitialExperienceModel) in the list.
     private object LoadCollectionTemplate()
@@ -35,7 +29,7 @@ public partial class MyPaths : ContentPage
         // FindByName runs when the template is built, so the container must already exist by then;
         // if it returns null the binding has no source and tapping does nothing.
         tap.SetBinding(TapGestureRecognizer.CommandProperty,
-            new Binding("BindingContext.OnCollectionTappedCommand", source: this.FindByName<object>("ManagerNonToolkitContainer")));
+            new Binding("BindingContext.OnCollectionTappedCommand", source: ManagerNonToolkitContainer));
         tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
         card.GestureRecognizers.Add(tap);
 

@@ -11,10 +11,6 @@ namespace DralaVan.Modules.Paths.Views;
 
 public partial class MyPaths : ContentPage
 {
-    public MyPaths()
-    {
-        InitializeComponent();
-    }
 
     private DataTemplate CreateCollectionItemTemplate()
     {

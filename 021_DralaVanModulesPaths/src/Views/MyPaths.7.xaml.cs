@@ -13,7 +13,11 @@ public partial class MyPaths : ContentPage
     /// The view model is passed through LinkAuthNoErrorAlert with this page before it reaches
     /// InitializeComponent, so the page gets the result of that call and not the raw view model.
     /// </summary>
-    public MyPaths(MyPathsViewModel viewModel) => InitializeComponent(viewModel.LinkAuthNoErrorAlert(this));
+    public MyPaths(MyPathsViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = viewModel.LinkAuthNoErrorAlert(this);
+    }
 
     /// <summary>
     /// Looks in the page's own resources first and then in the application's, so a page-level key
@@ -42,7 +46,7 @@ public partial class MyPaths : ContentPage
             GestureRecognizers =
             {
                 new TapGestureRecognizer()
-                    .Bind(TapGestureRecognizer.CommandProperty, "BindingContext.OnCollectionTappedCommand", source: FindByName("NonManagersContainer"))
+                    .Bind(TapGestureRecognizer.CommandProperty, "BindingContext.OnCollectionTappedCommand", source: NonManagersContainer)
                     .Bind(TapGestureRecognizer.CommandParameterProperty, ".")
             },
             Content = new StackLayout

@@ -57,7 +57,6 @@ public partial class MyPaths : ContentPage
 		SetValue(VisualElement.BackgroundColorProperty, GetStaticResource("White"));
 		Shell.SetNavBarIsVisible(this, false);
 		Shell.SetTabBarIsVisible(this, true);
-		BindingContext = new MyPathsViewModel();
 
 		var header = new PageHeader();
 		header.SetValue(PageHeader.HasBackButtonProperty, "true");
