@@ -126,8 +126,7 @@ public partial class MyPathsViewModel : ViewModelBase
     [RelayCommand]
     private async Task Refresh() => await InitializeAsync();
 
-    [RelayCommand]
-    private async Task OnExploreTapped() => await ShowInitialExperience();
+    public ICommand OnExploreTappedCommand => new AsyncRelayCommand(ShowInitialExperience);
 
     public ICommand OnExploreTappedCommandIE => new Command(ShowMyPaths);
 
@@ -138,8 +137,9 @@ public partial class MyPathsViewModel : ViewModelBase
             await Browser.Default.OpenAsync(collection.CollectionPermalink, BrowserLaunchMode.External);
     }
 
-    [RelayCommand]
-    private async Task OnCollectionTapped(InitialExperienceModel collection)
+    public ICommand OnCollectionTappedCommand => new AsyncRelayCommand<InitialExperienceModel>(OpenCollection);
+
+    private async Task OpenCollection(InitialExperienceModel collection)
     {
         if (!string.IsNullOrEmpty(collection?.Permalink))
             await Browser.Default.OpenAsync(collection.Permalink, BrowserLaunchMode.External);

@@ -23,6 +23,7 @@ public partial class EditSkillsViewModel : ViewModelBase
     private readonly ISkill _skillService;
     private List<PersonSkills> _skills = new();
     private List<PersonSkills> _existing = new();
+    private bool _received;
 
     [ObservableProperty] private List<PersonSkills> _personSkills = new();
     [ObservableProperty] private string _searchText;
@@ -41,10 +42,14 @@ public partial class EditSkillsViewModel : ViewModelBase
     public override void ApplyQueryAttributes(IDictionary<string, object> query)
     {
         base.ApplyQueryAttributes(query);
-        if (query.TryGetValue("personSkills", out var skills) && skills is List<PersonSkills> list)
+        // Shell hands the first query on again when AddSkills returns: the lists are taken once.
+        if (!_received && query.TryGetValue("personSkills", out var skills) && skills is List<PersonSkills> list)
+        {
+            _received = true;
             _skills = list.ToList();
-        if (query.TryGetValue("personSkillsExisting", out var existing) && existing is List<PersonSkills> existingList)
-            _existing = existingList;
+            if (query.TryGetValue("personSkillsExisting", out var existing) && existing is List<PersonSkills> existingList)
+                _existing = existingList;
+        }
         if (query.TryGetValue("addedSkills", out var added) && added is List<PersonSkills> addedList)
             _skills.AddRange(addedList.Where(a => _skills.All(s => s.Id != a.Id)));
         Refresh();
