@@ -31,9 +31,7 @@ using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 #endif
 using DralaVan.Modules.CompanyDirectory.Views;
-#if WITH_PATHS
 using DralaVan.Modules.Paths.Views;
-#endif
 #if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
 #endif
@@ -41,12 +39,8 @@ using DralaVan.Modules.Expense.Views;
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
 #endif
-#if WITH_LEARNINGMANAGEMENTSYSTEM
 using DralaVan.Modules.LearningManagementSystem.Views;
-#endif
-#if WITH_SKILLS
 using DralaVan.Modules.Skills.Views;
-#endif
 using DralaVan.Modules.ConversationalAssistant.Views;
 
 namespace DralaVan.MAUI
@@ -395,9 +389,7 @@ namespace DralaVan.MAUI
 #endif
 
             // MyPaths
-#if WITH_PATHS
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
-#endif
 
             // GroupPunch
 #if WITH_GROUPPUNCH
@@ -450,9 +442,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ChunkViewer), typeof(ChunkViewer));
 
             // LMS
-#if WITH_LEARNINGMANAGEMENTSYSTEM
             Routing.RegisterRoute(nameof(AssignedCourses), typeof(AssignedCourses));
-#endif
 
             // Garveno Retirement Plan
 #if WITH_DASHBOARD
@@ -460,11 +450,9 @@ namespace DralaVan.MAUI
 #endif
 
             // Skills
-#if WITH_SKILLS
             Routing.RegisterRoute(nameof(Skills), typeof(Skills));
             Routing.RegisterRoute(nameof(EditSkills), typeof(EditSkills));
             Routing.RegisterRoute(nameof(AddSkills), typeof(AddSkills));
-#endif
 
             // ImageView
             Routing.RegisterRoute(nameof(ImageView), typeof(ImageView));
