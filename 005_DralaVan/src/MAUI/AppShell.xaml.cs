@@ -42,8 +42,8 @@ using DralaVan.Modules.TimeCard.Views;
 #if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
 #endif
-#if WITH_COMPANYENGAGEMENT
 using DralaVan.Modules.CompanyEngagement.Views;
+#if WITH_COMPANYENGAGEMENT
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 #endif
 #if WITH_COMPANYDIRECTORY
@@ -436,10 +436,10 @@ namespace DralaVan.MAUI
 #endif
             // CompanyEngagement is also the Engage tab's content. As with the schedule and menu
             // tabs, a pushed instance is separate from the tab's own page.
-#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(CompanyEngagement), typeof(CompanyEngagement));
             Routing.RegisterRoute(nameof(CreateEditFeedPost), typeof(CreateEditFeedPost));
             Routing.RegisterRoute(nameof(FeedPostDetails), typeof(FeedPostDetails));
+#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(FeedPostControl), typeof(FeedPostControl));
             Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PinnedNews), typeof(PinnedNews));

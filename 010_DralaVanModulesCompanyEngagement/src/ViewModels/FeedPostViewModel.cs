@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using DralaVan.Modules.CompanyEngagement.Helpers;
 using DralaVan.Modules.CompanyEngagement.Services;
-using DralaVan.Modules.CompanyEngagement.Views.CompanyEngagement;
+using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
@@ -15,10 +15,9 @@ using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using DralaVan.Modules.CompanyEngagement.ViewModels.CompanyEngagement;
-using DralaVan.Modules.CompanyEngagement.Views.CompanyEngagement.EngageTab;
 using CommunityToolkit.Mvvm.Messaging;
 using System.Text.RegularExpressions;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using Refit;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 
@@ -335,7 +334,7 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels
                                 // post is removed.
                                 if (FeedPost.Count == 0)
                                 {
-                                    MessagingCenter.Send("EmptyFeed", "EmptyFeedState");
+                                    WeakReferenceMessenger.Default.Send(new EmptyFeedStateMessage("EmptyFeed"));
                                 }
 
                             }

@@ -4,7 +4,6 @@ using DralaVan.Shared.Models.Celebrations;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;
 
-[XamlFilePath("Views/CompanyEngagement.xaml")]
 public partial class CompanyEngagement : ContentPage
 {
     private sealed partial class CyclicBirthdayMapper

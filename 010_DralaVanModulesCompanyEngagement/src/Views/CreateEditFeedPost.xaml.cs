@@ -1,4 +1,5 @@
 using DralaVan.Modules.CompanyEngagement.ViewModels;
+using DralaVan.Shared.Helpers;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;
 
@@ -8,7 +9,7 @@ public partial class CreateEditFeedPost
 	{
 		InitializeComponent();
         // The page's XAML bindings resolve against this container-supplied view model.
-        BindingContext = Container.Locator.Resolve<CreateEditFeedPostViewModel>();
+        BindingContext = ResolveServiceHelper.GetService<CreateEditFeedPostViewModel>();
 	}
 
 }

@@ -21,5 +21,6 @@ public partial class FeedPostDetails : ContentPage
         // Must run first in the constructor, since named XAML elements are null until it creates
         // them.
         InitializeComponent();
+        BindingContext = DralaVan.Shared.Helpers.ResolveServiceHelper.GetService<FeedPostDetailsViewModel>();
     }
 }

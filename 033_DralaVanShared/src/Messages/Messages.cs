@@ -13,6 +13,8 @@ public class LowerInfoOrMenuDrawerMessage(string value) : ValueChangedMessage<st
 public class LoadEngageDataMessage(string value) : ValueChangedMessage<string>(value);
 public class ChatListviewErrorMessage(string value) : ValueChangedMessage<string>(value);
 public class CalendarDataMessage(string value) : ValueChangedMessage<string>(value);
+public class EngageCelebrationPostDeleted(string value) : ValueChangedMessage<string>(value);
+public class EmptyFeedStateMessage(string value) : ValueChangedMessage<string>(value);
 public class ResizeEngageListItemMessage(string value) : ValueChangedMessage<string>(value);
 public class RefreshTilesMessage(string value) : ValueChangedMessage<string>(value);
 

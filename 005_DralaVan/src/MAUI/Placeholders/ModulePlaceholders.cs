@@ -16,5 +16,4 @@ namespace DralaVan.MAUI.Placeholders
     public class DashboardView : PlaceholderPage { }
     public class NavigationView : PlaceholderPage { }
     public class ZallariaAssistantView : PlaceholderPage { }
-    public class CompanyEngagement : PlaceholderPage { }
 }

@@ -24,6 +24,10 @@ namespace DralaVan.Shared.Models.CompanyEngagement
 
         [JsonProperty("contentType")]
         public string ContentType { get; set; }
+
+        public string DownloadUrl { get; set; }
+
+        public string FileStatus { get; set; }
     }
 
     /// <summary>
@@ -72,6 +76,12 @@ namespace DralaVan.Shared.Models.CompanyEngagement
 
         [JsonProperty("canDelete")]
         public bool CanDelete { get; set; }
+
+        public bool canCreatePost { get; set; }
+
+        public bool canCommentPost { get; set; }
+
+        public bool canReactPost { get; set; }
     }
 
     public class CelebrationsPostAdditionalDetails

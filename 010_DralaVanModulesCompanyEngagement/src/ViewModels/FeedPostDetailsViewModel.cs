@@ -1,0 +1,70 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using DralaVan.Modules.CompanyEngagement.Models;
+using DralaVan.Modules.CompanyEngagement.Services;
+using DralaVan.Shared.Logging;
+using DralaVan.Shared.Models.CompanyEngagement;
+using DralaVan.Shared.ServiceClients;
+using DralaVan.Shared.Utilities;
+using System.Collections.ObjectModel;
+
+namespace DralaVan.Modules.CompanyEngagement.ViewModels;
+
+/// <summary>
+/// One post ("PostData", "IsArchived" as FeedPostViewModel passes them) with its comments and a new
+/// comment sent to the post.
+/// </summary>
+public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttributable
+{
+    readonly IAuthenticatedApimClient _authenticatedApimClient;
+    readonly IAppUtil _appUtil;
+    readonly ILogger _logger;
+
+    [ObservableProperty]
+    private FeedPost _postData;
+
+    [ObservableProperty]
+    private bool _isArchived;
+
+    [ObservableProperty]
+    private ObservableCollection<PostComment> _comments = new();
+
+    [ObservableProperty]
+    private string _commentText;
+
+    public FeedPostDetailsViewModel(IAuthenticatedApimClient authenticatedApimClient, IAppUtil appUtil, ILogger logger)
+    {
+        _authenticatedApimClient = authenticatedApimClient;
+        _appUtil = appUtil;
+        _logger = logger;
+    }
+
+    public void ApplyQueryAttributes(IDictionary<string, object> query)
+    {
+        PostData = query.TryGetValue("PostData", out var post) ? post as FeedPost : null;
+        IsArchived = query.TryGetValue("IsArchived", out var archived) && (bool)archived;
+        Comments = new ObservableCollection<PostComment>(PostData?.PostComments ?? new List<PostComment>());
+    }
+
+    [RelayCommand]
+    private async Task AddComment()
+    {
+        if (PostData == null || string.IsNullOrWhiteSpace(CommentText)) return;
+        try
+        {
+            var request = new CreateCommentRequest { CommentText = CommentText, PostId = PostData.PostId };
+            var response = await _authenticatedApimClient.CreateService<ICompanyEngagementService>()
+                .CreateCommentForPost(_appUtil.SelectedClient.ClientId, PostData.FeedId, PostData.PostId, request);
+            if (response.IsSuccessStatusCode)
+            {
+                Comments.Add(new PostComment { Comment = CommentText, CreatedByName = $"{_appUtil.AuthResult?.UserInfo?.FirstName} {_appUtil.AuthResult?.UserInfo?.LastName}", CreatedDate = DateTime.Now });
+                PostData.CommentCount++;
+                CommentText = string.Empty;
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.ReportException(ex);
+        }
+    }
+}
