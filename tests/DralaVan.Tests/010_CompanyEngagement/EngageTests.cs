@@ -1,0 +1,86 @@
+using ApiServer;
+using DralaVan.Host;
+using DralaVan.Modules.CompanyEngagement.ViewModels;
+using DralaVan.Modules.CompanyEngagement.Views;
+using DralaVan.Tests.Start;
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Tests.CompanyEngagement
+{
+    public class EngageTests
+    {
+        private static Phone Phone => TestApp.Phone;
+        private static RunningApiServer Server => TestApp.Server;
+
+        /// <summary>Signs in as the sample user and opens the Engage tab, waiting for the feed to load.</summary>
+        private static string OpenFeed()
+        {
+            Phone.Run("goto //Login");
+            Phone.Run("type User name demo");
+            Phone.Run("tap Continue");
+            Phone.Run("type Password secret");
+            Phone.Run("tap Sign in");
+            Server.ClearRequests();
+            Phone.Run("goto //MainTabBar/CompanyEngagement");
+            for (var i = 0; i < 200 && Phone.RunOnUi(() => (Phone.CurrentPage?.BindingContext as CompanyEngagementViewModel)?.FeedPost.Count ?? 0) == 0; i++)
+                Thread.Sleep(25);
+            Phone.Settle();
+            return Phone.Run("show");
+        }
+
+        private static RecordedRequest Sent(string method, string pathEnd) =>
+            Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
+
+        [Fact]
+        public void EngageTab_ShowsTheCompanyFeedWithReactionsAndComments()
+        {
+            var screen = OpenFeed();
+
+            Assert.IsType<Modules.CompanyEngagement.Views.CompanyEngagement>(Phone.CurrentPage);
+            Assert.Contains("Welcome to Engage", screen);
+            Assert.Contains("Holiday schedule", screen);
+            var post = Phone.RunOnUi(() => ((CompanyEngagementViewModel)Phone.CurrentPage.BindingContext).FeedPost[0]);
+            // 2 hearts + 1 like, none of them the user's; one comment.
+            Assert.Equal(("3", "1 Comment"), (post.FormattedReactionsCountText, post.FormattedCommentCountText));
+            Assert.NotNull(Sent("GET", "/feeds/v1/Feeds/clients/1001/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e01/posts"));
+        }
+
+        [Fact]
+        public void PostDetails_ShowsCommentsAndSendsANewComment()
+        {
+            OpenFeed();
+            Phone.Run("tap Welcome to Engage");
+            Phone.Settle();
+
+            Assert.IsType<FeedPostDetails>(Phone.CurrentPage);
+            Assert.Contains("Glad to be here!", Phone.Run("show"));
+            Phone.Run("type Comment Nice!");
+            Phone.Run("tap Send");
+            Phone.Settle();
+
+            var sent = Sent("POST", "/posts/7a1c2d3e-4f50-4a6b-8c7d-9e0f1a2b3c01/comments");
+            Assert.NotNull(sent);
+            Assert.Contains("Nice!", sent.Body);
+            Assert.Contains("Nice!", Phone.Run("show"));
+            Phone.Run("back");
+        }
+
+        [Fact]
+        public void CreatePost_SendsThePostToTheCompanyFeed()
+        {
+            OpenFeed();
+            Phone.Run("tap Create Post");
+            Phone.Settle();
+            Assert.IsType<CreateEditFeedPost>(Phone.CurrentPage);
+            Phone.Run("type Title Team lunch");
+            Phone.Run("type Text Friday at noon");
+            Phone.Run("tap Post");
+            Phone.Settle();
+
+            var sent = Sent("POST", "/feeds/v1/Posts/clients/1001/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e01");
+            Assert.NotNull(sent);
+            Assert.Contains("Team lunch", sent.Body);
+            Assert.IsType<Modules.CompanyEngagement.Views.CompanyEngagement>(Phone.CurrentPage);
+        }
+    }
+}
