@@ -41,9 +41,7 @@ using DralaVan.Modules.TimeCard.Views;
 using DralaVan.Modules.TimeSheet.Views;
 #endif
 using DralaVan.Modules.CompanyEngagement.Views;
-#if WITH_COMPANYENGAGEMENT
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
-#endif
 #if WITH_COMPANYDIRECTORY
 using DralaVan.Modules.CompanyDirectory.Views;
 #endif
@@ -435,10 +433,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(CompanyEngagement), typeof(CompanyEngagement));
             Routing.RegisterRoute(nameof(CreateEditFeedPost), typeof(CreateEditFeedPost));
             Routing.RegisterRoute(nameof(FeedPostDetails), typeof(FeedPostDetails));
-#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(FeedPostControl), typeof(FeedPostControl));
-            Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PinnedNews), typeof(PinnedNews));
+#if WITH_COMPANYENGAGEMENT
+            Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PreviewImageOrPdfFile), typeof(PreviewImageOrPdfFile));
             Routing.RegisterRoute(nameof(UpcomingCelebrations), typeof(UpcomingCelebrations));
             Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));

@@ -84,6 +84,12 @@ public partial class CompanyEngagementViewModel : ObservableObject
     }
 
     [RelayCommand]
+    private async Task PinnedNews()
+    {
+        await Shell.Current.GoToAsync(nameof(Views.PinnedNews));
+    }
+
+    [RelayCommand]
     private async Task PostOptions(FeedPost post)
     {
         await FeedPostViewModel.PostOptions(post, FeedPost);

@@ -82,5 +82,22 @@ namespace DralaVan.Tests.CompanyEngagement
             Assert.Contains("Team lunch", sent.Body);
             Assert.IsType<Modules.CompanyEngagement.Views.CompanyEngagement>(Phone.CurrentPage);
         }
+    
+
+        [Fact]
+        public void PinnedNews_ShowsThePinnedPostsOfTheCompanyFeed()
+        {
+            OpenFeed();
+            Phone.Run("tap Pinned News");
+            for (var i = 0; i < 200 && !Phone.RunOnUi(() => (Phone.CurrentPage?.BindingContext as PinnedNewsViewModel)?.HasData ?? false); i++)
+                Thread.Sleep(25);
+            Phone.Settle();
+
+            Assert.IsType<PinnedNews>(Phone.CurrentPage);
+            var sent = Sent("GET", "/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e01/posts");
+            Assert.Contains("PinnedOnly=true", sent.Query);
+            Assert.Contains("Open enrollment", Phone.Run("show"));
+            Phone.Run("back");
+        }
     }
 }
