@@ -435,11 +435,11 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(FeedPostDetails), typeof(FeedPostDetails));
             Routing.RegisterRoute(nameof(FeedPostControl), typeof(FeedPostControl));
             Routing.RegisterRoute(nameof(PinnedNews), typeof(PinnedNews));
+            Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
 #if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PreviewImageOrPdfFile), typeof(PreviewImageOrPdfFile));
             Routing.RegisterRoute(nameof(UpcomingCelebrations), typeof(UpcomingCelebrations));
-            Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
 #endif
 
             // MyPaths

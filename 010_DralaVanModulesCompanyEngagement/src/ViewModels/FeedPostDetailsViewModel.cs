@@ -47,6 +47,15 @@ public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttribut
     }
 
     [RelayCommand]
+    private async Task ShowReactions()
+    {
+        if (PostData?.ReactionsCount > 0)
+        {
+            await Shell.Current.GoToAsync(nameof(Views.PostReactionDetailed), new Dictionary<string, object> { { "Post", PostData } });
+        }
+    }
+
+    [RelayCommand]
     private async Task AddComment()
     {
         if (PostData == null || string.IsNullOrWhiteSpace(CommentText)) return;

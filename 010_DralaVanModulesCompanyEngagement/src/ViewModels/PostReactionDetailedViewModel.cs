@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Newtonsoft.Json;
+using DralaVan.Modules.CompanyEngagement.Extensions;
 using DralaVan.Modules.CompanyEngagement.Helpers;
 using DralaVan.Modules.CompanyEngagement.Models;
 using DralaVan.Modules.CompanyEngagement.Services;

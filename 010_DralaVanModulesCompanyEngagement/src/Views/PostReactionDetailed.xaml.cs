@@ -1,4 +1,5 @@
 using DralaVan.Modules.CompanyEngagement.ViewModels;
+using DralaVan.Modules.CompanyEngagement.Models;
 using DralaVan.Shared.Models.CompanyEngagement;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;

@@ -99,5 +99,27 @@ namespace DralaVan.Tests.CompanyEngagement
             Assert.Contains("Open enrollment", Phone.Run("show"));
             Phone.Run("back");
         }
+    
+
+        [Fact]
+        public void PostReactions_ListWhoReactedUnderATabPerReactionType()
+        {
+            OpenFeed();
+            Phone.Run("tap Welcome to Engage");
+            Phone.Settle();
+            Phone.Run("tap Reactions: 3");
+            for (var i = 0; i < 200 && (Phone.RunOnUi(() => (Phone.CurrentPage?.BindingContext as PostReactionDetailedViewModel)?.TabList?.Count) ?? 0) == 0; i++)
+                Thread.Sleep(25);
+            Phone.Settle();
+
+            Assert.IsType<PostReactionDetailed>(Phone.CurrentPage);
+            var vm = (PostReactionDetailedViewModel)Phone.CurrentPage.BindingContext;
+            // Two reaction types: an "All 3" tab first, then the types by count.
+            Assert.Equal(new[] { "All 3", "2", "1" }, Phone.RunOnUi(() => vm.TabList.Select(t => t.Count).ToArray()));
+            Assert.Contains("Alex Kim", Phone.Run("show"));
+            Assert.NotNull(Sent("GET", "/posts/7a1c2d3e-4f50-4a6b-8c7d-9e0f1a2b3c01/reactions/details"));
+            Phone.Run("back");
+            Phone.Run("back");
+        }
     }
 }
