@@ -422,7 +422,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AboutGroup), typeof(AboutGroup));
             Routing.RegisterRoute(nameof(MembersControl), typeof(MembersControl));
             Routing.RegisterRoute(nameof(AddGroupMembers), typeof(AddGroupMembers));
-            Routing.RegisterRoute(nameof(ArchivedGroups), typeof(ArchivedGroups));
             Routing.RegisterRoute(nameof(CreateGroup), typeof(CreateGroup));
             Routing.RegisterRoute(nameof(GroupFeed), typeof(GroupFeed));
             Routing.RegisterRoute(nameof(SelectedGroupMembers), typeof(SelectedGroupMembers));
@@ -436,6 +435,8 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(FeedPostControl), typeof(FeedPostControl));
             Routing.RegisterRoute(nameof(PinnedNews), typeof(PinnedNews));
             Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
+            // The archived groups page is ArchivedGroupsPage; the route keeps the name the app uses.
+            Routing.RegisterRoute("ArchivedGroups", typeof(ArchivedGroupsPage));
 #if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PreviewImageOrPdfFile), typeof(PreviewImageOrPdfFile));

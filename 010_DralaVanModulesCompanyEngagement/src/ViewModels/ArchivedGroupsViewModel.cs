@@ -14,6 +14,7 @@ using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using ServiceHelper = DralaVan.Shared.Helpers.ServiceHelper<DralaVan.Shared.Models.CompanyEngagement.PagedGroupsResponse>;
 
 namespace DralaVan.Modules.CompanyEngagement.ViewModels;

@@ -7,6 +7,9 @@ using DralaVan.Shared;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Models.CompanyEngagement;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Shared.Helpers;
+using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using Telerik.Maui.Controls;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;
@@ -18,14 +21,14 @@ public partial class ArchivedGroupsPage : ContentPage
     public ArchivedGroupsPage()
 	{
 		viewModel = new ArchivedGroupsViewModel(
-			App.Container.Resolve<Shared.ServiceClients.IAuthenticatedApimClient>(),
-			App.Container.Resolve<Shared.Utilities.IAppUtil>(),
-			App.Container.Resolve<Shared.Logging.ILogger>(),
-			App.Container.Resolve<IActivityIndicator>(),
-			App.Container.Resolve<IAppSettings>(),
-			App.Container.Resolve<IToast>(),
-			App.Container.Resolve<Shared.Helpers.IAlertsHelper>(),
-			App.Container.Resolve<IAppConfiguration>()
+			ResolveServiceHelper.GetService<Shared.ServiceClients.IAuthenticatedApimClient>(),
+			ResolveServiceHelper.GetService<Shared.Utilities.IAppUtil>(),
+			ResolveServiceHelper.GetService<Shared.Logging.ILogger>(),
+			ResolveServiceHelper.GetService<IActivityIndicator>(),
+			ResolveServiceHelper.GetService<IAppSettings>(),
+			ResolveServiceHelper.GetService<IToast>(),
+			ResolveServiceHelper.GetService<Shared.Helpers.IAlertsHelper>(),
+			ResolveServiceHelper.GetService<IAppConfiguration>()
 			);
 
 		// Set before InitializeComponent so the XAML bindings resolve against this view model as

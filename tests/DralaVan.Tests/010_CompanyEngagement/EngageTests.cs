@@ -121,5 +121,25 @@ namespace DralaVan.Tests.CompanyEngagement
             Phone.Run("back");
             Phone.Run("back");
         }
+    
+
+        [Fact]
+        public void ArchivedGroups_ListsTheArchivedGroupsByName()
+        {
+            OpenFeed();
+            var gone = Phone.Run("goto ArchivedGroups"); Assert.True(gone == "", gone);
+            for (var i = 0; i < 200 && (Phone.RunOnUi(() => (Phone.CurrentPage?.BindingContext as ArchivedGroupsViewModel)?.ArchivedGroupList?.Count) ?? 0) == 0; i++)
+                Thread.Sleep(25);
+            Phone.Settle();
+
+            Assert.IsType<ArchivedGroupsPage>(Phone.CurrentPage);
+            var names = Phone.RunOnUi(() => ((ArchivedGroupsViewModel)Phone.CurrentPage.BindingContext).ArchivedGroupList.Select(g => g.Name).ToArray());
+            Assert.Equal(new[] { "Book Club", "Summer Picnic 2026" }, names);
+            Assert.Contains("Archived on Jun 30, 2026", Phone.Run("show"));
+
+            Phone.Run("type Search book");
+            Assert.Equal(new[] { "Book Club" }, Phone.RunOnUi(() => ((ArchivedGroupsViewModel)Phone.CurrentPage.BindingContext).ArchivedGroupList.Select(g => g.Name).ToArray()));
+            Phone.Run("back");
+        }
     }
 }
