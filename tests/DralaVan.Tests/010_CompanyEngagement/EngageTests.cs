@@ -141,5 +141,19 @@ namespace DralaVan.Tests.CompanyEngagement
             Assert.Equal(new[] { "Book Club" }, Phone.RunOnUi(() => ((ArchivedGroupsViewModel)Phone.CurrentPage.BindingContext).ArchivedGroupList.Select(g => g.Name).ToArray()));
             Phone.Run("back");
         }
+    
+
+        [Fact]
+        public void DeletePost_FromTheOptionsSheet_RemovesThePost()
+        {
+            OpenFeed();
+            Phone.Run("tap Options");
+            Phone.Run("tap Delete Post");
+            Phone.Run("tap Delete");
+            Phone.Settle();
+
+            Assert.NotNull(Sent("DELETE", "/feeds/v1/Posts/clients/1001/posts/7a1c2d3e-4f50-4a6b-8c7d-9e0f1a2b3c01"));
+            Assert.DoesNotContain("Welcome to Engage", Phone.Run("show"));
+        }
     }
 }
