@@ -1,3 +1,4 @@
+using CommunityToolkit.Maui;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -70,6 +71,10 @@ namespace DralaVan.MAUI.Utilities
             services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestSummaryForEmployee, TimeOff.Models.TimeOffRequestsModel>, TimeOff.Mapping.TimeOffRequestSummaryForEmployeeMapper>();
             services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestDetailForAccruals, TimeOff.Models.TimeOffRequestDetails>, TimeOff.Mapping.TimeOffRequestDetailMapper>();
             services.AddTransient<IMapper<TimeOff.Models.AcknowledgmentDetails, TimeOff.Models.TimeOffAcknowledgement>, TimeOff.Mapping.TimeOffAcknowledgmentMapper>();
+
+            // Expense: the popups its view models show through IPopupService.
+            services.AddTransientPopup<DralaVan.Modules.Expense.Views.NewReceipt, DralaVan.Modules.Expense.ViewModels.NewReceiptViewModel>();
+            services.AddTransientPopup<DralaVan.Modules.Expense.Views.ExpenseItemModelPopup, DralaVan.Modules.Expense.ViewModels.ExpenseItemModelPopupViewModel>();
 
             services.AddSingleton<IMauiInitializeService, ResolveServiceInitializer>();
             return builder;
