@@ -26,10 +26,8 @@ using DralaVan.Modules.TimeCard.Views;
 #if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
 #endif
-#if WITH_COMPANYENGAGEMENT
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
-#endif
 using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
 #if WITH_GROUPPUNCH
@@ -368,7 +366,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AboutGroup), typeof(AboutGroup));
             Routing.RegisterRoute(nameof(MembersControl), typeof(MembersControl));
             Routing.RegisterRoute(nameof(AddGroupMembers), typeof(AddGroupMembers));
-            Routing.RegisterRoute(nameof(ArchivedGroups), typeof(ArchivedGroups));
             Routing.RegisterRoute(nameof(CreateGroup), typeof(CreateGroup));
             Routing.RegisterRoute(nameof(GroupFeed), typeof(GroupFeed));
             Routing.RegisterRoute(nameof(SelectedGroupMembers), typeof(SelectedGroupMembers));
@@ -376,16 +373,18 @@ namespace DralaVan.MAUI
 #endif
             // CompanyEngagement is also the Engage tab's content. As with the schedule and menu
             // tabs, a pushed instance is separate from the tab's own page.
-#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(CompanyEngagement), typeof(CompanyEngagement));
             Routing.RegisterRoute(nameof(CreateEditFeedPost), typeof(CreateEditFeedPost));
             Routing.RegisterRoute(nameof(FeedPostDetails), typeof(FeedPostDetails));
             Routing.RegisterRoute(nameof(FeedPostControl), typeof(FeedPostControl));
-            Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PinnedNews), typeof(PinnedNews));
+            Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
+            // The archived groups page is ArchivedGroupsPage; the route keeps the name the app uses.
+            Routing.RegisterRoute("ArchivedGroups", typeof(ArchivedGroupsPage));
+#if WITH_COMPANYENGAGEMENT
+            Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PreviewImageOrPdfFile), typeof(PreviewImageOrPdfFile));
             Routing.RegisterRoute(nameof(UpcomingCelebrations), typeof(UpcomingCelebrations));
-            Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
 #endif
 
             // MyPaths

@@ -15,5 +15,4 @@ namespace DralaVan.MAUI.Placeholders
 
     public class DashboardView : PlaceholderPage { }
     public class NavigationView : PlaceholderPage { }
-    public class CompanyEngagement : PlaceholderPage { }
 }
