@@ -1,8 +1,6 @@
 using DralaVan.Modules.PerformBenefits.Resources;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace DralaVan.Modules.PerformBenefits.Extensions
 {

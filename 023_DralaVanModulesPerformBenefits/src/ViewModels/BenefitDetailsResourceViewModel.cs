@@ -4,8 +4,8 @@ using DralaVan.Modules.PerformBenefits.Models;
 using DralaVan.Modules.PerformBenefits.ViewModels;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Utilities;
-using Xamarin.Forms;
-using Xamarin.Essentials;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.Communication;
 using System.Threading.Tasks;
 
 namespace DralaVan.Modules.PerformBenefits.ViewModels
