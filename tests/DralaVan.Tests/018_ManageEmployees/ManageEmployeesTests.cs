@@ -24,8 +24,8 @@ namespace DralaVan.Tests.ManageEmployees
             phone.Run("tap Sign in");
             var appUtil = phone.Services.GetRequiredService<IAppUtil>();
             // The person and tenant of the signed-in manager (read by the myteam call).
-            appUtil.TenantId ??= "0000aaaa-0000-0000-0000-000000000064";
-            appUtil.PersonId ??= "00001b5e-0000-0000-0000-0000000003e8";
+            appUtil.TenantId = "0000aaaa-0000-0000-0000-000000000064";
+            appUtil.PersonId = "00001b5e-0000-0000-0000-0000000003e8";
             TestApp.Server.ClearRequests();
 
             var team = phone.RunOnUi(() => new MyTeam()._vm);
