@@ -2,6 +2,8 @@ using ApiServer;
 using DralaVan.Host;
 using DralaVan.MAUI;
 using DralaVan.Shared.Config;
+using DralaVan.Shared.Models;
+using DralaVan.Shared.Utilities;
 using Microsoft.Extensions.DependencyInjection;
 
 // One app per process (MAUI keeps it in statics): the tests share it and run one at a time.
@@ -33,5 +35,20 @@ namespace DralaVan.Tests.Start
 
         public static Phone Phone => _app.Value.phone;
         public static RunningApiServer Server => _app.Value.server;
+
+        /// <summary>
+        /// The state sign-in leaves (session, credentials, the sample employee's client), with the
+        /// app back on the login page and the server's record cleared.
+        /// </summary>
+        public static IAppUtil SignedIn()
+        {
+            var appUtil = Phone.Services.GetRequiredService<IAppUtil>();
+            appUtil.Credentials = new AccessCredentials { AccessToken = "token" };
+            appUtil.IsValidSession = true;
+            appUtil.SelectedClient = new ClientModel { ClientId = 1001, CompanyId = 100, EmployeeUid = 7001 };
+            Phone.Run("goto //Login");
+            Server.ClearRequests();
+            return appUtil;
+        }
     }
 }

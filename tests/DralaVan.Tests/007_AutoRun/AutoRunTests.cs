@@ -12,13 +12,7 @@ namespace DralaVan.Tests.AutoRun
 
         public AutoRunTests()
         {
-            // The state sign-in leaves: session, credentials, the employee's client.
-            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
-            appUtil.Credentials = new AccessCredentials { AccessToken = "token" };
-            appUtil.IsValidSession = true;
-            appUtil.SelectedClient = new ClientModel { ClientId = 1001, CompanyId = 100, EmployeeUid = 7001 };
-            _phone.Run("goto //Login");
-            TestApp.Server.ClearRequests();
+            TestApp.SignedIn();
         }
 
         private AutoRunViewModel OpenAutoRun()

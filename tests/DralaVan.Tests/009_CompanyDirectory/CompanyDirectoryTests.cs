@@ -12,12 +12,7 @@ namespace DralaVan.Tests.CompanyDirectory
 
         public CompanyDirectoryTests()
         {
-            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
-            appUtil.Credentials = new AccessCredentials { AccessToken = "token" };
-            appUtil.IsValidSession = true;
-            appUtil.SelectedClient = new ClientModel { ClientId = 1001, CompanyId = 100, EmployeeUid = 7001 };
-            _phone.Run("goto //Login");
-            TestApp.Server.ClearRequests();
+            TestApp.SignedIn();
         }
 
         private static void WaitFor(Func<bool> done)
