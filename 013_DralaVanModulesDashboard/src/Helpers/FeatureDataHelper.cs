@@ -354,11 +354,10 @@ public static class FeatureDataHelper
 
         // Only for a new user, the defaults are persisted after filtering them to the tiles
         // actually granted. Features the user lacks permission for are therefore not stored as
-        // choices. The save is keyed by Username, whereas the earlier reads and deletes use
-        // UserId.
+        // choices. The save is keyed by UserId, like the earlier reads and deletes.
         if (userFeaturesDataModel.Item2) // Was the user new?
         {
-            await _featureDb.SaveOrUpdateUserFeatures(_appUtil.UserInfo.Username, _appUtil.SelectedClient.ClientId, userFeaturesDataModel.Item1.Features.Where(feature => _features.Any(f => f.AppFeature == feature.Feature)).ToList());
+            await _featureDb.SaveOrUpdateUserFeatures(_appUtil.UserInfo.UserId, _appUtil.SelectedClient.ClientId, userFeaturesDataModel.Item1.Features.Where(feature => _features.Any(f => f.AppFeature == feature.Feature)).ToList());
         }
 
         return _features;

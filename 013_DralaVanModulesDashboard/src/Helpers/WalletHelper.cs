@@ -7,6 +7,8 @@ using DralaVan.Shared.Utilities;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
+using DralaVan.Shared.Views;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Dashboard.Helpers;
 
@@ -79,11 +81,11 @@ public class WalletHelper : IWalletHelper
         // opens straight away, while one made 9 minutes ago is requested again.
         if ((DateTime.UtcNow - _appUtil.EWALinkGeneratedTime).TotalMinutes < 9)
         {
-            await GoToQuaviVo(AppFeature.AccessEarnedWage);
+            await GoToQuaviVo(AppFeature.AccessEarnedWages);
         }
         else
         {
-            await QuaviVoRedirectOnDemand(AppFeature.AccessEarnedWage);
+            await QuaviVoRedirectOnDemand(AppFeature.AccessEarnedWages);
         }
     }
 
@@ -103,11 +105,11 @@ public class WalletHelper : IWalletHelper
         {
             if ((DateTime.UtcNow - _appUtil.PaycardLinkGeneratedTime).TotalMinutes < 9)
             {
-                await GoToQuaviVo(AppFeature.ZallariaPayCard);
+                await GoToQuaviVo(AppFeature.PayCard);
             }
             else
             {
-                await QuaviVoRedirectOnDemand(AppFeature.ZallariaPayCard);
+                await QuaviVoRedirectOnDemand(AppFeature.PayCard);
             }
         }
         else
@@ -165,7 +167,7 @@ public class WalletHelper : IWalletHelper
 
     public string GetCustomWalletError(AppFeature feature, QuaviVoErrorResponseModel error)
     {
-        if (feature == AppFeature.AccessEarnedWage)
+        if (feature == AppFeature.AccessEarnedWages)
         {
             // A null error or an unknown code falls back to the generic partner error text.
             switch (error?.DralaVanErrorCode)
@@ -196,12 +198,12 @@ public class WalletHelper : IWalletHelper
             // The type sent depends on the feature: 1 for the pay card and 2 for on-demand pay.
             // Any other feature leaves the type unset.
             var userType = new UserType();
-            if (feature == AppFeature.ZallariaPayCard)
+            if (feature == AppFeature.PayCard)
             {
                 userType.ID = 1;
                 userType.Type = "PayCardWalletUser";
             }
-            else if (feature == AppFeature.AccessEarnedWage)
+            else if (feature == AppFeature.AccessEarnedWages)
             {
                 userType.ID = 2;
                 userType.Type = "AccessEarnedUser";
@@ -247,13 +249,13 @@ public class WalletHelper : IWalletHelper
                 // Only the requested feature's cached data, link time and error flag are replaced.
                 // Clearing the error flag lets that feature be chosen again by
                 // LaunchWalletByPrivilege.
-                if (feature == AppFeature.ZallariaPayCard)
+                if (feature == AppFeature.PayCard)
                 {
                     _appUtil.PayCardWalletUserData = responseData;
                     _appUtil.PaycardLinkGeneratedTime = DateTime.UtcNow;
                     _appUtil.HasPaycardApiError = false;
                 }
-                if (feature == AppFeature.AccessEarnedWage)
+                if (feature == AppFeature.AccessEarnedWages)
                 {
                     _appUtil.AccessEarnedUserData = responseData;
                     _appUtil.EWALinkGeneratedTime = DateTime.UtcNow;
@@ -290,7 +292,7 @@ public class WalletHelper : IWalletHelper
     {
         // The pay card opens its wallet URL, while on-demand pay opens its connect link. Both come
         // from the last stored response.
-        var redirectURL = feature == AppFeature.ZallariaPayCard ? _appUtil.PayCardWalletUserData?.PayCardWalletURL : _appUtil.AccessEarnedUserData?.ConnectLink;
+        var redirectURL = feature == AppFeature.PayCard ? _appUtil.PayCardWalletUserData?.PayCardWalletURL : _appUtil.AccessEarnedUserData?.ConnectLink;
         var navigationParameter = new Dictionary<string, object>
         {
             { "RedirectURL", redirectURL}

@@ -20,7 +20,7 @@ namespace DralaVan.Shared.Models.Pay
         public string ZallariaUserId { get; set; }
 
         [JsonProperty("employerID")]
-        public string EmployerID { get; set; }
+        public int EmployerID { get; set; }
 
         [JsonProperty("firstName")]
         public string FirstName { get; set; }
@@ -32,7 +32,7 @@ namespace DralaVan.Shared.Models.Pay
         public string Email { get; set; }
 
         [JsonProperty("userType")]
-        public string UserType { get; set; }
+        public UserType UserType { get; set; }
     }
 
     public class QuaviVoResponseModel
@@ -42,6 +42,18 @@ namespace DralaVan.Shared.Models.Pay
 
         [JsonProperty("status")]
         public string Status { get; set; }
+
+        [JsonProperty("balance")]
+        public decimal? Balance { get; set; }
+
+        [JsonProperty("payCardWalletStatus")]
+        public string PayCardWalletStatus { get; set; }
+
+        [JsonProperty("payCardWalletBalance")]
+        public decimal? PayCardWalletBalance { get; set; }
+
+        [JsonProperty("payCardWalletURL")]
+        public string PayCardWalletURL { get; set; }
     }
 
     public class PayStubModel
