@@ -26,7 +26,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _tileViewModel.HandleError(AppFeature.Calendar, error);
+            _tileViewModel.HandleError(AppFeature.Schedule, error);
         }
 
         public void OnNext(List<UserCalendarEventModel> value)

@@ -31,7 +31,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.ImportantNotifications, error);
+            _dashboardViewModel.HandleError(AppFeature.EngageFeeds, error);
         }
 
         public async void OnNext(HttpResponseMessage feedResponse)
@@ -44,7 +44,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
             else
             {
                 // No exception exists on this path, so only the feature is reported.
-                _dashboardViewModel.HandleError(AppFeature.ImportantNotifications);
+                _dashboardViewModel.HandleError(AppFeature.EngageFeeds);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.ManageApprovals, error);
+            _dashboardViewModel.HandleError(AppFeature.ApprovePayPeriods, error);
         }
 
         public void OnNext(PayPeriodInsightsSummary value)

@@ -28,7 +28,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.ManageTimeOff, error);
+            _dashboardViewModel.HandleError(AppFeature.ApproveTimeOffRequest, error);
         }
 
         public void OnNext(int value)

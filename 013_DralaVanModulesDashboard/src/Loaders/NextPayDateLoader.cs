@@ -29,7 +29,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.PayCheck, error);
+            _dashboardViewModel.HandleError(AppFeature.Pay, error);
         }
 
         public void OnNext(NextPayDate value)

@@ -30,7 +30,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
 		public void OnError(Exception error)
 		{
-			_homeViewModel.HandleError(AppFeature.OfflinePunch, error);
+			_homeViewModel.HandleError(AppFeature.SyncOfflinePunches, error);
 		}
 
 		public void OnNext(List<OfflinePunchResponse> value)

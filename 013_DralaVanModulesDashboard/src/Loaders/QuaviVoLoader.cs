@@ -36,7 +36,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.QuaviVo, error);
+            _dashboardViewModel.HandleError(AppFeature.AccessEarnedWages, error);
         }
 
         public async void OnNext(HttpResponseMessage response)
@@ -63,7 +63,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
                 // The exception argument is null here. The parsed error body is passed in its
                 // place.
-                _dashboardViewModel.HandleError(AppFeature.QuaviVo, null, error);
+                _dashboardViewModel.HandleError(AppFeature.AccessEarnedWages, null, error);
             }
         }
     }

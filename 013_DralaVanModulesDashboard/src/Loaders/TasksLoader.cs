@@ -31,7 +31,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.Tasks, error);
+            _dashboardViewModel.HandleError(AppFeature.TasksAndNotifications, error);
         }
 
         public void OnNext(List<EmployeeTask> value)

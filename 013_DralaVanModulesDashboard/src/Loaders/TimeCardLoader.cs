@@ -30,7 +30,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.PunchInOutReal, error);
+            _dashboardViewModel.HandleError(AppFeature.TimeCard, error);
         }
 
         public void OnNext(List<Punch> value)

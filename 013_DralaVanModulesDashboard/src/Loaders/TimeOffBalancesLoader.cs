@@ -29,7 +29,7 @@ namespace DralaVan.Modules.Dashboard.Loaders
 
         public void OnError(Exception error)
         {
-            _dashboardViewModel.HandleError(AppFeature.TimeOffBalances, error);
+            _dashboardViewModel.HandleError(AppFeature.TimeOff, error);
         }
 
         public void OnNext(TimeOffAccrualModel value)

@@ -6,12 +6,10 @@ using DralaVan.Modules.CompanyNews.Services;
 using DralaVan.Modules.Dashboard.Helpers;
 using DralaVan.Modules.Dashboard.Loaders;
 using DralaVan.Modules.Dashboard.Services;
-using DralaVan.Modules.LearningManagementSystem.Models;
 using DralaVan.Modules.LearningManagementSystem.Services;
 using DralaVan.Modules.ManageEmployees.Services;
 using DralaVan.Modules.Recognition.Models;
-using DralaVan.Modules.Recognition.Services.Queries;
-using DralaVan.Modules.Schedule.Services;
+using static DralaVan.Modules.Recognition.Services.Queries;
 using DralaVan.Modules.TasksAndNotifications.Services;
 using DralaVan.Modules.TimeCard.Services;
 using DralaVan.Modules.TimeOff.Models;
@@ -40,6 +38,9 @@ using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using System.Reactive.Threading.Tasks;
 using Platform = Microsoft.Maui.ApplicationModel.Platform;
+using ICompanyEngagementService = DralaVan.Modules.CompanyEngagement.Services.ICompanyEngagementService;
+using ICompanyNews = DralaVan.Modules.CompanyNews.Services.ICompanyNews;
+using ITasksAndNotifications = DralaVan.Modules.TasksAndNotifications.Services.ITasksAndNotifications;
 
 namespace DralaVan.Modules.Dashboard.ViewModels;
 
@@ -70,7 +71,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
                 // This label is the combined flag value, so it matches only a feature equal to
                 // Time and Attendance together, not either flag alone.
-                case AppFeature.Time | AppFeature.Attendance:
+                case AppFeature.TimeCard:
                     // Punch Tile
                     if (_appUtil.PunchInformation == null || !_appUtil.PunchInformation.IsLoadedFromApiResponse)
                     {
@@ -96,10 +97,10 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     // request has answered.
                     _appUtil.HasActivityTypes = true;
                     break;
-                case AppFeature.PunchPermissions:
+                case AppFeature.SyncOfflinePunches:
                     LoadOfflinePunches(null);
                     break;
-                case AppFeature.NextPay:
+                case AppFeature.Pay:
                     // Next Pay Date Tile
                     _mobileAuthHcmClient
                         .CreateService<IPayService>()
@@ -107,7 +108,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                             _appUtil.SelectedClient.EmployeeUid?.ToString())
                         .Subscribe(new NextPayDateLoader(this));
                     break;
-                case AppFeature.PayCard:
+                case AppFeature.AccessEarnedWages:
                     // PayCard Tile
                     var req = new QuaviVoRequestModel
                     {
@@ -129,7 +130,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         .GetQuaviVoInformation(req)
                         .Subscribe(new QuaviVoLoader(this, _logger, _walletHelper));
                     break;
-                case AppFeature.PayCardWallet:
+                case AppFeature.PayCard:
                     // PayCardWallet Tile
                     var datamodel = new QuaviVoRequestModel();
                     var reqModel = new QuaviVoRequestModel
@@ -154,13 +155,13 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         .GetQuaviVoInformation(datamodel)
                         .Subscribe(new PayCardLoader(this, _logger, _walletHelper));
                     break;
-                case AppFeature.Communicators:
+                case AppFeature.RecruitingSettings:
                     _mobileAuthHcmClient
                         .CreateService<IATSService>()
                         .GetATSCounts(_appUtil.SelectedClient.ClientId, _appUtil.UserInfo.EmailAddress)
                         .Subscribe(new ATSLoader(this));
                     break;
-                case AppFeature.Recognitions:
+                case AppFeature.Recognition:
                     // Recognition Tile
                     if (_appUtil.RecognitionAuthToken == null || !await _appUtil.HasValidRecognitionSession())
                     {
@@ -188,13 +189,13 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     }
 
                     break;
-                case AppFeature.Tasks:
+                case AppFeature.TasksAndNotifications:
                     _mobileAuthHcmClient
                         .CreateService<ITasksAndNotifications>()
                         .GetEmployeeTasks(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid!.Value, 1)
                         .Subscribe(new TasksLoader(this));
                     break;
-                case AppFeature.Zallaria_Scheduling:
+                case AppFeature.Schedule:
                     if (_appUtil.AuthorizedAccess.HasZallariaScheduling ||
                         _appUtil.AuthorizedAccess.HasZallariaSchedulingAdmin)
                     {
@@ -211,7 +212,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         // so the next-shift and calendar requests are skipped too.
                         if (ScheduleManager.IsFailedToLoadSchedule())
                         {
-                            var schedulingTile = Tiles.FirstOrDefault(x => x.AppFeature == AppFeature.Zallaria_Scheduling);
+                            var schedulingTile = Tiles.FirstOrDefault(x => x.AppFeature == AppFeature.Schedule);
                             // FirstOrDefault returns null if the scheduling tile is absent, and
                             // the next line would then throw.
                             schedulingTile.IsError = true;
@@ -263,7 +264,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         .GetCompanyNewsArticles(_appUtil.SelectedClient.ClientId, 6)
                         .Subscribe(new CompanyNewsLoader(this));
                     break;
-                case AppFeature.Learning:
+                case AppFeature.LMS:
                     // Learning Management System Tile
                     _authenticatedApimClient
                         .CreateService<ILitmosFunction>()
@@ -271,12 +272,12 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         .Subscribe(new AssignedCourseCountsLoader(this));
 
                     break;
-                case AppFeature.Time_Off:
+                case AppFeature.TimeOff:
                     // Time Off Tile
                     await GetHasAccruals();
 
                     break;
-                case AppFeature.Time_Card_Approval:
+                case AppFeature.ApprovePayPeriods:
                     // Manager Time Card Approvals Tile
                     var clientList = _appUtil.AuthResult.AllClients.Select(x => x.ClientId).ToList();
                     // The count and the pay-period insights both use every client in the auth
@@ -288,7 +289,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
                     _appUtil.HasActivityTypes = true;
                     break;
-                case AppFeature.Manage_Time_Off_Requests:
+                case AppFeature.ApproveTimeOffRequest:
                     // Manager Time Off Requests Tile
                     await GetHasAccruals();
                     // Client ids are turned into strings and then parsed back into ints below; a
@@ -321,14 +322,14 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                          .GetNextAutoRunsObservable(_appUtil.SelectedClient.ClientId)
                          .Subscribe(new NextAutoRunLoader(this));
                     break;
-                case AppFeature.Timesheets:
+                case AppFeature.TimeSheet:
                     // Timesheet Tile
                     _mobileAuthHcmClient
                         .CreateService<ITimeSheet>()
                         .GetEmployeeTimeSheetSummaryObservable(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value, DateTimeHelper.Get_enUS_DateString(DateTime.Now))
                         .Subscribe(new TimeSheetLoader(this));
                     break;
-                case AppFeature.CompanyEngagement:
+                case AppFeature.EngageFeeds:
                     // Company Engagement Tile
                     if (_appUtil.FeedData == null)
                     {
@@ -353,7 +354,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                                 { "feedClientId", $"{_appUtil.SelectedClient.ClientId}" }
                             });
                         // A missing feed is reported as a tile error with no exception attached.
-                        HandleError(AppFeature.CompanyEngagement, null);
+                        HandleError(AppFeature.EngageFeeds, null);
                     }
 
                     break;
@@ -395,7 +396,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     {
         try
         {
-            var resp = await ScheduleManager.GetXimbleService().GetRequestsCount();
+            var resp = await ScheduleManager.GetTalvivanService().GetRequestsCount();
 
             var requestModel =
             new List<RequestCountModel>();
@@ -411,7 +412,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             }
 
             // Retrieve index of schedule tile
-            var scheduleIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.Zallaria_Scheduling));
+            var scheduleIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.Schedule));
 
             // Exit if we can't find the schedule tile in the dashboard.
             if (scheduleIndex == -1)

@@ -4,7 +4,6 @@ using DralaVan.Modules.ManageEmployees.Models;
 using DralaVan.Modules.ManageEmployees.ViewModels;
 using DralaVan.Modules.Schedule.Helpers;
 using DralaVan.Modules.Schedule.Models;
-using DralaVan.Modules.Schedule.Services.Repositories;
 using DralaVan.Shared;
 using DralaVan.Shared.Constants;
 using DralaVan.Shared.Enums;
@@ -12,9 +11,7 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Managers;
-using DralaVan.Shared.Messenger;
 using DralaVan.Shared.Models;
-using DralaVan.Shared.Models.Assets;
 using DralaVan.Shared.Models.CompanyEngagement;
 using DralaVan.Shared.Models.Schedule;
 using DralaVan.Shared.Models.TimeCard;
@@ -22,6 +19,7 @@ using DralaVan.Shared.Models.TimeOff;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using System.Globalization;
+using TextHelper = DralaVan.Modules.Dashboard.Helpers.TextHelper;
 using static DralaVan.Modules.Dashboard.Messages.AppDataExtensions;
 
 namespace DralaVan.Modules.Dashboard.ViewModels;
@@ -34,7 +32,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     public void LoadCalendar(List<UserCalendarEventModel> events)
     {
         // First throws if no calendar tile exists, so callers must add it before loading.
-        var eventTile = Tiles.First(t => t.AppFeature == AppFeature.Calendar);
+        var eventTile = Tiles.First(t => t.AppFeature == AppFeature.Schedule);
         eventTile.IsLoading = false;
         eventTile.IsError = false;
         eventTile.IsDone = true;
@@ -126,7 +124,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         }
         else return new FeatureDataModel()
         {
-            AppFeature = AppFeature.Approvals,
+            AppFeature = AppFeature.ManageScheduleRequests,
             Title = TextHelper.GetText(langResKey),
             Description = RequestCountModel.GetRequestByPropName(propName),
             IsLoading = false,
@@ -147,7 +145,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         // Nothing is updated unless the session check passes.
         if (await CheckSession())
         {
-            var tile = Tiles.First(t => t.AppFeature == AppFeature.Calendar);
+            var tile = Tiles.First(t => t.AppFeature == AppFeature.Schedule);
             // The day name follows the default UI culture.
             var defaultLang = CultureInfo.DefaultThreadCurrentUICulture;
             var shifts = nextShiftsData.Shifts;
@@ -334,7 +332,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
         // If there is no calendar tile, IndexOf returns -1, so the inserts below land at positions
         // 0 and 1.
-        var scheduleIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.Calendar));
+        var scheduleIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.Schedule));
         
         var manageScheduleTile = Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.ManageSchedule);
         if (manageScheduleTile == null)
@@ -430,7 +428,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             { "FeatureFlagDictionary",  $"{_appUtil.FeatureFlagDictionary}" }
         });
 
-        var scheduleTile = Tiles.First(t => t.AppFeature == AppFeature.Calendar);
+        var scheduleTile = Tiles.First(t => t.AppFeature == AppFeature.Schedule);
         scheduleTile.IsLoading = false;
         scheduleTile.IsError = false;
         scheduleTile.IsDone = true;
@@ -449,6 +447,31 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     /// </summary>
     /// <param name="dayOfWeek"></param>
     /// <returns></returns>
+    // From DashboardViewModel.7 (another version, left out): the open shift count that
+    // GetOpenShiftTile shows.
+    private async Task<int?> GetOpenShiftsCount(string startAt, string endAt)
+    {
+        try
+        {
+            var response = await ScheduleManager.GetTalvivanService().GetOpenShiftsCount(startAt, endAt);
+            if (!response.IsSuccessStatusCode)
+            {
+                return null;
+            }
+
+            var openShiftsCount = await ServiceHelper<OpenShiftsCountResponseModel>.ReadResponse(response);
+            return openShiftsCount.TotalCount;
+        }
+        catch (Exception ex)
+        {
+            // No dashboard tile is tied to this request, so the error is reported against
+            // Schedule with a null tile.
+            HandleError(AppFeature.Schedule, ex, null);
+            _logger.ReportException(ex);
+            return null;
+        }
+    }
+
     public static DateTime GetWeekStartDate(int weekStartsAtDay, DayOfWeek dayOfWeek)
     {
         // Counts the days back from today to the configured first weekday, wrapping across the
@@ -475,7 +498,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 case AppFeature.AutoRun:
                     LoadNextAutoRunData(_appUtil?.NextAutoRuns ?? new List<Shared.Models.AutoRun.NextAutoRun>());
                     break;
-                case AppFeature.CompanyEngagement:
+                case AppFeature.EngageFeeds:
                     // Company engagement is refreshed only when cached posts exist. Otherwise the
                     // tile keeps what it shows.
                     if (_appUtil?.FeedPosts != null && _appUtil?.FeedPosts.Posts != null)
@@ -483,10 +506,10 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         LoadCompanyEngagementData(_appUtil.FeedPosts ?? new FeedPosts());
                     }
                     break;
-                case AppFeature.TimeCard:
+                case AppFeature.ApprovePayPeriods:
                     LoadManageTimeCardApprovalsData(_appUtil.PayPeriodInsightsSummary ?? new PayPeriodInsightsSummary());
                     break;
-                case AppFeature.TimeOff:
+                case AppFeature.ApproveTimeOffRequest:
                     LoadManageTimeOffData(_appUtil?.ManageTimeOffRequests ?? new List<ManageTimeOffRequest>());
                     break;
             }
@@ -520,7 +543,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             featureDataModel.ShouldRefreshTileFromAppData = false;
             _appUtil.Features.First(f => f.AppFeature == data.AppFeature).ShouldRefreshTileFromAppData = false;
 
-            if (data.AppFeature == AppFeature.Bankings || data.AppFeature == AppFeature.TimeOff)
+            if (data.AppFeature == AppFeature.ApproveTimeOffRequest || data.AppFeature == AppFeature.TimeOff)
             {
                 // Bankings and TimeOff both show accruals, so resetting either one forces the
                 // accruals to load again.

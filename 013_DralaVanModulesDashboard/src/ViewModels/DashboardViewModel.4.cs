@@ -56,7 +56,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 tile.ActionLink1 = null;
                 IsNextShiftDetailsEmpty = false;
 
-                if (feature == AppFeature.MobilePunch)
+                if (feature == AppFeature.TimeCard)
                 {
                     tile.HasAddPayItemVisible = false;
                     // Resets the stored punch permissions, so later code that reads them sees a
@@ -66,7 +66,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 }
 
                 //Show Specific API Error for Employer QuaviVo API 
-                if (feature == AppFeature.EarnedWageAccess && quaviVoError is not null && !string.IsNullOrEmpty(quaviVoError.ApiErrorString))
+                if (feature == AppFeature.AccessEarnedWages && quaviVoError is not null && !string.IsNullOrEmpty(quaviVoError.ApiErrorString))
                 {
                     // A wallet API error with an error string shows its own message and turns
                     // retry off. Without an error string the tile stays in error with whatever
@@ -76,14 +76,14 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     tile.IsRetryAllowed = false;
                 }
 
-                if (feature == AppFeature.ZallariaPayCard && quaviVoError is not null && !string.IsNullOrEmpty(quaviVoError.ApiErrorString))
+                if (feature == AppFeature.PayCard && quaviVoError is not null && !string.IsNullOrEmpty(quaviVoError.ApiErrorString))
                 {
                     _appUtil.HasPaycardApiError = true;
                     tile.ErrorMessage = _walletHelper.GetCustomWalletError(feature, quaviVoError);
                     tile.IsRetryAllowed = false;
                 }
 
-                if (feature == AppFeature.Wallet)
+                if (feature == AppFeature.ZallariaWallet)
                 {
                     tile.ErrorMessage = TextHelper.GetText("FailedToLoad");
                     tile.IsRetryAllowed = true;
@@ -104,7 +104,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     /// </summary>
     public void LoadTasksAndNotifications(List<EmployeeTask>? employeeTasks)
     {
-        var tile = Tiles.First(t => t.AppFeature == AppFeature.EmployeeTasks);
+        var tile = Tiles.First(t => t.AppFeature == AppFeature.TasksAndNotifications);
 
         tile.IsLoading = false;
         tile.IsError = false;
@@ -222,7 +222,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
     public void LoadATSData(ATSCountsModel atsCountsModel)
     {
-        var tile = Tiles.First(t => t.AppFeature == AppFeature.HireMe);
+        var tile = Tiles.First(t => t.AppFeature == AppFeature.RecruitingSettings);
 
         tile.IsLoading = false;
         tile.IsError = false;
@@ -248,7 +248,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         {
             if (data is not null)
             {
-                var tile = Tiles.First(t => t.AppFeature == AppFeature.EarnedWageAccess);
+                var tile = Tiles.First(t => t.AppFeature == AppFeature.AccessEarnedWages);
 
                 _appUtil.AccessEarnedUserData = data;
                 // The timestamp records when this wallet data was fetched, in UTC.
@@ -275,7 +275,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         {
             if (data is not null)
             {
-                var tile = Tiles.First(t => t.AppFeature == AppFeature.ZallariaPayCard);
+                var tile = Tiles.First(t => t.AppFeature == AppFeature.PayCard);
 
                 _appUtil.PayCardWalletUserData = data;
                 _appUtil.PaycardLinkGeneratedTime = DateTime.UtcNow;
@@ -301,7 +301,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 else
                 {
                     // status is null in the response json 
-                    HandleError(AppFeature.ZallariaPayCard, new Exception("PayCardWalletStatus is returned as null from the API"));
+                    HandleError(AppFeature.PayCard, new Exception("PayCardWalletStatus is returned as null from the API"));
                 }
 
                 tile.IsLoading = false;
@@ -317,7 +317,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
     public void LoadNextPayDate(NextPayDate nextPayDate)
     {
-        var tile = Tiles.First(t => t.AppFeature == AppFeature.TimeSheets);
+        var tile = Tiles.First(t => t.AppFeature == AppFeature.Pay);
 
         tile.IsLoading = false;
         tile.IsError = false;
@@ -338,7 +338,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         }
 
         tile.IsdataRow2Bold = true;
-        DeepLinkToFeature(AppFeature.TimeSheets);
+        DeepLinkToFeature(AppFeature.Pay);
     }
 
     /// <summary>
@@ -362,7 +362,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         else
         {
             _mobileAuthHcmClient.CreateService<ITimeOff>().GetTimeOffAccrualBalancesObservable(
-                    _appUtil.SelectedClient.ClientId, (Guid)_appUtil.SelectedClient.EmployeeUid, 6)
+                    _appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value, 6)
                 .Subscribe(new TimeOffBalancesLoader(this));
         }
     }
@@ -408,7 +408,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
     public void LoadTimeOffBalancesData(TimeOffAccrualModel data)
     {
-        var tile = Tiles.First(t => t.AppFeature == AppFeature.TimeOffBalance);
+        var tile = Tiles.First(t => t.AppFeature == AppFeature.TimeOff);
 
         tile.IsLoading = false;
         tile.IsError = false;
@@ -441,7 +441,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
         _appUtil.TimeOffAccruals = data;
 
-        DeepLinkToFeature(AppFeature.TimeOffBalance);
+        DeepLinkToFeature(AppFeature.TimeOff);
 
     }
 
@@ -479,14 +479,14 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 _toastHelper.ShowToast(TextHelper.GetText("SuccessfulOfflineSync"), true, true, false);
             });
 
-            var punchTile = this.Tiles.First(t => t.AppFeature == AppFeature.MobilePunch);
+            var punchTile = this.Tiles.First(t => t.AppFeature == AppFeature.TimeCard);
             await ReloadTile(punchTile);
         }
 
         // The pending count is always read from the local database, whether or not a sync just
         // finished.
         var punches = await _punchDb.GetPunchesToSync(_appSettings.OfflinePunchEmployeeId);
-        var tile = Tiles.First(t => t.AppFeature == AppFeature.OfflinePunch);
+        var tile = Tiles.First(t => t.AppFeature == AppFeature.SyncOfflinePunches);
 
         tile.IsLoading = false;
         tile.IsError = false;
@@ -532,7 +532,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         }
         else
         {
-            var tile = this.Tiles.First(t => t.AppFeature == AppFeature.MobilePunch);
+            var tile = this.Tiles.First(t => t.AppFeature == AppFeature.TimeCard);
 
             tile.IsLoading = false;
             tile.IsError = false;
@@ -550,7 +550,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     {
         try
         {
-            var response = await _authenticatedHcmClient.CreateService<ITimePunchService>().GetRecentPunchesAsync(_appUtil.SelectedClient.ClientId, (Guid)_appUtil.SelectedClient.EmployeeUid);
+            var response = await _authenticatedHcmClient.CreateService<ITimePunchService>().GetRecentPunchesAsync(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value);
 
             if (response.IsSuccessStatusCode)
             {
@@ -558,12 +558,12 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             }
             else
             {
-                HandleError(AppFeature.MobilePunch);
+                HandleError(AppFeature.TimeCard);
             }
         }
         catch(Exception exception)
         {
-            HandleError(AppFeature.MobilePunch);
+            HandleError(AppFeature.TimeCard);
             _logger.ReportException(exception);
         }
     }

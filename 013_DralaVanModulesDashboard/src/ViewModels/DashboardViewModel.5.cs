@@ -288,7 +288,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     {
                         _activityIndicator.HideActivityIndicator();
                         _logger.ReportError("Error navigating to DetailedPunch " + ex);
-                        _toastHelper.ShowToast(TextHelper.GetText("SomethingWrong"));
+                        _toastHelper.ShowToast(TextHelper.GetText("SomethingWrong"), false);
                     }
                 }
                 else
@@ -333,7 +333,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                             catch (Exception ex)
                             {
                                 _logger.ReportError("Error navigating to survey " + ex);
-                                _toastHelper.ShowToast(TextHelper.GetText("SomethingWrong"));
+                                _toastHelper.ShowToast(TextHelper.GetText("SomethingWrong"), false);
                             }
                         }
                     }
@@ -380,7 +380,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
         public void LoadManageTimeOffData(List<ManageTimeOffRequest> data)
         {
-            var tile = Tiles.First(t => t.AppFeature == AppFeature.ManageTimeOff);
+            var tile = Tiles.First(t => t.AppFeature == AppFeature.ApproveTimeOffRequest);
 
             tile.IsLoading = false;
             tile.IsError = false;
@@ -410,12 +410,12 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             _appUtil.ManageTimeOffRequests = data;
 
             // The deep link runs only after the tile and the cache are filled.
-            DeepLinkToFeature(AppFeature.ManageTimeOff);
+            DeepLinkToFeature(AppFeature.ApproveTimeOffRequest);
         }
 
         public void LoadTimeOffForManagerData(int pendingcount)
         {
-            var tile = Tiles.First(t => t.AppFeature == AppFeature.ManageTimeOff);
+            var tile = Tiles.First(t => t.AppFeature == AppFeature.ApproveTimeOffRequest);
 
             tile.IsLoading = false;
             tile.IsError = false;
@@ -430,7 +430,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 tile.DataRow1 = TextHelper.GetText("NoPendingRequests");
             }
 
-            DeepLinkToFeature(AppFeature.ManageTimeOff);
+            DeepLinkToFeature(AppFeature.ApproveTimeOffRequest);
         }
 
         #endregion
@@ -449,7 +449,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
         public void LoadManageTimeCardApprovalsData(PayPeriodInsightsSummary emp)
         {
-            var tile = Tiles.First(t => t.AppFeature == AppFeature.ManageTimeCardApprovals);
+            var tile = Tiles.First(t => t.AppFeature == AppFeature.ApprovePayPeriods);
 
             tile.IsLoading = false;
             tile.IsError = false;
@@ -486,7 +486,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
             _appUtil.PayPeriodInsightsSummary = emp;
 
-            DeepLinkToFeature(AppFeature.ManageTimeCardApprovals);
+            DeepLinkToFeature(AppFeature.ApprovePayPeriods);
         }
         #endregion
 
@@ -496,7 +496,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
         {
             try
             {
-                var tile = Tiles.First(t => t.AppFeature == AppFeature.CompanyEngagement);
+                var tile = Tiles.First(t => t.AppFeature == AppFeature.EngageFeeds);
                 if (data != null && data.Posts != null)
                 {
                     tile.IsLoading = false;
@@ -570,7 +570,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     tile.IsLoading = false;
                     tile.IsDone = false;
                 }
-                DeepLinkToFeature(AppFeature.CompanyEngagement);
+                DeepLinkToFeature(AppFeature.EngageFeeds);
             }
             catch (Exception ex)
             {

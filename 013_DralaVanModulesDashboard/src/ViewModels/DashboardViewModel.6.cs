@@ -2,9 +2,7 @@ using CommunityToolkit.Mvvm.Input;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DralaVan.Shared.Enums;
-using DralaVan.Shared.Common;
 using DralaVan.Shared.Helpers;
-using DralaVan.Shared.Helpers.Common;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.Common;
@@ -18,8 +16,6 @@ using DralaVan.Modules.Dashboard.Loaders;
 using DralaVan.Modules.Dashboard.Services;
 using DralaVan.Modules.Recognition.ViewModels;
 using DralaVan.Modules.Schedule.Helpers;
-using DralaVan.Modules.Schedule.Services;
-using DralaVan.Modules.TimeSheet.Helpers;
 using DralaVan.Modules.TimeSheet.Models;
 using DralaVan.Shared.Models.CompanyEngagement;
 using Microsoft.Maui.ApplicationModel;
@@ -32,14 +28,11 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DralaVan.Shared.Services;
-using DralaVan.Shared.Exceptions;
 using Refit;
-using static DralaVan.Shared.Helpers.Common.ProfileHelper;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Managers;
-using DralaVan.Shared.Services.AddGroupPunch;
-using DralaVan.Shared.Services.CourseCatalog;
-using DralaVan.Shared.Models.Learning_Management_System;
+using TextHelper = DralaVan.Modules.Dashboard.Helpers.TextHelper;
+using ICompanyEngagementService = DralaVan.Modules.CompanyEngagement.Services.ICompanyEngagementService;
 
 namespace DralaVan.Modules.Dashboard.ViewModels
 {
@@ -52,7 +45,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
         public void LoadTimeSheet(TimeSheetSummaries data)
         {
             // First throws if Tiles has no TimeSheets tile; one must exist before this is called.
-            var featureTile = Tiles.First(t => t.AppFeature == AppFeature.TimeSheets);
+            var featureTile = Tiles.First(t => t.AppFeature == AppFeature.TimeSheet);
             featureTile.IsLoading = false;
             featureTile.IsError = false;
             featureTile.IsDone = true;
@@ -128,17 +121,17 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             // For example "User Navigated to Schedule"; CompanyEngagement becomes "Engage - User
             // Navigated to CompanyEngagement".
             var keyName = $"User Navigated to {data.AppFeature}";
-            if (data.AppFeature == AppFeature.CompanyEngagement)
+            if (data.AppFeature == AppFeature.EngageFeeds)
             {
                 keyName = $"Engage - {keyName}";
             }
             _logger.TrackEvent(keyName);
             switch (data.AppFeature)
             {
-                case AppFeature.BriraVan:
-                case AppFeature.Events:
-                case AppFeature.ScheduleQrCode:
-                case AppFeature.FirstForward:
+                case AppFeature.Bswift:
+                case AppFeature.ZallariaTrainingHub:
+                case AppFeature.HelpResources:
+                case AppFeature.RecruitingSettings:
                     {
                         // set selected tile to null to reset it selected before navigating away
                         SelectedTile = null;
@@ -153,7 +146,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
                         break;
                     }
-                case AppFeature.Garveno401K:
+                case AppFeature.GarvenoRetirementPlan:
                     {
                         // set selected tile to null to reset it selected before navigating away
                         SelectedTile = null;
@@ -183,7 +176,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
                         break;
                     }
-                case AppFeature.GarvenoBenefits:
+                case AppFeature.GarvenoFlockBenefits:
                     {
                         // set selected tile to null to reset it selected before navigating away
                         SelectedTile = null;
@@ -210,7 +203,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
                         break;
                     }
-                case AppFeature.AccessEarnedWages:
+                case AppFeature.ZallariaWallet:
                 {
                     if (!this.AcquireTapLock())
                     {
@@ -246,7 +239,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     }
                     break;
                 }
-                case AppFeature.ZallariaPayCard:
+                case AppFeature.PayCard:
                 {
                     // set selected tile to null to reset it selected before navigating away
                     SelectedTile = null;
@@ -270,7 +263,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
                     break;
                 }
-                case AppFeature.EarnedWageAccess:
+                case AppFeature.AccessEarnedWages:
                 {
                     
                     // set selected tile to null to reset it selected before navigating away
@@ -299,7 +292,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                         await NavigateToTasksAndNotifications();
                         break;
                     }
-                case AppFeature.LearningManagementSystem:
+                case AppFeature.LMS:
                 {
                     await NavigateToLearningManagementSystem();
                     break;
@@ -323,11 +316,11 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     SelectedTile = null;
                     await Shell.Current.GoToAsync("//MainTabBar/Schedule");
                     break;
-                case AppFeature.CompanyEngagement:
+                case AppFeature.EngageFeeds:
                     {
                         SelectedTile = null;
                         // set filters to empty so all posts will be avaible
-                        if (data.AppFeature == AppFeature.CompanyEngagement)
+                        if (data.AppFeature == AppFeature.EngageFeeds)
                         {
                             _appUtil.SelectedCompanyEnagementFilters = null;
                         }
@@ -335,11 +328,11 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                         _activityIndicator?.HideActivityIndicator();
                     }
                     break;
-                case AppFeature.TimeOffRequests:
-                case AppFeature.Meetings:
+                case AppFeature.ApproveTimeOffRequest:
+                case AppFeature.MyTeam:
                 case AppFeature.ScheduleRequests:
-                case AppFeature.HeadCount:
-                case AppFeature.ManageShifts:
+                case AppFeature.ViewAllPeople:
+                case AppFeature.ApprovePayPeriods:
                 {
                     var param0 = new Dictionary<string, object>
                     {
@@ -351,13 +344,13 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     await Shell.Current.GoToAsync("ManagerDashboard", param0);
                     break;
                 }
-                case AppFeature.TimeSheets:
+                case AppFeature.TimeSheet:
                     await Shell.Current.GoToAsync("TimeSheetSummary");
                     break;
-                case AppFeature.AddGroupPunch:
+                case AppFeature.CrewClocking:
                     await Shell.Current.GoToAsync("AddGroupPunch");
                     break;
-                case AppFeature.OfflinePunch:
+                case AppFeature.SyncOfflinePunches:
                     // PunchSyncStatus is true while SyncOfflinePunches is running, so taps during
                     // a sync do nothing.
                     if (!_appUtil.PunchSyncStatus)
@@ -365,7 +358,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                         await SyncOfflinePunches();
                     }
                     break;
-                case AppFeature.Paystub:
+                case AppFeature.Pay:
                 {
                     //Set the selected tile back to null so we don't go back to a weird state when we go back from paystub view
                     SelectedTile = null;
@@ -396,7 +389,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     
                     break;
                 }
-                case AppFeature.MyPaths:
+                case AppFeature.Paths:
                     try
                     {
                         // set selected tile to null to reset it so doesnt get confused when navigation out of MyPaths
@@ -435,7 +428,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     await Shell.Current.GoToAsync("ManageScheduleView", param1);
                     break;
                 }
-                case AppFeature.ManageRequests:
+                case AppFeature.ManageScheduleRequests:
                 {
                     // The tile's Description is passed as the widget path.
                     var param1 = new Dictionary<string, object>
@@ -467,6 +460,15 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     break;
             }
         }
+        /// <summary>
+        /// Opens the wallet (OpenZallariaWalletMessage, e.g. from the assistant) as the wallet tile does.
+        /// </summary>
+        private Task OpenZallariaWallet(IBrowser browser)
+        {
+            GoToFeature(new FeatureDataModel { AppFeature = AppFeature.ZallariaWallet });
+            return Task.CompletedTask;
+        }
+
         /// <summary>
         /// Navigates to the appropriate screen based on what feature a push notification is indicating.
         /// </summary>
@@ -526,7 +528,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 _appUtil.PunchSyncStatus = true;
                 // First throws if there is no OfflinePunch tile; that exception lands in the catch
                 // below and shows the unsuccessful sync toast.
-                var tile = Tiles.First(t => t.AppFeature == AppFeature.OfflinePunch);
+                var tile = Tiles.First(t => t.AppFeature == AppFeature.SyncOfflinePunches);
                 var punchesToSync = await _punchDb.GetPunchesToSync(_appSettings.OfflinePunchEmployeeId);
                 if (punchesToSync != null && punchesToSync.Any())
                 {
@@ -836,11 +838,11 @@ namespace DralaVan.Modules.Dashboard.ViewModels
         public async Task ReloadTile(FeatureDataModel data)
         {
             // Wallet tiles with an API error are not reloaded and keep their current state.
-            if (data.AppFeature == AppFeature.EarnedWageAccess && _appUtil.HasEarnedWageAccessApiError)
+            if (data.AppFeature == AppFeature.AccessEarnedWages && _appUtil.HasEarnedWageAccessApiError)
             {
                 return;
             }
-            if (data.AppFeature == AppFeature.ZallariaPayCard && _appUtil.HasPaycardApiError)
+            if (data.AppFeature == AppFeature.PayCard && _appUtil.HasPaycardApiError)
             {
                 return;
             }

@@ -32,6 +32,7 @@ using System.Threading.Tasks;
 using DralaVan.Modules.ManageEmployees.Services;
 using DralaVan.Modules.Dashboard.Services;
 using DralaVan.Modules.TimeOff.Models;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 
 namespace DralaVan.Modules.Dashboard.ViewModels;
 
@@ -224,6 +225,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         _timeOffAuthApi = _authenticatedApimClient.CreateService<ITimeOff>();
         _manageEmployeeApi = _authenticatedApimClient.CreateService<IManageEmployeeService>();
         _recognitionTokenHelper = recognitionTokenHelper;
+        _talentApiClient = talentApiClient;
         _timeOffServiceApi = _authenticatedApimClient.CreateService<ITimeOffService>();
         // Tiles start out flagged for initialization until a navigation query sets InitializeTiles
         // otherwise.

@@ -11,7 +11,7 @@ public partial class DashboardView : ContentPage
     {
         InitializeComponent();
 
-        var viewModel = Ioc.Default.GetService<DashboardViewModel>();
+        var viewModel = DralaVan.Shared.Helpers.ResolveServiceHelper.GetService<DashboardViewModel>();
         this.BindingContext = viewModel;
     }
 
@@ -21,7 +21,7 @@ public partial class DashboardView : ContentPage
 
         // The returned task is discarded, so OnAppearing returns before loading finishes and any
         // exception from the load is not observed here.
-        _ = ((DashboardViewModel)BindingContext).PageAppearingAsync();
+        _ = ((DashboardViewModel)BindingContext).OnNavigatedTo();
     }
 
     private DataTemplate CreateTimeOffBalanceTemplate()

@@ -1,4 +1,3 @@
-using HappyTools.Recognition.Models;
 using Microsoft.Maui.Controls.Internals;
 using DralaVan.Modules.Dashboard.Controls;
 using DralaVan.Shared.Helpers;
@@ -28,7 +27,7 @@ public partial class DashboardView : ContentPage
         };
         // TileMargin is bound to Padding, not Margin, so the spacing around a tile shows the
         // Gray100 outer background.
-        slTile.SetBinding(Layout.PaddingProperty, new Binding("TileMargin"));
+        slTile.SetBinding(Microsoft.Maui.Controls.Layout.PaddingProperty, new Binding("TileMargin"));
         // AutomationIds embed the Title, e.g. "slTileLeave" for a tile titled "Leave". Two tiles
         // with the same title get the same ids.
         slTile.SetBinding(Element.AutomationIdProperty, new Binding("Title", stringFormat: "slTile{0}"));
@@ -194,7 +193,7 @@ public partial class DashboardView : ContentPage
 
         // Each tile gets its own name scope, so the same names can be registered once per tile
         // without clashing between tiles.
-        var nameScope = new NameScope();
+        INameScope nameScope = new NameScope();
         NameScope.SetNameScope(slTile, nameScope);
         nameScope.RegisterName("slTile", slTile);
         nameScope.RegisterName("tilePartition", tilePartition);

@@ -4,8 +4,6 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using System.Runtime.CompilerServices;
-using DralaVan.Shared.Framework;
-using DralaVan.Modules.AutoRun.Models;
 using DralaVan.Modules.Dashboard.Extensions;
 using DralaVan.Modules.Dashboard.ViewModels;
 using DralaVan.Shared.Extensions;
@@ -20,7 +18,6 @@ using System.Reactive;
 /// Defines the <see cref="NavigationView" />
 /// </summary>
 [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
-[XamlFilePathAttribute("Views/NavigationView.xaml")]
 public partial class NavigationView : ContentPage
 {
     /// <summary>

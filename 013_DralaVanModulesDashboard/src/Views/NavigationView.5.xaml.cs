@@ -6,6 +6,7 @@ using DralaVan.Shared.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ImageSourceConverter = FFImageLoading.Maui.ImageSourceConverter;
 
 namespace DralaVan.Modules.Dashboard.Views;
 
@@ -13,6 +14,8 @@ public partial class NavigationView : ContentPage
 {
     private sealed partial class co
     {
+        private object[] parentValues;
+
         /// <summary>
         /// Builds one menu row per call; the grid gets its own name scope, so each row can register
         /// "gridItem" and "menuPartition" without clashing.

@@ -1,7 +1,5 @@
 using FFImageLoading.Maui;
-using DralaVan.Modules.Dashboard.CustomControls;
 using DralaVan.Modules.Dashboard.ViewModels;
-using DralaVan.Shared.ViewHelpers;
 
 namespace DralaVan.Modules.Dashboard.Views;
 
@@ -12,6 +10,9 @@ public partial class NavigationView : ContentPage
 	public NavigationView(NavigationViewModel vm)
 	{
 		InitializeComponent();
+		// The menu's row and group header templates (.5, .4)
+		cvMenuItems.ItemTemplate = new DataTemplate(() => new co().LoadDataTemplate());
+		cvMenuItems.GroupHeaderTemplate = CreateGroupHeaderTemplate();
 		BindingContext = vm;
 		_vm = vm;
 	}

@@ -41,13 +41,13 @@ namespace DralaVan.Shared.Helpers
                 // Unmapped features send an empty partner name to the service.
                 partner = feature switch
                 {
-                    AppFeature.LearningManagementSystem => "litmos",
+                    AppFeature.LearningManagementSystem or AppFeature.LMS => "litmos",
                     AppFeature.Bswift => "bswift",
-                    AppFeature.ATS => "newton",
+                    AppFeature.ATS or AppFeature.RecruitingSettings => "newton",
                     AppFeature.ZallariaTrainingHub => "skilljar",
                     AppFeature.HelpResources => "helpjuice",
-                    AppFeature.Retirement => "garveno",
-                    AppFeature.FlockBenefits => "garvenohandb",
+                    AppFeature.Retirement or AppFeature.GarvenoRetirementPlan => "garveno",
+                    AppFeature.FlockBenefits or AppFeature.GarvenoFlockBenefits => "garvenohandb",
                     _ => string.Empty
                 };
 

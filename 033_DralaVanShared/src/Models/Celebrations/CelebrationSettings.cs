@@ -9,5 +9,11 @@ namespace DralaVan.Shared.Models.Celebrations
 
         [JsonProperty("showAnniversary")]
         public bool ShowAnniversary { get; set; }
+
+        [JsonProperty("showCelebrationsWidget")]
+        public bool ShowCelebrationsWidget { get; set; }
+
+        [JsonProperty("todaysCelebrationCount")]
+        public int TodaysCelebrationCount { get; set; }
     }
 }

@@ -9,6 +9,10 @@ namespace DralaVan.Shared.Models.Common
     {
         [JsonProperty("url")]
         public string Url { get; set; }
+
+        /// <summary>True when the link opens in the app's own web page rather than the browser.</summary>
+        [JsonProperty("useDralaVanWebView")]
+        public bool UseDralaVanWebView { get; set; }
     }
 
     /// <summary>

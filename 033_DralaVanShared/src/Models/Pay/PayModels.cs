@@ -5,7 +5,7 @@ namespace DralaVan.Shared.Models.Pay
     public class NextPayDate
     {
         [JsonProperty("checkDate")]
-        public DateTime? CheckDate { get; set; }
+        public DateTime CheckDate { get; set; }
     }
 
     /// <summary>
