@@ -10,6 +10,7 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using Refit;
@@ -17,6 +18,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using DralaVan.Modules.TimeCard.Resources;
+using DralaVan.Shared.Models.TimeSheet;
 
 namespace DralaVan.Modules.TimeCard.Helpers;
 
@@ -170,7 +172,7 @@ public class PunchHelper : IPunchHelper
                 _appUtil.LastPunchResponse = _punchResponse;
                 if (_punchResponse?.RestrictionType == RestrictionType.OutOfBounds)
                 {
-                    _toastHelper.ShowToast(TextHelper.GetText("OutOfBoundsInfo"));
+                    _toastHelper.ShowToast(TextHelper.GetText("OutOfBoundsInfo"), true);
                 }
                 else if (_punchResponse?.RestrictionType == RestrictionType.NoGeoLocations)
                 {
@@ -183,7 +185,7 @@ public class PunchHelper : IPunchHelper
                     // Quick punches, with Status "Auto", and transfers get the generic message.
                     // Other punches append the status, for example "... IN". This assumes Status
                     // is not null.
-                    _toastHelper.ShowToast(punchToMake.Status != "Auto" && !punchToMake.IsTransfer ? TextHelper.GetText("SuccessfullyPunchedMessage") + " " + punchToMake.Status.ToUpper(): TextHelper.GetText("PunchSuccess"));
+                    _toastHelper.ShowToast(punchToMake.Status != "Auto" && !punchToMake.IsTransfer ? TextHelper.GetText("SuccessfullyPunchedMessage") + " " + punchToMake.Status.ToUpper(): TextHelper.GetText("PunchSuccess"), true);
                 }
             }
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using DralaVan.Shared.Models.TimeSheet;
-using DralaVan.Shared.Models.TimesheetDetails;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,6 +3,7 @@ using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.Models.TimeSheet;
 using Refit;
+using DailyNote = DralaVan.Modules.TimeCard.Models.DailyNote;
 using System.Net.Http;
 
 namespace DralaVan.Modules.TimeCard.Services

@@ -14,9 +14,9 @@ using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.ManageEmployees;
 using DralaVan.Shared.Models.TimeSheet;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
-using DralaVan.Shared.ValidationType;
 using DralaVan.Shared.ViewModels;
 using DralaVan.Shared.Models.TimeCard;
 
@@ -27,6 +27,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels;
 [QueryProperty(nameof(EmployeeInfo), "employeeInfo")]
 public partial class AddPayItemViewModel : ViewModelBase, ITapLock
 {
+    [ObservableProperty]
+    private bool _hasData;
+
     /// <summary>
     /// Used only to format the counter text.
     /// </summary>

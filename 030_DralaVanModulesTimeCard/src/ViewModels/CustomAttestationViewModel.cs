@@ -17,6 +17,7 @@ using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;

@@ -24,6 +24,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 {
     public partial class ManageCriticalExceptionsViewModel : ViewModelBase
     {
+        [ObservableProperty]
+        private bool _hasData;
+
         private readonly IAppUtil _appUtil;
         private readonly ILogger _logger;
         private readonly IAuthenticatedApimClient _apimClient;

@@ -11,7 +11,6 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.ViewModels;
 using DralaVan.Modules.TimeCard.Services;
 using System.Linq;
-using DralaVan.Shared.Models.ClockClock;
 using DralaVan.Shared.Models.ManageEmployees;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.ServiceClients;
@@ -30,6 +29,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels
     /// </summary>
     public partial class ManageMissedPunchRequestsViewModel : ViewModelBase
     {
+        [ObservableProperty]
+        private bool _hasData;
+
         readonly IAppUtil _appUtil;
         readonly ILogger _logger;
         readonly IAuthenticatedApimClient _apimClient;

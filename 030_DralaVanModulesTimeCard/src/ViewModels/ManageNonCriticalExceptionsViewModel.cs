@@ -19,6 +19,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels;
 public partial class ManageNonCriticalExceptionsViewModel : ViewModelBase
 {
     [ObservableProperty]
+    private bool _hasData;
+
+    [ObservableProperty]
     private bool _isRefreshing;
 
     [ObservableProperty]

@@ -9,7 +9,6 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.ManageEmployees;
-using DralaVan.Shared.Models.PayRates;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
@@ -24,6 +23,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 {
     public partial class ManagePunchLocationRestrictionsViewModel : ViewModelBase
     {
+        [ObservableProperty]
+        private bool _hasData;
+
         private readonly IAppUtil _appUtil;
         private readonly ILogger _logger;
         private readonly IAuthenticatedApimClient _apimClient;

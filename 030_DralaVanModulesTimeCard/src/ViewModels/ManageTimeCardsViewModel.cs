@@ -20,6 +20,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 {
     public partial class ManageTimeCardsViewModel : ViewModelBase
     {
+        [ObservableProperty]
+        private bool _hasData;
+
         private readonly IAppUtil _appUtil;
         private readonly IAppConfiguration _appConfig;
         private readonly IAlertsHelper _alertsHelper;
@@ -107,6 +110,17 @@ namespace DralaVan.Modules.TimeCard.ViewModels
             PAGE_NUMBER = 1;
             HasData = true;
             DataLoaded = false;
+        }
+
+        /// <summary>
+        /// Called when the list view is made: the list starts again from its first page with
+        /// nothing selected.
+        /// </summary>
+        public void ResetLayout()
+        {
+            PAGE_NUMBER = 1;
+            IsRefreshing = false;
+            SelectedEmployee = null;
         }
 
         public async Task RefreshTimeCardApprovalsData()

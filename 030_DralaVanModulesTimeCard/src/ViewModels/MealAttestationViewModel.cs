@@ -11,6 +11,7 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.Resources;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;

@@ -1,7 +1,6 @@
 using DralaVan.Modules.TimeCard.Extensions;
+using TranslateResourceExtension = DralaVan.Modules.TimeCard.Extensions.TranslateResourceExtension;
 using DralaVan.Modules.TimeCard.ViewModels;
-using DralaVan.Modules.TimeCard.ViewModels.PayPeriodTimeCard;
-using DralaVan.Shared.Controls.Dialog;
 using DralaVan.Shared.Extensions;
 using FFImageLoading.Maui;
 using Microsoft.Maui;

@@ -5,7 +5,6 @@ using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.Models;
 
 namespace DralaVan.Modules.TimeCard.Views {
-    [Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Views/ManageTimeCards.xaml")]
     public partial class ManageTimeCards : ContentView {
         /// <summary>
         /// Both labels bind by property name against their inherited BindingContext, so they show

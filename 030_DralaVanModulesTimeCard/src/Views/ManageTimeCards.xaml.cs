@@ -3,6 +3,7 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Graphics;
 using DralaVan.Modules.TimeCard.ViewModels;
+using DralaVan.Shared.Helpers;
 
 namespace DralaVan.Modules.TimeCard.Views
 {
@@ -11,6 +12,7 @@ namespace DralaVan.Modules.TimeCard.Views
         public ManageTimeCards()
         {
             InitializeComponent();
+            BindingContext = ResolveServiceHelper.GetService<ManageTimeCardsViewModel>();
 
             if (DeviceInfo.Idiom != DeviceIdiom.Phone)
                 Margin = new Thickness(240, 0);

@@ -10,7 +10,8 @@ namespace DralaVan.Shared.Models.TimeCard
         Portal = 2,
         Mobile = 3,
         Clock = 4,
-        Timesheet = 5
+        Timesheet = 5,
+        Online = 6
     }
 
     public enum PunchActivity

@@ -31,6 +31,19 @@ namespace DralaVan.Shared.Models.TimeSheet
         public List<EarningTotal> EarningTotals { get; set; }
 
         public string HoursTotalString { get; set; }
+
+        // A payroll department as the time card screens list it (AddPayItem, punches).
+        public long Uid { get; set; }
+
+        public string Code { get; set; }
+
+        public int ClientId { get; set; }
+
+        public string Description { get; set; }
+
+        public bool IsBaseDepartment { get; set; }
+
+        public bool IsSelected { get; set; }
     }
 
     public class Summary

@@ -1,0 +1,10 @@
+namespace DralaVan.Shared.Enums
+{
+    /// <summary>
+    /// Pages opened by name: the name is the Shell route (ManageTimeCardsViewModel).
+    /// </summary>
+    public enum View
+    {
+        ManageEmployee
+    }
+}
