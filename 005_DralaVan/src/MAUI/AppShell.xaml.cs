@@ -23,9 +23,7 @@ using DralaVan.Modules.OneOnOnes.Views;
 #if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
 #endif
-#if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
-#endif
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 using DralaVan.Modules.CompanyDirectory.Views;
@@ -353,12 +351,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
 
             //Timesheet
-#if WITH_TIMESHEET
             Routing.RegisterRoute(nameof(PayPeriodTimeSheet), typeof(PayPeriodTimeSheet));
             Routing.RegisterRoute(nameof(TimeSheetAddEditAllocations), typeof(TimeSheetAddEditAllocations));
             Routing.RegisterRoute(nameof(TimeSheetDetails), typeof(TimeSheetDetails));
             Routing.RegisterRoute(nameof(TimeSheetSummary), typeof(TimeSheetSummary));
-#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
             //COMPANY ENGAGEMENT

@@ -1,5 +1,6 @@
 using DralaVan.Modules.TimeSheet.Models;
 using DralaVan.Shared.Models.TimeCard;
+using DralaVan.Shared.Models.TimeSheet;
 using Refit;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,9 @@ using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.TimeCard;
+using DralaVan.Shared.Models.TimeSheet;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
@@ -57,7 +59,7 @@ public partial class PayPeriodTimeSheetViewModel : ViewModelBase, ITapLock
     private bool _isApprovalVisible;
 
     [ObservableProperty]
-    private Models.TimeSheetDailyDetail _payPeriodData;
+    private TimeSheetDailyDetail _payPeriodData;
 
     [ObservableProperty]
     private Models.TimeSheetSummary _payPeriodTimeSheetSummary;
@@ -145,7 +147,7 @@ public partial class PayPeriodTimeSheetViewModel : ViewModelBase, ITapLock
 
             var data = new Dictionary<string, object>
             {
-                { "timeSheetDayInfo", (Models.TimeCardDay)args },
+                { "timeSheetDayInfo", (TimeCardDay)args },
                 { "payPeriodTimeSheetSummary", PayPeriodTimeSheetSummary },
                 { "payPeriodData", PayPeriodData },
                 { "currentPayPeriod", CurrentPayPeriod },
@@ -179,7 +181,7 @@ public partial class PayPeriodTimeSheetViewModel : ViewModelBase, ITapLock
 
             if (httpResponse.StatusCode == HttpStatusCode.OK)
             {
-                var result = await ServiceHelper<Models.TimeSheetDailyDetail>.ReadResponse(httpResponse);
+                var result = await ServiceHelper<TimeSheetDailyDetail>.ReadResponse(httpResponse);
                 if (result != null)
                 {
                     // This only queues the work on the main thread, so PayPeriodData may still
@@ -241,7 +243,7 @@ public partial class PayPeriodTimeSheetViewModel : ViewModelBase, ITapLock
         }
     }
 
-    public void Initialize(Modules.TimeSheet.Models.TimeSheetDailyDetail data)
+    public void Initialize(TimeSheetDailyDetail data)
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {

@@ -11,7 +11,9 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Interfaces;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
+using DralaVan.Shared.Models.TimeSheet;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
@@ -65,6 +67,13 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
 
 
         private bool NavigatedBack { get; set; }
+
+        public bool RefreshData { get; set; }
+
+        [ObservableProperty]
+        private RefreshObject _refreshObj;
+
+        public string ManagerHoursText => DralaVan.Modules.TimeSheet.Helpers.TextHelper.GetText("ManagerHours");
 
         public bool IsUpdate { get; set; }
 
@@ -362,7 +371,7 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
                                                         IsEdited = hour.IsEdited,
                                                         DisplayHhMm = true,
                                                         AllocationGroupId = hour.AllocationHourAssociation.AllocationGroupId,
-                                                        Status = hour.Status,
+                                                        Status = (AllocationStatus)hour.Status,
                                                         Total = string.Format("{0:#0.0000}", allocation.Hours),
                                                         TotalString = string.Format("{0:#0.0000}", allocation.Hours),
                                                         AllocationAssociatedHourIds = new List<string>() { hour.HourId },
@@ -407,13 +416,13 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
                             else
                             {
                                 _activityIndicator?.HideActivityIndicator();
-                                _toastHelper.ShowToast("TimesheetUpdated");
+                                _toastHelper.ShowToast("TimesheetUpdated", false);
                             }
                         }
                         else
                         {
                             _activityIndicator?.HideActivityIndicator();
-                            await _alertsHelper.DisplayAlertAsyncWithResourceKeys(resourceKeyTitle: "Error", ResourceKeyMessage: "UnknownError", resourceKeyCancel: "AlertOk");
+                            await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
                         }
                     }
                     catch (AppNetworkError nx)
@@ -810,7 +819,7 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
                             else
                             {
                                 _activityIndicator?.HideActivityIndicator();
-                                _toastHelper.ShowToast(TextHelper.GetText("AllocationNotDeleted"));
+                                _toastHelper.ShowToast(TextHelper.GetText("AllocationNotDeleted"), false);
 
                             }
                         }
@@ -823,7 +832,7 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
                         else
                         {
                             _activityIndicator?.HideActivityIndicator();
-                            await _alertsHelper.DisplayAlertAsyncWithResourceKeys(resourceKeyTitle: "Error", ResourceKeyMessage: "UnknownError", resourceKeyCancel: "AlertOk");
+                            await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
                         }
                     }
                     catch (AppNetworkError nx)

@@ -5,6 +5,7 @@ using DralaVan.Modules.TimeSheet.Models;
 using DralaVan.Modules.TimeSheet.Services;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Models;
+using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;

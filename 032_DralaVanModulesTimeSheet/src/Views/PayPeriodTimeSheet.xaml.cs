@@ -6,11 +6,29 @@ using FFImageLoading.Maui;
 using DralaVan.Modules.TimeSheet.Extensions;
 using Microsoft.Maui.Controls.Internals;
 using DralaVan.Modules.TimeSheet.Models;
+using DralaVan.Modules.TimeSheet.ViewModels;
+using DralaVan.Shared.Models.TimeSheet;
 
 namespace DralaVan.Modules.TimeSheet.Views
 {
 	public partial class PayPeriodTimeSheet : global::Microsoft.Maui.Controls.ContentPage
 	{
+		private readonly PayPeriodTimeSheetViewModel _viewModel;
+
+		public PayPeriodTimeSheet(PayPeriodTimeSheetViewModel viewModel)
+		{
+			InitializeComponent();
+			lstTimeCardDays.ItemTemplate = new DataTemplate(CreateTimeCardDayView);
+			lstApprovals.ItemTemplate = new DataTemplate(new bl().LoadDataTemplate);
+			BindingContext = _viewModel = viewModel;
+		}
+
+		protected override void OnNavigatedTo(NavigatedToEventArgs args)
+		{
+			base.OnNavigatedTo(args);
+			_viewModel.OnNavigatedTo();
+		}
+
 		private View CreateTimeCardDayView()
 		{
 			var tapGesture = new TapGestureRecognizer();

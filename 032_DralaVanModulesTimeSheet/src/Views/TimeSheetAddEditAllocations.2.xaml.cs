@@ -12,6 +12,8 @@ public partial class TimeSheetAddEditAllocations : ContentPage
 {
     private sealed partial class bm
     {
+        internal INameScope _scope0;
+
         /// <summary>
         /// Builds one labor category row: a header with a required marker and the category name,
         /// then a framed, tappable code selector.
@@ -73,7 +75,7 @@ public partial class TimeSheetAddEditAllocations : ContentPage
                 HorizontalOptions = LayoutOptions.FillAndExpand
             };
             codeFrame.SetDynamicResource(VisualElement.BackgroundColorProperty, "White");
-            codeFrame.SetDynamicResource(Frame.BorderColorProperty, "Gray500");
+            codeFrame.SetDynamicResource(Microsoft.Maui.Controls.Frame.BorderColorProperty, "Gray500");
 
             var codeLayout = new StackLayout
             {

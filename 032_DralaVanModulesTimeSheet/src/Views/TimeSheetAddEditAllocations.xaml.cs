@@ -49,6 +49,10 @@ public partial class TimeSheetAddEditAllocations : ContentPage
 	private void InitializeComponent()
 	{
 		vwTimeSheetAddAllocation = this;
+		// The labor category rows find this page by name, as XAML-built pages register it.
+		var nameScope = new Microsoft.Maui.Controls.Internals.NameScope();
+		Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(this, nameScope);
+		((Microsoft.Maui.Controls.Internals.INameScope)nameScope).RegisterName("vwTimeSheetAddAllocation", this);
 		Shell.SetNavBarIsVisible(this, false);
 		Shell.SetTabBarIsVisible(this, true);
 		StyleId = "vwTimeSheetAddAllocation";
@@ -168,7 +172,7 @@ public partial class TimeSheetAddEditAllocations : ContentPage
 			HorizontalOptions = LayoutOptions.FillAndExpand
 		};
 		departmentFrame.SetValue(VisualElement.BackgroundColorProperty, GetStaticResource("White"));
-		departmentFrame.SetValue(Frame.BorderColorProperty, GetStaticResource("Gray500"));
+		departmentFrame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, GetStaticResource("Gray500"));
 		departmentFrame.Content = departmentLookupLayout;
 
 		slDepartment = new StackLayout
@@ -251,6 +255,8 @@ public partial class TimeSheetAddEditAllocations : ContentPage
 
 		Content = rootLayout;
 	}
+
+	private object LoadLaborCategoryItem() => new bm { _scope0 = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) }.LoadDataTemplate();
 
 	private object? GetStaticResource(string key)
 	{

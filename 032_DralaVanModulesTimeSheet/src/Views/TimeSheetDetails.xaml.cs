@@ -13,6 +13,44 @@ namespace DralaVan.Modules.TimeSheet.Views;
 
 public partial class TimeSheetDetails : ContentPage
 {
+    private readonly TimeSheetDetailsViewModel _viewModel;
+
+    public TimeSheetDetails(TimeSheetDetailsViewModel viewModel)
+    {
+        InitializeComponent();
+        lstAllocations.ItemTemplate = new DataTemplate(LoadDataTemplate);
+        BindingContext = _viewModel = viewModel;
+    }
+
+    protected override void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        _viewModel.OnNavigatedTo();
+    }
+
+    /// <summary>
+    /// Selects the hours shown, so what the user types replaces them.
+    /// </summary>
+    void OnHoursFocused(object sender, FocusEventArgs e)
+    {
+        if (sender is Entry entry && !string.IsNullOrEmpty(entry.Text))
+        {
+            entry.CursorPosition = 0;
+            entry.SelectionLength = entry.Text.Length;
+        }
+    }
+
+    /// <summary>
+    /// The hours box takes a number only: text that is not one is put back to what it was.
+    /// </summary>
+    void OnHoursChanged(object sender, TextChangedEventArgs e)
+    {
+        if (sender is Entry entry && !string.IsNullOrEmpty(e.NewTextValue) && !double.TryParse(e.NewTextValue, out _))
+        {
+            entry.Text = e.OldTextValue;
+        }
+    }
+
     /// <summary>
     /// Builds one allocation row of the day's list.
     /// </summary>

@@ -7,6 +7,8 @@ public partial class TimeSheetSummary : ContentPage
 {
     public TimeSheetSummary(TimeSheetSummaryViewModel? ViewModel)
     {
+        InitializeComponent();
+
         // Without a view model, the page gets no binding context and loads nothing.
         if (ViewModel is null)
             return;
@@ -14,6 +16,6 @@ public partial class TimeSheetSummary : ContentPage
         BindingContext = ViewModel;
 
         // Bound first, so values set while loading show on the page.
-        ViewModel.OnLoad();
+        ViewModel.OnNavigatedTo();
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace DralaVan.Shared.Models.TimeSheet
 {
-    public class TimeCardDay
+    public partial class TimeCardDay
     {
         public string DisplayDate { get; set; }
 

@@ -26,7 +26,7 @@ namespace DralaVan.Shared.Models.TimeSheet
         public decimal Amount { get; set; }
     }
 
-    public class TimeCardDayTotals
+    public partial class TimeCardDayTotals
     {
         public decimal TotalHours { get; set; }
     }
