@@ -7,6 +7,7 @@ using DralaVan.Shared;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
@@ -80,7 +81,7 @@ namespace DralaVan.Modules.MyProfile.ViewModels
                 // prompt.
                 if (string.IsNullOrWhiteSpace(CancelationReason))
                 {
-                    _toastHelper.ShowToast(TextHelper.GetText("CancelationReasonPlaceholderText"));
+                    _toastHelper.ShowToast(TextHelper.GetText("CancelationReasonPlaceholderText"), false);
                     return;
                 }
 

@@ -10,6 +10,7 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models.Person;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;

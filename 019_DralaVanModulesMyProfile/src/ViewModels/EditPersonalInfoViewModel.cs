@@ -13,6 +13,7 @@ using DralaVan.Modules.MyProfile.Services;
 using DralaVan.Shared.Models.Person;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Modules.MyProfile.Helpers;
 using system = System;
 

@@ -95,8 +95,8 @@ namespace DralaVan.Modules.MyProfile.Views
 		/// The setter is null, so this binding is one-way: the page can read GoBackCommand but can
 		/// never assign it, unlike SaveChangesCommand.
 		/// </summary>
-		private static TypedBinding<EditPersonalInfoViewModel, IAsyncRelayCommand> GoBackCommandBinding() =>
-			new TypedBinding<EditPersonalInfoViewModel, IAsyncRelayCommand>(
+		private static TypedBinding<EditPersonalInfoViewModel, ICommand> GoBackCommandBinding() =>
+			new TypedBinding<EditPersonalInfoViewModel, ICommand>(
 				viewModel => viewModel != null ? (viewModel.GoBackCommand, true) : default,
 				null,
 				Listen(nameof(EditPersonalInfoViewModel.GoBackCommand)));

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace DralaVan.Modules.MyProfile.Models.Person
+namespace DralaVan.Shared.Models.Person
 {
     /// <summary>
     /// Shape of the person record JSON, so property casing follows the payload. Both birthday and

@@ -1,0 +1,12 @@
+namespace DralaVan.Modules.MyProfileRefitInternalGenerated
+{
+    /// <summary>
+    /// Marks the generated Refit implementation to be kept by the linker.
+    /// </summary>
+    [global::System.AttributeUsage(global::System.AttributeTargets.Class | global::System.AttributeTargets.Struct | global::System.AttributeTargets.Enum | global::System.AttributeTargets.Constructor | global::System.AttributeTargets.Method | global::System.AttributeTargets.Property | global::System.AttributeTargets.Field | global::System.AttributeTargets.Event | global::System.AttributeTargets.Interface | global::System.AttributeTargets.Delegate)]
+    sealed class PreserveAttribute : global::System.Attribute
+    {
+        public bool AllMembers;
+        public bool Conditional;
+    }
+}
