@@ -1,9 +1,7 @@
 using DralaVan.MAUI.ViewModels;
 using DralaVan.Modules.Auth.Views;
 using DralaVan.Modules.CompanyNews.Views;
-#if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
-#endif
 using DralaVan.Modules.ManageEmployees.Views;
 #if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
@@ -70,14 +68,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(SSOLoginView), typeof(SSOLoginView));
 
             //Dashboard Module
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(DashboardView), typeof(DashboardView));
-#endif
             // NavigationView is also the Menu tab's content. This registration lets it be pushed
             // as a separate page on top of any stack as well.
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(NavigationView), typeof(NavigationView));
-#endif
 #if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
 #endif
@@ -332,9 +326,7 @@ namespace DralaVan.MAUI
 #endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(WalletNavigationAckView), typeof(WalletNavigationAckView));
-#endif
 
             //DashboardSelector
             Routing.RegisterRoute(nameof(NORNENIAWebViewPage), typeof(DralaVan.Shared.Views.NORNENIAWebViewPage));
@@ -440,9 +432,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AssignedCourses), typeof(AssignedCourses));
 
             // Garveno Retirement Plan
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(GarvenoRetirementPlanView), typeof(GarvenoRetirementPlanView));
-#endif
 
             // Skills
             Routing.RegisterRoute(nameof(Skills), typeof(Skills));

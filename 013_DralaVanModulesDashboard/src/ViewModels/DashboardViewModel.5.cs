@@ -24,6 +24,7 @@ using DralaVan.Modules.ManageEmployees.Services;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.CompanyEngagement;
 using DralaVan.Shared.Models.Recognition;
+using TextHelper = DralaVan.Modules.Dashboard.Helpers.TextHelper;
 
 namespace DralaVan.Modules.Dashboard.ViewModels
 {

@@ -333,6 +333,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 case AppFeature.ScheduleRequests:
                 case AppFeature.ViewAllPeople:
                 case AppFeature.ApprovePayPeriods:
+                case AppFeature.ManageEmployees:
                 {
                     var param0 = new Dictionary<string, object>
                     {
@@ -441,6 +442,13 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 }
                 case AppFeature.TalentDevelopment:
                     await Shell.Current.GoToAsync("TalentDevelopmentView");
+                    break;
+                // These tiles' screens are registered under the module's page name.
+                case AppFeature.Recognition:
+                    await Shell.Current.GoToAsync("Recognitions");
+                    break;
+                case AppFeature.PublicDocuments:
+                    await Shell.Current.GoToAsync("MyDocuments");
                     break;
                 default:
                     try

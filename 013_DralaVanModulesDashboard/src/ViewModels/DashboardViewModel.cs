@@ -33,6 +33,7 @@ using DralaVan.Modules.ManageEmployees.Services;
 using DralaVan.Modules.Dashboard.Services;
 using DralaVan.Modules.TimeOff.Models;
 using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
+using IManageEmployeeService = DralaVan.Modules.ManageEmployees.Services.IManageEmployeeService;
 
 namespace DralaVan.Modules.Dashboard.ViewModels;
 

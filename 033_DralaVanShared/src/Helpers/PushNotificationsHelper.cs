@@ -77,7 +77,7 @@ namespace DralaVan.Shared.Helpers
                 case "General Feed Posts":
                 case "Company News Feed Posts":
                 case "Feed Post Removed by Admin":
-                    return AppFeature.CompanyEngagement;
+                    return AppFeature.EngageFeeds;
                 //Time Off Request:
                 case "Time Off Request Approved":
                 case "Time Off Request Denied":
@@ -88,7 +88,7 @@ namespace DralaVan.Shared.Helpers
                 case "Time Off Request Canceled By Employee":
                 case "Time Off Request Created":
                 case "Time Off Request Updated":
-                    return AppFeature.ManageTimeOff;
+                    return AppFeature.ApproveTimeOffRequest;
                 //Notification of pay
                 case "Notification of Pay":
                     return AppFeature.Pay;

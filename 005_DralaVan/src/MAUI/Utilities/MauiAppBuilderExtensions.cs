@@ -96,11 +96,14 @@ namespace DralaVan.MAUI.Utilities
         private static IEnumerable<Type> AppTypes()
         {
             var app = typeof(MauiAppBuilderExtensions).Assembly;
-            // The app's assemblies, and the platform's (the device head) when it is loaded.
-            var assemblies = new[] { app }.Concat(app.GetReferencedAssemblies()
-                .Where(a => a.Name.StartsWith("DralaVan", StringComparison.Ordinal))
-                .Select(Assembly.Load))
-                .Concat(AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("DralaVan", StringComparison.Ordinal)));
+            // The app's assemblies (also those only another app assembly references, e.g. a module
+            // a module uses), and the platform's (the device head) when it is loaded.
+            var assemblies = new List<Assembly> { app };
+            for (var i = 0; i < assemblies.Count; i++)
+                assemblies.AddRange(assemblies[i].GetReferencedAssemblies()
+                    .Where(a => a.Name.StartsWith("DralaVan", StringComparison.Ordinal) && !assemblies.Any(x => x.GetName().Name == a.Name))
+                    .Select(Assembly.Load));
+            assemblies.AddRange(AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("DralaVan", StringComparison.Ordinal)));
             foreach (var assembly in assemblies.Distinct())
             {
                 Type[] types;

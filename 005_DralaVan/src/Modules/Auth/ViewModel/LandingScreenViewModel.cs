@@ -1,9 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using DralaVan.Shared.ViewModels;
-#if WITH_DASHBOARD
 using DralaVan.Modules.Dashboard.Views;
-#endif
 
 namespace DralaVan.Modules.Auth.ViewModel
 {

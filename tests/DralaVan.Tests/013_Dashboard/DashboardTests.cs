@@ -1,0 +1,156 @@
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Modules.Dashboard.ViewModels;
+using DralaVan.Shared.Config;
+using DralaVan.Shared.Data.Tables;
+using DralaVan.Shared.Enums;
+using DralaVan.Shared.Messages;
+using DralaVan.Shared.Models;
+using DralaVan.Shared.Models.TimeCard;
+using DralaVan.Shared.Utilities;
+using DralaVan.Tests.Start;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls;
+
+namespace DralaVan.Tests.Dashboard
+{
+    public class DashboardTests
+    {
+        private readonly Host.Phone _phone = TestApp.Phone;
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (var i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(100);
+        }
+
+        private FeatureDataModel Tile(DashboardViewModel vm, AppFeature feature) =>
+            _phone.RunOnUi(() => vm.Tiles?.FirstOrDefault(t => t.AppFeature == feature));
+
+        /// <summary>Signs in as the sample manager and waits for the Home tab's tiles to load.</summary>
+        private DashboardViewModel SignIn()
+        {
+            _phone.Run("goto //Login");
+            _phone.Run("type User name demo");
+            _phone.Run("tap Continue");
+            _phone.Run("type Password secret");
+            _phone.Run("tap Sign in");
+            _phone.Settle();
+            var vm = _phone.RunOnUi(() => (DashboardViewModel)_phone.CurrentPage.BindingContext);
+            WaitFor(() => Tile(vm, AppFeature.TasksAndNotifications)?.IsDone == true);
+            _phone.Settle();
+            return vm;
+        }
+
+        [Fact]
+        public void SignIn_HomeShowsTheUsersTilesWithTheirData_AndATileOpensItsScreen()
+        {
+            var vm = SignIn();
+
+            Assert.Equal("2 Articles", Tile(vm, AppFeature.CompanyNews).DataRow1);
+            Assert.Contains(TestApp.Server.Requests, r => r.Path == "/mobilecompanyservice/api/v1/articles/clients/1001/articlelist");
+            var screen = _phone.Run("show");
+            Assert.Contains("Next Payday", screen);
+            Assert.Contains("6 Tasks", screen);
+
+            _phone.Run("tap Company News");
+            Assert.Equal("CompanyNews", _phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void FailedTile_ShowsItsError_AndReloadsWhenTapped()
+        {
+            var vm = SignIn();
+            using var failing = ApiServer.ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "013_Dashboard", "data", "Failing"), ApiServer.ApiServerHost.DefaultDataFolder);
+            var config = _phone.Services.GetRequiredService<IAppConfiguration>();
+            var baseUrl = config.BaseUrl;
+            config.BaseUrl = failing.BaseUrl;
+            try
+            {
+                var news = Tile(vm, AppFeature.CompanyNews);
+                _phone.RunOnUi(() => vm.ReloadTile(news)).Wait();
+                WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsError);
+                Assert.True(Tile(vm, AppFeature.CompanyNews).IsError);
+                Assert.Contains("Retry", _phone.Run("show"));
+            }
+            finally
+            {
+                config.BaseUrl = baseUrl;
+            }
+
+            TestApp.Server.ClearRequests();
+            _phone.Run("tap Company News");
+            WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsDone);
+            Assert.Equal("2 Articles", Tile(vm, AppFeature.CompanyNews).DataRow1);
+            Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/articlelist"));
+            Assert.Equal("DashboardView", _phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void Menu_ListsTheUsersMenuFeatures_AndAnEntryOpensItsScreen()
+        {
+            SignIn();
+            _phone.Run("goto //MainTabBar/Menu");
+            var menu = _phone.RunOnUi(() => (NavigationViewModel)_phone.CurrentPage.BindingContext);
+
+            var titles = menu.MenuItems.SelectMany(g => g).Select(i => i.Title).ToList();
+            Assert.Contains("Company Directory", titles);
+            Assert.DoesNotContain("Engage", titles);
+            Assert.Equal("Demo Client - 1001", menu.SelectedClient);
+
+            _phone.Run("tap Company Directory");
+            Assert.Equal("CompanyDirectory", _phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void WalletTile_AsksForAcknowledgementOnce_ThenOpensTheWallet()
+        {
+            var settings = _phone.Services.GetRequiredService<IAppSettings>();
+            settings.DidUserAcknowledgeWalletNavigation = false;
+            SignIn();
+
+            _phone.Run("tap Zallaria Wallet");
+            Assert.Equal("WalletNavigationAckView", _phone.CurrentPage.GetType().Name);
+            _phone.Run("tap Got It");
+            _phone.Settle();
+
+            Assert.True(settings.DidUserAcknowledgeWalletNavigation);
+            Assert.Equal("NORNENIAWebViewPage", _phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void SyncOfflinePunches_SendsTheStoredPunches()
+        {
+            var settings = _phone.Services.GetRequiredService<IAppSettings>();
+            settings.HasOfflinePunch = true;
+            // The tiles come from the defaults again (saved choices are dropped once).
+            settings.ResetCustomization = false;
+            var vm = SignIn();
+            WaitFor(() => Tile(vm, AppFeature.SyncOfflinePunches)?.IsDone == true);
+            // A punch taken offline by the signed-in employee (sign-in sets OfflinePunchEmployeeId).
+            var punchDb = _phone.Services.GetRequiredService<IPunchDb>();
+            _phone.RunOnUi(() => punchDb.SavePunchAsync(new OfflinePunch { EmployeeId = settings.OfflinePunchEmployeeId, DateTime = "2026-12-12T07:58:00", Status = "Pending" })).Wait();
+            TestApp.Server.ClearRequests();
+
+            _phone.RunOnUi(() => vm.SyncOfflinePunches()).Wait();
+            WaitFor(() => _phone.Toasts.Contains("Offline punches synced successfully"));
+
+            var sent = Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch");
+            Assert.Contains("2026-12-12T07:58:00", sent.Body);
+            Assert.Contains("Offline punches synced successfully", _phone.Toasts);
+        }
+
+        [Fact]
+        public void PushNotification_OpensTheFeatureItNames()
+        {
+            SignIn();
+            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
+            appUtil.MessageType = "Company News";
+
+            _phone.RunOnUi(() => WeakReferenceMessenger.Default.Send(new NotificationMessages(AppFeature.CompanyNews)));
+            WaitFor(() => _phone.CurrentPage.GetType().Name == "CompanyNews");
+
+            Assert.Equal("CompanyNews", _phone.CurrentPage.GetType().Name);
+            Assert.Null(appUtil.MessageType);
+        }
+    }
+}
