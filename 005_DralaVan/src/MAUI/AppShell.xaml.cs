@@ -20,9 +20,7 @@ using DralaVan.Modules.Pay.Views;
 using DralaVan.Modules.Recognition.Views;
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Modules.OneOnOnes.Views;
-#if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
-#endif
 #if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
 #endif
@@ -243,9 +241,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ManageEmployeeTimeOff), typeof(ManageEmployeeTimeOff));
             Routing.RegisterRoute(nameof(EmployeePayRateDetails), typeof(EmployeePayRateDetails));
             // PayrateTransferDepartments is the Pay module's EmployeeTransferDepartments (registered above), which EmployeePayRateDetails opens
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(BulkPunchByAllocation), typeof(BulkPunchByAllocation));
-#endif
 
             // Company Directory
             Routing.RegisterRoute(nameof(CompanyDirectory), typeof(CompanyDirectory));
@@ -300,7 +296,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
 
             // TimeCard
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(AcknowledgeException), typeof(AcknowledgeException));
             Routing.RegisterRoute(nameof(AddPayItem), typeof(AddPayItem));
             Routing.RegisterRoute(nameof(AddPunchOrHours), typeof(AddPunchOrHours));
@@ -325,13 +320,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PunchPayItemAttestation), typeof(PunchPayItemAttestation));
             Routing.RegisterRoute(nameof(PunchSurvey), typeof(PunchSurvey));
             Routing.RegisterRoute(nameof(TimeCardDetails), typeof(TimeCardDetails));
-#endif
             // The route is "TimeCard". The type is written with its namespace so that this name
             // refers to the TimeCard view.
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(TimeCard), typeof(DralaVan.Modules.TimeCard.Views.TimeCard));
             Routing.RegisterRoute(nameof(ViewAddDailyNoteView), typeof(ViewAddDailyNoteView));
-#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
 #if WITH_DASHBOARD

@@ -24,7 +24,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels;
 
 [QueryProperty(nameof(SelectedLookupItem), nameof(SelectedLookupItem))]
 [QueryProperty(nameof(LookupItems), nameof(LookupItems))]
-[QueryProperty(nameof(EmployeeInfo), "employeeInfo")]
+[QueryProperty(nameof(EmployeeInfo), "Employee")]
 public partial class AddPayItemViewModel : ViewModelBase, ITapLock
 {
     [ObservableProperty]
@@ -211,7 +211,7 @@ public partial class AddPayItemViewModel : ViewModelBase, ITapLock
     {
         try
         {
-            // Employee info comes in through the "employeeInfo" query parameter when acting for
+            // Employee info comes in through the "Employee" query parameter when acting for
             // someone else. Otherwise the signed-in user's name is shown.
             if (_employeeInfo is not null)
             {

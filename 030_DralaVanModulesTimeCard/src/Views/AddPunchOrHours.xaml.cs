@@ -1,7 +1,3 @@
-using DralaVan.Core.Common.Data;
-using DralaVan.Core.Common.Interfaces.Services;
-using DralaVan.Core.Common.Mappers;
-using DralaVan.Infrastructure.Common.Services;
 using DralaVan.Modules.TimeCard.ViewModels;
 
 namespace DralaVan.Modules.TimeCard.Views;

@@ -9,12 +9,6 @@ public partial class BulkPunchMultipleDates : ContentPage
     /// The cast throws if BindingContext holds another type, and gives null while it is unset.
     /// </summary>
     private BulkPunchMultipleDatesViewModel bulkPunchMultidateVM => (BulkPunchMultipleDatesViewModel)BindingContext;
-    public BulkPunchMultipleDates()
-    {
-        InitializeComponent();
-
-        BindableLayout.SetItemsSource(this.multiDatesWorkedBindableView, bulkPunchMultidateVM.PayPeriods);
-    }
 
     private DataTemplate CreatePayPeriodDateTemplate()
     {

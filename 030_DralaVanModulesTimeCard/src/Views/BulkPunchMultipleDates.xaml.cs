@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.Views;
+#endif
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Handlers;
 using DralaVan.Modules.TimeCard.Models;
@@ -33,6 +35,7 @@ public partial class BulkPunchMultipleDates : ContentPage
         // Subscribes to every property change; UpdateTime filters for Time.
         tpTimePicker.PropertyChanged += UpdateTime;
         tpTimePicker.Unfocused += TimePicker_Unfocused;
+        BindableLayout.SetItemTemplate(multiDatesWorkedBindableView, CreatePayPeriodDateTemplate());
     }
 
     protected override void OnNavigatedTo(NavigatedToEventArgs args)
@@ -93,7 +96,9 @@ public partial class BulkPunchMultipleDates : ContentPage
             {
                 // Opens the native Android time dialog directly instead of waiting for focus to
                 // open it.
+#if ANDROID
                 handler.PlatformView.PerformClick();
+#endif
             }
 
             tpTimePicker.Focus();
@@ -145,7 +150,9 @@ public partial class BulkPunchMultipleDates : ContentPage
 
             if (tpTimePicker.Handler is TimePickerHandler handler)
             {
+#if ANDROID
                 handler.PlatformView.PerformClick();
+#endif
             }
 
             tpTimePicker.Focus();
@@ -183,5 +190,6 @@ public partial class BulkPunchMultipleDates : ContentPage
 
     void ChangeEndTimePickerFocus(object sender, TappedEventArgs e)
     {
+        ChangeEndTimePickerFocus(sender, (EventArgs)e);
     }
 }

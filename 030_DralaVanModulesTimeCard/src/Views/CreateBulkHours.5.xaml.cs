@@ -8,7 +8,6 @@ using Microsoft.Maui.Controls;
 
 namespace DralaVan.Modules.TimeCard.Views;
 
-[XamlFilePath("Views/CreateBulkHours.xaml")]
 public partial class CreateBulkHours : ContentPage
 {
     public CreateBulkHours()

@@ -16,6 +16,8 @@ public partial class CreateBulkHours : ContentPage
         InitializeComponent();
         _vm = vm;
         BindingContext = vm;
+        BindableLayout.SetItemTemplate(slPayPeriodDays, new DataTemplate(CreatePayPeriodItem));
+        BindableLayout.SetItemTemplate(slHours, CreateHoursItemTemplate());
     }
 
     private void OnHoursChanged(object sender, TextChangedEventArgs e)

@@ -1,4 +1,5 @@
 using FFImageLoading.Maui;
+using ImageSourceConverter = FFImageLoading.Maui.ImageSourceConverter;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 

@@ -87,7 +87,7 @@ public partial class CreateUniqueBulkPunches : ContentPage
             punchList.HorizontalOptions = LayoutOptions.FillAndExpand;
             // A fresh punch template is built for each item, so punch rows are never shared across
             // days.
-            BindableLayout.SetItemTemplate(punchList, CreatePunchHoursTemplate());
+            BindableLayout.SetItemTemplate(punchList, CreatePunchRowTemplate());
             grid.Children.Add(punchList);
 
             root.Children.Add(grid);

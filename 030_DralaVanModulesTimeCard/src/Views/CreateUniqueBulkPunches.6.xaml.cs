@@ -8,7 +8,6 @@ using DralaVan.Modules.TimeCard.ViewModels;
 
 namespace DralaVan.Modules.TimeCard.Views;
 
-[Microsoft.Maui.Controls.Xaml.XamlFilePath("Views/CreateUniqueBulkPunches.xaml")]
 public partial class CreateUniqueBulkPunches : ContentPage
 {
     /// <summary>
@@ -121,7 +120,7 @@ public partial class CreateUniqueBulkPunches : ContentPage
             }
         };
         frame.SetValue(VisualElement.BackgroundColorProperty, FindResource("White"));
-        frame.SetValue(Frame.BorderColorProperty, FindResource("Gray500"));
+        frame.SetValue(Microsoft.Maui.Controls.Frame.BorderColorProperty, FindResource("Gray500"));
         var frameTap = new TapGestureRecognizer();
         // The same handler is attached to the frame and, for tappable items, to the outer layout
         // as well.
@@ -159,20 +158,5 @@ public partial class CreateUniqueBulkPunches : ContentPage
         }
 
         return listItem;
-    }
-
-    /// <summary>
-    /// A key defined on the page wins over one in the application resources; if neither holds it,
-    /// null is returned and the setter gets null.
-    /// </summary>
-    private object FindResource(string key)
-    {
-        if (Resources.TryGetValue(key, out var value))
-        {
-            return value;
-        }
-
-        // Comparing with true also covers Application.Current being null.
-        return Application.Current?.Resources.TryGetValue(key, out value) == true ? value : null;
     }
 }

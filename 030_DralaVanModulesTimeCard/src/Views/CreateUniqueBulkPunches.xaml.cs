@@ -29,6 +29,7 @@ public partial class CreateUniqueBulkPunches
         // with the current row and field.
         tpTimePicker.PropertyChanged += UpdateTime;
         tpTimePicker.Unfocused += TimePicker_Unfocused;
+        BindableLayout.SetItemTemplate(slPayPeriods, CreatePayPeriodTemplate());
     }
 
     protected override void OnNavigatedTo(NavigatedToEventArgs args)
@@ -71,7 +72,9 @@ public partial class CreateUniqueBulkPunches
             // Opens the native Android picker dialog directly; Focus alone may not open it.
             if (tpTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
             {
+#if ANDROID
                 handler.PlatformView.PerformClick();
+#endif
             }
             tpTimePicker.Focus();
         });
@@ -107,7 +110,9 @@ public partial class CreateUniqueBulkPunches
 
             if (tpTimePicker.Handler is Microsoft.Maui.Handlers.TimePickerHandler handler)
             {
+#if ANDROID
                 handler.PlatformView.PerformClick();
+#endif
             }
             tpTimePicker.Focus();
         });

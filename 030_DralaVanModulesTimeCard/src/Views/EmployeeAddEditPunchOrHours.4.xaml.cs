@@ -1,18 +1,11 @@
 using FFImageLoading.Maui;
 using DralaVan.Modules.TimeCard.ViewModels;
 using DralaVan.Shared.Helpers;
-using DralaVan.Shared.Resources.Strings;
 
 namespace DralaVan.Modules.TimeCard.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class EmployeeAddEditPunchOrHours : ContentPage
 {
-    public EmployeeAddEditPunchOrHours()
-    {
-        InitializeComponent();
-    }
-
     private DataTemplate CreateLaborCodesTemplate()
     {
         // The factory runs once per row, so every row gets its own views and tap gesture.

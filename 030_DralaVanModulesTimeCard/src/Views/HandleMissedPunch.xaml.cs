@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using DralaVan.Modules.TimeCard.ViewModels;
 using DralaVan.Shared.Controls;
+using DralaVan.Shared.Helpers;
 using SharedTranslate = DralaVan.Shared.Extensions.TranslateResourceExtension;
 using TimeCardTranslate = DralaVan.Modules.TimeCard.Extensions.TranslateResourceExtension;
 
@@ -20,6 +21,7 @@ public partial class HandleMissedPunch : ContentPage
     public HandleMissedPunch()
     {
         InitializeComponent();
+        BindingContext = ResolveServiceHelper.GetService<HandleMissedPunchViewModel>();
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ public partial class HandlePunchLocationRestriction : ContentPage
 		_vm.ShowMap = true;
 		PunchLocationMap.IsVisible = true;
 		
-		var location = new Microsoft.Maui.Devices.Sensors.Location(_vm.PunchLocationRestrictionInfo.Latitude!.Value, _vm.PunchLocationRestrictionInfo.Longitude!.Value);
+		var location = new Microsoft.Maui.Devices.Sensors.Location((double)_vm.PunchLocationRestrictionInfo.Latitude!.Value, (double)_vm.PunchLocationRestrictionInfo.Longitude!.Value);
 		
 		var span = Microsoft.Maui.Maps.MapSpan.FromCenterAndRadius(location, Microsoft.Maui.Maps.Distance.FromMeters(2000));
 		PunchLocationMap.MoveToRegion(span);

@@ -1,3 +1,5 @@
+using DralaVan.Shared.Helpers;
+using DralaVan.Modules.TimeCard.ViewModels;
 using Microsoft.Maui.Controls;
 
 namespace DralaVan.Modules.TimeCard.Views;
@@ -7,6 +9,7 @@ public partial class ManageEmployeePayPeriod : ContentPage
 	public ManageEmployeePayPeriod()
 	{
 		InitializeComponent();
+		BindingContext = ResolveServiceHelper.GetService<ManageEmployeePayPeriodViewModel>();
 	}
 
 	/// <summary>
@@ -42,12 +45,14 @@ public partial class ManageEmployeePayPeriod : ContentPage
 
 		var daysLayout = new VerticalStackLayout();
 		daysLayout.SetBinding(BindableLayout.ItemsSourceProperty, "PayPeriodDailyData.Days");
+		BindableLayout.SetItemTemplate(daysLayout, CreateDayHoursTemplate());
 
 		var totalScheduledHoursLabel = new Label();
 		totalScheduledHoursLabel.SetBinding(Label.TextProperty, "PayPeriodDailyData.TotalScheduledHoursFormatted");
 
 		var earningCodeHoursLayout = new VerticalStackLayout();
 		earningCodeHoursLayout.SetBinding(BindableLayout.ItemsSourceProperty, "PayPeriodDailyData.TotalHoursByEarningCode");
+		BindableLayout.SetItemTemplate(earningCodeHoursLayout, CreateWorkedHourTemplate());
 
 		var totalWorkedHoursLabel = new Label();
 		totalWorkedHoursLabel.SetBinding(Label.TextProperty, "PayPeriodDailyData.TotalWorkedHoursFormatted");

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
-using DralaVan.Modules.TimeCard.Interfaces.ViewModels;
 using DralaVan.Modules.TimeCard;
 namespace DralaVan.Modules.TimeCard.Views;
 

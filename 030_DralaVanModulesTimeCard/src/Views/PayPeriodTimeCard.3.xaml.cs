@@ -1,4 +1,5 @@
 using DralaVan.Modules.TimeCard.ViewModels;
+using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Models.TimeCard;
 
 namespace DralaVan.Modules.TimeCard.Views;
@@ -8,6 +9,8 @@ public partial class PayPeriodTimeCard : ContentPage
     public PayPeriodTimeCard()
     {
         InitializeComponent();
+        BindingContext = ResolveServiceHelper.GetService<TimeCardViewModel>();
+        BindableLayout.SetItemTemplate(slDays, new DataTemplate(CreatePayPeriodDayView));
     }
 
     /// <summary>

@@ -7,6 +7,7 @@ using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
 using DralaVan.Modules.TimeCard.Extensions;
+using TranslateResourceExtension = DralaVan.Modules.TimeCard.Extensions.TranslateResourceExtension;
 using DralaVan.Modules.TimeCard.ViewModels;
 using DralaVan.Shared.Controls;
 using DralaVan.Shared.Extensions;

@@ -4,7 +4,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace DralaVan.Modules.TimeCard.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PunchPayItemAttestation : ContentPage
 {
 }

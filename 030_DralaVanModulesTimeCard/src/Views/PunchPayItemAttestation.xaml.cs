@@ -1,7 +1,5 @@
 using CommunityToolkit.Mvvm.DependencyInjection;
 using DralaVan.Modules.TimeCard.ViewModels;
-using DralaVan.Shared.Localization;
-using DralaVan.Shared.Styles;
 using DralaVan.Shared.Validators;
 
 

@@ -1,5 +1,4 @@
 using Microsoft.Maui.Controls;
-using DralaVan.Modules.TimeCard.DependencyInterfaces;
 using DralaVan.Modules.TimeCard.Models;
 using DralaVan.Modules.TimeCard.ViewModels;
 using DralaVan.Shared;

@@ -22,5 +22,6 @@ public partial class TimeCardDetails : ContentPage
         HasCustomAttestation = ViewModel?.CustomAttestationCommand != null && !ViewModel.ZallariaService.IsInDemoMode;
 
         viewModel.PropertyChanged += ViewModelPropertyChaged;
+        SetItemTemplates();
     }
 }

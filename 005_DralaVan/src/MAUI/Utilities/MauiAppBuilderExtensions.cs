@@ -72,6 +72,9 @@ namespace DralaVan.MAUI.Utilities
             services.AddTransient<IMapper<TimeOff.Models.TimeOffRequestDetailForAccruals, TimeOff.Models.TimeOffRequestDetails>, TimeOff.Mapping.TimeOffRequestDetailMapper>();
             services.AddTransient<IMapper<TimeOff.Models.AcknowledgmentDetails, TimeOff.Models.TimeOffAcknowledgement>, TimeOff.Mapping.TimeOffAcknowledgmentMapper>();
 
+            // Time card (030): the mapper its manager lists use.
+            services.AddTransient<IMapper<DralaVan.Shared.Models.TimeCard.TimeInsightsEmployees, DralaVan.Shared.Models.TimeCard.EmployeePayPeriodReview>, DralaVan.Modules.TimeCard.Mapping.TimeInsightsEmployeesMapper>();
+
             // Expense: the popups its view models show through IPopupService.
             services.AddTransientPopup<DralaVan.Modules.Expense.Views.NewReceipt, DralaVan.Modules.Expense.ViewModels.NewReceiptViewModel>();
             services.AddTransientPopup<DralaVan.Modules.Expense.Views.ExpenseItemModelPopup, DralaVan.Modules.Expense.ViewModels.ExpenseItemModelPopupViewModel>();

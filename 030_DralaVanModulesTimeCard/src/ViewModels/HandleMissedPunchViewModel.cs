@@ -1,0 +1,120 @@
+using System.Collections.ObjectModel;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using DralaVan.Modules.TimeCard.Helpers;
+using DralaVan.Modules.TimeCard.Services;
+using DralaVan.Shared.Helpers;
+using DralaVan.Shared.Logging;
+using DralaVan.Shared.Models.TimeCard;
+using DralaVan.Shared.Models.TimeSheet;
+using DralaVan.Shared.PlatformInterfaces;
+using DralaVan.Shared.ServiceClients;
+using DralaVan.Shared.ViewModels;
+
+namespace DralaVan.Modules.TimeCard.ViewModels
+{
+    /// <summary>
+    /// The manager's view of one missed punch request ("MissedPunchRequestInfo"): the employee,
+    /// the requested punch and the day's punches; approve (ApproveMissedPunch) or deny
+    /// (DenyMissedPunch) it.
+    /// </summary>
+    public partial class HandleMissedPunchViewModel : ViewModelBase
+    {
+        private readonly IAuthenticatedApimClient _apimClient;
+        private readonly IAlertsHelper _alertsHelper;
+        private readonly IToast _toastHelper;
+        private readonly ILogger _logger;
+
+        [ObservableProperty]
+        private MissedPunchRequestInfo _missedPunchRequestInfo;
+
+        [ObservableProperty]
+        private PunchData _punchData;
+
+        [ObservableProperty]
+        private ObservableCollection<PunchTimes> _punchTimes;
+
+        [ObservableProperty]
+        private string _displayPunchDate;
+
+        [ObservableProperty]
+        private string _displayPunchTime;
+
+        [ObservableProperty]
+        private string _notesFrom;
+
+        [ObservableProperty]
+        private string _punchDetails = TextHelper.GetText("PunchDetails");
+
+        [ObservableProperty]
+        private string _punchesFor;
+
+        [ObservableProperty]
+        private bool _hasTimeCardDetails;
+
+        [ObservableProperty]
+        private bool _showApproveMissedPunchButton;
+
+        [ObservableProperty]
+        private bool _showDeleteButton;
+
+        public RefreshObject RefreshObj { get; } = new RefreshObject();
+
+        public HandleMissedPunchViewModel(IAuthenticatedApimClient apimClient, IAlertsHelper alertsHelper, IToast toastHelper, ILogger logger)
+        {
+            _apimClient = apimClient;
+            _alertsHelper = alertsHelper;
+            _toastHelper = toastHelper;
+            _logger = logger;
+        }
+
+        public override void ApplyQueryAttributes(IDictionary<string, object> query)
+        {
+            base.ApplyQueryAttributes(query);
+            if (query.TryGetValue("MissedPunchRequestInfo", out var value) && value is MissedPunchRequestInfo info)
+            {
+                MissedPunchRequestInfo = info;
+                PunchData = info.SelectedPunch;
+                PunchTimes = info.DisplayPunches ?? new ObservableCollection<PunchTimes>();
+                HasTimeCardDetails = PunchTimes.Any();
+                DisplayPunchDate = PunchData?.PunchTime?.ToString("dddd MMM dd, yyyy");
+                DisplayPunchTime = PunchData?.PunchTime?.ToString("hh:mm tt");
+                NotesFrom = $"{TextHelper.GetText("NotesFrom")} {info.EmployeeName}";
+                PunchesFor = $"{TextHelper.GetText("PunchesFor")} {DisplayPunchDate}";
+                ShowApproveMissedPunchButton = PunchData != null;
+                ShowDeleteButton = PunchData != null;
+            }
+        }
+
+        [RelayCommand]
+        private async Task ApproveMissedPunch() =>
+            await Send(service => service.ApproveMissedPunch(PunchData), "MissedPunchApproved");
+
+        [RelayCommand]
+        private async Task DenyMissedPunch() =>
+            await Send(service => service.DenyMissedPunch(PunchData), "MissedPunchDenied");
+
+        private async Task Send(Func<ITimeCardService, Task<HttpResponseMessage>> call, string doneKey)
+        {
+            if (PunchData == null)
+                return;
+            try
+            {
+                var response = await call(_apimClient.CreateService<ITimeCardService>());
+                if (response.IsSuccessStatusCode)
+                {
+                    _toastHelper.ShowToast(TextHelper.GetText(doneKey), true);
+                    await GoBackAndRefresh();
+                }
+                else
+                {
+                    await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("UnknownError"), TextHelper.GetText("AlertOk"));
+                }
+            }
+            catch (Exception e)
+            {
+                _logger.ReportException(e);
+            }
+        }
+    }
+}
