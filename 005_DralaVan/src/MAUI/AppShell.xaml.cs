@@ -30,9 +30,7 @@ using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
-#if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
-#endif
 using DralaVan.Modules.Expense.Views;
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
@@ -391,14 +389,12 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
 
             // GroupPunch
-#if WITH_GROUPPUNCH
             Routing.RegisterRoute(nameof(AddGroup), typeof(AddGroup));
             Routing.RegisterRoute(nameof(AddGroupPunch), typeof(AddGroupPunch));
             Routing.RegisterRoute(nameof(Employees), typeof(Employees));
             Routing.RegisterRoute(nameof(RecentPunches), typeof(RecentPunches));
             Routing.RegisterRoute(nameof(SubmitGroupPunchTabs), typeof(SubmitGroupPunchTabs));
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
-#endif
 
             // Chat
 #if WITH_CHAT

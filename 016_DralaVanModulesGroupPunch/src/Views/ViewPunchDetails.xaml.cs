@@ -196,7 +196,7 @@ public partial class ViewPunchDetails
 		lvEmployees.VerticalScrollBarVisibility = ScrollBarVisibility.Never;
 
 		var employeesTemplate = new DataTemplate();
-		var employeesTemplateLoader = new bu
+		var employeesTemplateLoader = new EmployeeCellTemplate
 		{
 			parentValues = new object[] { employeesTemplate, lvEmployees, employeesDetails, contentGrid, pageLayout, this },
 			root = this

@@ -1,0 +1,18 @@
+using System.Globalization;
+using System.Resources;
+
+namespace DralaVan.Modules.GroupPunch.Resources
+{
+    /// <summary>
+    /// The GroupPunch module's strings (Lang.resx), read by key through ResourceManager.
+    /// </summary>
+    public class Lang
+    {
+        private static ResourceManager resourceManager;
+
+        public static ResourceManager ResourceManager =>
+            resourceManager ??= new ResourceManager("DralaVan.Modules.GroupPunch.Resources.Lang", typeof(Lang).Assembly);
+
+        public static CultureInfo Culture { get; set; }
+    }
+}
