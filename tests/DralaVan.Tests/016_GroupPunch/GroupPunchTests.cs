@@ -90,6 +90,23 @@ namespace DralaVan.Tests.GroupPunch
         }
 
         [Fact]
+        public void GroupEmployees_AddOffersOnlyOthers_AndRemovingOneTakesThemOutOfTheGroup()
+        {
+            Open("Morning crew", "Employees", "Add employee");
+            var others = Phone.Run("show");
+            Assert.Contains("Employees: 1", others);
+            Assert.DoesNotContain("Sam Worker", others);
+            Phone.Run("tap Dana Demo");
+            Phone.Settle();
+            var vm = Vm<SubmitGroupPunchTabsViewModel>();
+            Assert.Equal(3, vm.EmployeeList.Count);
+
+            Phone.RunOnUi(() => vm.DeleteEmployeeCommand.ExecuteAsync(vm.EmployeeList[1])).Wait();
+            Assert.Contains(TestApp.Server.Requests, r => r.Method == "DELETE" && r.Path.EndsWith("/group/00000000-0000-0000-0000-0000000000a1/employee/7003/deletegrouppunchemployee"));
+            Assert.Equal(new long[] { 7002, 7001 }, vm.EmployeeList.Select(e => e.EmployeeUid));
+        }
+
+        [Fact]
         public void NewPunchWithoutEmployees_SaysSoAndSendsNothing()
         {
             Open("Recent punches", "Add new punch");
