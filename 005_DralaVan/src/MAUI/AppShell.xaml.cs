@@ -21,16 +21,12 @@ using DralaVan.Modules.Recognition.Views;
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Modules.OneOnOnes.Views;
 using DralaVan.Modules.TimeCard.Views;
-#if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
-#endif
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
-#if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
-#endif
 using DralaVan.Modules.Expense.Views;
 #if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
@@ -345,12 +341,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
 
             //Timesheet
-#if WITH_TIMESHEET
             Routing.RegisterRoute(nameof(PayPeriodTimeSheet), typeof(PayPeriodTimeSheet));
             Routing.RegisterRoute(nameof(TimeSheetAddEditAllocations), typeof(TimeSheetAddEditAllocations));
             Routing.RegisterRoute(nameof(TimeSheetDetails), typeof(TimeSheetDetails));
             Routing.RegisterRoute(nameof(TimeSheetSummary), typeof(TimeSheetSummary));
-#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
             //COMPANY ENGAGEMENT
@@ -383,14 +377,12 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
 
             // GroupPunch
-#if WITH_GROUPPUNCH
             Routing.RegisterRoute(nameof(AddGroup), typeof(AddGroup));
             Routing.RegisterRoute(nameof(AddGroupPunch), typeof(AddGroupPunch));
             Routing.RegisterRoute(nameof(Employees), typeof(Employees));
             Routing.RegisterRoute(nameof(RecentPunches), typeof(RecentPunches));
             Routing.RegisterRoute(nameof(SubmitGroupPunchTabs), typeof(SubmitGroupPunchTabs));
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
-#endif
 
             // Chat
 #if WITH_CHAT
