@@ -291,7 +291,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TextAgenda), typeof(TextAgenda));
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
 
-            // TimeCard
+            // TimeCard (its manager list views are ContentViews: a ContentViewPage holds each)
             Routing.RegisterRoute(nameof(AcknowledgeException), typeof(AcknowledgeException));
             Routing.RegisterRoute(nameof(AddPayItem), typeof(AddPayItem));
             Routing.RegisterRoute(nameof(AddPunchOrHours), typeof(AddPunchOrHours));
@@ -304,11 +304,11 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(HandlePunchLocationRestriction), typeof(HandlePunchLocationRestriction));
             Routing.RegisterRoute(nameof(ManageEmployeePayPeriod), typeof(ManageEmployeePayPeriod));
             Routing.RegisterRoute(nameof(ManageTimeCardDetails), typeof(ManageTimeCardDetails));
-            Routing.RegisterRoute(nameof(ManageTimeCards), typeof(ManageTimeCards));
-            Routing.RegisterRoute(nameof(ManageCriticalExceptions), typeof(ManageCriticalExceptions));
-            Routing.RegisterRoute(nameof(ManageNonCriticalExceptions), typeof(ManageNonCriticalExceptions));
-            Routing.RegisterRoute(nameof(ManageMissedPunchRequests), typeof(ManageMissedPunchRequests));
-            Routing.RegisterRoute(nameof(ManagePunchLocationRestrictions), typeof(ManagePunchLocationRestrictions));
+            Routing.RegisterRoute(nameof(ManageTimeCards), typeof(ContentViewPage<ManageTimeCards>));
+            Routing.RegisterRoute(nameof(ManageCriticalExceptions), typeof(ContentViewPage<ManageCriticalExceptions>));
+            Routing.RegisterRoute(nameof(ManageNonCriticalExceptions), typeof(ContentViewPage<ManageNonCriticalExceptions>));
+            Routing.RegisterRoute(nameof(ManageMissedPunchRequests), typeof(ContentViewPage<ManageMissedPunchRequests>));
+            Routing.RegisterRoute(nameof(ManagePunchLocationRestrictions), typeof(ContentViewPage<ManagePunchLocationRestrictions>));
             Routing.RegisterRoute(nameof(MealAttestation), typeof(MealAttestation));
             Routing.RegisterRoute(nameof(MissedPunch), typeof(MissedPunch));
             Routing.RegisterRoute(nameof(CustomAttestation), typeof(CustomAttestation));

@@ -79,7 +79,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         public override void ApplyQueryAttributes(IDictionary<string, object> query)
         {
             base.ApplyQueryAttributes(query);
-            if (query.TryGetValue("PayPeriod", out var value) && value is PeriodDetails period)
+            if (!DoNotRefreshOnBackNavigation && query.TryGetValue("PayPeriod", out var value) && value is PeriodDetails period)
             {
                 SelectedPeriod = period;
                 _ = LoadPayPeriod();

@@ -15,8 +15,9 @@ namespace DralaVan.Modules.TimeCard.Views {
                 laborCodeNames.SetBinding(Label.TextProperty, nameof(LaborCodes.LaborCodeNames));
 
                 var earnings = new VerticalStackLayout();
-                // Sets only the items source, so the earnings render without an item template.
+                // The earnings are listed with the earning row template.
                 earnings.SetBinding(BindableLayout.ItemsSourceProperty, nameof(LaborCodes.Earnings));
+                BindableLayout.SetItemTemplate(earnings, CreateEarningTemplate());
 
                 return new VerticalStackLayout {
                     Children = { laborCodeNames, earnings }

@@ -12,11 +12,13 @@ public partial class TimeCardDetails
 {
     private TimeCardDetailsViewModel ViewModel => BindingContext as TimeCardDetailsViewModel;
 
-    public bool HasReportMissedPunch { get; set; }
-    public bool HasAddDailyNote { get; set; }
-    public bool HasAddHours { get; set; }
-    public bool HasCreateBulkPunch { get; set; }
-    public bool HasCustomAttestation { get; set; }
+    private bool _hasReportMissedPunch, _hasAddDailyNote, _hasAddHours, _hasCreateBulkPunch, _hasCustomAttestation;
+
+    public bool HasReportMissedPunch { get => _hasReportMissedPunch; set { _hasReportMissedPunch = value; OnPropertyChanged(); } }
+    public bool HasAddDailyNote { get => _hasAddDailyNote; set { _hasAddDailyNote = value; OnPropertyChanged(); } }
+    public bool HasAddHours { get => _hasAddHours; set { _hasAddHours = value; OnPropertyChanged(); } }
+    public bool HasCreateBulkPunch { get => _hasCreateBulkPunch; set { _hasCreateBulkPunch = value; OnPropertyChanged(); } }
+    public bool HasCustomAttestation { get => _hasCustomAttestation; set { _hasCustomAttestation = value; OnPropertyChanged(); } }
 
     private void SetItemTemplates()
     {

@@ -1,0 +1,193 @@
+using DralaVan.Host;
+using DralaVan.Modules.TimeCard.ViewModels;
+using DralaVan.Shared.Enums;
+using DralaVan.Shared.Models;
+using DralaVan.Shared.Models.ManageEmployees;
+using DralaVan.Shared.Utilities;
+using Microsoft.Extensions.DependencyInjection;
+using DralaVan.Tests.Start;
+
+namespace DralaVan.Tests.TimeCard
+{
+    public class TimeCardTests
+    {
+        /// <summary>Signs in as the sample employee (Dana Demo, also a manager) and opens a route from Home.</summary>
+        private static Phone Open(string route)
+        {
+            var phone = TestApp.Phone;
+            phone.Run("goto //Login");
+            phone.Run("type User name demo");
+            phone.Run("tap Continue");
+            phone.Run("type Password secret");
+            phone.Run("tap Sign in");
+            phone.Run("goto //MainTabBar/Home");
+            TestApp.Server.ClearRequests();
+            Assert.Equal("", phone.Run("goto " + route));
+            return phone;
+        }
+
+        /// <summary>The time card's Dec 08 day, reached as a user does: pay period, then the day.</summary>
+        private static Phone OpenDay()
+        {
+            var phone = Open("TimeCard");
+            phone.Run("tap Current");
+            phone.Run("tap Dec 08, 2026");
+            return phone;
+        }
+
+        private static ApiServer.RecordedRequest Sent(string method, string pathEnd) =>
+            TestApp.Server.Requests.Single(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
+
+        private static T ViewModel<T>(Phone phone) => phone.RunOnUi(() => (T)phone.CurrentPage.BindingContext);
+
+        [Fact]
+        public void TimeCard_ShowsThePeriodsTheirDaysAndADaysPunches()
+        {
+            var phone = Open("TimeCard");
+            Assert.Contains("Worked 32.00", phone.Run("show"));
+
+            phone.Run("tap Current");
+            var period = phone.Run("show");
+            Assert.Contains("Dec 07, 2026 - Dec 20, 2026", period);
+            Assert.Contains("Tuesday", period);
+
+            phone.Run("tap Dec 08, 2026");
+            var day = phone.Run("show");
+            Assert.Contains("09:00 AM", day);
+            Assert.Contains("05:00 PM", day);
+            Assert.Contains("Project A", day);
+            Sent("GET", "/clients/1001/employees/7001/timecardsummary");
+            Sent("GET", "/clients/1001/employees/7001/payperiodtimecard");
+            Sent("GET", "/clients/1001/employees/7001/dailytimecarddetail");
+        }
+
+        [Fact]
+        public void DailyNote_ShowsTheSavedNoteAndSendsTheNewOne()
+        {
+            var phone = OpenDay();
+            phone.Run("tap Add daily note");
+            Assert.Contains("Left early for a doctor's appointment.", phone.Run("show"));
+
+            phone.Run("type edtNote Bus was late");
+            phone.Run("tap Save");
+
+            var body = Sent("POST", "/timedetail/v1/dailyNote").Body;
+            Assert.Contains("Bus was late", body);
+            Assert.Contains("2026-12-08", body);
+        }
+
+        [Fact]
+        public void EmptyDailyNote_ShowsTheCodesMessageAndSendsNothing()
+        {
+            var phone = OpenDay();
+            phone.Run("tap Add daily note");
+            phone.Run("type edtNote  ");
+            phone.Run("tap Save");
+
+            Assert.Contains("Please enter a note.", phone.Run("show"));
+            Assert.DoesNotContain(TestApp.Server.Requests, r => r.Method == "POST");
+            phone.Run("tap OK");
+        }
+
+        [Fact]
+        public void DetailedPunch_SendsTheChosenStatusAndDepartment()
+        {
+            var phone = Open("DetailedPunch");
+            var vm = ViewModel<DetailedPunchViewModel>(phone);
+            phone.RunOnUi(() => { vm.SelectedPunchStatusType = vm.PunchStatusTypes[1]; vm.SelectedDepartmentIndex = 2; return 0; });
+            phone.Run("tap Punch");
+
+            var body = Sent("POST", "/time/submitpunch").Body.Replace(" ", "");
+            Assert.Contains("\"status\":\"In\"", body);
+            Assert.Contains("\"departmentId\":502", body);
+            Assert.Contains("Successfully punched IN", phone.Run("show"));
+        }
+
+        [Fact]
+        public void MissedPunch_SendsThePunchAtTheChosenDayAndTime()
+        {
+            var phone = OpenDay();
+            phone.Run("tap Report missed punch");
+            var vm = ViewModel<MissedPunchViewModel>(phone);
+            phone.RunOnUi(() => vm.PunchTime = new TimeSpan(8, 30, 0));
+            phone.Run("tap Submit");
+
+            Assert.Contains("\"dateTime\":\"2026-12-08T08:30:00\"", Sent("POST", "/time/submitpunch").Body.Replace(" ", ""));
+            Assert.Contains("Your missed punch was captured.", phone.Run("show"));
+            phone.Run("tap OK");
+        }
+
+        [Fact]
+        public void AddPayItem_SendsTheAmountForTheEarningCode_AndRefusesNoAmount()
+        {
+            var phone = Open("AddPayItem");
+            phone.Run("tap Submit");
+            Assert.Contains("Please enter a valid amount.", phone.Run("show"));
+            Assert.DoesNotContain(TestApp.Server.Requests, r => r.Method == "POST");
+
+            phone.Run("tap OK");
+            phone.Run("type 0.00 12.50");
+            phone.Run("tap Submit");
+            var body = Sent("POST", "/time/v2/employee/OtherPay").Body.Replace(" ", "");
+            Assert.Contains("\"amount\":\"12.50\"", body);
+            Assert.Contains("\"earningCodeUid\":\"TIP\"", body);
+        }
+
+        [Fact]
+        public void CustomAttestation_AnsweredQuestionsAreSent_UnansweredOnesStopTheSubmit()
+        {
+            var phone = Open("CustomAttestation");
+            // The dashboard's tiles, whose time card tile the attestation marks for refresh.
+            phone.Services.GetRequiredService<IAppUtil>().Features = new() { new FeatureDataModel { AppFeature = AppFeature.TimeCard } };
+            phone.Run("tap Submit");
+            Assert.Contains("Please answer all questions.", phone.Run("show"));
+            phone.Run("tap OK");
+
+            phone.Run("tap Yes");
+            phone.Run("tap Submit");
+            Assert.Contains("\"answer\":true", Sent("POST", "/employees/7001/customAttestationResponse").Body.Replace(" ", ""));
+            Assert.Contains("Attestation submitted", phone.Run("show"));
+        }
+
+        [Fact]
+        public void BulkPunches_SendsInAndOutForEachTickedDay_AndClearsAnOutBeforeTheIn()
+        {
+            var phone = Open("BulkPunchMultipleDates");
+            var vm = ViewModel<BulkPunchMultipleDatesViewModel>(phone);
+            phone.Run("tap Tuesday 12/08/2026");
+            phone.RunOnUi(() =>
+            {
+                vm.UpdateDateAndTime(true, null, new TimeSpan(9, 0, 0));
+                vm.UpdateDateAndTime(false, null, new TimeSpan(8, 0, 0));
+                vm.ValidateTime(false, null);
+                return 0;
+            });
+            Assert.Null(vm.PunchHours.EndDate);
+            phone.Run("tap OK");
+
+            phone.RunOnUi(() => { vm.UpdateDateAndTime(false, null, new TimeSpan(17, 0, 0)); return 0; });
+            phone.Run("tap Submit");
+            var body = Sent("POST", "/employees/7001/bulkPunches").Body.Replace(" ", "");
+            Assert.Contains("2026-12-08T09:00:00", body);
+            Assert.Contains("2026-12-08T17:00:00", body);
+        }
+
+        [Fact]
+        public void ManagerLists_ShowTheEmployees_AndTheirPayPeriodIsApproved()
+        {
+            var phone = Open("ManageCriticalExceptions");
+            phone.Run("goto ManageMissedPunchRequests");
+            Assert.Contains("Sam Worker", phone.Run("show"));
+
+            phone.RunOnUi(() => Shell.Current.GoToAsync("ManageEmployeePayPeriod",
+                new Dictionary<string, object> { { "Employee", new EmployeeInfo(7002, "Sam", "Worker", null, 1001) } })).Wait();
+            phone.Settle();
+            var vm = ViewModel<ManageEmployeePayPeriodViewModel>(phone);
+            Assert.Equal("32.00", vm.PayPeriodDailyData.TotalWorkedHoursFormatted);
+            phone.RunOnUi(() => vm.SubmitTimeCardApprovalCommand.ExecuteAsync(null)).Wait();
+
+            Sent("GET", "/clients/1001/employees/7002/payperiodtimecard");
+            Assert.Contains("\"employeeUid\":7002", Sent("POST", "/time/timecardapproval").Body.Replace(" ", ""));
+        }
+    }
+}
