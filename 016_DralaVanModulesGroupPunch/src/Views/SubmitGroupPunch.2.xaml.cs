@@ -1,5 +1,6 @@
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.GroupPunch.Models;
+using CategoryItem = DralaVan.Modules.TimeCard.Models.CategoryItem;
 
 namespace DralaVan.Modules.GroupPunch.Views;
 
