@@ -323,7 +323,8 @@ namespace Android.App
 	{
 		public Application () { }
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public static Context Context { get; set; }
+		// The stand-in device's application context.
+		public static Context Context { get; set; } = new Application ();
 		public virtual void OnCreate () { }
 	}
 

@@ -1,5 +1,5 @@
 using DralaVan.Shared.PlatformInterfaces;
-using Xamarin.Forms;
+using Microsoft.Maui.ApplicationModel;
 
 namespace DralaVan.Droid.Helpers
 {
@@ -7,8 +7,8 @@ namespace DralaVan.Droid.Helpers
     {
         public void HideKeyboard()
         {
-            // Works only when the Forms context is an activity; otherwise nothing happens.
-            var context = Forms.Context;
+            // Works only when there is a current activity; otherwise nothing happens.
+            var context = Platform.CurrentActivity;
             var inputMethodManager = context.GetSystemService(Android.Content.Context.InputMethodService) as Android.Views.InputMethods.InputMethodManager;
             if (inputMethodManager != null && context is Android.App.Activity)
             {

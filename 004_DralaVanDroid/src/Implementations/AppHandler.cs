@@ -5,7 +5,6 @@ using Android.Net;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.Utilities;
-using Xamarin.Essentials;
 
 namespace DralaVan.Droid.Implementations
 {
@@ -25,7 +24,22 @@ namespace DralaVan.Droid.Implementations
 
         public Task<bool> IsAppInstalled(string uri)
         {
-            var result = MainActivity.CurrentActivity.IsAppInstalled(uri);
+            bool result;
+            try
+            {
+                global::Android.App.Application.Context.PackageManager.GetPackageInfo(uri, PackageInfoFlags.Activities);
+                result = true;
+            }
+            catch (PackageManager.NameNotFoundException)
+            {
+                result = false;
+            }
+            catch (System.Exception ex)
+            {
+                // Any other failure is logged and also reported as not installed.
+                _logger.ReportException(ex);
+                result = false;
+            }
             return Task.FromResult(result);
         }
 
@@ -40,7 +54,7 @@ namespace DralaVan.Droid.Implementations
                 // The uri argument is ignored; the link is built from the current token and client
                 // id, so both must be set before calling.
                 intent.SetData(Android.Net.Uri.Parse($"ximbleandroid:/perform?id_token={_appUtil.TalvivanToken}&clientId={_appUtil.AuthResult.CurrentClientId}"));
-                MainActivity.CurrentActivity.StartActivity(intent);
+                global::Android.App.Application.Context.StartActivity(intent);
                 result = true;
             }
             catch (System.Exception e)

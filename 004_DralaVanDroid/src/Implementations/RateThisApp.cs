@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using DralaVan.Shared.PlatformInterfaces;
-using Xamarin.Essentials;
 
 namespace DralaVan.Droid.Implementations
 {
@@ -10,13 +9,14 @@ namespace DralaVan.Droid.Implementations
 
         public void ShowRateThisApp()
         {
-            var activity = Platform.CurrentActivity;
             // Opens the store page through the market scheme; with no app to handle it,
             // StartActivity throws.
             var uri = global::Android.Net.Uri.Parse("market://details?id=com.zallaria.perform");
             var intent = new Intent(Intent.ActionView);
             intent.SetData(uri);
-            activity.StartActivity(intent);
+            // Started from the application context, so it needs a task of its own.
+            intent.AddFlags(ActivityFlags.NewTask);
+            global::Android.App.Application.Context.StartActivity(intent);
         }
     }
 }

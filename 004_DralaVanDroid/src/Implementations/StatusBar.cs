@@ -1,7 +1,8 @@
 using Android.Graphics;
 using Android.OS;
-using Xamarin.Essentials;
+using Microsoft.Maui.ApplicationModel;
 using DralaVan.Shared.PlatformInterfaces;
+using Color = Android.Graphics.Color;
 
 namespace DralaVan.Droid.Implementations
 {
@@ -12,7 +13,7 @@ namespace DralaVan.Droid.Implementations
             // Check if the Android SDK version is at least Lollipop
             if ((int)Build.VERSION.SdkInt < 21) return;
 
-            var window = Xamarin.Essentials.Platform.CurrentActivity.Window;
+            var window = Platform.CurrentActivity.Window;
 
             if (!translucent)
             {

@@ -1,6 +1,7 @@
 using Android.Content;
 using Android.Net;
 using DralaVan.Shared.PlatformInterfaces;
+using IWebView = DralaVan.Shared.PlatformInterfaces.IWebView;
 
 namespace DralaVan.Droid.Implementations
 {
@@ -13,7 +14,9 @@ namespace DralaVan.Droid.Implementations
         {
             var uri = Android.Net.Uri.Parse(url);
             var intent = new Intent(Intent.ActionView, uri);
-            MainActivity.CurrentActivity.StartActivity(intent);
+            // Started from the application context, so it needs a task of its own.
+            intent.AddFlags(ActivityFlags.NewTask);
+            global::Android.App.Application.Context.StartActivity(intent);
         }
     }
 }

@@ -1,3 +1,4 @@
+using Com.Twilio.Util;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using Twilio.Conversations;

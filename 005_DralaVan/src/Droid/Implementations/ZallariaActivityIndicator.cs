@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Graphics.Drawables;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using Zallaria.Droid;
 using Microsoft.Maui.ApplicationModel;
 

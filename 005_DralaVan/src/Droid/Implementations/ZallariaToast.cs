@@ -8,6 +8,7 @@ using Zallaria.Droid;
 using Google.Android.Material.Snackbar;
 using AMicrosoft = Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Platform;
+using View = Android.Views.View;
 
 namespace DralaVan.Droid.Implementations
 {
