@@ -34,9 +34,7 @@ using DralaVan.Modules.Paths.Views;
 using DralaVan.Modules.GroupPunch.Views;
 #endif
 using DralaVan.Modules.Expense.Views;
-#if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
-#endif
 using DralaVan.Modules.LearningManagementSystem.Views;
 using DralaVan.Modules.Skills.Views;
 using DralaVan.Modules.ConversationalAssistant.Views;
@@ -401,13 +399,11 @@ namespace DralaVan.MAUI
 #endif
 
             // Chat
-#if WITH_CHAT
             Routing.RegisterRoute(nameof(ChatView), typeof(ChatView));
             Routing.RegisterRoute(nameof(ChatContactsView), typeof(ChatContactsView));
             Routing.RegisterRoute(nameof(ConversationView), typeof(ConversationView));
             Routing.RegisterRoute(nameof(NewChannelView), typeof(NewChannelView));
             Routing.RegisterRoute(nameof(ChatMembersView), typeof(ChatMembersView));
-#endif
 
             // Expense
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));

@@ -46,7 +46,7 @@ public class ChatClientCallbackListener : CallbackListener<IConversationsClient>
             _appUtil.ChatSdkRegistrationInitialized = false;
             _appSettings.ChatSdkRegistered = true;
             _appUtil.ChatData ??= new ChatDataModel();
-            _appUtil.ChatData.CurrentUserIdentity = result.MyUser.Identity;
+            _appUtil.CurrentChatUserId = result.MyUser.Identity;
 
             _appUtil.ChatUsers ??= new Dictionary<string, Member>();
             // The current user is added only when absent, so an entry already cached for this

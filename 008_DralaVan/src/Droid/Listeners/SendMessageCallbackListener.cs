@@ -1,4 +1,6 @@
+using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Shared.Logging;
+using DralaVan.Shared.Messages;
 using Twilio.Conversations;
 
 namespace DralaVan.Droid.Listeners
@@ -17,7 +19,7 @@ namespace DralaVan.Droid.Listeners
         {
             _logger.ReportError($"GetNewChannelCallbackListener {errorInfo}");
 
-            Microsoft.Maui.Controls.MessagingCenter.Send<string, string>("ConversationListView", "SendingError", _messageText);
+            WeakReferenceMessenger.Default.Send(new ChatMessageSendingError(_messageText));
         }
 
         public override void OnSuccess(IMessage message)

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.ComponentModel;
 using Newtonsoft.Json;
 
 namespace DralaVan.Shared.Models.Chat
@@ -48,8 +49,10 @@ namespace DralaVan.Shared.Models.Chat
         public ObservableRangeCollection<Channel> Channels { get; set; } = new();
     }
 
-    public class ContactModel
+    public partial class ContactModel : ObservableObject
     {
+        private string _photoUrl;
+
         [JsonProperty("id")]
         public string Id { get; set; }
 
@@ -60,9 +63,30 @@ namespace DralaVan.Shared.Models.Chat
         public string JobTitle { get; set; }
 
         [JsonProperty("photoUrl")]
-        public string PhotoUrl { get; set; }
+        public string PhotoUrl
+        {
+            get => _photoUrl;
+            set { _photoUrl = value; IsPhotoUrlAvailable = !string.IsNullOrEmpty(value); }
+        }
 
-        public bool IsSelected { get; set; }
+        /// <summary>False when there is no photo or it failed to load: the initials show instead.</summary>
+        [ObservableProperty] private bool _isPhotoUrlAvailable;
+
+        [ObservableProperty] private bool _isSelected;
+
+        public string FirstName => Name?.Split(' ', StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
+
+        /// <summary>First letters of the first and last words of the name ("Ann Lee" -> "AL").</summary>
+        public string NameInitials
+        {
+            get
+            {
+                var words = Name?.Split(' ', StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
+                return words.Length == 0 ? string.Empty : words.Length == 1 ? words[0][..1].ToUpper() : $"{words[0][0]}{words[^1][0]}".ToUpper();
+            }
+        }
+
+        public Color NameInitialsColor => Application.Current != null && Application.Current.Resources.TryGetValue("info-default", out var color) ? color as Color : null;
     }
 
     public class CreateChannelModel

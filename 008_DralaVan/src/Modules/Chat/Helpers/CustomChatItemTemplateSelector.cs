@@ -21,13 +21,13 @@ namespace DralaVan.Modules.Chat.Helpers
                 case ChatTemplateType.LoadPrevious:
                     dataTemplate = LoadPreviousTemplate;
                     break;
-                case ChatTemplateType.ChatDetail:
+                case ChatTemplateType.Incoming:
                     dataTemplate = IncomingTemplate;
                     break;
-                case ChatTemplateType.ChatDate:
+                case ChatTemplateType.Break:
                     dataTemplate = BreakTemplate;
                     break;
-                case ChatTemplateType.ChatOutgoing:
+                case ChatTemplateType.Outgoing:
                     dataTemplate = OutgoingTemplate;
                     break;
             }

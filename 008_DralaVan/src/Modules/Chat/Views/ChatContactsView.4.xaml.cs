@@ -10,12 +10,6 @@ using DralaVan.Shared.Models.Chat;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ChatContactsView : ContentPage
 {
-	public ChatContactsView()
-	{
-		InitializeComponent();
-		BindingContext = new ChatContactsViewModel();
-	}
-
 	/// <summary>
 	/// Page resources take precedence over application resources; returns null when neither has the
 	/// key, which the casts below pass through as a null style or converter.

@@ -8,6 +8,8 @@ namespace DralaVan.Modules.Chat.Views
     public partial class ChatView : ContentPage
     {
         ChatViewModel _vm;
+        private ChatView vwChat;
+        private ListView lvChat;
         public ChatView(ChatViewModel vm)
         {
             InitializeComponent();

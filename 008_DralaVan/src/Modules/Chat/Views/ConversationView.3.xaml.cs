@@ -6,47 +6,38 @@ using FFImageLoading.Maui;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using System.Runtime.CompilerServices;
+using Application = Microsoft.Maui.Controls.Application;
 
 namespace DralaVan.Modules.Chat.Views;
 
 public partial class ConversationView : ContentPage
 {
-    public ConversationView()
-    {
-        InitializeComponent();
-        SetSafeAreaPadding();
-#if IOS
-        On<iOS>().SetIgnoreSafeArea(false);
-        On<iOS>().SetUseSafeArea(true);
-#endif
-    }
-
     private void SetSafeAreaPadding()
     {
-        ChatMessageToolbar.SafeAreaHeight = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea;
-        ChatMessageToolbar.SafeAreaPadding = new Thickness(0, 0, 0, (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea);
+        ChatEntryView.SafeAreaHeight = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea;
+        ChatEntryView.SafeAreaPadding = new Thickness(0, 0, 0, (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea);
 
         if (DependencyService.Get<IGeneralSettings>().SafeArea == null)
         {
             if (DeviceInfo.Platform == DevicePlatform.iOS)
             {
-                ChatMessageToolbar.SafeAreaTopPadding = 0;
-                ChatMessageToolbar.SafeAreaHeight = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea + 5;
+                ChatEntryView.SafeAreaTopPadding = 0;
+                ChatEntryView.SafeAreaHeight = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea + 5;
             }
             else
             {
-                ChatMessageToolbar.SafeAreaTopPadding = 0;
-                ChatMessageToolbar.SafeAreaHeight = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea + 15;
+                ChatEntryView.SafeAreaTopPadding = 0;
+                ChatEntryView.SafeAreaHeight = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea + 15;
             }
         }
         else
         {
-            ChatMessageToolbar.SafeAreaHeight = (DeviceInfo.Platform == DevicePlatform.iOS) ? 42 : 12;
-            ChatMessageToolbar.SafeAreaTopPadding = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea;
+            ChatEntryView.SafeAreaHeight = (DeviceInfo.Platform == DevicePlatform.iOS) ? 42 : 12;
+            ChatEntryView.SafeAreaTopPadding = (double)DependencyService.Get<IGeneralSettings>()?.BottomSafeArea;
         }
     }
 
-    private ViewCell CreateDateSeparatorCell()
+    private ViewCell CreateBreakTemplate()
     {
         var dateLabel = new Label
         {

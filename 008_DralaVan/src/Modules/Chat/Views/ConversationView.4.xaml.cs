@@ -1,6 +1,5 @@
 using Microsoft.Maui.Platform;
 using DralaVan.Shared;
-using DralaVan.Shared.Commands;
 using DralaVan.Shared.Constants;
 using DralaVan.Shared.Models.Chat;
 using DralaVan.Shared.Resources;
@@ -15,7 +14,7 @@ namespace DralaVan.Modules.Chat.Views
 		/// Builds the row template; the factory runs once per row, so each row gets its own views
 		/// and triggers.
 		/// </summary>
-		private DataTemplate LoadDataTemplate()
+		private DataTemplate CreateOutgoingTemplate()
 		{
 			return new DataTemplate(() =>
 			{
@@ -29,13 +28,13 @@ namespace DralaVan.Modules.Chat.Views
 
 				var outgoingFrame = new Frame
 				{
-					Style = (Style)this.Resources["OutgoingFrameStyle"],
+					Style = (Style)GetStaticResource("OutgoingFrameStyle"),
 					CornerRadius = 20
 				};
 
 				var outgoingMessage = new Label
 				{
-					Style = (Style)this.Resources["OutgoingLabelStyle"],
+					Style = (Style)GetStaticResource("OutgoingLabelStyle"),
 				};
 				// The automation id is "OutMessage " followed by the message text, so two messages
 				// with the same text share one id.
@@ -47,7 +46,7 @@ namespace DralaVan.Modules.Chat.Views
 
 				var captionText = new Label
 				{
-					Style = (Style)this.Resources["Body_Regular"],
+					Style = (Style)GetStaticResource("Body_Regular"),
 					Margin = new Thickness(0, 3, 15, 0),
 					FontSize = 13,
 					HorizontalOptions = LayoutOptions.End

@@ -8,7 +8,7 @@ namespace DralaVan.Modules.Chat.Views;
 public partial class ConversationView : ContentPage
 {
 	// DataTemplate to show incoming messages together with the author's avatar
-	private ViewCell LoadDataTemplate()
+	private ViewCell CreateIncomingTemplate()
 	{
 		var viewCell = new ViewCell();
 		var content = new Grid

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json.Linq;
 using DralaVan.Modules.Chat.ViewModels;
@@ -34,6 +35,35 @@ public partial class ConversationView : ContentPage
         InitializeComponent();
     }
 
+    public ConversationView(ConversationViewModel viewModel) : this()
+    {
+        BindingContext = viewModel;
+    }
+
+    /// <summary>A photo that fails to load gives way to the initials.</summary>
+    private void Image_Not_Loaded(object sender, CachedImageEvents.ErrorEventArgs e)
+    {
+        var contact = (sender as BindableObject)?.BindingContext switch
+        {
+            SimpleChatItem item => item.Author,
+            ConversationViewModel viewModel => viewModel.Contact,
+            _ => null
+        };
+        if (contact != null)
+            contact.IsPhotoUrlAvailable = false;
+    }
+
+    /// <summary>A touch on the list or a message puts the keyboard away.</summary>
+    private void List_Tapped(object sender, TappedEventArgs e)
+    {
+        WeakReferenceMessenger.Default.Send(new DralaVan.Shared.Messages.ChatInputViewMessage(string.Empty));
+    }
+
+    private void Message_Tapped(object sender, ItemTappedEventArgs e)
+    {
+        List_Tapped(sender, null);
+    }
+
     /// <summary>
     /// Builds the page in code; templates are registered before the list reads the selector.
     /// </summary>
@@ -44,11 +74,11 @@ public partial class ConversationView : ContentPage
         var resources = new ResourceDictionary();
         Resources = resources;
 
-        var loadMoreTemplate = new DataTemplate(CreateLoadMoreTemplate);
+        var loadMoreTemplate = CreateLoadMoreTemplate();
         resources.Add("LoadMoreTemplate", loadMoreTemplate);
         var breakTemplate = new DataTemplate(CreateBreakTemplate);
         resources.Add("BreakTemplate", breakTemplate);
-        var outgoingTemplate = new DataTemplate(CreateOutgoingTemplate);
+        var outgoingTemplate = CreateOutgoingTemplate();
         resources.Add("OutgoingTemplate", outgoingTemplate);
         var incomingTemplate = new DataTemplate(CreateIncomingTemplate);
         resources.Add("IncomingTemplate", incomingTemplate);
