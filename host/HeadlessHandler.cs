@@ -22,7 +22,12 @@ namespace DralaVan.Host
         public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
         public void SetVirtualView(IElement view) => VirtualView = view;
         public void UpdateValue(string property) { }
-        public void Invoke(string command, object args = null) { }
+        /// <summary>A request for an answer (Focus) is answered as a phone's view answers it.</summary>
+        public void Invoke(string command, object args = null)
+        {
+            if (args is RetrievePlatformValueRequest<bool> request)
+                request.SetResult(true);
+        }
         public void DisconnectHandler() => VirtualView = null;
         public Size GetDesiredSize(double widthConstraint, double heightConstraint) => Size.Zero;
         public void PlatformArrange(Rect frame) { }
