@@ -124,9 +124,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
 
             // Process Flow Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(ProcessFlow), typeof(ProcessFlow));
-#endif
 
             // Workflow
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));

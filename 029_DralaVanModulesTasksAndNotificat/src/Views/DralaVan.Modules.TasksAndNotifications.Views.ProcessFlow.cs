@@ -117,9 +117,8 @@ namespace DralaVan.Modules.TasksAndNotifications.Views {
             /// </summary>
             private object FindResource (string key) {
                 foreach (var parent in parentValues) {
-                    // IsResourcesCreated is checked before Resources so the lookup does not create
-                    // an empty dictionary on a parent that has none.
-                    if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue (key, out var value))
+                    // IResourcesProvider is internal to MAUI; a parent's resources are read through VisualElement.
+                    if (parent is VisualElement provider && provider.Resources.TryGetValue (key, out var value))
                         return value;
                 }
                 if (Application.Current != null && Application.Current.Resources.TryGetValue (key, out var applicationValue))

@@ -58,7 +58,7 @@ namespace DralaVan.Tests.TasksAndNotifications
             Phone.RunOnUi(() => vm.LoadNextTasksPage()).Wait();
             Phone.RunOnUi(() => vm.LoadNextTasksPage()).Wait();
             Assert.Single(TestApp.Server.Requests, r => r.Path.EndsWith("/tasksList") && r.Query == "page=2");
-            Assert.Equal(6, vm.TasksList.Count);
+            Assert.Equal(7, vm.TasksList.Count);
         }
 
         [Fact]
@@ -145,6 +145,22 @@ namespace DralaVan.Tests.TasksAndNotifications
             var body = Sent("POST", "/task/11111111-0000-0000-0000-000000000006/tasktype/Workflow").Body;
             Assert.Contains("\"taskAction\":\"approved\"", body);
             Assert.Contains("\"approvalRequestToken\":\"55555555-0000-0000-0000-000000000002\",\"reason\":\"Confirmed with Sam\"", body);
+            Assert.IsType<DralaVan.Modules.TasksAndNotifications.Views.TasksAndNotifications>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void ProcessFlow_ShowsTheChangeAndItsStepsAndSendsTheApproval()
+        {
+            var screen = Open("Approve Sam Worker's pay rate change");
+            Assert.IsType<ProcessFlow>(Phone.CurrentPage);
+            Assert.Contains("24.50", screen);
+            Assert.Contains("Annual review", screen);
+
+            Phone.Run("type Notes Checked");
+            Phone.Run("tap Approve");
+
+            var sent = Sent("POST", "/processflow/v1/workflow-instances/66666666-0000-0000-0000-000000000001/submit");
+            Assert.Contains("\"Notes\":\"Checked\"", sent.Body, StringComparison.OrdinalIgnoreCase);
             Assert.IsType<DralaVan.Modules.TasksAndNotifications.Views.TasksAndNotifications>(Phone.CurrentPage);
         }
 
