@@ -62,9 +62,9 @@ namespace DralaVan.Tests.TimeSheet
             var vm = Wait<TimeSheetSummaryViewModel>(vm => vm.HasTimesheetSummaryData);
 
             Assert.Equal("Dec 07, 2026 - Dec 20, 2026", vm.ThisPayperiodDatesText);
-            Assert.Equal("16.00", vm.CurrentPayperiodTotalHours);
+            Assert.Equal("32.50", vm.CurrentPayperiodTotalHours);
             Assert.Equal("Nov 23, 2026 - Dec 06, 2026", vm.LastPayperiodDatesText);
-            Assert.Equal("72.50", vm.PreviousPayperiodTotalHours);
+            Assert.Equal("80.00", vm.PreviousPayperiodTotalHours);
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace DralaVan.Tests.TimeSheet
         {
             var vm = OpenThisPayPeriod();
             Assert.Equal(14, vm.PayPeriodData.TimeCardDays.Count);
-            Assert.Equal("20.00", vm.PayPeriodTotal);
+            Assert.Equal("36.50", vm.PayPeriodTotal);
             Assert.Equal("1", vm.AllocationCount);
 
             _phone.Run("tap Approve");
@@ -84,6 +84,21 @@ namespace DralaVan.Tests.TimeSheet
             Assert.Contains("\"endDate\":\"12/20/2026\"", sent.Body);
             Assert.Contains("Time sheet approved", _phone.Toasts);
             Assert.False(vm.IsTimeSheetApprovalAllowed);
+        }
+
+        [Fact]
+        public void LastPayPeriod_ShowsItsDaysWithoutApproval()
+        {
+            _phone.Run("goto TimeSheetSummary");
+            Wait<TimeSheetSummaryViewModel>(vm => vm.HasTimesheetSummaryData);
+            _phone.Run("tap Last pay period");
+            var vm = Wait<PayPeriodTimeSheetViewModel>(vm => vm.HasPayPeriodData && vm.AllocationCount != null);
+
+            Assert.Equal("80.00", vm.PayPeriodTotal);
+            Assert.Equal("", vm.ThisPeriodEndsInDays);
+            Assert.False(vm.IsTimeSheetApprovalAllowed);
+            Assert.DoesNotContain("[button] Approve", _phone.Run("show"));
+            Assert.Contains("date=2026-12-06&periodStartDate=2026-11-23&periodEndDate=2026-12-06", Sent(TestApp.Server, "GET", "/timesheetdailydetail").Query);
         }
 
         [Fact]
@@ -116,7 +131,7 @@ namespace DralaVan.Tests.TimeSheet
             var vm = OpenDec08();
             Assert.Equal(new[] { "Maintenance", "Production" }, vm.DailyAllocations.Select(a => a.DepartmentName));
             Assert.Equal("8.00", vm.TodayHours);
-            Assert.Equal("20.00", vm.TotalHours);
+            Assert.Equal("36.50", vm.TotalHours);
 
             _phone.Run("type BorderGray500 2.5");
             _phone.Run("tap Save");
