@@ -2,6 +2,7 @@ using DralaVan.Modules.TimeSheet.Models;
 using DralaVan.Shared.Models.TimeCard;
 using DralaVan.Shared.Models.TimeSheet;
 using Refit;
+using LaborCategoriesAndDepartments = DralaVan.Modules.TimeCard.Models.LaborCategoriesAndDepartments;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

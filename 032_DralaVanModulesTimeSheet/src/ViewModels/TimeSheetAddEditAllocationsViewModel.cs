@@ -10,6 +10,7 @@ using DralaVan.Shared.Models.TimeSheet;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Modules.TimeCard.Models;
 using TextHelper = DralaVan.Modules.TimeSheet.Helpers.TextHelper;
 
 namespace DralaVan.Modules.TimeSheet.ViewModels;
