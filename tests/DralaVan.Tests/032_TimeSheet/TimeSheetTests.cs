@@ -165,12 +165,16 @@ namespace DralaVan.Tests.TimeSheet
             _phone.Run("tap Production");
             _phone.Run("tap 502 - Maintenance");
             _phone.Settle();
+            Thread.Sleep(1100); // the screen's tap lock lets a second lookup open a second after the first
+            _phone.Run("tap Line Setup");
+            _phone.Run("tap Repairs");
+            _phone.Settle();
             _phone.Run("tap Create Allocation");
             _phone.Settle();
 
             var sent = Sent(TestApp.Server, "POST", "/mobiletimeservice/api/v2/timesheet/allocation");
             Assert.Contains("\"departmentUid\":\"502\"", sent.Body);
-            Assert.Contains("\"laborCategoryItemId\":\"lci-11\"", sent.Body);
+            Assert.Contains("\"laborCategoryItemId\":\"lci-12\"", sent.Body);
             Assert.Equal("TimeSheetDetails", _phone.CurrentPage.GetType().Name);
         }
 
