@@ -5,9 +5,7 @@ using DralaVan.Modules.CompanyNews.Views;
 using DralaVan.Modules.Dashboard.Views;
 #endif
 using DralaVan.Modules.ManageEmployees.Views;
-#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
-#endif
 using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
@@ -80,9 +78,7 @@ namespace DralaVan.MAUI
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(NavigationView), typeof(NavigationView));
 #endif
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
-#endif
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
@@ -135,42 +131,28 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
 
             // Immunization Records View
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditImmunization), typeof(EditImmunization));
             Routing.RegisterRoute(nameof(ImmunizationRecords), typeof(ImmunizationRecords));
-#endif
 
             // Emergency Contacts
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EmergencyContacts), typeof(EmergencyContacts));
             Routing.RegisterRoute(nameof(EmergencyContactEdit), typeof(EmergencyContactEdit));
-#endif
 
             // Edit Contact
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditContact), typeof(EditContact));
-#endif
 
             // Edit Personal Infomation
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditPersonalInfo), typeof(EditPersonalInfo));
-#endif
 
             // Pending Changes
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PendingChanges), typeof(PendingChanges));
             Routing.RegisterRoute(nameof(CancelPendingChanges), typeof(CancelPendingChanges));
-#endif
 
             // Apply Filter
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(FilterView), typeof(FilterView));
-#endif
 
             // PointsBalance
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
-#endif
 
             // Schedule
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));

@@ -32,9 +32,7 @@ using DralaVan.Modules.CompanyDirectory.Services;
 #if ANDROID
 using DralaVan.Modules.ConversationalAssistant.Handlers;
 #endif
-#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Services;
-#endif
 using DralaVan.Shared;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Controls;

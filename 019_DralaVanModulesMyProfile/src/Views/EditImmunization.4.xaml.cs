@@ -5,7 +5,6 @@ using DralaVan.Modules.MyProfile.ViewModels;
 using System.Runtime.CompilerServices;
 namespace DralaVan.Modules.MyProfile.Views;
 
-[XamlFilePath("Views/EditImmunization.xaml")]
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class EditImmunization : ContentPage
 {

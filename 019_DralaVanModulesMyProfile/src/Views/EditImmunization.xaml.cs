@@ -16,6 +16,7 @@ namespace DralaVan.Modules.MyProfile.Views
         public EditImmunization(EditImmunizationViewModel vm)
         {
             InitializeComponent();
+            documentsList.ItemTemplate = CreateDocumentTemplate();
 
             _vm = vm;
             BindingContext = vm;
@@ -44,19 +45,19 @@ namespace DralaVan.Modules.MyProfile.Views
         /// </summary>
         private void SetFirstDoseDate()
         {
-            _vm.SelectedFirstDoseDate = _vm.FirstImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFirstDatePicker.Date);
+            _vm.SelectedFirstDoseDate = _vm.FirstImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFirstDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 
         private void SetFinalDoseDate()
         {
-            _vm.SelectedFinalDoseDate = _vm.FinalImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFinalDatePicker.Date);
+            _vm.SelectedFinalDoseDate = _vm.FinalImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFinalDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 
         private void SetTestDoseDate()
         {
-            _vm.SelectedTestDate = _vm.TestDate = DateTimeHelper.Get_enUS_DateString(testResultDatePicker.Date);
+            _vm.SelectedTestDate = _vm.TestDate = DateTimeHelper.Get_enUS_DateString(testResultDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 
@@ -75,10 +76,12 @@ namespace DralaVan.Modules.MyProfile.Views
 
                 pkrFilter.Focus();
 
+#if ANDROID
                 if (pkrFilter.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
             });
         }
 
@@ -95,10 +98,12 @@ namespace DralaVan.Modules.MyProfile.Views
                 pkrManufacturerFilter.Focus();
 
 
+#if ANDROID
                 if (pkrManufacturerFilter.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
             });
         }
 
@@ -133,11 +138,13 @@ namespace DralaVan.Modules.MyProfile.Views
                 immFirstDatePicker.Date = Convert.ToDateTime(_vm.FirstImmunizationDate, new CultureInfo("en-US"));
                 immFirstDatePicker.Focus();
 
+#if ANDROID
                 if (immFirstDatePicker.Handler is DatePickerHandler datePickerHandler)
                 {
                     immFirstDatePicker.Date = Convert.ToDateTime(_vm.FirstImmunizationDate, new CultureInfo("en-US"));
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
             });
         }
 
@@ -163,10 +170,12 @@ namespace DralaVan.Modules.MyProfile.Views
                     immFinalDatePicker.Date = Convert.ToDateTime(_vm.FinalImmunizationDate, new CultureInfo("en-US"));
                 }
 
+#if ANDROID
                 if (immFinalDatePicker.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
 
                 immFinalDatePicker.Focus();
 
@@ -185,10 +194,12 @@ namespace DralaVan.Modules.MyProfile.Views
                 ExemptionPkrFilter.Focus();
 
 
+#if ANDROID
                 if (ExemptionPkrFilter.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
             });
         }
         private void ChangeNAPickerFocus(object sender, EventArgs e)
@@ -203,10 +214,12 @@ namespace DralaVan.Modules.MyProfile.Views
                 ImmunizationNAReasonPkrFilter.Focus();
 
 
+#if ANDROID
                 if (ImmunizationNAReasonPkrFilter.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
             });
         }
 
@@ -232,10 +245,12 @@ namespace DralaVan.Modules.MyProfile.Views
                     testResultDatePicker.Date = Convert.ToDateTime(_vm.TestDate, new CultureInfo("en-US"));
                 }
 
+#if ANDROID
                 if (testResultDatePicker.Handler is DatePickerHandler datePickerHandler)
                 {
                     datePickerHandler.PlatformView.PerformClick();
                 }
+#endif
 
                 testResultDatePicker.Focus();
 
@@ -244,19 +259,19 @@ namespace DralaVan.Modules.MyProfile.Views
 
         private void FirstDoseDateChanged(object sender, System.EventArgs args)
         {
-            _vm.SelectedFirstDoseDate = _vm.FirstImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFirstDatePicker.Date);
+            _vm.SelectedFirstDoseDate = _vm.FirstImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFirstDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 
         private void FinalDoseDateChanged(object sender, System.EventArgs args)
         {
-            _vm.SelectedFinalDoseDate = _vm.FinalImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFinalDatePicker.Date);
+            _vm.SelectedFinalDoseDate = _vm.FinalImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFinalDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 
         private void TestDateChanged(object sender, System.EventArgs args)
         {
-            _vm.SelectedTestDate = _vm.TestDate = DateTimeHelper.Get_enUS_DateString(testResultDatePicker.Date);
+            _vm.SelectedTestDate = _vm.TestDate = DateTimeHelper.Get_enUS_DateString(testResultDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 
@@ -266,7 +281,7 @@ namespace DralaVan.Modules.MyProfile.Views
         /// </summary>
         private void immFinalDatePicker_Unfocused(object sender, FocusEventArgs e)
         {
-            _vm.SelectedFinalDoseDate = _vm.FinalImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFinalDatePicker.Date);
+            _vm.SelectedFinalDoseDate = _vm.FinalImmunizationDate = DateTimeHelper.Get_enUS_DateString(immFinalDatePicker.Date ?? DateTime.Today);
             _vm.ValidateRecord();
         }
 

@@ -1,8 +1,5 @@
 using FFImageLoading.Cache;
 using FFImageLoading.Maui;
-using DralaVan.Core.Application.Interfaces;
-using DralaVan.Core.Common;
-using DralaVan.Modules.MyProfile.Services.Immunization.Interfaces;
 using DralaVan.Modules.MyProfile.ViewModels;
 using DralaVan.Shared.Controls;
 

@@ -6,6 +6,13 @@ namespace DralaVan.Modules.MyProfile.Views;
 
 public partial class MyProfileView : ContentPage
 {
+    public MyProfileView(MyProfileViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = viewModel;
+        Appearing += async (_, _) => await viewModel.OnAppearingAsync();
+    }
+
     /// <summary>
     /// Builds the page in code; all bindings resolve against MyProfileViewModel via BindingContext,
     /// so renaming a bound property silently breaks its binding.
@@ -85,6 +92,28 @@ public partial class MyProfileView : ContentPage
         var homeEmailLabel = new Label();
         homeEmailLabel.SetBinding(Label.TextProperty, nameof(MyProfileViewModel.HomeEmail));
 
+        var workEmailLabel = new Label();
+        workEmailLabel.SetBinding(Label.TextProperty, nameof(MyProfileViewModel.WorkEmail));
+        var mobilePhoneLabel = new Label();
+        mobilePhoneLabel.SetBinding(Label.TextProperty, nameof(MyProfileViewModel.MobilePhone));
+        var addressLabel = new Label();
+        addressLabel.SetBinding(Label.TextProperty, nameof(MyProfileViewModel.Address));
+        var editContactButton = new Button { Text = "Edit contact" };
+        editContactButton.SetBinding(Button.CommandProperty, nameof(MyProfileViewModel.EditContactCommand));
+        editContactButton.SetBinding(IsVisibleProperty, nameof(MyProfileViewModel.IsEditContactAllowed));
+
+        // Other sections
+        var emergencyContactsButton = new Button { Text = "Emergency contacts" };
+        emergencyContactsButton.SetBinding(Button.CommandProperty, nameof(MyProfileViewModel.EmergencyContactsCommand));
+        emergencyContactsButton.SetBinding(IsVisibleProperty, nameof(MyProfileViewModel.HasEmergencyContacts));
+        var immunizationButton = new Button { Text = "Immunization records" };
+        immunizationButton.SetBinding(Button.CommandProperty, nameof(MyProfileViewModel.ImmunizationRecordsCommand));
+        immunizationButton.SetBinding(IsVisibleProperty, nameof(MyProfileViewModel.HasImmunization));
+        var pointsButton = new Button();
+        pointsButton.SetBinding(Button.TextProperty, new Binding(nameof(MyProfileViewModel.PointsBalance), stringFormat: "Points balance: {0}"));
+        pointsButton.SetBinding(Button.CommandProperty, nameof(MyProfileViewModel.PointsBalanceDetailsCommand));
+        pointsButton.SetBinding(IsVisibleProperty, nameof(MyProfileViewModel.HasPoints));
+
         profileContent.Add(infoPendingWarning);
         profileContent.Add(personalInfoPendingButton);
         profileContent.Add(personalContactPendingButton);
@@ -100,6 +129,13 @@ public partial class MyProfileView : ContentPage
         profileContent.Add(editPersonalInfoButton);
         profileContent.Add(contactPendingLabel);
         profileContent.Add(homeEmailLabel);
+        profileContent.Add(workEmailLabel);
+        profileContent.Add(mobilePhoneLabel);
+        profileContent.Add(addressLabel);
+        profileContent.Add(editContactButton);
+        profileContent.Add(emergencyContactsButton);
+        profileContent.Add(immunizationButton);
+        profileContent.Add(pointsButton);
         profileContent.Add(skillsHeader);
         profileContent.Add(skillsDivider);
         profileContent.Add(skillsPendingButton);

@@ -142,31 +142,5 @@ namespace DralaVan.Modules.MyProfile.Views
 
 			return rootView;
 		}
-
-		/// <summary>
-		/// ProvideValue is called with a null service provider, so the extension gets no XAML
-		/// context here.
-		/// </summary>
-		private static object Translate(string text)
-		{
-			return ((IMarkupExtension)new TranslateResourceExtension
-			{
-				Text = text
-			}).ProvideValue(null);
-		}
-
-		/// <summary>
-		/// Page resources win over application resources for the same key. A key found in neither
-		/// throws KeyNotFoundException, so a missing style or converter stops the item from being
-		/// built.
-		/// </summary>
-		private object FindResource(string key)
-		{
-			if (Resources != null && Resources.TryGetValue(key, out var value))
-				return value;
-			if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
-				return value;
-			throw new KeyNotFoundException("Resource not found: " + key);
-		}
 	}
 }
