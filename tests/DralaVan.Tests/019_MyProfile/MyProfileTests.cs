@@ -205,6 +205,41 @@ namespace DralaVan.Tests.MyProfile
             Assert.Contains("\"testDate\":\"12/02/2026\"", test);
         }
 
+        /// <summary>Runs the test with the app's APIM calls answered by a stand-in that lays the named folder over the sample data.</summary>
+        private static void WithServer(string folder, Action<RunningApiServer> test)
+        {
+            using var server = ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "019_MyProfile", "data", folder), ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<DralaVan.Shared.Config.IAppConfiguration>();
+            var apim = config.ApimUrl;
+            config.ApimUrl = server.BaseUrl + apim[TestApp.Server.BaseUrl.Length..];
+            try { test(server); }
+            finally { config.ApimUrl = apim; }
+        }
+
+        [Fact]
+        public void Profile_NotFound_ShowsNoProfile() => WithServer("no-profile", server =>
+        {
+            var screen = OpenProfile();
+
+            Assert.False(ViewModel<MyProfileViewModel>().HasMyData);
+            Assert.DoesNotContain("Dana Demo", screen);
+            Assert.DoesNotContain("Emergency contacts", screen);
+        });
+
+        [Fact]
+        public void EmergencyContactSave_Refused_ShowsTheErrorAndStaysOnTheForm() => WithServer("refused-save", server =>
+        {
+            OpenProfile("Emergency contacts", "Add emergency contact");
+            Phone.Run("type First name Robin");
+            Phone.Run("type Last name Demo");
+            Phone.Run("type Primary phone (555) 777-1212");
+
+            Assert.Contains("[dialog] Error", Tap("Save changes"));
+            Tap("OK");
+            Assert.IsType<DralaVan.Modules.MyProfile.Views.EmergencyContactEdit>(Phone.CurrentPage);
+            Assert.Contains("[entry] First name: Robin", Phone.Run("show"));
+        });
+
         [Fact]
         public void PointsBalance_ListsTheIncidentsNewestFirst()
         {
