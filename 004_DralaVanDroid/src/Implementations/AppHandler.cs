@@ -53,7 +53,7 @@ namespace DralaVan.Droid.Implementations
                 intent.AddFlags(ActivityFlags.NewTask);
                 // The uri argument is ignored; the link is built from the current token and client
                 // id, so both must be set before calling.
-                intent.SetData(Android.Net.Uri.Parse($"ximbleandroid:/perform?id_token={_appUtil.TalvivanToken}&clientId={_appUtil.AuthResult.CurrentClientId}"));
+                intent.SetData(Android.Net.Uri.Parse($"ximbleandroid:/perform?id_token={_appUtil.XimbleToken}&clientId={_appUtil.AuthResult.CurrentClientId}"));
                 global::Android.App.Application.Context.StartActivity(intent);
                 result = true;
             }

@@ -1,9 +1,11 @@
 using ApiServer;
+using DralaVan.Droid.Listeners;
 using DralaVan.Host;
 using DralaVan.Modules.Chat.ViewModels;
 using DralaVan.Modules.Chat.Views;
 using DralaVan.Shared.Enums;
 using DralaVan.Shared.Helpers;
+using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.Chat;
 using DralaVan.Tests.Start;
@@ -176,6 +178,34 @@ namespace DralaVan.Tests.Chat
 
             Go("tap Manage members", "tap Lee Helper", "tap Create");
             Assert.Equal("{\"channelSid\":\"CH2\",\"members\":[\"chat-5002\",\"chat-5003\",\"chat-5004\"]}", Sent("POST", "/chat/update-channel-members").Body);
+        }
+
+        [Fact]
+        public void AMessageTheChatClientFailsToSend_IsShownAsNotDelivered()
+        {
+            SignedInWithChats();
+            Go("goto ChatView", "tap Sam Worker");
+            var vm = ViewModel<ConversationViewModel>();
+            Phone.RunOnUi(() => { vm.Items.Add(new SimpleChatItem { TemplateType = ChatTemplateType.Outgoing, Text = "On my way" }); return 0; });
+
+            Phone.RunOnUi(() => { new SendMessageCallbackListener("On my way", Phone.Services.GetRequiredService<ILogger>()).OnError(null); return 0; });
+
+            Assert.True(vm.Items.Last().IsErrorText);
+            Assert.False(vm.Items[3].IsErrorText);
+        }
+
+        [Fact]
+        public void AChatPushNotification_LeadsToTheChatList()
+        {
+            var appUtil = TestApp.SignedIn();
+            appUtil.MessageType = "twilio.channel.new_message";
+
+            var feature = Phone.Services.GetRequiredService<IPushNotificationsHelper>().GetNotificationFeature();
+
+            // the dashboard's deep link for AppFeature.Chat
+            Assert.Equal(AppFeature.Chat, feature);
+            Go("goto ChatView");
+            Assert.IsType<ChatView>(Phone.CurrentPage);
         }
     }
 }
