@@ -128,6 +128,17 @@ namespace DralaVan.Tests.Chat
         }
 
         [Fact]
+        public void SearchingContacts_ShowsWhomTheChatServiceFinds()
+        {
+            SignedInWithChats();
+            var screen = Go("goto ChatView", "tap add", "type Select a contact Sam");
+
+            Assert.Equal("searchText=Sam", Sent("GET", "/chat/contacts/search").Query.TrimStart('?'));
+            Assert.Equal(new[] { "Sam Worker" }, ViewModel<ChatContactsViewModel>().DisplayContacts.Select(c => c.Name));
+            Assert.DoesNotContain("Jordan Lee", screen);
+        }
+
+        [Fact]
         public void ChoosingContacts_StopsAtTheGroupChatAndChannelSizes()
         {
             SignedInWithChats();
