@@ -28,9 +28,7 @@ using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
-#if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
-#endif
 using DralaVan.Modules.Expense.Views;
 using DralaVan.Modules.Chat.Views;
 using DralaVan.Modules.LearningManagementSystem.Views;
@@ -120,9 +118,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
 
             // Process Flow Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(ProcessFlow), typeof(ProcessFlow));
-#endif
 
             // Workflow
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
@@ -385,14 +381,12 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
 
             // GroupPunch
-#if WITH_GROUPPUNCH
             Routing.RegisterRoute(nameof(AddGroup), typeof(AddGroup));
             Routing.RegisterRoute(nameof(AddGroupPunch), typeof(AddGroupPunch));
             Routing.RegisterRoute(nameof(Employees), typeof(Employees));
             Routing.RegisterRoute(nameof(RecentPunches), typeof(RecentPunches));
             Routing.RegisterRoute(nameof(SubmitGroupPunchTabs), typeof(SubmitGroupPunchTabs));
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
-#endif
 
             // Chat
             Routing.RegisterRoute(nameof(ChatView), typeof(ChatView));
