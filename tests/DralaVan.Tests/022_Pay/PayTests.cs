@@ -103,8 +103,27 @@ namespace DralaVan.Tests.Pay
             Assert.Equal(3000d, vm.EmployeeTaxWithholding.TotalCredits);
             phone.Run("tap Submit");
 
-            Assert.Single(PaySession.Sent("POST", "/PerformApi/EmployeeTaxWithholding"));
+            var sent = Assert.Single(PaySession.Sent("POST", "/PerformApi/EmployeeTaxWithholding")).Body;
+            Assert.Contains("NumberOfOtherDependents=2", sent);
+            Assert.Contains("OtherDependentCredit=1000", sent);
+            Assert.Contains("TotalCredits=3000", sent);
             Assert.Equal("UpdateTaxformPopup", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void UpdateRequest_PendingChangeIsShownAndCancelled()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap Taxes");
+            phone.Run("tap IL - Illinois Income Tax");
+            phone.Run("tap View request");
+            Assert.Contains("$25.00", phone.Run("show"));
+
+            phone.Run("tap Delete request");
+            phone.Run("tap Yes");
+
+            Assert.Single(PaySession.Sent("POST", "/workflowinstances/d9e3f4a5-0000-4000-8000-000000000002/Cancel"));
+            Assert.Equal("WithholdingTaxDetail", phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
