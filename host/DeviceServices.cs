@@ -42,6 +42,9 @@ namespace DralaVan.Host
             SetHook(typeof(Browser), "SetDefault", new RecordingBrowser(OpenedUrls));
             SetHook(typeof(Share), "SetDefault", new RecordingShare(OpenedUrls));
             SetHook(typeof(Microsoft.Maui.ApplicationModel.Communication.PhoneDialer), "SetDefault", new RecordingDialer(OpenedUrls));
+            var camera = new SampleImagePicker(DataFolder);
+            SetHook(typeof(Microsoft.Maui.Media.MediaPicker), "SetDefault", camera);
+            SetHook(typeof(FilePicker), "SetDefault", camera);
             Microsoft.Maui.Controls.DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, PhoneFontSizes>();
             typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { (Func<bool>)(() => !ui.IsDispatchRequired), (Action<Action>)(a => ui.Dispatch(a)) });
@@ -196,6 +199,71 @@ namespace DralaVan.Host
             }
         }
 
+        /// <summary>
+        /// The phone's camera, gallery and file chooser: each pick or shot is a sample image (a
+        /// blank 1x1 PNG in the data folder).
+        /// </summary>
+        private sealed class SampleImagePicker : Microsoft.Maui.Media.IMediaPicker, IFilePicker
+        {
+            private static readonly byte[] BlankPng = Convert.FromBase64String(
+                "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==");
+            private readonly string _folder;
+            public SampleImagePicker(string folder) => _folder = folder;
+
+            private Task<FileResult> Sample()
+            {
+                var path = Path.Combine(_folder, "sample-receipt.png");
+                File.WriteAllBytes(path, BlankPng);
+                return Task.FromResult(ReadableFile.Create(path));
+            }
+
+            public bool IsCaptureSupported => true;
+            public Task<FileResult> PickPhotoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => Sample();
+            public Task<FileResult> CapturePhotoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => Sample();
+            public async Task<List<FileResult>> PickPhotosAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => new() { await Sample() };
+            public Task<FileResult> PickVideoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => Task.FromResult<FileResult>(null);
+            public Task<List<FileResult>> PickVideosAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => Task.FromResult(new List<FileResult>());
+            public Task<FileResult> CaptureVideoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => Task.FromResult<FileResult>(null);
+            public Task<FileResult> PickAsync(PickOptions options = null) => Sample();
+            public async Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => new[] { await Sample() };
+        }
+
+        /// <summary>
+        /// A FileResult the app can open, as a phone's is: Essentials' own reads through an internal
+        /// platform method that plain net10.0 leaves unimplemented, so this subclass (made at run
+        /// time, the only way to override an internal member) reads the file from disk.
+        /// </summary>
+        public static class ReadableFile
+        {
+            private static readonly Lazy<Type> FileType = new(Build);
+
+            public static FileResult Create(string path) => (FileResult)Activator.CreateInstance(FileType.Value, path);
+
+            public static Task<Stream> Open(FileBase file) => Task.FromResult<Stream>(File.OpenRead(file.FullPath));
+
+            private static Type Build()
+            {
+                var assembly = System.Reflection.Emit.AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("DralaVan.Host.DeviceFiles"), System.Reflection.Emit.AssemblyBuilderAccess.Run);
+                assembly.SetCustomAttribute(new System.Reflection.Emit.CustomAttributeBuilder(
+                    typeof(System.Runtime.CompilerServices.IgnoresAccessChecksToAttribute).GetConstructor(new[] { typeof(string) }),
+                    new object[] { typeof(FileBase).Assembly.GetName().Name }));
+                var type = assembly.DefineDynamicModule("DeviceFiles").DefineType("DeviceFile", TypeAttributes.Public | TypeAttributes.Sealed, typeof(FileResult));
+                var ctor = type.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard, new[] { typeof(string) });
+                var il = ctor.GetILGenerator();
+                il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+                il.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
+                il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(FileResult).GetConstructor(new[] { typeof(string) }));
+                il.Emit(System.Reflection.Emit.OpCodes.Ret);
+                var read = type.DefineMethod("PlatformOpenReadAsync", MethodAttributes.Assembly | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(Task<Stream>), Type.EmptyTypes);
+                il = read.GetILGenerator();
+                il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+                il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(ReadableFile).GetMethod(nameof(Open)));
+                il.Emit(System.Reflection.Emit.OpCodes.Ret);
+                type.DefineMethodOverride(read, typeof(FileBase).GetMethod("PlatformOpenReadAsync", BindingFlags.Instance | BindingFlags.NonPublic));
+                return type.CreateType();
+            }
+        }
+
         private sealed class RecordingDialer : Microsoft.Maui.ApplicationModel.Communication.IPhoneDialer
         {
             private readonly ConcurrentQueue<string> _urls;
@@ -203,5 +271,16 @@ namespace DralaVan.Host
             public bool IsSupported => true;
             public void Open(string number) => _urls.Enqueue("tel:" + number);
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Lets the run-time DeviceFile type override a member internal to the named assembly (read by the runtime by name).</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    internal sealed class IgnoresAccessChecksToAttribute : Attribute
+    {
+        public IgnoresAccessChecksToAttribute(string assemblyName) => AssemblyName = assemblyName;
+        public string AssemblyName { get; }
     }
 }

@@ -18,7 +18,7 @@ namespace DralaVan.Modules.Expense.Helpers
     public class MapDataHelper
     {
         private const string ClassName = nameof(MapDataHelper);
-        private const string BaseApi = "https://maps.googleapis.com/maps/api";
+        private string BaseApi => _appConfiguration.MapsApiUrl + "/maps/api";
         /// <summary>
         /// _selectedClient is never read in this class.
         /// </summary>

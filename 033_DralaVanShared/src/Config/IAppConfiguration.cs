@@ -21,6 +21,7 @@ namespace DralaVan.Shared.Config
         public string ResourcePath { get; set; }
         public int ScreenWidth { get; set; }
         public string MapsApiKey { get; set; }
+        public string MapsApiUrl { get; set; }
         public string NewRelicKey_iOS { get; set; }
         public string NewRelicKey_Android { get; set; }
         public string TalentGraphQLUrl { get; set; }

@@ -171,6 +171,39 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void AddReceipt_UploadsThePickedFile()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Add receipt");
+            phone.Run("tap Upload file");
+            Assert.Contains("New receipt", phone.Run("show"));
+
+            phone.Run("tap Save receipt");
+
+            var upload = Request("POST", "/expensemanagementapi/api/v1/Receipts");
+            Assert.Contains("Content-Type: image/jpg", upload.Body);
+            Assert.Contains("PNG", upload.Body);
+            Assert.Contains("[toast] The receipt has been saved.", phone.Run("show"));
+        }
+
+        [Fact]
+        public void Mileage_AddressLookupIsAnsweredAndTheTripSaved()
+        {
+            var phone = OpenExpenses();
+            phone.Run("goto ExpenseMileageEntry");
+            phone.Run("tap Start location");
+            phone.Run("type Enter location O'Hare");
+            Assert.StartsWith("input=o%27hare&location=0,0&key=stand-in-maps-key", Request("GET", "/maps/api/place/autocomplete/json").Query.TrimStart('?'));
+            phone.Run("tap 10000 W O'Hare Ave");
+            phone.Run("type Distance 12");
+            phone.Run("tap Save");
+
+            var save = Request("POST", "/mileageexpensedata");
+            Assert.Contains("StartLocation=10000+W+O%27Hare+Ave%2C+Chicago%2C+IL%2C+USA", save.Body);
+            Assert.Contains("Distance=12", save.Body);
+        }
+
+        [Fact]
         public void MyReceipts_AndUnattachedExpenses_ListWhatTheServerHolds()
         {
             var phone = OpenExpenses();
