@@ -187,7 +187,7 @@ namespace DralaVan.Tests.Chat
             Assert.Contains("Shift Lead", screen);
             Assert.Equal("[\"chat-5002\",\"chat-5003\"]", Sent("POST", "/chat/contactsbychatuserids").Body);
 
-            Go("tap Manage members", "tap Lee Helper", "tap Create");
+            Go("tap Manage members", "tap Lee Helper", "tap Save");
             Assert.Equal("{\"channelSid\":\"CH2\",\"members\":[\"chat-5002\",\"chat-5003\",\"chat-5004\"]}", Sent("POST", "/chat/update-channel-members").Body);
         }
 

@@ -66,8 +66,8 @@ namespace DralaVan.Modules.Chat.ViewModels
         /// <summary>Loads the contacts (all but the signed-in user); an existing channel's members come preselected.</summary>
         public async void Initialize()
         {
-            PageTitle = TextHelper.GetText(IsNewChannel || CurrentChannel?.IsChannelChat == true ? "NewChannel" : "NewChat");
-            ActionButtonText = TextHelper.GetText(IsNewChannel || CurrentChannel != null ? "Create" : "Next");
+            PageTitle = TextHelper.GetText(CurrentChannel != null ? "ManageMembers" : IsNewChannel ? "NewChannel" : "NewChat");
+            ActionButtonText = TextHelper.GetText(CurrentChannel != null ? "Save" : IsNewChannel ? "Create" : "Next");
             try
             {
                 var result = await Service.GetChatCompanyDirectory();
