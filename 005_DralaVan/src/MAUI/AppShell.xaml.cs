@@ -5,9 +5,7 @@ using DralaVan.Modules.CompanyNews.Views;
 using DralaVan.Modules.Dashboard.Views;
 #endif
 using DralaVan.Modules.ManageEmployees.Views;
-#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
-#endif
 using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
@@ -20,9 +18,7 @@ using DralaVan.Modules.Pay.Views;
 using DralaVan.Modules.Recognition.Views;
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Modules.OneOnOnes.Views;
-#if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
-#endif
 using DralaVan.Modules.TimeSheet.Views;
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
@@ -74,9 +70,7 @@ namespace DralaVan.MAUI
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(NavigationView), typeof(NavigationView));
 #endif
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
-#endif
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
@@ -127,42 +121,28 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
 
             // Immunization Records View
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditImmunization), typeof(EditImmunization));
             Routing.RegisterRoute(nameof(ImmunizationRecords), typeof(ImmunizationRecords));
-#endif
 
             // Emergency Contacts
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EmergencyContacts), typeof(EmergencyContacts));
             Routing.RegisterRoute(nameof(EmergencyContactEdit), typeof(EmergencyContactEdit));
-#endif
 
             // Edit Contact
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditContact), typeof(EditContact));
-#endif
 
             // Edit Personal Infomation
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditPersonalInfo), typeof(EditPersonalInfo));
-#endif
 
             // Pending Changes
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PendingChanges), typeof(PendingChanges));
             Routing.RegisterRoute(nameof(CancelPendingChanges), typeof(CancelPendingChanges));
-#endif
 
             // Apply Filter
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(FilterView), typeof(FilterView));
-#endif
 
             // PointsBalance
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
-#endif
 
             // Schedule
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
@@ -235,9 +215,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ManageEmployeeTimeOff), typeof(ManageEmployeeTimeOff));
             Routing.RegisterRoute(nameof(EmployeePayRateDetails), typeof(EmployeePayRateDetails));
             // PayrateTransferDepartments is the Pay module's EmployeeTransferDepartments (registered above), which EmployeePayRateDetails opens
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(BulkPunchByAllocation), typeof(BulkPunchByAllocation));
-#endif
 
             // Company Directory
             Routing.RegisterRoute(nameof(CompanyDirectory), typeof(CompanyDirectory));
@@ -292,7 +270,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
 
             // TimeCard
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(AcknowledgeException), typeof(AcknowledgeException));
             Routing.RegisterRoute(nameof(AddPayItem), typeof(AddPayItem));
             Routing.RegisterRoute(nameof(AddPunchOrHours), typeof(AddPunchOrHours));
@@ -317,13 +294,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PunchPayItemAttestation), typeof(PunchPayItemAttestation));
             Routing.RegisterRoute(nameof(PunchSurvey), typeof(PunchSurvey));
             Routing.RegisterRoute(nameof(TimeCardDetails), typeof(TimeCardDetails));
-#endif
             // The route is "TimeCard". The type is written with its namespace so that this name
             // refers to the TimeCard view.
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(TimeCard), typeof(DralaVan.Modules.TimeCard.Views.TimeCard));
             Routing.RegisterRoute(nameof(ViewAddDailyNoteView), typeof(ViewAddDailyNoteView));
-#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
 #if WITH_DASHBOARD
