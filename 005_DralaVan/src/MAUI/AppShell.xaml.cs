@@ -5,9 +5,7 @@ using DralaVan.Modules.CompanyNews.Views;
 using DralaVan.Modules.Dashboard.Views;
 #endif
 using DralaVan.Modules.ManageEmployees.Views;
-#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
-#endif
 using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
@@ -28,9 +26,7 @@ using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
 using DralaVan.Modules.GroupPunch.Views;
 using DralaVan.Modules.Expense.Views;
-#if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
-#endif
 using DralaVan.Modules.LearningManagementSystem.Views;
 using DralaVan.Modules.Skills.Views;
 using DralaVan.Modules.ConversationalAssistant.Views;
@@ -74,9 +70,7 @@ namespace DralaVan.MAUI
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(NavigationView), typeof(NavigationView));
 #endif
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
-#endif
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
 #if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
@@ -118,9 +112,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
 
             // Process Flow Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(ProcessFlow), typeof(ProcessFlow));
-#endif
 
             // Workflow
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
@@ -129,42 +121,28 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
 
             // Immunization Records View
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditImmunization), typeof(EditImmunization));
             Routing.RegisterRoute(nameof(ImmunizationRecords), typeof(ImmunizationRecords));
-#endif
 
             // Emergency Contacts
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EmergencyContacts), typeof(EmergencyContacts));
             Routing.RegisterRoute(nameof(EmergencyContactEdit), typeof(EmergencyContactEdit));
-#endif
 
             // Edit Contact
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditContact), typeof(EditContact));
-#endif
 
             // Edit Personal Infomation
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditPersonalInfo), typeof(EditPersonalInfo));
-#endif
 
             // Pending Changes
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PendingChanges), typeof(PendingChanges));
             Routing.RegisterRoute(nameof(CancelPendingChanges), typeof(CancelPendingChanges));
-#endif
 
             // Apply Filter
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(FilterView), typeof(FilterView));
-#endif
 
             // PointsBalance
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
-#endif
 
             // Schedule
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
@@ -385,13 +363,11 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
 
             // Chat
-#if WITH_CHAT
             Routing.RegisterRoute(nameof(ChatView), typeof(ChatView));
             Routing.RegisterRoute(nameof(ChatContactsView), typeof(ChatContactsView));
             Routing.RegisterRoute(nameof(ConversationView), typeof(ConversationView));
             Routing.RegisterRoute(nameof(NewChannelView), typeof(NewChannelView));
             Routing.RegisterRoute(nameof(ChatMembersView), typeof(ChatMembersView));
-#endif
 
             // Expense
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));

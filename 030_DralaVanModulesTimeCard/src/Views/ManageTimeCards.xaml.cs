@@ -13,6 +13,7 @@ namespace DralaVan.Modules.TimeCard.Views
         {
             InitializeComponent();
             BindingContext = ResolveServiceHelper.GetService<ManageTimeCardsViewModel>();
+            lvManageTimeCards.ItemTemplate = new DataTemplate(LoadTimeCardApprovalItemTemplate);
 
             if (DeviceInfo.Idiom != DeviceIdiom.Phone)
                 Margin = new Thickness(240, 0);

@@ -118,6 +118,18 @@ namespace DralaVan.Tests.TimeCard
         }
 
         [Fact]
+        public void MealAttestation_PunchesWithTheAnswers()
+        {
+            var phone = Open("MealAttestation");
+            phone.Run("tap Yes");
+            phone.Run("tap Submit");
+
+            var body = Sent("POST", "/time/submitpunch").Body;
+            Assert.Contains("Did you take your meal break?", body);
+            Assert.Contains("Yes", body);
+        }
+
+        [Fact]
         public void AddPayItem_SendsTheAmountForTheEarningCode_AndRefusesNoAmount()
         {
             var phone = Open("AddPayItem");
