@@ -22,7 +22,7 @@ namespace DralaVan.Shared.Views
         }
         private void NavigateLink_Tapped(object sender, EventArgs e)
         {
-            var iWebview = Microsoft.Maui.Controls.DependencyService.Resolve<IWebView>();
+            var iWebview = DralaVan.Shared.Helpers.ResolveServiceHelper.GetService<IWebView>();
 
             try
             {

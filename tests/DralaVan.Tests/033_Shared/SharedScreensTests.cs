@@ -70,4 +70,32 @@ public class SharedScreensTests
         Assert.NotEqual("ItemLookupView", phone.CurrentPage.GetType().Name);
         Assert.Equal(new[] { "2" }, appUtil.LookupItems.Where(i => i.IsSelected).Select(i => i.Id));
     }
+
+    [Fact]
+    public void LinkInWarning_OpensTheLinkInTheBrowser()
+    {
+        var phone = TestApp.Phone;
+        var url = $"https://example.com/{Guid.NewGuid():N}";
+        var link = new DralaVan.Shared.Controls.HyperlinkSpan { Url = url, Text = url };
+
+        phone.RunOnUi(() => { ((TapGestureRecognizer)link.GestureRecognizers[0]).Command.Execute(null); return 0; });
+        Assert.Contains("Leaving the app", phone.Run("show"));
+        phone.Run("tap " + url);
+
+        Assert.Contains(url, phone.Device.OpenedUrls);
+        Assert.NotEqual("LinkInterstitialPopUp", phone.CurrentPage.GetType().Name);
+    }
+
+    [Fact]
+    public void PictureAndWalletPages_ShowWhatTheCallerPassesThem()
+    {
+        var phone = TestApp.Phone;
+        phone.Run("goto ImageView?FileName=scan.png&FileUrl=" + Uri.EscapeDataString("http://127.0.0.1:5080/files/scan.png"));
+        Assert.Contains("scan.png", phone.Run("show"));
+        phone.Run("back");
+
+        phone.Run("goto NORNENIAWebViewPage?RedirectURL=" + Uri.EscapeDataString("http://127.0.0.1:5080/wallet"));
+        Assert.Contains("[web] http://127.0.0.1:5080/wallet", phone.Run("show"));
+        phone.Run("back");
+    }
 }
