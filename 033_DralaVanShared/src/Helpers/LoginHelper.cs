@@ -27,6 +27,7 @@ namespace DralaVan.Shared.Helpers
         private readonly IPushNotificationsHelper _pushNotificationsHelper;
         private readonly ILocationHelper _locationHelper;
         private readonly IConfiguration _configuration;
+        private readonly IAuthenticatedApimClient _apimClient;
 
 
         public LoginHelper(IAppUtil appUtil, 
@@ -38,7 +39,8 @@ namespace DralaVan.Shared.Helpers
             ILocationHelper locationHelper, 
             IPushNotificationsHelper pushNotificationsHelper,
             IConfiguration configuration,
-            IAppConfiguration appConfig)
+            IAppConfiguration appConfig,
+            IAuthenticatedApimClient apimClient)
         {
             _appUtil = appUtil;
             _appSettings = appSettings;
@@ -50,6 +52,7 @@ namespace DralaVan.Shared.Helpers
             _pushNotificationsHelper = pushNotificationsHelper;
             _configuration = configuration;
             _appConfig = appConfig;
+            _apimClient = apimClient;
         }
 
         /// <summary>
@@ -190,6 +193,13 @@ namespace DralaVan.Shared.Helpers
                 // the same pair always yields the same ID.
                 var guid = EmployeeIdHelper.NewGuid(_appUtil.SelectedClient.EmployeeUid, _appUtil.SelectedClient.ClientId);
                 _appSettings.OfflinePunchEmployeeId = guid.ToString();
+
+                // The tenant and person the people services (my team, profile, skills) name the
+                // signed-in employee by come with the employee's own profile.
+                var profile = await ServiceHelper<DralaVan.Shared.ManageEmployees.Models.ManageEmployeeProfileModel>.ReadResponse(await _apimClient.GetHttpClient().GetAsync(
+                    $"mobilehrservice/api/v2/clients/{_appUtil.SelectedClient.ClientId}/employees/{_appUtil.SelectedClient.EmployeeUid}/manageemployeeprofile"));
+                _appUtil.TenantId = profile?.TenantId;
+                _appUtil.PersonId = profile?.PersonId;
             }
 
             await _pushNotificationsHelper.RegisterForPushNotifications();

@@ -22,10 +22,6 @@ namespace DralaVan.Tests.ManageEmployees
             phone.Run("tap Continue");
             phone.Run("type Password secret");
             phone.Run("tap Sign in");
-            var appUtil = phone.Services.GetRequiredService<IAppUtil>();
-            // The person and tenant of the signed-in manager (read by the myteam call).
-            appUtil.TenantId = "0000aaaa-0000-0000-0000-000000000064";
-            appUtil.PersonId = "00001b5e-0000-0000-0000-0000000003e8";
             TestApp.Server.ClearRequests();
 
             var team = phone.RunOnUi(() => new MyTeam()._vm);
@@ -43,7 +39,7 @@ namespace DralaVan.Tests.ManageEmployees
         {
             var (phone, vm) = OpenSam();
 
-            Assert.Contains(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/myteam"));
+            Assert.Contains(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/tenants/0000aaaa-0000-0000-0000-000000000064/persons/00001b5e-0000-0000-0000-0000000003e8/myteam"));
             var summary = phone.Run("show");
             Assert.Contains("Sam Worker", summary);
             Assert.Contains("Warehouse Associate", summary);
