@@ -14,9 +14,9 @@ using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.ManageEmployees;
 using DralaVan.Shared.Models.TimeSheet;
 using DralaVan.Shared.PlatformInterfaces;
+using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
-using DralaVan.Shared.ValidationType;
 using DralaVan.Shared.ViewModels;
 using DralaVan.Shared.Models.TimeCard;
 
@@ -24,9 +24,12 @@ namespace DralaVan.Modules.TimeCard.ViewModels;
 
 [QueryProperty(nameof(SelectedLookupItem), nameof(SelectedLookupItem))]
 [QueryProperty(nameof(LookupItems), nameof(LookupItems))]
-[QueryProperty(nameof(EmployeeInfo), "employeeInfo")]
+[QueryProperty(nameof(EmployeeInfo), "Employee")]
 public partial class AddPayItemViewModel : ViewModelBase, ITapLock
 {
+    [ObservableProperty]
+    private bool _hasData;
+
     /// <summary>
     /// Used only to format the counter text.
     /// </summary>
@@ -208,7 +211,7 @@ public partial class AddPayItemViewModel : ViewModelBase, ITapLock
     {
         try
         {
-            // Employee info comes in through the "employeeInfo" query parameter when acting for
+            // Employee info comes in through the "Employee" query parameter when acting for
             // someone else. Otherwise the signed-in user's name is shown.
             if (_employeeInfo is not null)
             {
