@@ -3,9 +3,7 @@ using DralaVan.Modules.Auth.Views;
 using DralaVan.Modules.CompanyNews.Views;
 using DralaVan.Modules.Dashboard.Views;
 using DralaVan.Modules.ManageEmployees.Views;
-#if WITH_MYPROFILE
 using DralaVan.Modules.MyProfile.Views;
-#endif
 using DralaVan.Modules.Schedule.Views;
 using DralaVan.Modules.AutoRun.Views;
 using Microsoft.Maui.Controls;
@@ -18,21 +16,15 @@ using DralaVan.Modules.Pay.Views;
 using DralaVan.Modules.Recognition.Views;
 using DralaVan.Modules.Reviews.Views;
 using DralaVan.Modules.OneOnOnes.Views;
-#if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
-#endif
 using DralaVan.Modules.TimeSheet.Views;
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
-#if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
-#endif
 using DralaVan.Modules.Expense.Views;
-#if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
-#endif
 using DralaVan.Modules.LearningManagementSystem.Views;
 using DralaVan.Modules.Skills.Views;
 using DralaVan.Modules.ConversationalAssistant.Views;
@@ -72,13 +64,9 @@ namespace DralaVan.MAUI
             // NavigationView is also the Menu tab's content. This registration lets it be pushed
             // as a separate page on top of any stack as well.
             Routing.RegisterRoute(nameof(NavigationView), typeof(NavigationView));
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(MyProfileView), typeof(MyProfileView));
-#endif
             Routing.RegisterRoute(nameof(TouchIdView), typeof(TouchIdView));
-#if WITH_DASHBOARD
             Routing.RegisterRoute(nameof(ManagerDashboard), typeof(ManagerDashboard));
-#endif
             Routing.RegisterRoute(nameof(AutoRun), typeof(AutoRun));
 
             //Setitngs Module
@@ -116,9 +104,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(NotificationDetails), typeof(NotificationDetails));
 
             // Process Flow Details
-#if WITH_TASKSANDNOTIFICATIONS
             Routing.RegisterRoute(nameof(ProcessFlow), typeof(ProcessFlow));
-#endif
 
             // Workflow
             Routing.RegisterRoute(nameof(Workflow), typeof(Workflow));
@@ -127,42 +113,28 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AcknowledgeOrSign), typeof(AcknowledgeOrSign));
 
             // Immunization Records View
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditImmunization), typeof(EditImmunization));
             Routing.RegisterRoute(nameof(ImmunizationRecords), typeof(ImmunizationRecords));
-#endif
 
             // Emergency Contacts
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EmergencyContacts), typeof(EmergencyContacts));
             Routing.RegisterRoute(nameof(EmergencyContactEdit), typeof(EmergencyContactEdit));
-#endif
 
             // Edit Contact
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditContact), typeof(EditContact));
-#endif
 
             // Edit Personal Infomation
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(EditPersonalInfo), typeof(EditPersonalInfo));
-#endif
 
             // Pending Changes
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PendingChanges), typeof(PendingChanges));
             Routing.RegisterRoute(nameof(CancelPendingChanges), typeof(CancelPendingChanges));
-#endif
 
             // Apply Filter
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(FilterView), typeof(FilterView));
-#endif
 
             // PointsBalance
-#if WITH_MYPROFILE
             Routing.RegisterRoute(nameof(PointsBalanceView), typeof(PointsBalanceView));
-#endif
 
             // Schedule
             Routing.RegisterRoute(nameof(ScheduleView), typeof(ScheduleView));
@@ -235,9 +207,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ManageEmployeeTimeOff), typeof(ManageEmployeeTimeOff));
             Routing.RegisterRoute(nameof(EmployeePayRateDetails), typeof(EmployeePayRateDetails));
             // PayrateTransferDepartments is the Pay module's EmployeeTransferDepartments (registered above), which EmployeePayRateDetails opens
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(BulkPunchByAllocation), typeof(BulkPunchByAllocation));
-#endif
 
             // Company Directory
             Routing.RegisterRoute(nameof(CompanyDirectory), typeof(CompanyDirectory));
@@ -291,8 +261,7 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(TextAgenda), typeof(TextAgenda));
             Routing.RegisterRoute(nameof(UnsupportedAgenda), typeof(UnsupportedAgenda));
 
-            // TimeCard
-#if WITH_TIMECARD
+            // TimeCard (its manager list views are ContentViews: a ContentViewPage holds each)
             Routing.RegisterRoute(nameof(AcknowledgeException), typeof(AcknowledgeException));
             Routing.RegisterRoute(nameof(AddPayItem), typeof(AddPayItem));
             Routing.RegisterRoute(nameof(AddPunchOrHours), typeof(AddPunchOrHours));
@@ -305,11 +274,11 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(HandlePunchLocationRestriction), typeof(HandlePunchLocationRestriction));
             Routing.RegisterRoute(nameof(ManageEmployeePayPeriod), typeof(ManageEmployeePayPeriod));
             Routing.RegisterRoute(nameof(ManageTimeCardDetails), typeof(ManageTimeCardDetails));
-            Routing.RegisterRoute(nameof(ManageTimeCards), typeof(ManageTimeCards));
-            Routing.RegisterRoute(nameof(ManageCriticalExceptions), typeof(ManageCriticalExceptions));
-            Routing.RegisterRoute(nameof(ManageNonCriticalExceptions), typeof(ManageNonCriticalExceptions));
-            Routing.RegisterRoute(nameof(ManageMissedPunchRequests), typeof(ManageMissedPunchRequests));
-            Routing.RegisterRoute(nameof(ManagePunchLocationRestrictions), typeof(ManagePunchLocationRestrictions));
+            Routing.RegisterRoute(nameof(ManageTimeCards), typeof(ContentViewPage<ManageTimeCards>));
+            Routing.RegisterRoute(nameof(ManageCriticalExceptions), typeof(ContentViewPage<ManageCriticalExceptions>));
+            Routing.RegisterRoute(nameof(ManageNonCriticalExceptions), typeof(ContentViewPage<ManageNonCriticalExceptions>));
+            Routing.RegisterRoute(nameof(ManageMissedPunchRequests), typeof(ContentViewPage<ManageMissedPunchRequests>));
+            Routing.RegisterRoute(nameof(ManagePunchLocationRestrictions), typeof(ContentViewPage<ManagePunchLocationRestrictions>));
             Routing.RegisterRoute(nameof(MealAttestation), typeof(MealAttestation));
             Routing.RegisterRoute(nameof(MissedPunch), typeof(MissedPunch));
             Routing.RegisterRoute(nameof(CustomAttestation), typeof(CustomAttestation));
@@ -317,13 +286,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PunchPayItemAttestation), typeof(PunchPayItemAttestation));
             Routing.RegisterRoute(nameof(PunchSurvey), typeof(PunchSurvey));
             Routing.RegisterRoute(nameof(TimeCardDetails), typeof(TimeCardDetails));
-#endif
             // The route is "TimeCard". The type is written with its namespace so that this name
             // refers to the TimeCard view.
-#if WITH_TIMECARD
             Routing.RegisterRoute(nameof(TimeCard), typeof(DralaVan.Modules.TimeCard.Views.TimeCard));
             Routing.RegisterRoute(nameof(ViewAddDailyNoteView), typeof(ViewAddDailyNoteView));
-#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
             Routing.RegisterRoute(nameof(WalletNavigationAckView), typeof(WalletNavigationAckView));
@@ -379,23 +345,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
 
             // GroupPunch
-#if WITH_GROUPPUNCH
             Routing.RegisterRoute(nameof(AddGroup), typeof(AddGroup));
             Routing.RegisterRoute(nameof(AddGroupPunch), typeof(AddGroupPunch));
             Routing.RegisterRoute(nameof(Employees), typeof(Employees));
             Routing.RegisterRoute(nameof(RecentPunches), typeof(RecentPunches));
             Routing.RegisterRoute(nameof(SubmitGroupPunchTabs), typeof(SubmitGroupPunchTabs));
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
-#endif
 
             // Chat
-#if WITH_CHAT
             Routing.RegisterRoute(nameof(ChatView), typeof(ChatView));
             Routing.RegisterRoute(nameof(ChatContactsView), typeof(ChatContactsView));
             Routing.RegisterRoute(nameof(ConversationView), typeof(ConversationView));
             Routing.RegisterRoute(nameof(NewChannelView), typeof(NewChannelView));
             Routing.RegisterRoute(nameof(ChatMembersView), typeof(ChatMembersView));
-#endif
 
             // Expense
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));

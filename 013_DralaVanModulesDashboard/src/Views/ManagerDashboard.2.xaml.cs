@@ -1,6 +1,5 @@
 using DralaVan.Modules.Dashboard.ViewModels;
 using DralaVan.Modules.Dashboard.Services;
-using DralaVan.Shared.Logic.Services;
 using DralaVan.Shared.Controls;
 using DralaVan.Modules.ManageEmployees.Views;
 using DralaVan.Modules.TimeOff.Views;
@@ -18,8 +17,6 @@ namespace DralaVan.Modules.Dashboard.Views
     [QueryProperty(nameof(IsNavigationBack), nameof(IsNavigationBack))]
     public partial class ManagerDashboard : ContentPage
     {
-        private readonly IManagerDashboardShortcutManager _shortcutManager;
-
         private ManagerDashboard vwManagerDashboard;
         private MyTeam vwMyTeam;
         private ManageTimeOff vwManageTimeOff;
@@ -45,22 +42,6 @@ namespace DralaVan.Modules.Dashboard.Views
         }
 
         public bool IsNavigationBack { get; set; }
-
-        public ManagerDashboard(ManagerDashboardViewModel vm)
-        {
-            // The view model is set before InitializeComponent so the bindings created there
-            // resolve against it.
-            BindingContext = vm;
-            Shell.SetNavBarIsVisible(this, false);
-            // Falls back to a new ManagerDashboardShortcutManager when the app, handler, MAUI
-            // context or service container is missing, or the service is not registered, so the
-            // field is never null.
-            _shortcutManager = Application.Current?.Handler?.MauiContext?.Services?.GetService(typeof(IManagerDashboardShortcutManager)) as IManagerDashboardShortcutManager
-                ?? new ManagerDashboardShortcutManager();
-
-            InitializeComponent();
-            Shell.SetTabBarIsVisible(this, true);
-        }
 
         private static object FindResource(string key)
         {

@@ -1,4 +1,6 @@
 using System;
+using CommunityToolkit.Mvvm.Messaging;
+using DralaVan.Modules.ManageEmployees.Messages;
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Dashboard.ViewModels;
 using DralaVan.Modules.ManageEmployees.ViewModels;
@@ -7,8 +9,6 @@ using DralaVan.Modules.TimeOff.ViewModels;
 
 namespace DralaVan.Modules.Dashboard.Views
 {
-    [QueryProperty(nameof(IsNavigationBack), nameof(IsNavigationBack))]
-    [QueryProperty(nameof(RefreshData), nameof(RefreshData))]
     public partial class ManagerDashboard : ContentPage
     {
         private ManageTimeOffViewModel _vmTimeOff;
@@ -20,8 +20,6 @@ namespace DralaVan.Modules.Dashboard.Views
         private ManagePunchLocationRestrictionsViewModel _vmManagePunchLocationRestrictions;
         private ManagerDashboardViewModel _vm;
         
-        private bool IsNavigationBack;
-        private bool RefreshData;
 
         /// <summary>
         /// Each section's view model is read from its child view's BindingContext after
@@ -71,7 +69,7 @@ namespace DralaVan.Modules.Dashboard.Views
             // manager is still on the My Team section.
             if (_vmMyTeam.MyTeam != null && lvSearchResults.IsVisible && _vm.IsCurrentlyViewingMyTeam)
             {
-                MessagingCenter.Send("ManageEmployee", "ScrollTeam");
+                WeakReferenceMessenger.Default.Send(new ScrollTeamMessage());
             }
         }
 
@@ -105,7 +103,6 @@ namespace DralaVan.Modules.Dashboard.Views
             base.OnAppearing();
 
             // Null-conditional calls allow a child view that is absent from the layout.
-            vwManageTimeCards?.PageAppearing();
             vwManageCriticalExceptions?.PageAppearing();
             vwManageNonCriticalExceptions?.PageAppearing();
             vwManageMissedPunchRequests?.PageAppearing();

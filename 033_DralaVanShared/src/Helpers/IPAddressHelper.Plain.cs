@@ -1,20 +1,38 @@
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using DralaVan.Shared.Logging;
 
 namespace DralaVan.Shared.Helpers
 {
     /// <summary>
-    /// The device's address where the Android one (IPAddressHelper.cs) is not built: the first
-    /// IPv4 address of a network interface that is up, else the loopback address.
+    /// The device's IP address where the Android one (IPAddressHelper.cs) is not built: the first
+    /// IPv4 address of a network interface that is up, else "0.0.0.0".
     /// </summary>
     public class IPAddressHelper : IIPAddressHelper
     {
-        public string GetMobileIP() =>
-            NetworkInterface.GetAllNetworkInterfaces()
-                .Where(n => n.OperationalStatus == OperationalStatus.Up)
-                .SelectMany(n => n.GetIPProperties().UnicastAddresses)
-                .Select(a => a.Address)
-                .FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork && !System.Net.IPAddress.IsLoopback(a))?.ToString()
-            ?? System.Net.IPAddress.Loopback.ToString();
+        private readonly ILogger _logger;
+
+        public IPAddressHelper(ILogger logger)
+        {
+            _logger = logger;
+        }
+
+        public string GetMobileIP()
+        {
+            try
+            {
+                var address = NetworkInterface.GetAllNetworkInterfaces()
+                    .Where(n => n.OperationalStatus == OperationalStatus.Up)
+                    .SelectMany(n => n.GetIPProperties().UnicastAddresses)
+                    .Select(a => a.Address)
+                    .FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+                return address?.ToString() ?? "0.0.0.0";
+            }
+            catch (Exception ex)
+            {
+                _logger.ReportException(ex);
+                return "0.0.0.0";
+            }
+        }
     }
 }

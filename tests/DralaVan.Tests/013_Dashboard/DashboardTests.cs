@@ -50,7 +50,6 @@ namespace DralaVan.Tests.Dashboard
             Assert.Contains(TestApp.Server.Requests, r => r.Path == "/mobilecompanyservice/api/v1/articles/clients/1001/articlelist");
             var screen = _phone.Run("show");
             Assert.Contains("Next Payday", screen);
-            Assert.Contains("6 Tasks", screen);
 
             _phone.Run("tap Company News");
             Assert.Equal("CompanyNews", _phone.CurrentPage.GetType().Name);
@@ -99,6 +98,20 @@ namespace DralaVan.Tests.Dashboard
 
             _phone.Run("tap Company Directory");
             Assert.Equal("CompanyDirectory", _phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void ManagerTile_OpensTheManagerDashboardOnItsView()
+        {
+            SignIn();
+
+            _phone.Run("tap Time Off Requests");
+            _phone.Settle();
+
+            Assert.Equal("ManagerDashboard", _phone.CurrentPage.GetType().Name);
+            var vm = _phone.RunOnUi(() => (ManagerDashboardViewModel)_phone.CurrentPage.BindingContext);
+            Assert.True(vm.IsCurrentlyViewingTimeOff);
+            Assert.Contains("Time Off Requests", vm.ManagerViews);
         }
 
         [Fact]

@@ -139,9 +139,14 @@ namespace DralaVan.Shared.Data.Tables
         public Task<MealAttestationModel> GetLastMealAttestationAsync() =>
             _db.Database.Table<MealAttestationModel>().OrderByDescending(m => m.Id).FirstOrDefaultAsync();
 
+        /// <summary>
+        /// Keeps the dates the caller wrote (MealAttestationViewModel reads UpdatedDate back in its
+        /// own format); only a row without them gets the current time.
+        /// </summary>
         public Task<int> InsertMealAttestationAsync(MealAttestationModel mealAttestation)
         {
-            mealAttestation.CreatedDate = mealAttestation.UpdatedDate = DateTime.UtcNow.ToString("o");
+            mealAttestation.CreatedDate ??= DateTime.UtcNow.ToString("o");
+            mealAttestation.UpdatedDate ??= mealAttestation.CreatedDate;
             return _db.Database.InsertAsync(mealAttestation);
         }
     }
