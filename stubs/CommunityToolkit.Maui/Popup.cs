@@ -35,7 +35,15 @@ namespace CommunityToolkit.Maui.Views
             _result = null;
             if (host != null && host.Navigation.ModalStack.Contains(host))
             {
-                await host.Navigation.PopModalAsync(false);
+                // Pages the app opened while the popup was up stay open (the toolkit's popup lies
+                // over the window, outside navigation): only the popup's page goes.
+                var navigation = host.Window?.Page?.Navigation ?? host.Navigation;
+                var above = navigation.ModalStack.SkipWhile(p => p != host).Skip(1).ToList();
+                foreach (var _ in above)
+                    await navigation.PopModalAsync(false);
+                await navigation.PopModalAsync(false);
+                foreach (var page in above)
+                    await navigation.PushModalAsync(page, false);
             }
             (host?.Content as Grid)?.Children.Remove(this);
             tcs?.TrySetResult(result);

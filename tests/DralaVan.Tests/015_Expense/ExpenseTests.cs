@@ -184,6 +184,7 @@ namespace DralaVan.Tests.Expense
             Assert.Contains("Content-Type: image/jpg", upload.Body);
             Assert.Contains("PNG", upload.Body);
             Assert.Contains("[toast] The receipt has been saved.", phone.Run("show"));
+            Assert.Equal("MyReceipts", phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
