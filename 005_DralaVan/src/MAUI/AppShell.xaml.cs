@@ -360,7 +360,6 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
             //COMPANY ENGAGEMENT
-#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(AboutGroup), typeof(AboutGroup));
             Routing.RegisterRoute(nameof(MembersControl), typeof(MembersControl));
             Routing.RegisterRoute(nameof(AddGroupMembers), typeof(AddGroupMembers));
@@ -368,9 +367,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(GroupFeed), typeof(GroupFeed));
             Routing.RegisterRoute(nameof(SelectedGroupMembers), typeof(SelectedGroupMembers));
             Routing.RegisterRoute(nameof(ViewMembers), typeof(ViewMembers));
-#endif
             // CompanyEngagement is also the Engage tab's content. As with the schedule and menu
-            // tabs, a pushed instance is separate from the tab's own page.
+            // tabs, a pushed instance is separate from the tab's own page; the tab's route is
+            // "Engage", since a tab route that equals a global route makes every way back from two
+            // pages deep on that tab ambiguous.
             Routing.RegisterRoute(nameof(CompanyEngagement), typeof(CompanyEngagement));
             Routing.RegisterRoute(nameof(CreateEditFeedPost), typeof(CreateEditFeedPost));
             Routing.RegisterRoute(nameof(FeedPostDetails), typeof(FeedPostDetails));
@@ -379,11 +379,9 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PostReactionDetailed), typeof(PostReactionDetailed));
             // The archived groups page is ArchivedGroupsPage; the route keeps the name the app uses.
             Routing.RegisterRoute("ArchivedGroups", typeof(ArchivedGroupsPage));
-#if WITH_COMPANYENGAGEMENT
             Routing.RegisterRoute(nameof(Filters), typeof(Filters));
             Routing.RegisterRoute(nameof(PreviewImageOrPdfFile), typeof(PreviewImageOrPdfFile));
             Routing.RegisterRoute(nameof(UpcomingCelebrations), typeof(UpcomingCelebrations));
-#endif
 
             // MyPaths
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));

@@ -17,7 +17,7 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels;
 /// The Engage tab: the company feed (feed info, then its first page of posts) and the way to a new
 /// post; each post's actions go through the shared IFeedPostViewModel.
 /// </summary>
-public partial class CompanyEngagementViewModel : ObservableObject
+public partial class CompanyEngagementViewModel : ObservableObject, IQueryAttributable
 {
     readonly IAuthenticatedApimClient _authenticatedApimClient;
     readonly IAppUtil _appUtil;
@@ -33,6 +33,14 @@ public partial class CompanyEngagementViewModel : ObservableObject
 
     [ObservableProperty]
     private bool _isEmpty;
+
+    /// <summary>The groups the user can see (feeds/filter), each opening its own feed.</summary>
+    [ObservableProperty]
+    private ObservableCollection<GetAllGroupsResponse> _groups = new();
+
+    /// <summary>The post types the Filters page handed back ("" for all).</summary>
+    [ObservableProperty]
+    private string _postTypeFilter = "";
 
     public CompanyEngagementViewModel(IAuthenticatedApimClient authenticatedApimClient, IAppUtil appUtil, ILogger logger, IFeedPostViewModel feedPostViewModel)
     {
@@ -58,7 +66,9 @@ public partial class CompanyEngagementViewModel : ObservableObject
                 return;
             }
 
-            var response = await service.GetFeed(_appUtil.SelectedClient.ClientId, info.FeedId, null, 1, 10, false, true);
+            var response = string.IsNullOrEmpty(PostTypeFilter)
+                ? await service.GetFeed(_appUtil.SelectedClient.ClientId, info.FeedId, null, 1, 10, false, true)
+                : await service.GetFilteredFeed(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId, PostTypeFilter, false, 1, 10, true);
             var posts = response.IsSuccessStatusCode ? await ServiceHelper<FeedPosts>.ReadResponse(response) : null;
             if (posts?.Posts != null)
             {
@@ -66,6 +76,10 @@ public partial class CompanyEngagementViewModel : ObservableObject
                 FeedPost = new ObservableCollection<FeedPost>(FeedPostViewModel.PopulatePostsDataModel(posts.Posts));
             }
             IsEmpty = FeedPost.Count == 0;
+
+            var groupsResponse = await service.GetAllGroupDetails(_appUtil.SelectedClient.ClientId);
+            var groups = groupsResponse.IsSuccessStatusCode ? await ServiceHelper<PagedGroupsResponse>.ReadResponse(groupsResponse) : null;
+            Groups = new ObservableCollection<GetAllGroupsResponse>(groups?.PagedResults ?? new List<GetAllGroupsResponse>());
         }
         catch (Exception ex)
         {
@@ -93,5 +107,61 @@ public partial class CompanyEngagementViewModel : ObservableObject
     private async Task PostOptions(FeedPost post)
     {
         await FeedPostViewModel.PostOptions(post, FeedPost);
+    }
+
+    public void ApplyQueryAttributes(IDictionary<string, object> query)
+    {
+        if (query.TryGetValue("PostTypeFilter", out var filter))
+            PostTypeFilter = filter as string ?? "";
+    }
+
+    [RelayCommand]
+    private async Task Filters()
+    {
+        await Shell.Current.GoToAsync(nameof(Views.Filters), new Dictionary<string, object> { { "PostTypeFilter", PostTypeFilter } });
+    }
+
+    [RelayCommand]
+    private async Task UpcomingCelebrations()
+    {
+        await Shell.Current.GoToAsync(nameof(Views.UpcomingCelebrations));
+    }
+
+    [RelayCommand]
+    private async Task CreateGroup()
+    {
+        await Shell.Current.GoToAsync(nameof(Views.CreateGroup), new Dictionary<string, object> { { "IsEditing", false } });
+    }
+
+    [RelayCommand]
+    private async Task ArchivedGroups()
+    {
+        await Shell.Current.GoToAsync("ArchivedGroups");
+    }
+
+    [RelayCommand]
+    private async Task SelectedGroupChanged(GetAllGroupsResponse group)
+    {
+        if (group != null)
+            await Shell.Current.GoToAsync(nameof(GroupFeed), new Dictionary<string, object> { { "Group", group } });
+    }
+
+    /// <summary>The star of a group marks it as a favourite, or no longer one.</summary>
+    [RelayCommand]
+    private async Task FavoritesTapped(GetAllGroupsResponse group)
+    {
+        if (group == null)
+            return;
+        try
+        {
+            var response = await _authenticatedApimClient.CreateService<ICompanyEngagementService>()
+                .UpdateGroupFavorite(_appUtil.SelectedClient.ClientId, group.FeedId, !group.IsFavorite);
+            if (response.IsSuccessStatusCode)
+                group.IsFavorite = !group.IsFavorite;
+        }
+        catch (Exception ex)
+        {
+            _logger.ReportException(ex);
+        }
     }
 }

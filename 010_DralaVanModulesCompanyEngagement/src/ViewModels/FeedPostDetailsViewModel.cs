@@ -21,7 +21,7 @@ public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttribut
     readonly ILogger _logger;
 
     [ObservableProperty]
-    private FeedPost _postData;
+    private FeedPost _selectedPost;
 
     [ObservableProperty]
     private bool _isArchived;
@@ -41,33 +41,45 @@ public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttribut
 
     public void ApplyQueryAttributes(IDictionary<string, object> query)
     {
-        PostData = query.TryGetValue("PostData", out var post) ? post as FeedPost : null;
+        SelectedPost = query.TryGetValue("PostData", out var post) ? post as FeedPost : null;
         IsArchived = query.TryGetValue("IsArchived", out var archived) && (bool)archived;
-        Comments = new ObservableCollection<PostComment>(PostData?.PostComments ?? new List<PostComment>());
+        Comments = new ObservableCollection<PostComment>(SelectedPost?.PostComments ?? new List<PostComment>());
     }
 
     [RelayCommand]
     private async Task ShowReactions()
     {
-        if (PostData?.ReactionsCount > 0)
+        if (SelectedPost?.ReactionsCount > 0)
         {
-            await Shell.Current.GoToAsync(nameof(Views.PostReactionDetailed), new Dictionary<string, object> { { "Post", PostData } });
+            await Shell.Current.GoToAsync(nameof(Views.PostReactionDetailed), new Dictionary<string, object> { { "Post", SelectedPost } });
         }
+    }
+
+    /// <summary>An attachment of the post opens in the image / PDF preview.</summary>
+    [RelayCommand]
+    private async Task PreviewAttachment(PostAttachment attachment)
+    {
+        if (attachment == null) return;
+        await Shell.Current.GoToAsync(nameof(Views.PreviewImageOrPdfFile), new Dictionary<string, object>
+        {
+            { "DocumentId", attachment.Id.ToString() }, { "DocumentName", attachment.FileName },
+            { "DocumentUrl", attachment.DownloadUrl }, { "serviceClient", DralaVan.Shared.Enums.ServiceClients.ApimClient }
+        });
     }
 
     [RelayCommand]
     private async Task AddComment()
     {
-        if (PostData == null || string.IsNullOrWhiteSpace(CommentText)) return;
+        if (SelectedPost == null || string.IsNullOrWhiteSpace(CommentText)) return;
         try
         {
-            var request = new CreateCommentRequest { CommentText = CommentText, PostId = PostData.PostId };
+            var request = new CreateCommentRequest { CommentText = CommentText, PostId = SelectedPost.PostId };
             var response = await _authenticatedApimClient.CreateService<ICompanyEngagementService>()
-                .CreateCommentForPost(_appUtil.SelectedClient.ClientId, PostData.FeedId, PostData.PostId, request);
+                .CreateCommentForPost(_appUtil.SelectedClient.ClientId, SelectedPost.FeedId, SelectedPost.PostId, request);
             if (response.IsSuccessStatusCode)
             {
                 Comments.Add(new PostComment { Comment = CommentText, CreatedByName = $"{_appUtil.AuthResult?.UserInfo?.FirstName} {_appUtil.AuthResult?.UserInfo?.LastName}", CreatedDate = DateTime.Now });
-                PostData.CommentCount++;
+                SelectedPost.CommentCount++;
                 CommentText = string.Empty;
             }
         }

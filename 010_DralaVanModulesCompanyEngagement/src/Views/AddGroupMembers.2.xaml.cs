@@ -15,11 +15,11 @@ public partial class AddGroupMembers : ContentPage
 
 	public AddGroupMembers()
 	{
-		var goBackItem = new ToolbarItem();
+		var goBackItem = new ToolbarItem { Text = "Back" };
 		goBackItem.SetBinding(MenuItem.CommandProperty, nameof(AddGroupMembersViewModel.GoBackCommand));
 		ToolbarItems.Add(goBackItem);
 
-		var createOrSaveItem = new ToolbarItem();
+		var createOrSaveItem = new ToolbarItem { Text = "Next" };
 		// Enabled state comes from IsCreateOrSaveEnabled, which is bound separately from the
 		// command, so the item can be disabled even when the command could run.
 		createOrSaveItem.SetBinding(MenuItem.IsEnabledProperty, nameof(AddGroupMembersViewModel.IsCreateOrSaveEnabled));
@@ -31,7 +31,7 @@ public partial class AddGroupMembers : ContentPage
 
 		// Binding has no source until BindingContext is set, so this and every other binding
 		// resolve against the view model assigned later.
-		SetBinding(RefreshObjProperty, nameof(AddGroupMembersViewModel.RefreshObj));
+		this.SetBinding(RefreshObjProperty, nameof(AddGroupMembersViewModel.RefreshObj));
 
 		var groupMembersLayout = new VerticalStackLayout();
 		groupMembersLayout.SetBinding(IsVisibleProperty, nameof(AddGroupMembersViewModel.HasGroupMembers));
@@ -50,7 +50,7 @@ public partial class AddGroupMembers : ContentPage
 		groupMembersLayout.Children.Add(selectedMembersSeparator);
 		groupMembersHeader.Children.Add(groupMembersLayout);
 
-		var searchBar = new SearchBar();
+		var searchBar = new SearchBar { Placeholder = "Search" };
 		searchBar.SetBinding(SearchBar.TextProperty, nameof(AddGroupMembersViewModel.SearchText), BindingMode.TwoWay);
 		searchBar.SetBinding(SearchBar.SearchCommandProperty, nameof(AddGroupMembersViewModel.SearchTextChangedCommand));
 
@@ -68,8 +68,11 @@ public partial class AddGroupMembers : ContentPage
 		var noSearchResultsLabel = new Label();
 		noSearchResultsLabel.SetBinding(IsVisibleProperty, nameof(AddGroupMembersViewModel.HasNoSearchResults));
 
-		var listView = new ListView();
+		var listView = lvGroupMembers = new ListView { ItemTemplate = MemberTemplate() };
 		listView.SetBinding(ItemsView<Cell>.ItemsSourceProperty, nameof(AddGroupMembersViewModel.GroupMembers));
+		// A tapped person is picked or unpicked by the view model; the list loads more at its end.
+		listView.SetBinding(ListView.SelectedItemProperty, nameof(AddGroupMembersViewModel.SelectedMember), BindingMode.TwoWay);
+		listView.ItemAppearing += lvGroupMembers_ItemAppearing;
 		refreshView.Content = listView;
 
 		refreshView.SetBinding(RefreshView.CommandProperty, nameof(AddGroupMembersViewModel.RefreshCommand));
@@ -112,4 +115,16 @@ public partial class AddGroupMembers : ContentPage
 
 		Content = contentGrid;
 	}
+
+	ListView lvGroupMembers;
+
+	/// <summary>A person's name and job title (the count of those picked shows above the list).</summary>
+	static DataTemplate MemberTemplate() => new DataTemplate(() =>
+	{
+		var name = new Label();
+		name.SetBinding(Label.TextProperty, nameof(Models.MemberDetails.FullName));
+		var jobTitle = new Label();
+		jobTitle.SetBinding(Label.TextProperty, nameof(Models.MemberDetails.JobTitle));
+		return new ViewCell { View = new VerticalStackLayout { Padding = new Thickness(24, 8), Children = { name, jobTitle } } };
+	});
 }

@@ -1,3 +1,4 @@
+using DralaVan.Modules.CompanyEngagement.Models;
 using DralaVan.Modules.CompanyEngagement.ViewModels;
 using DralaVan.Shared.Controls;
 using DralaVan.Shared.Models.CompanyEngagement;
@@ -9,9 +10,9 @@ namespace DralaVan.Modules.CompanyEngagement.Views;
 public partial class AddGroupMembers : ContentPage
 {
     AddGroupMembersViewModel _vm;
-    public AddGroupMembers(AddGroupMembersViewModel vm)
+    // The page is built in code by AddGroupMembers() (.2).
+    public AddGroupMembers(AddGroupMembersViewModel vm) : this()
     {
-        InitializeComponent();
         BindingContext = vm;
         _vm = vm;
     }

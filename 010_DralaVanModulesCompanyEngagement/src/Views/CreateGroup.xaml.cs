@@ -1,19 +1,10 @@
 using System.Windows.Input;
-using CommunityToolkit.Maui.Core;
+using DralaVan.Modules.CompanyEngagement.Helpers;
 using DralaVan.Modules.CompanyEngagement.ViewModels;
-using DralaVan.Shared.Config.Constants;
 using DralaVan.Shared.Models.CompanyEngagement;
-using DralaVan.Shared.Models.CompanyEngagement.Enum;
 using DralaVan.Shared.Utils;
-using Telerik.CrossPlatform.Effects;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;
-
-using DralaVan.Shared.Models.CompanyEngagement;
-using DralaVan.Shared.Utils;
-using DralaVan.Shared.Models.CompanyEngagement.Enum;
-using DralaVan.Modules.CompanyEngagement.ViewModels;
-using DralaVan.Shared.Config.Constants;
 
 public partial class CreateGroup : ContentPage
 {
@@ -94,7 +85,7 @@ public partial class CreateGroup : ContentPage
         addPictureButton.SetBinding(Button.TextProperty, nameof(CreateGroupViewModel.GroupPictureName));
         addPictureButton.SetBinding(Button.CommandProperty, nameof(CreateGroupViewModel.AddGroupPictureCommand));
 
-        var nameEntry = new Entry();
+        var nameEntry = new Entry { Placeholder = TextHelper.GetText("GroupName") };
         nameEntry.SetBinding(Entry.TextProperty, "CurrentGroup.Name");
         // Leaving the name field runs the unfocus command, separately from the per-keystroke
         // command below.
@@ -110,14 +101,14 @@ public partial class CreateGroup : ContentPage
         var nameCounterLabel = new Label();
         nameCounterLabel.SetBinding(Label.TextProperty, nameof(CreateGroupViewModel.TextCounter));
 
-        var descriptionEditor = new Editor();
+        var descriptionEditor = new Editor { Placeholder = TextHelper.GetText("Description") };
         descriptionEditor.SetBinding(Editor.TextProperty, "CurrentGroup.Description");
         descriptionEditor.TextChanged += (sender, e) => ExecuteCommand(ViewModel?.DescriptionTextChangedCommand);
 
         var descriptionCounterLabel = new Label();
         descriptionCounterLabel.SetBinding(Label.TextProperty, nameof(CreateGroupViewModel.TextCounterDescription));
 
-        var rulesEditor = new Editor();
+        var rulesEditor = new Editor { Placeholder = TextHelper.GetText("Rules") };
         rulesEditor.SetBinding(Editor.TextProperty, "CurrentGroup.Rules");
         rulesEditor.TextChanged += (sender, e) => ExecuteCommand(ViewModel?.RulesTextChangedCommand);
 
@@ -136,7 +127,7 @@ public partial class CreateGroup : ContentPage
         secondMembershipTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(CreateGroupViewModel.MembershipRadioBtnCommand));
         secondMembershipOption.GestureRecognizers.Add(secondMembershipTap);
 
-        var permissionList = new CollectionView();
+        var permissionList = new CollectionView { ItemTemplate = new DataTemplate(new bx { _scope0 = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) }.LoadDataTemplate) };
         permissionList.SetBinding(ItemsView.ItemsSourceProperty, nameof(CreateGroupViewModel.PermissionList));
 
         var form = new VerticalStackLayout

@@ -1,6 +1,7 @@
 using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Core.Extensions;
 using DralaVan.Modules.CompanyEngagement.Models;
+using DralaVan.Shared.Models.CompanyEngagement;
 using DralaVan.Modules.CompanyEngagement.ViewModels;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Services;
@@ -15,6 +16,6 @@ public partial class FeedPostDetails : ContentPage
    /// Pairs every comment with true, so each comment is always marked enabled; nothing here ever
    /// yields a disabled pair.
    /// </summary>
-   Func<Comment, (Comment comment, bool enabled)> toEnabledComment
+   Func<PostComment, (PostComment comment, bool enabled)> toEnabledComment
       = comment => (comment, true);
 }

@@ -58,7 +58,7 @@ public partial class Filters : ContentPage
         var typeOptions = new VerticalStackLayout();
         typeOptions.SetBinding(IsVisibleProperty, new Binding(nameof(FiltersViewModel.ShowOptionByType)));
 
-        var typesList = new CollectionView();
+        var typesList = new CollectionView { ItemTemplate = CreateFilterItemTemplate() };
         typesList.SetBinding(ItemsView.ItemsSourceProperty, new Binding(nameof(FiltersViewModel.Types)));
         typesList.SetBinding(IsVisibleProperty, new Binding(nameof(FiltersViewModel.ShowOptionByType)));
 

@@ -1,4 +1,3 @@
-using DralaVan.Shared.Analytics.Interfaces;
 using DralaVan.Shared.Constants;
 using DralaVan.Shared.Controls;
 using DralaVan.Modules.CompanyEngagement.Extensions;
@@ -28,7 +27,8 @@ public partial class UpcomingCelebrations : ContentPage
 
     public void OnAnalyticsScreenView(string screenName)
     {
-        StaticServiceLocator.Resolve<IAnalyticsService>().ScreenView(screenName);
+        // The app's analytics events go through its logger (AppCenter Analytics).
+        DralaVan.Shared.Helpers.ResolveServiceHelper.GetService<DralaVan.Shared.Logging.ILogger>().TrackEvent(screenName);
     }
     /// <summary>
     /// Event handlers must return void, so this handler is async void.

@@ -4,6 +4,8 @@ using DralaVan.Modules.CompanyEngagement.ViewModels;
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Tests.Start;
 using Microsoft.Maui.Controls;
+using DralaVan.Shared.Config;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DralaVan.Tests.CompanyEngagement
 {
@@ -21,7 +23,7 @@ namespace DralaVan.Tests.CompanyEngagement
             Phone.Run("type Password secret");
             Phone.Run("tap Sign in");
             Server.ClearRequests();
-            Phone.Run("goto //MainTabBar/CompanyEngagement");
+            Phone.Run("goto //MainTabBar/Engage");
             for (var i = 0; i < 200 && Phone.RunOnUi(() => (Phone.CurrentPage?.BindingContext as CompanyEngagementViewModel)?.FeedPost.Count ?? 0) == 0; i++)
                 Thread.Sleep(25);
             Phone.Settle();
@@ -154,6 +156,154 @@ namespace DralaVan.Tests.CompanyEngagement
 
             Assert.NotNull(Sent("DELETE", "/feeds/v1/Posts/clients/1001/posts/7a1c2d3e-4f50-4a6b-8c7d-9e0f1a2b3c01"));
             Assert.DoesNotContain("Welcome to Engage", Phone.Run("show"));
+        }
+    
+
+        private static T Vm<T>() where T : class => Phone.RunOnUi(() => Phone.CurrentPage?.BindingContext as T);
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (var i = 0; i < 200 && !Phone.RunOnUi(done); i++)
+                Thread.Sleep(25);
+            Phone.Settle();
+        }
+
+        [Fact]
+        public void Group_OpensFromTheEngageTab_WithItsFeedAboutAndMembers()
+        {
+            OpenFeed();
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as CompanyEngagementViewModel)?.Groups.Count > 0);
+            Assert.Equal("", Phone.Run("tap Running Club"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as GroupFeedViewModel)?.HasData ?? false);
+            Assert.IsType<GroupFeed>(Phone.CurrentPage);
+            Assert.Contains("Saturday 10k", Phone.Run("show"));
+            Assert.NotNull(Sent("GET", "/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e11/posts"));
+
+            // The header's kebab: the group's options.
+            var groupFeed = Vm<GroupFeedViewModel>();
+            Phone.RunOnUi(() => { groupFeed.ActionMainCommand.Execute(null); return 0; });
+            Assert.Equal("", Phone.Run("tap About group"));
+            WaitFor(() => Sent("GET", "/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e11") != null);
+            Assert.IsType<AboutGroup>(Phone.CurrentPage);
+            Assert.Contains("Weekly runs after work", Phone.Run("show"));
+
+            Assert.Equal("", Phone.Run("tap View members"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as ViewMembersViewModel)?.HasData ?? false);
+            Assert.IsType<MembersControl>(Phone.CurrentPage);
+            Assert.Contains("Sam Worker", Phone.Run("show"));
+            Phone.Run("back"); Phone.Run("back"); Phone.Run("back");
+        }
+
+        [Fact]
+        public void CreateGroup_WithPickedMembers_SendsTheNewGroup()
+        {
+            OpenFeed();
+            Assert.Equal("", Phone.Run("tap Create Group"));
+            Assert.IsType<CreateGroup>(Phone.CurrentPage);
+            Assert.Equal("disabled", Phone.Run("tap Next"));
+            Phone.Run("type Group name Chess Club");
+            Assert.Equal("", Phone.Run("tap Next"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as AddGroupMembersViewModel)?.HasGroupMembers ?? false);
+            Assert.IsType<AddGroupMembers>(Phone.CurrentPage);
+            Assert.Equal("", Phone.Run("tap Sam Worker"));
+            Assert.Equal("", Phone.Run("tap Next"));
+            Phone.Settle();
+            Assert.IsType<SelectedGroupMembers>(Phone.CurrentPage);
+            Assert.Equal("", Phone.Run("tap Create"));
+            Phone.Settle();
+
+            var sent = Sent("POST", "/feeds/v1/Feeds/clients/1001");
+            Assert.Contains("\"name\":\"Chess Club\"", sent.Body);
+            Assert.Contains("\"selectedUserIds\":[\"0a000000-0000-0000-0000-000000007002\"]", sent.Body);
+            Assert.IsType<Modules.CompanyEngagement.Views.CompanyEngagement>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void Filters_ShowOnlyTheChosenPostTypes()
+        {
+            OpenFeed();
+            Assert.Equal("", Phone.Run("tap Filters"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as FiltersViewModel)?.HasPostTypes ?? false);
+            Assert.IsType<Filters>(Phone.CurrentPage);
+            Assert.Equal("", Phone.Run("tap Company News"));
+            Assert.Equal("", Phone.Run("tap Apply"));
+            WaitFor(() => Sent("GET", "/feeds/v2/Feeds/companies/100/clients/1001/feeds/posts") != null);
+
+            Assert.Contains("type=2", Sent("GET", "/feeds/v2/Feeds/companies/100/clients/1001/feeds/posts").Query);
+            var screen = Phone.Run("show");
+            Assert.Contains("Holiday schedule", screen);
+            Assert.DoesNotContain("Welcome to Engage", screen);
+            var feed = Vm<CompanyEngagementViewModel>();
+            Phone.RunOnUi(() => feed.PostTypeFilter = "");
+        }
+
+        [Fact]
+        public void UpcomingCelebrations_ListBirthdaysAndAnniversariesByMonth()
+        {
+            OpenFeed();
+            Assert.Equal("", Phone.Run("tap Celebrations"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as UpcomingCelebrationsViewModel)?.CurrentGroupedCelebrations.Count > 0);
+            Assert.IsType<UpcomingCelebrations>(Phone.CurrentPage);
+            var celebrations = Vm<UpcomingCelebrationsViewModel>();
+            var groups = Phone.RunOnUi(() => celebrations.CurrentGroupedCelebrations.Select(g => g.Title).ToArray());
+            Assert.Equal(new[] { "December 2026", "January 2027" }, groups);
+            Assert.Contains("Sam Worker", Phone.Run("show"));
+
+            Assert.Equal("", Phone.Run("tap Anniversaries"));
+            WaitFor(() => celebrations.CurrentGroupedCelebrations.Count == 1);
+            Assert.Contains("includeAnniversaries=True&includeBirthdays=False", Sent("GET", "/celebrations").Query);
+            Assert.Contains("Jordan Lee", Phone.Run("show"));
+            Phone.Run("back");
+        }
+
+        [Fact]
+        public void Attachment_OpensInThePreview()
+        {
+            // The sample attachment's address names the stand-in's usual port: a second stand-in
+            // answers the feed calls with that address pointed at itself.
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            using var server = ApiServerHost.Start(0, null, folder, ApiServerHost.DefaultDataFolder);
+            const string posts = "GET/feeds/v1/Feeds/clients/_/feeds/_/posts.json";
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, posts)));
+            File.WriteAllText(Path.Combine(folder, posts), File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, posts)).Replace("http://127.0.0.1:5080", server.BaseUrl));
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var apimUrl = config.ApimUrl;
+            config.ApimUrl = server.BaseUrl;
+            try
+            {
+                OpenFeed();
+                Phone.Run("tap Holiday schedule");
+                Phone.Settle();
+                Assert.Equal("", Phone.Run("tap holiday-schedule.png"));
+                WaitFor(() => (Phone.CurrentPage?.BindingContext as PreviewImageOrPdfFileViewModel)?.IsDocumentLoaded ?? false);
+
+                Assert.IsType<PreviewImageOrPdfFile>(Phone.CurrentPage);
+                var vm = Vm<PreviewImageOrPdfFileViewModel>();
+                Assert.True(vm.IsImage);
+                Assert.True(File.Exists(vm.FileUrl));
+                Assert.Contains(server.Requests, r => r.Path == "/feeds/v1/file/attachments/8c1d2e3f-5061-4b7c-9d8e-0f1a2b3c4d31");
+                Phone.Run("back"); Phone.Run("back");
+            }
+            finally { config.ApimUrl = apimUrl; }
+        }
+
+        [Fact]
+        public void ArchivedGroup_OpensItsFeed_AndIsUnarchived()
+        {
+            OpenFeed();
+            Assert.Equal("", Phone.Run("tap Archived Groups"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as ArchivedGroupsViewModel)?.ArchivedGroupList?.Count > 0);
+            Assert.Equal("", Phone.Run("tap Book Club"));
+            Phone.Settle();
+            Assert.IsType<GroupFeed>(Phone.CurrentPage);
+            Assert.True(Vm<GroupFeedViewModel>().IsArchivedGroup);
+            Assert.Contains("IncludeInactiveFeed=True", Sent("GET", "/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e22/posts").Query);
+
+            Assert.Equal("", Phone.Run("tap Unarchive"));
+            WaitFor(() => Phone.CurrentPage is ArchivedGroupsPage);
+            Assert.NotNull(Sent("PUT", "/feeds/v1/Feeds/clients/1001/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e22/archive/False"));
+            Assert.IsType<ArchivedGroupsPage>(Phone.CurrentPage);
+            Phone.Run("back");
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Net.Mail;
 using System.Runtime.CompilerServices;
 using DralaVan.Modules.CompanyEngagement.Models;
+using DralaVan.Shared.Models.CompanyEngagement;
 using DralaVan.Modules.CompanyEngagement.Services;
 using DralaVan.Modules.CompanyEngagement.ViewModels;
 using Telerik.Maui.Controls.Carousel;
@@ -12,7 +13,7 @@ public partial class CommentControl : ContentView
 	/// <summary>
 	/// A plain auto-property; it does not read or write CommentObjectProperty.
 	/// </summary>
-	public Comment CommentObject { get; set; }
+	public PostComment CommentObject { get; set; }
 	
 	#region bindable Properties
 
@@ -21,7 +22,7 @@ public partial class CommentControl : ContentView
 	/// the bound source.
 	/// </summary>
 	public static readonly BindableProperty CommentObjectProperty =
-		BindableProperty.Create(nameof(CommentObject), typeof(Comment), typeof(CommentControl), null, BindingMode.OneWay);
+		BindableProperty.Create(nameof(CommentObject), typeof(PostComment), typeof(CommentControl), null, BindingMode.OneWay);
 
 	#endregion bindable Properties
 }

@@ -100,5 +100,23 @@ namespace DralaVan.Shared.Models.CompanyEngagement
 
         [JsonProperty("badgeName")]
         public string BadgeName { get; set; }
+
+        [JsonProperty("badgeUrl")]
+        public string BadgeUrl { get; set; }
+
+        [JsonProperty("awardedTo")]
+        public RecognitionAwardedTo AwardedTo { get; set; }
+    }
+
+    /// <summary>The person a recognition post recognises (FeedPostDetails shows their photo).</summary>
+    public class RecognitionAwardedTo
+    {
+        [JsonProperty("fullName")]
+        public string FullName { get; set; }
+
+        [JsonProperty("photoUrl")]
+        public string PhotoUrl { get; set; }
+
+        public bool IsPhotoUrlAvailable => !string.IsNullOrWhiteSpace(PhotoUrl);
     }
 }
