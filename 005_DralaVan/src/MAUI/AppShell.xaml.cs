@@ -23,20 +23,14 @@ using DralaVan.Modules.OneOnOnes.Views;
 #if WITH_TIMECARD
 using DralaVan.Modules.TimeCard.Views;
 #endif
-#if WITH_TIMESHEET
 using DralaVan.Modules.TimeSheet.Views;
-#endif
 using DralaVan.Modules.CompanyEngagement.Views;
 using DralaVan.Modules.CompanyEngagement.Views.Controls;
 using DralaVan.Modules.CompanyDirectory.Views;
 using DralaVan.Modules.Paths.Views;
-#if WITH_GROUPPUNCH
 using DralaVan.Modules.GroupPunch.Views;
-#endif
 using DralaVan.Modules.Expense.Views;
-#if WITH_CHAT
 using DralaVan.Modules.Chat.Views;
-#endif
 using DralaVan.Modules.LearningManagementSystem.Views;
 using DralaVan.Modules.Skills.Views;
 using DralaVan.Modules.ConversationalAssistant.Views;
@@ -351,12 +345,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(AvailabilityView), typeof(AvailabilityView));
 
             //Timesheet
-#if WITH_TIMESHEET
             Routing.RegisterRoute(nameof(PayPeriodTimeSheet), typeof(PayPeriodTimeSheet));
             Routing.RegisterRoute(nameof(TimeSheetAddEditAllocations), typeof(TimeSheetAddEditAllocations));
             Routing.RegisterRoute(nameof(TimeSheetDetails), typeof(TimeSheetDetails));
             Routing.RegisterRoute(nameof(TimeSheetSummary), typeof(TimeSheetSummary));
-#endif
             Routing.RegisterRoute(nameof(ItemLookupView), typeof(ItemLookupView));
 
             //COMPANY ENGAGEMENT
@@ -387,23 +379,19 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(MyPaths), typeof(DralaVan.Modules.Paths.Views.MyPaths));
 
             // GroupPunch
-#if WITH_GROUPPUNCH
             Routing.RegisterRoute(nameof(AddGroup), typeof(AddGroup));
             Routing.RegisterRoute(nameof(AddGroupPunch), typeof(AddGroupPunch));
             Routing.RegisterRoute(nameof(Employees), typeof(Employees));
             Routing.RegisterRoute(nameof(RecentPunches), typeof(RecentPunches));
             Routing.RegisterRoute(nameof(SubmitGroupPunchTabs), typeof(SubmitGroupPunchTabs));
             Routing.RegisterRoute(nameof(ViewPunchDetails), typeof(ViewPunchDetails));
-#endif
 
             // Chat
-#if WITH_CHAT
             Routing.RegisterRoute(nameof(ChatView), typeof(ChatView));
             Routing.RegisterRoute(nameof(ChatContactsView), typeof(ChatContactsView));
             Routing.RegisterRoute(nameof(ConversationView), typeof(ConversationView));
             Routing.RegisterRoute(nameof(NewChannelView), typeof(NewChannelView));
             Routing.RegisterRoute(nameof(ChatMembersView), typeof(ChatMembersView));
-#endif
 
             // Expense
             Routing.RegisterRoute(nameof(DralaVan.Modules.Expense.Views.Expense), typeof(DralaVan.Modules.Expense.Views.Expense));
