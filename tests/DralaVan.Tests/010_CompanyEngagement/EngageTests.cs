@@ -219,6 +219,34 @@ namespace DralaVan.Tests.CompanyEngagement
         }
 
         [Fact]
+        public void GroupOwner_ChangesTheMembers_SendsOnlyWhoIsAddedAndWhoIsRemoved()
+        {
+            OpenFeed();
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as CompanyEngagementViewModel)?.Groups.Count > 0);
+            Phone.Run("tap Running Club");
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as GroupFeedViewModel)?.HasData ?? false);
+            var groupFeed = Vm<GroupFeedViewModel>();
+            Phone.RunOnUi(() => { groupFeed.ActionMainCommand.Execute(null); return 0; });
+            Assert.Equal("", Phone.Run("tap View members"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as ViewMembersViewModel)?.HasData ?? false);
+            Assert.Equal("", Phone.Run("tap Add or remove members"));
+            WaitFor(() => (Phone.CurrentPage?.BindingContext as AddGroupMembersViewModel)?.HasGroupMembers ?? false);
+
+            // Dana and Sam are in the group: Sam is taken off, Jordan put on.
+            Assert.Equal("", Phone.Run("tap Sam Worker"));
+            Assert.Equal("", Phone.Run("tap Jordan Lee"));
+            Assert.Equal("", Phone.Run("tap Next"));
+            Phone.Settle();
+            Assert.Equal("", Phone.Run("tap Save"));
+            WaitFor(() => Phone.CurrentPage is MembersControl);
+
+            var sent = Sent("PUT", "/feeds/v1/Users/company/100/client/1001/feed/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e11/members");
+            Assert.Contains("\"userIdsToAddToGroup\":[\"0a000000-0000-0000-0000-000000005002\"]", sent.Body);
+            Assert.Contains("\"userIdsToRemoveFromGroup\":[\"0a000000-0000-0000-0000-000000007002\"]", sent.Body);
+            Assert.IsType<MembersControl>(Phone.CurrentPage);
+        }
+
+        [Fact]
         public void Filters_ShowOnlyTheChosenPostTypes()
         {
             OpenFeed();
