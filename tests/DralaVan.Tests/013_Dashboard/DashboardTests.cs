@@ -50,7 +50,7 @@ namespace DralaVan.Tests.Dashboard
             Assert.Contains(TestApp.Server.Requests, r => r.Path == "/mobilecompanyservice/api/v1/articles/clients/1001/articlelist");
             var screen = _phone.Run("show");
             Assert.Contains("Next Payday", screen);
-            Assert.Contains("6 Tasks", screen);
+            Assert.Contains("7 Tasks", screen);
 
             _phone.Run("tap Company News");
             Assert.Equal("CompanyNews", _phone.CurrentPage.GetType().Name);
