@@ -132,6 +132,21 @@ namespace DralaVan.Tests.Dashboard
         }
 
         [Fact]
+        public void PartnerTiles_OpenTheirSignOnLink_InTheAppOrTheBrowserAsTheServerSays()
+        {
+            SignIn();
+
+            _phone.Run("tap My Benefits");
+            _phone.Settle();
+            Assert.Contains("http://127.0.0.1:5080/sso/bswift/launch", _phone.Device.OpenedUrls);
+
+            _phone.Run("tap Retirement");
+            _phone.Settle();
+            Assert.Equal("GarvenoRetirementPlanView", _phone.CurrentPage.GetType().Name);
+            Assert.Contains("[web] http://127.0.0.1:5080/sso/garveno/launch", _phone.Run("show"));
+        }
+
+        [Fact]
         public void SyncOfflinePunches_SendsTheStoredPunches()
         {
             var settings = _phone.Services.GetRequiredService<IAppSettings>();
