@@ -10,8 +10,10 @@ using DralaVan.Modules.TasksAndNotifications.Models;
 using DralaVan.Shared;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
+using DralaVan.Shared.Models.ProcessflowWorkflow;
 using DralaVan.Shared.PlatformInterfaces;
 using DralaVan.Shared.ServiceClients;
+using DralaVan.Shared.Services;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
 using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator;
@@ -34,6 +36,7 @@ public partial class PendingChangesViewModel : ViewModelBase
     private readonly IToast _toastHelper;
     private readonly IActivityIndicator _activityIndicator;
     private readonly IEmployeeProfile _employeeProfileApi;
+    private readonly IProcessflowWorkflowService _processflowApi;
     private Guid _checkpointInstanceUid;
     private bool _isLegacyWorkflow;
 
@@ -54,6 +57,7 @@ public partial class PendingChangesViewModel : ViewModelBase
         _toastHelper = toastHelper;
         _activityIndicator = activityIndicator;
         _employeeProfileApi = apimClient.CreateService<IEmployeeProfile>();
+        _processflowApi = apimClient.CreateService<IProcessflowWorkflowService>();
         RefreshObj = new RefreshObject { DataRefresh = true };
         PendingData = new ObservableCollection<CheckpointPendingData>();
         Feed = new ObservableCollection<object>();
@@ -99,6 +103,11 @@ public partial class PendingChangesViewModel : ViewModelBase
                 }));
             HasMyData = PendingData.Count > 0;
             RefreshObj.IsNoDataFound = !HasMyData;
+
+            // The workflow feed (who did what to the change) rows under the changes.
+            var feedResponse = await _processflowApi.GetActivityFeeds(_appUtil.SelectedClient.CompanyId, _checkpointInstanceUid);
+            if (feedResponse.StatusCode == HttpStatusCode.OK)
+                Feed = new ObservableCollection<object>((await ServiceHelper<WorkflowInstanceFeedData>.ReadResponse(feedResponse))?.Feed ?? new());
         }
         catch (Exception ex)
         {

@@ -125,6 +125,7 @@ namespace DralaVan.Tests.MyProfile
             Assert.Contains("Dec 01, 2026", screen);
             Assert.Contains("dana.old@example.com", screen);
             Assert.Contains("Mobile phone", screen);
+            Assert.Contains("New contact details", screen);
 
             Tap("Cancel changes");
             Assert.Equal("\"22222222-0000-0000-0000-000000000015\"", Sent("POST", "/performapi/api/EmployeeCheckpointInstance/Cancel").Body);
