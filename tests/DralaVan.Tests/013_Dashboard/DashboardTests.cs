@@ -51,6 +51,7 @@ namespace DralaVan.Tests.Dashboard
             var screen = _phone.Run("show");
             Assert.Contains("Next Payday", screen);
             Assert.Contains("7 Tasks", screen);
+            Assert.Contains("Shift Pick Up Requests", screen);
 
             _phone.Run("tap Company News");
             Assert.Equal("CompanyNews", _phone.CurrentPage.GetType().Name);

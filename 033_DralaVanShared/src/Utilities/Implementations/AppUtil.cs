@@ -277,12 +277,12 @@ namespace DralaVan.Shared.Utilities.Implementations
         public bool HasGarvenoFlockBenefitsFeature() => AuthorizedAccess?.HasViewGarvenoFlockBenefits == true;
 
         /// <summary>
-        /// Scheduling access counts once the user's schedule settings are loaded and the user
-        /// exists in the scheduling system.
+        /// Scheduling access counts unless the user's schedule settings, once loaded (by the
+        /// Schedule tile), say the user doesn't exist in the scheduling system.
         /// </summary>
         public bool HasScheduleFeature() =>
             AuthorizedAccess != null && (AuthorizedAccess.HasZallariaScheduling || AuthorizedAccess.HasZallariaSchedulingAdmin) &&
-            UserSettings != null && !UserSettings.NotExistInTalvivan;
+            UserSettings?.NotExistInTalvivan != true;
 
         public bool HasRecognitionFeature() => AuthorizedAccess != null &&
             (AuthorizedAccess.HasRecognitionAdminAccess || AuthorizedAccess.HasRecognitionManagerAccess || AuthorizedAccess.HasRecognitionEmployeeAccess);
