@@ -5,9 +5,11 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ItemizedExpense : ContentPage
 {
-	public ItemizedExpense()
+	public ItemizedExpense(ItemizedExpenseViewModel viewModel)
 	{
+		BindingContext = viewModel;
 		// Builds the XAML-declared controls; named elements stay null until this runs.
 		InitializeComponent();
+		lvItemizedExpenses.ItemTemplate = ExpenseItemTemplate;
 	}
 }

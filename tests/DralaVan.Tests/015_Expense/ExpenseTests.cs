@@ -143,6 +143,21 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void ItemizedExpense_ListsItsItems_AndAnItemIsSaved()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            phone.Run("tap Client visit Chicago");
+            phone.Run("tap Team lunch");
+            phone.Run("tap Itemized expense");
+            Assert.Contains("14", phone.Run("show"));
+
+            phone.Run("tap 14");
+            phone.Run("tap Save");
+            Assert.Contains("ExpenseItemID=404", Request("POST", "/Expenses/Save").Body);
+        }
+
+        [Fact]
         public void Approver_DenyNeedsAComment_ThenSendsIt()
         {
             var phone = OpenExpenses();
