@@ -19,8 +19,10 @@ namespace DralaVan.Tests.TimeSheet
             var appUtil = TestApp.SignedIn();
             // What sign-in and the dashboard leave: the user's name and the feature tiles.
             appUtil.UserInfo = new UserInfo { FirstName = "Dana", LastName = "Demo" };
-            appUtil.Features = new ObservableCollection<FeatureDataModel> { new() { AppFeature = AppFeature.TimeSheet } };
             _phone.Run("goto //MainTabBar/Home");
+            _phone.Settle();
+            // Set after Home, whose tile load replaces the list.
+            appUtil.Features = new ObservableCollection<FeatureDataModel> { new() { AppFeature = AppFeature.TimeSheet } };
         }
 
         // The page's view model once the condition holds (loads run off the UI thread), or after 10 s.
