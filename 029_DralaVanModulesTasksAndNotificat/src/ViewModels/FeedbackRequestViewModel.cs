@@ -132,34 +132,8 @@ public partial class FeedbackRequestViewModel : ViewModelBase
                 Response = FeedbackDetails.Response
             }
         };
-        try
-        {
-            _activityIndicator?.ShowActivityIndicator();
-            var response = await _tasksAndNotificationsApi.CompleteTask(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId,
-                _appUtil.SelectedClient.EmployeeUid.Value, EmployeeTask.Id, EmployeeTask.TaskType, taskActionBody);
-            _activityIndicator?.HideActivityIndicator();
-            if (response.StatusCode == HttpStatusCode.OK)
-            {
-                _toastHelper.ShowToast(TextHelper.GetText("MarkCompletedSuccess"), true, true);
-                _logger.TrackEvent("Tasks: Feedback Request Task Success");
-                await Shell.Current.GoToAsync("..", new Dictionary<string, object> { { "RefreshTasks", true } });
-                return;
-            }
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("Error"), TextHelper.GetText("TaskCompletionError"), ResourceHelper.GetText("Ok"));
-        }
-        catch (AppNetworkError ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
-        }
-        catch (Exception ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("Error"), ResourceHelper.GetText("UnknownError"), ResourceHelper.GetText("Ok"));
-        }
-        finally
-        {
-            _activityIndicator?.HideActivityIndicator();
-        }
+        await TaskCompletionHelper.SendAsync(() => _tasksAndNotificationsApi.CompleteTask(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId,
+            _appUtil.SelectedClient.EmployeeUid.Value, EmployeeTask.Id, EmployeeTask.TaskType, taskActionBody), "Tasks: Feedback Request Task Success",
+            _activityIndicator, _toastHelper, _logger, _alertsHelper);
     }
 }

@@ -123,34 +123,8 @@ public partial class ProcessFlowViewModel : ViewModelBase
 
     async Task Submit(SubmitActionType action)
     {
-        try
-        {
-            _activityIndicator?.ShowActivityIndicator();
-            var request = new SubmitWorkflowInstanceActivityRequest { SubmitActionType = action, Notes = Notes };
-            var response = await _processflowApi.SubmitWorkflowInstance(request, EmployeeTask.CorrelationId);
-            _activityIndicator?.HideActivityIndicator();
-            if (response.StatusCode == HttpStatusCode.OK)
-            {
-                _toastHelper.ShowToast(TextHelper.GetText("MarkCompletedSuccess"), true, true);
-                _logger.TrackEvent($"Tasks: ProcessFlow Task {action} Success");
-                await Shell.Current.GoToAsync("..", new Dictionary<string, object> { { "RefreshTasks", true } });
-                return;
-            }
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("Error"), TextHelper.GetText("TaskCompletionError"), ResourceHelper.GetText("Ok"));
-        }
-        catch (AppNetworkError ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
-        }
-        catch (Exception ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("Error"), ResourceHelper.GetText("UnknownError"), ResourceHelper.GetText("Ok"));
-        }
-        finally
-        {
-            _activityIndicator?.HideActivityIndicator();
-        }
+        var request = new SubmitWorkflowInstanceActivityRequest { SubmitActionType = action, Notes = Notes };
+        await TaskCompletionHelper.SendAsync(() => _processflowApi.SubmitWorkflowInstance(request, EmployeeTask.CorrelationId), $"Tasks: ProcessFlow Task {action} Success",
+            _activityIndicator, _toastHelper, _logger, _alertsHelper);
     }
 }
