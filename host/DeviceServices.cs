@@ -45,6 +45,8 @@ namespace DralaVan.Host
             var camera = new SampleImagePicker(DataFolder);
             SetHook(typeof(Microsoft.Maui.Media.MediaPicker), "SetDefault", camera);
             SetHook(typeof(FilePicker), "SetDefault", camera);
+            DevicePermissions.Install();
+            Android.App.Application.Context = new PhoneContext(OpenedUrls);
             Microsoft.Maui.Controls.DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, PhoneFontSizes>();
             typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { (Func<bool>)(() => !ui.IsDispatchRequired), (Action<Action>)(a => ui.Dispatch(a)) });
@@ -261,6 +263,41 @@ namespace DralaVan.Host
                 il.Emit(System.Reflection.Emit.OpCodes.Ret);
                 type.DefineMethodOverride(read, typeof(FileBase).GetMethod("PlatformOpenReadAsync", BindingFlags.Instance | BindingFlags.NonPublic));
                 return type.CreateType();
+            }
+        }
+
+        /// <summary>
+        /// The Android application context the app's Android code starts activities from: a view
+        /// intent opens its link (recorded with the launcher's).
+        /// </summary>
+        private sealed class PhoneContext : Android.App.Application
+        {
+            private readonly ConcurrentQueue<string> _urls;
+            public PhoneContext(ConcurrentQueue<string> urls) => _urls = urls;
+            public override void StartActivity(Android.Content.Intent intent) => _urls.Enqueue(intent.Data?.ToString());
+        }
+
+        /// <summary>
+        /// The permission dialogs: the user allows the camera, photos and notifications (the
+        /// phone has no location service, so location stays as net10.0 leaves it). net10.0's
+        /// Essentials have no hook for permissions, so their check and request are patched.
+        /// </summary>
+        private static class DevicePermissions
+        {
+            public static void Install()
+            {
+                var harmony = new HarmonyLib.Harmony("DralaVan.Host.DevicePermissions");
+                var answer = new HarmonyLib.HarmonyMethod(typeof(DevicePermissions).GetMethod(nameof(Answer), BindingFlags.NonPublic | BindingFlags.Static));
+                foreach (var name in new[] { "CheckStatusAsync", "RequestAsync" })
+                    harmony.Patch(typeof(Permissions.BasePlatformPermission).GetMethod(name), prefix: answer);
+            }
+
+            private static bool Answer(object __instance, ref Task<PermissionStatus> __result)
+            {
+                if (__instance is not (Permissions.Camera or Permissions.Photos or Permissions.PostNotifications))
+                    return true;
+                __result = Task.FromResult(PermissionStatus.Granted);
+                return false;
             }
         }
 

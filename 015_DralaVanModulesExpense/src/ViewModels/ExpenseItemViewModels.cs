@@ -136,10 +136,15 @@ namespace DralaVan.Modules.Expense.ViewModels
         [ObservableProperty] private bool _isEdit;
 
         public RelayCommand ItemizeCommand { get; }
+        public RelayCommand MoveCommand { get; }
 
         public ViewExpenseViewModel()
         {
             ItemizeCommand = new RelayCommand(async () => await Shell.Current.GoToAsync("ItemizedExpense", new Dictionary<string, object> { { "SelectedExpense", SelectedExpense } }));
+            // Into another draft report (MoveExpense lists them); an expense of no report is an unattached one.
+            MoveCommand = new RelayCommand(async () => await Shell.Current.GoToAsync("MoveExpense", SelectedReport == null
+                ? new Dictionary<string, object> { { "ExpenseId", SelectedExpense.ExpenseItemID }, { "unattachedExpense", true } }
+                : new Dictionary<string, object> { { "ExpenseId", SelectedExpense.ExpenseItemID } }));
         }
 
         public new void ApplyQueryAttributes(IDictionary<string, object> query)

@@ -1,8 +1,6 @@
-using Android.Gms.Extensions;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Models;
-using Firebase.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace DralaVan.Tests.Start
@@ -17,12 +15,14 @@ namespace DralaVan.Tests.Start
             appUtil.UserInfo = new UserInfo { UserId = "5001" };
             var settings = TestApp.Phone.Services.GetRequiredService<IAppSettings>();
             settings.DeviceToken = null;
-            // as PushNotifications.RegisterForNotifications asks Firebase and then the helper
-            var token = (string)FirebaseMessaging.Instance.GetToken().AsAsync<Java.Lang.Object>().Result;
+            settings.DeviceNotificationsEnabled = false;
+            TestApp.Server.ClearRequests();
 
-            var id = TestApp.Phone.Services.GetRequiredService<IDeviceRegistrationHelper>().RegisterDeviceForPushNotifications(token, "gcm").Result;
+            // as sign-in does (LoginHelper): the device's PushNotifications asks for the
+            // permission, gets Firebase's token and registers it with the server
+            Assert.True(TestApp.Phone.Services.GetRequiredService<IPushNotificationsHelper>().RegisterForPushNotifications().Result);
 
-            Assert.Equal("stand-in-registration-id", id);
+            Assert.True(settings.DeviceNotificationsEnabled);
             var body = TestApp.Server.Requests.Single(r => r.Path.EndsWith("/CreateorUpdateDeviceRegistration")).Body;
             Assert.Contains("\"stand-in-fcm-token\"", body);
             Assert.Contains("\"gcm\"", body);

@@ -203,6 +203,20 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void AddReceipt_FromTheCamera_IsPreviewedThenSaved()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Add receipt");
+            phone.Run("tap Camera");
+            Assert.Contains("Retake photo", phone.Run("show"));
+
+            phone.Run("tap Save receipt");
+
+            Assert.Contains("PNG", Request("POST", "/expensemanagementapi/api/v1/Receipts").Body);
+            Assert.Equal("MyReceipts", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
         public void Mileage_AddressLookupIsAnsweredAndTheTripSaved()
         {
             var phone = OpenExpenses();
@@ -217,6 +231,24 @@ namespace DralaVan.Tests.Expense
             var save = Request("POST", "/mileageexpensedata");
             Assert.Contains("StartLocation=10000+W+O%27Hare+Ave%2C+Chicago%2C+IL%2C+USA", save.Body);
             Assert.Contains("Distance=12", save.Body);
+        }
+
+        [Fact]
+        public void ReportExpense_IsMovedIntoTheChosenDraftReport()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            phone.Run("tap Client visit Chicago");
+            phone.Run("tap Client dinner");
+            phone.Run("tap Move expense");
+            Assert.Equal("MoveExpense", phone.CurrentPage.GetType().Name);
+
+            phone.Run("tap Client visit Chicago");
+
+            var move = Request("PUT", "/addto");
+            Assert.Equal("/expensemanagementmobile/api/v1.4/Reports/301/addto", move.Path);
+            Assert.Contains("402", Uri.UnescapeDataString(move.Query));
+            Assert.Equal("ExpenseDetailReport", phone.CurrentPage.GetType().Name);
         }
 
         [Fact]

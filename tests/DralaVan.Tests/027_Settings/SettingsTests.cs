@@ -72,21 +72,9 @@ namespace DralaVan.Tests.Settings
         }
 
         [Fact]
-        public void Settings_PushPreferences_WithNotificationsOffOnTheDevice_AsksToTurnThemOn()
+        public void Settings_PushPreferences_WithNotificationsOnOnTheDevice_ShowsThemAndSavesASwitch()
         {
-            Open<SettingsViewModel>("Settings");
-            AuthFlow.Run("tap Push notification preferences");
-
-            var screen = Phone.Run("show");
-            Phone.Run("tap Cancel");
-            Assert.Contains("Push notifications are turned off for this app", screen);
-            Assert.IsType<DralaVan.Modules.Settings.Views.Settings>(Phone.CurrentPage);
-        }
-
-        [Fact]
-        public void NotificationSettings_ShowsThePreferencesAndSavesASwitch()
-        {
-            var vm = Open<NotificationSettingsViewModel>("NotificationSettings");
+            var vm = Open<NotificationSettingsViewModel>("Settings", "Push notification preferences");
             var screen = AuthFlow.WaitFor("Paycheck available");
             Assert.Contains("Time off approved", screen);
             Assert.Contains("30 mins", screen);
