@@ -1,7 +1,12 @@
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Models;
+using DralaVan.Shared.PlatformInterfaces;
+using DralaVan.Droid.Listeners;
+using DralaVan.Modules.Chat.Droid.Implementations;
+using DralaVan.Shared.Utilities;
 using Microsoft.Extensions.DependencyInjection;
+using Twilio.Conversations;
 
 namespace DralaVan.Tests.Start
 {
@@ -27,5 +32,33 @@ namespace DralaVan.Tests.Start
             Assert.Contains("\"stand-in-fcm-token\"", body);
             Assert.Contains("\"gcm\"", body);
         }
+
+        [Fact]
+        public void ChatClient_StartsWithATokenFromTheChatService_AndItsListenerRenewsIt()
+        {
+            var appUtil = TestApp.SignedIn();
+            var services = TestApp.Phone.Services;
+            TestApp.Server.ClearRequests();
+
+            services.GetRequiredService<IAppContext>().InitializeChatContext(true).Wait();
+
+            Assert.True(appUtil.ChatSdkRegistrationInitialized);
+            Assert.Single(TestApp.Server.Requests, r => r.Path.EndsWith("/chat/token"));
+
+            // the SDK tells the client's listener that the token is about to expire
+            var listener = ActivatorUtilities.CreateInstance<ConversationsClientListener>(services, ChatClient(), (TwilioChatHelper)services.GetRequiredService<ITwilioChatHelper>());
+            listener.OnTokenAboutToExpire();
+            for (var i = 0; i < 100 && TestApp.Server.Requests.Count(r => r.Path.EndsWith("/chat/token")) < 2; i++)
+                Thread.Sleep(50);
+            appUtil.ChatSdkRegistrationInitialized = false;
+
+            Assert.Equal(2, TestApp.Server.Requests.Count(r => r.Path.EndsWith("/chat/token")));
+        }
+
+        /// <summary>The chat SDK's client as the binding hands it to the listeners (its calls go to the Android stand-in).</summary>
+        private static IConversationsClient ChatClient() => (IConversationsClient)Activator.CreateInstance(
+            typeof(IConversationsClient).Assembly.GetType("Twilio.Conversations.IConversationsClientInvoker"),
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+            null, new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
     }
 }

@@ -217,6 +217,23 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void MyReceipt_IsAttachedToTheChosenUnattachedExpense()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap My receipts");
+            var receipts = Vm<MyReceiptsViewModel>(phone);
+            // the receipt's menu (its kabob icon)
+            phone.RunOnUi(() => { receipts.ViewEditReceiptCommand.Execute(receipts.Receipts.First(r => r.Name == "receipt-hotel.jpg")); return 0; });
+            phone.Run("tap Attach to existing expense item");
+            phone.Run("tap Taxi to airport");
+
+            var attach = Request("PUT", "/attach");
+            Assert.Equal("/expensemanagementmobile/api/v1.4/expenses/411/attach", attach.Path);
+            Assert.Contains("receiptid=501", attach.Query);
+            Assert.Equal("MyReceipts", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
         public void Mileage_AddressLookupIsAnsweredAndTheTripSaved()
         {
             var phone = OpenExpenses();
