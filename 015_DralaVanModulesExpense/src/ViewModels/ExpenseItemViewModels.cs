@@ -42,6 +42,8 @@ namespace DralaVan.Modules.Expense.ViewModels
         public RelayCommand GoHomeCommand { get; }
         public RelayCommand BackCommand { get; }
         public AsyncRelayCommand SendCommand { get; }
+        public RelayCommand VendorTapped { get; }
+        public RelayCommand AttendeesTapped { get; }
 
         public AddExpenseItemViewModel(IAppUtil appUtil, ILogger logger, IToast toast, IAuthenticatedApimClient expenseClient)
         {
@@ -57,6 +59,8 @@ namespace DralaVan.Modules.Expense.ViewModels
             GoHomeCommand = new RelayCommand(async () => await GoBack());
             BackCommand = new RelayCommand(async () => await GoBack());
             SendCommand = new AsyncRelayCommand(ExecuteSendCommand);
+            VendorTapped = new RelayCommand(async () => await Shell.Current.GoToAsync("ExpenseVendors"));
+            AttendeesTapped = new RelayCommand(async () => await Shell.Current.GoToAsync("Attendees"));
         }
 
         public new async void ApplyQueryAttributes(IDictionary<string, object> query)
@@ -66,6 +70,9 @@ namespace DralaVan.Modules.Expense.ViewModels
                 _report = report as ExpenseReport;
             if (query.TryGetValue("selectedAttachment", out var receipt))
                 _receipt = receipt as ReceiptImage;
+            // Removed once taken, so coming back from Attendees keeps what was typed since.
+            if (query.Remove("SelectedVendor", out var vendor))
+                Vendor.Value = vendor as string;
             if (query.TryGetValue("receiptOCRDetails", out var ocr) && ocr is IEnumerable<OCRResponse> details)
             {
                 var total = details.FirstOrDefault()?.results?.FirstOrDefault(r => r.FieldName.Equals("total", StringComparison.OrdinalIgnoreCase));
@@ -267,8 +274,11 @@ namespace DralaVan.Modules.Expense.ViewModels
         public new void ApplyQueryAttributes(IDictionary<string, object> query)
         {
             base.ApplyQueryAttributes(query);
-            if (query.TryGetValue("SelectedAttendee", out var attendee) && attendee is Attendee added && !Attendees.Any(a => a.Name == added.Name))
-                Attendees.Add(added);
+            // One picked from the search (AddAttendees) or a new one (AddNewAttendee); removed once
+            // taken, as Shell hands the page its earlier keys again.
+            foreach (var key in new[] { "SelectedAttendee", "AddNewAttendeeName" })
+                if (query.Remove(key, out var attendee) && attendee is Attendee added && !Attendees.Any(a => a.Name == added.Name))
+                    Attendees.Add(added);
             ShowAttendeeAdded = Attendees.Any();
         }
     }

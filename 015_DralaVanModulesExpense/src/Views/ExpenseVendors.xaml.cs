@@ -189,7 +189,7 @@ namespace DralaVan.Modules.Expense.Views
             var vendorTemplate = new DataTemplate(() =>
             {
                 var vendorTap = new TapGestureRecognizer();
-                vendorTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.DataTemplateTappedCommand", source: vmVendorPage));
+                vendorTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.VendorNameTappedCommand", source: vmVendorPage));
                 vendorTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
 
                 var lblVendorName = new Label

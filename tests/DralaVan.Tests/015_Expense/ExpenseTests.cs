@@ -143,6 +143,29 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void AddExpense_TakesARecentVendor_AndListsTheChosenAttendees()
+        {
+            var phone = OpenExpenses();
+            phone.Run("goto AddExpenseItem");
+            phone.Run("tap Search vendor name");
+            phone.Run("tap Hilton Chicago");
+            Assert.Equal("Hilton Chicago", Vm<AddExpenseItemViewModel>(phone).Vendor.Value);
+
+            phone.Run("tap Attendees");
+            phone.Run("tap Add");
+            phone.Run("tap Sam Worker");
+            phone.Run("tap Add");
+            phone.Run("tap Add new attendee");
+            phone.Run("type Enter name Robin Guest");
+            phone.Run("tap Add new attendee");
+
+            var screen = phone.Run("show");
+            Assert.Contains("Sam Worker", screen);
+            Assert.Contains("Robin Guest", screen);
+            Assert.Equal("Attendees", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
         public void ItemizedExpense_ListsItsItems_AndAnItemIsSaved()
         {
             var phone = OpenExpenses();
