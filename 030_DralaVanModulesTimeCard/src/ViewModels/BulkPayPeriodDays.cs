@@ -13,7 +13,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
     /// </summary>
     internal static class BulkPayPeriodDays
     {
-        public static async Task<(PeriodDetails Period, List<PayPeriod> Days)> Load(IAuthenticatedApimClient apimClient, IAppUtil appUtil)
+        public static async Task<(string DatesText, List<PayPeriod> Days)> Load(IAuthenticatedApimClient apimClient, IAppUtil appUtil)
         {
             var summary = await apimClient.CreateService<ITimeCardService>()
                 .GetEmployeeTimeCardSummary(appUtil.SelectedClient.ClientId, appUtil.SelectedClient.EmployeeUid ?? 0);
@@ -35,7 +35,32 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                     });
                 }
             }
-            return (period, days);
+            return (period == null ? string.Empty : $"{period.Start:MMM dd} - {period.End:MMM dd, yyyy}", days);
+        }
+
+        /// <summary>Sets a picked time as the row's in (start) or out (end) time.</summary>
+        public static void SetTime(PayPeriodHours hours, bool isStartDate, DateTime at)
+        {
+            if (isStartDate)
+            {
+                hours.StartDate = at;
+                hours.StartHourString = at.ToString("hh:mm tt");
+            }
+            else
+            {
+                hours.EndDate = at;
+                hours.EndHourString = at.ToString("hh:mm tt");
+            }
+        }
+
+        /// <summary>Clears an out time that is not after its in time; true when it did.</summary>
+        public static bool ClearOutBeforeIn(PayPeriodHours hours)
+        {
+            if (hours?.StartDate == null || hours.EndDate == null || hours.EndDate > hours.StartDate)
+                return false;
+            hours.EndDate = null;
+            hours.EndHourString = null;
+            return true;
         }
     }
 }

@@ -51,9 +51,8 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                 return;
             try
             {
-                var (period, days) = await BulkPayPeriodDays.Load(_apimClient, _appUtil);
+                (PayPeriodDatesText, var days) = await BulkPayPeriodDays.Load(_apimClient, _appUtil);
                 PayPeriods = new ObservableCollection<PayPeriod>(days);
-                PayPeriodDatesText = period == null ? string.Empty : $"{period.Start:MMM dd} - {period.End:MMM dd, yyyy}";
             }
             catch (Exception e)
             {
@@ -74,29 +73,15 @@ namespace DralaVan.Modules.TimeCard.ViewModels
             hours ??= PunchHours;
             if (time == null)
                 return;
-            var at = DateTime.Today.Add(time.Value);
-            if (isStartDate)
-            {
-                hours.StartDate = at;
-                hours.StartHourString = at.ToString("hh:mm tt");
-            }
-            else
-            {
-                hours.EndDate = at;
-                hours.EndHourString = at.ToString("hh:mm tt");
-            }
+            BulkPayPeriodDays.SetTime(hours, isStartDate, DateTime.Today.Add(time.Value));
         }
 
         /// <summary>An out time before its in time is cleared, with the code's message.</summary>
         public async void ValidateTime(bool isStartDate, PayPeriodHours hours)
         {
             hours ??= PunchHours;
-            if (hours.StartDate != null && hours.EndDate != null && hours.EndDate <= hours.StartDate)
-            {
-                hours.EndDate = null;
-                hours.EndHourString = null;
+            if (BulkPayPeriodDays.ClearOutBeforeIn(hours))
                 await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("InvalidPunchTime"), TextHelper.GetText("AlertOk"));
-            }
         }
 
         [RelayCommand]

@@ -53,9 +53,8 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         {
             try
             {
-                var (period, days) = await BulkPayPeriodDays.Load(_apimClient, _appUtil);
+                (PayPeriodDatesText, var days) = await BulkPayPeriodDays.Load(_apimClient, _appUtil);
                 PayPeriods = new ObservableCollection<PayPeriod>(days);
-                PayPeriodDatesText = period == null ? string.Empty : $"{period.Start:MMM dd} - {period.End:MMM dd, yyyy}";
             }
             catch (Exception e)
             {

@@ -70,9 +70,8 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                 return;
             try
             {
-                var (period, days) = await BulkPayPeriodDays.Load(_apimClient, _appUtil);
+                (PayPeriodDatesText, var days) = await BulkPayPeriodDays.Load(_apimClient, _appUtil);
                 PayPeriods = new ObservableCollection<PayPeriod>(days);
-                PayPeriodDatesText = period == null ? string.Empty : $"{period.Start:MMM dd} - {period.End:MMM dd, yyyy}";
                 CalculateTotalHours();
             }
             catch (Exception e)
@@ -86,27 +85,14 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         {
             if (hours == null || updatedDate == null)
                 return;
-            if (isStartDate)
-            {
-                hours.StartDate = updatedDate;
-                hours.StartHourString = updatedDate.Value.ToString("hh:mm tt");
-            }
-            else
-            {
-                hours.EndDate = updatedDate;
-                hours.EndHourString = updatedDate.Value.ToString("hh:mm tt");
-            }
+            BulkPayPeriodDays.SetTime(hours, isStartDate, updatedDate.Value);
         }
 
         /// <summary>An out time before its in time is cleared, with the code's message.</summary>
         public async void ValidateTime(bool isStartDate, PayPeriodHours hours)
         {
-            if (hours?.StartDate != null && hours.EndDate != null && hours.EndDate <= hours.StartDate)
-            {
-                hours.EndDate = null;
-                hours.EndHourString = null;
+            if (BulkPayPeriodDays.ClearOutBeforeIn(hours))
                 await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("InvalidPunchTime"), TextHelper.GetText("AlertOk"));
-            }
             CalculateTotalHours();
         }
 
