@@ -213,9 +213,8 @@ public partial class EditImmunizationViewModel : ViewModelBase
             ValidationMessage = TextHelper.GetText("ImmunizationRequiredFields");
             return;
         }
-        try
+        await ProfileChangeHelper.SendAsync(async () =>
         {
-            _activityIndicator.ShowActivityIndicator();
             var client = _appUtil.SelectedClient;
             var employeeUid = client.EmployeeUid.GetValueOrDefault();
             // New files go up with their content; the record's stored ones are kept as they are.
@@ -251,28 +250,7 @@ public partial class EditImmunizationViewModel : ViewModelBase
                 };
                 response = IsEdit ? await _immunizationApi.UpdateImmunizationRecord(immunization) : await _immunizationApi.CreateImmunizationRecord(client.ClientId, employeeUid, immunization);
             }
-            if (response.IsSuccessStatusCode)
-            {
-                _toastHelper.ShowToast(TextHelper.GetText("ImmunizationRecordSaved"), true);
-                await GoBackAndRefresh();
-            }
-            else
-            {
-                await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-            }
-        }
-        catch (AppNetworkError)
-        {
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
-        }
-        catch (Exception ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-        }
-        finally
-        {
-            _activityIndicator.HideActivityIndicator();
-        }
+            return response.IsSuccessStatusCode;
+        }, "ImmunizationRecordSaved", () => GoBackAndRefresh(), _activityIndicator, _toastHelper, _alertsHelper, _logger);
     }
 }

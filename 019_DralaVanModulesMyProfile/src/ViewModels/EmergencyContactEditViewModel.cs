@@ -108,36 +108,14 @@ public partial class EmergencyContactEditViewModel : ViewModelBase
             Email = Email,
             IsPrimary = IsPrimary
         };
-        try
+        await ProfileChangeHelper.SendAsync(async () =>
         {
-            _activityIndicator.ShowActivityIndicator();
             var client = _appUtil.SelectedClient;
             var employeeUid = client.EmployeeUid.GetValueOrDefault();
             var response = IsEdit
                 ? await _employeeProfileApi.UpdateEmergencyContacts(client.ClientId, employeeUid, model.Id, model)
                 : await _employeeProfileApi.AddEmergencyContact(client.ClientId, employeeUid, model);
-            if (response.StatusCode == HttpStatusCode.OK)
-            {
-                _toastHelper.ShowToast(TextHelper.GetText("EmergencyContactSaved"), true);
-                await GoBackAndRefresh();
-            }
-            else
-            {
-                await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-            }
-        }
-        catch (AppNetworkError)
-        {
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
-        }
-        catch (Exception ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-        }
-        finally
-        {
-            _activityIndicator.HideActivityIndicator();
-        }
+            return response.StatusCode == HttpStatusCode.OK;
+        }, "EmergencyContactSaved", () => GoBackAndRefresh(), _activityIndicator, _toastHelper, _alertsHelper, _logger);
     }
 }

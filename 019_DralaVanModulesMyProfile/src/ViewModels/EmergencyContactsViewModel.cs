@@ -100,27 +100,7 @@ public partial class EmergencyContactsViewModel : ViewModelBase
                 string.Format(TextHelper.GetText("DeleteEmergencyContactQuestion"), contact.FullName),
                 TextHelper.GetText("Delete"), TextHelper.GetText("Cancel")))
             return;
-        try
-        {
-            var response = await _employeeProfileApi.DeleteEmergencyContact(_appUtil.TenantId, _appUtil.PersonId, contact.Id.ToString());
-            if (response.StatusCode == HttpStatusCode.OK)
-            {
-                _toastHelper.ShowToast(TextHelper.GetText("EmergencyContactDeleted"), true);
-                await LoadEmergencyContacts();
-            }
-            else
-            {
-                await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-            }
-        }
-        catch (AppNetworkError)
-        {
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
-        }
-        catch (Exception ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-        }
+        await ProfileChangeHelper.SendAsync(async () => (await _employeeProfileApi.DeleteEmergencyContact(_appUtil.TenantId, _appUtil.PersonId, contact.Id.ToString())).StatusCode == HttpStatusCode.OK,
+            "EmergencyContactDeleted", LoadEmergencyContacts, null, _toastHelper, _alertsHelper, _logger);
     }
 }

@@ -130,32 +130,7 @@ public partial class PendingChangesViewModel : ViewModelBase
             await Shell.Current.GoToAsync("CancelPendingChanges", new Dictionary<string, object> { { "InstanceId", _checkpointInstanceUid } });
             return;
         }
-        try
-        {
-            _activityIndicator.ShowActivityIndicator();
-            var response = await _employeeProfileApi.CancelPendingChanges(_checkpointInstanceUid);
-            if (response.StatusCode == HttpStatusCode.OK)
-            {
-                _toastHelper.ShowToast(TextHelper.GetText("CancelPendingSuccessMessage"), true);
-                await GoBackAndRefresh();
-            }
-            else
-            {
-                await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-            }
-        }
-        catch (AppNetworkError)
-        {
-            await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
-        }
-        catch (Exception ex)
-        {
-            _logger.ReportException(ex);
-            await _alertsHelper.DisplayAlertAsyncWithResourceKeys("Error", "UnknownError", "AlertOk");
-        }
-        finally
-        {
-            _activityIndicator.HideActivityIndicator();
-        }
+        await ProfileChangeHelper.SendAsync(async () => (await _employeeProfileApi.CancelPendingChanges(_checkpointInstanceUid)).StatusCode == HttpStatusCode.OK,
+            "CancelPendingSuccessMessage", () => GoBackAndRefresh(), _activityIndicator, _toastHelper, _alertsHelper, _logger);
     }
 }
