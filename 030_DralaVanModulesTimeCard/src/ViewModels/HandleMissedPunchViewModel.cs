@@ -98,23 +98,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         {
             if (PunchData == null)
                 return;
-            try
-            {
-                var response = await call(_apimClient.CreateService<ITimeCardService>());
-                if (response.IsSuccessStatusCode)
-                {
-                    _toastHelper.ShowToast(TextHelper.GetText(doneKey), true);
-                    await GoBackAndRefresh();
-                }
-                else
-                {
-                    await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("UnknownError"), TextHelper.GetText("AlertOk"));
-                }
-            }
-            catch (Exception e)
-            {
-                _logger.ReportException(e);
-            }
+            await PunchReviewRequest.Send(call, doneKey, () => GoBackAndRefresh(), _apimClient, _toastHelper, _alertsHelper, _logger);
         }
     }
 }
