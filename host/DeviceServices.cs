@@ -45,6 +45,7 @@ namespace DralaVan.Host
             var camera = new SampleImagePicker(DataFolder);
             SetHook(typeof(Microsoft.Maui.Media.MediaPicker), "SetDefault", camera);
             SetHook(typeof(FilePicker), "SetDefault", camera);
+            SetHook(typeof(Microsoft.Maui.Devices.Sensors.Geolocation), "SetDefault", new PhoneGeolocation());
             DevicePermissions.Install();
             Android.App.Application.Context = new PhoneContext(OpenedUrls);
             Microsoft.Maui.Controls.DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, PhoneFontSizes>();
@@ -278,9 +279,8 @@ namespace DralaVan.Host
         }
 
         /// <summary>
-        /// The permission dialogs: the user allows the camera, photos and notifications (the
-        /// phone has no location service, so location stays as net10.0 leaves it). net10.0's
-        /// Essentials have no hook for permissions, so their check and request are patched.
+        /// The permission dialogs: the user allows the camera, photos, notifications and location.
+        /// net10.0's Essentials have no hook for permissions, so their check and request are patched.
         /// </summary>
         private static class DevicePermissions
         {
@@ -294,11 +294,34 @@ namespace DralaVan.Host
 
             private static bool Answer(object __instance, ref Task<PermissionStatus> __result)
             {
-                if (__instance is not (Permissions.Camera or Permissions.Photos or Permissions.PostNotifications))
+                if (__instance is not (Permissions.Camera or Permissions.Photos or Permissions.PostNotifications or Permissions.LocationWhenInUse or Permissions.LocationAlways))
                     return true;
                 __result = Task.FromResult(PermissionStatus.Granted);
                 return false;
             }
+        }
+
+        /// <summary>The phone's location service: a fix at the device's one sample position, also given once to a listener that starts.</summary>
+        public sealed class PhoneGeolocation : Microsoft.Maui.Devices.Sensors.IGeolocation
+        {
+            public static Microsoft.Maui.Devices.Sensors.Location Position => new(41.8781, -87.6298) { Accuracy = 5, Timestamp = DateTimeOffset.UtcNow };
+
+            public bool IsListeningForeground { get; private set; }
+            public bool IsEnabled => true;
+            public event EventHandler<Microsoft.Maui.Devices.Sensors.GeolocationLocationChangedEventArgs> LocationChanged;
+            public event EventHandler<Microsoft.Maui.Devices.Sensors.GeolocationListeningFailedEventArgs> ListeningFailed { add { } remove { } }
+
+            public Task<Microsoft.Maui.Devices.Sensors.Location> GetLastKnownLocationAsync() => Task.FromResult(Position);
+            public Task<Microsoft.Maui.Devices.Sensors.Location> GetLocationAsync(Microsoft.Maui.Devices.Sensors.GeolocationRequest request, CancellationToken cancelToken) => Task.FromResult(Position);
+
+            public Task<bool> StartListeningForegroundAsync(Microsoft.Maui.Devices.Sensors.GeolocationListeningRequest request)
+            {
+                IsListeningForeground = true;
+                Task.Run(() => LocationChanged?.Invoke(this, new Microsoft.Maui.Devices.Sensors.GeolocationLocationChangedEventArgs(Position)));
+                return Task.FromResult(true);
+            }
+
+            public void StopListeningForeground() => IsListeningForeground = false;
         }
 
         private sealed class RecordingDialer : Microsoft.Maui.ApplicationModel.Communication.IPhoneDialer

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Reflection;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
@@ -20,6 +21,7 @@ namespace DralaVan.Host
         private static Phone _started;
         private readonly List<string> _toasts = new();
         private bool _busy;
+        private int _urlsShown;
         private MauiContext _context;
         private Dialog _dialog;
 
@@ -52,6 +54,8 @@ namespace DralaVan.Host
             if (_started != null)
                 throw new InvalidOperationException("The app is already running in this process.");
             var phone = _started = new Phone(dataFolder ?? Path.Combine(Path.GetTempPath(), "dralavan-host-" + Guid.NewGuid().ToString("N")));
+            // The phone is set to English (US).
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             phone.Ui = new UiThread();
             DispatcherProvider.SetCurrent(phone.Ui);
             phone.Device.Install(phone.Ui);
@@ -171,7 +175,10 @@ namespace DralaVan.Host
             var rest = space < 0 ? "" : line[(space + 1)..].Trim();
             string result;
             if (verb != "show")
+            {
                 lock (_toasts) _toasts.Clear();
+                _urlsShown = Device.OpenedUrls.Count;
+            }
             try
             {
                 result = verb switch
@@ -179,10 +186,13 @@ namespace DralaVan.Host
                     "show" => RunOnUi(Show),
                     "tap" => Ui.Run(() => Tap(rest), TimeSpan.FromSeconds(30)),
                     "type" => RunOnUi(() => Type(rest)),
+                    "pick" => RunOnUi(() => Pick(rest)),
+                    "search" => RunOnUi(() => Search(rest)),
+                    "refresh" => RunOnUi(Refresh),
                     "back" => Ui.Run(Back, TimeSpan.FromSeconds(30)),
                     "goto" => Ui.Run(async () => { await Shell.Current.GoToAsync(rest); return ""; }, TimeSpan.FromSeconds(30)),
                     "" => "",
-                    _ => "commands: show, tap <text>, type <field> <text>, back, goto <route>, quit"
+                    _ => "commands: show, tap <text> [#n], type <field> <text>, pick <picker> <item>, search <field> <text>, refresh, back, goto <route>, quit"
                 };
             }
             catch (Exception ex)
@@ -213,6 +223,8 @@ namespace DralaVan.Host
             }
             foreach (var toast in Toasts)
                 sb.AppendLine("[toast] " + toast);
+            foreach (var url in Device.OpenedUrls.Skip(_urlsShown))
+                sb.AppendLine("[opened] " + url);
             if (_busy)
                 sb.AppendLine("[busy]");
             if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
@@ -239,9 +251,10 @@ namespace DralaVan.Host
         /// <summary>Every visible element that shows text or takes touch, in tree order, as a line of text.</summary>
         private IEnumerable<(Element, string)> Screen(Element root)
         {
+            var fields = Fields(root).ToDictionary(f => f.field, f => f.names[0]);
             foreach (var element in Visible(root))
             {
-                var line = Describe(element);
+                var line = Describe(element, element is View v ? fields.GetValueOrDefault(v) : null);
                 if (line != null) yield return (element, line);
             }
         }
@@ -258,13 +271,40 @@ namespace DralaVan.Host
         private IEnumerable<Element> Children(Element element)
         {
             if (element is ItemsView || element is ListView)
-                return ItemViews(element).Select(i => i.view);
+            {
+                var items = ItemViews(element).Select(i => i.view).ToList();
+                return Extra(element, "Header").Concat(items).Concat(Extra(element, "Footer"))
+                    .Concat(items.Count == 0 ? Extra(element, "EmptyView") : Enumerable.Empty<Element>());
+            }
             if (element is Page && element is not ContentPage)
                 return Enumerable.Empty<Element>();
             return ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>();
         }
 
+        /// <summary>
+        /// A list's Header, Footer or EmptyView as the platform list shows it: the view itself, or its
+        /// template made for it (a plain text one as a label), in the list's binding context.
+        /// </summary>
+        private IEnumerable<Element> Extra(Element list, string part)
+        {
+            var type = list.GetType();
+            var value = type.GetProperty(part)?.GetValue(list);
+            var template = type.GetProperty(part + "Template")?.GetValue(list) as DataTemplate;
+            if (value == null && template == null) yield break;
+            if (!_extraViews.TryGetValue((list, part), out var made) || made.value != value)
+            {
+                var view = value as View ?? template?.CreateContent() as View ?? new Label { Text = value.ToString() };
+                if (value is not View && template != null) view.BindingContext = value ?? list.BindingContext;
+                if (view.Parent == null) view.Parent = list;
+                made = (value, view);
+                _extraViews[(list, part)] = made;
+            }
+            yield return made.view;
+        }
+
+        private readonly Dictionary<(Element, string), (object value, View view)> _extraViews = new();
         private readonly Dictionary<(Element, object), Element> _itemViews = new();
+        private readonly HashSet<Element> _itemViewSet = new();
 
         /// <summary>The item views of a list, made from its item template as the platform list would.</summary>
         private IEnumerable<(object item, Element view)> ItemViews(Element list)
@@ -280,6 +320,8 @@ namespace DralaVan.Host
                 {
                     view = MakeItemView(list, item);
                     _itemViews[(list, item)] = view;
+                    _itemViewSet.Add(view);
+                    if (view.Parent is Cell cell) _itemViewSet.Add(cell);
                 }
                 yield return (item, view);
             }
@@ -304,7 +346,7 @@ namespace DralaVan.Host
             return view;
         }
 
-        private static string Describe(Element e)
+        private string Describe(Element e, string name)
         {
             switch (e)
             {
@@ -312,21 +354,21 @@ namespace DralaVan.Host
                     var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
                     return string.IsNullOrWhiteSpace(text) ? null : (Tappable(label) ? "[link] " : "") + text.Trim();
                 case Button button:
-                    return string.IsNullOrEmpty(button.Text) ? null : "[button] " + button.Text + (button.IsEnabled ? "" : " (disabled)");
+                    return string.IsNullOrEmpty(TextOf(button)) ? null : "[button] " + TextOf(button) + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton image:
                     return "[button] " + FieldName(image);
                 case Entry entry:
-                    return $"[entry] {FieldName(entry)}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}";
+                    return $"[entry] {name}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}";
                 case Editor editor:
-                    return $"[entry] {FieldName(editor)}: {editor.Text}";
+                    return $"[entry] {name}: {editor.Text}";
                 case SearchBar search:
-                    return $"[search] {FieldName(search)}: {search.Text}";
+                    return $"[search] {name}: {search.Text}";
                 case Picker picker:
-                    return $"[picker] {picker.Title}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : picker.SelectedItem)}";
+                    return $"[picker] {name}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : picker.SelectedItem)} ({string.Join(" | ", picker.Items)})";
                 case DatePicker date:
-                    return $"[date] {date.Date:d}";
+                    return $"[date] {name}: {date.Date:d}";
                 case TimePicker time:
-                    return $"[time] {time.Time}";
+                    return $"[time] {name}: {time.Time:hh\\:mm}";
                 case CheckBox check:
                     return $"[{(check.IsChecked ? "x" : " ")}] {FieldName(check)}";
                 case Switch sw:
@@ -336,15 +378,42 @@ namespace DralaVan.Host
                 case ActivityIndicator busy when busy.IsRunning:
                     return "[busy]";
                 case WebView web:
-                    return "[web] " + (web.Source as UrlWebViewSource)?.Url;
+                    return "[web] " + WebText(web);
             }
-            return null;
+            var icon = IconName(e);
+            return icon == null ? null : "[icon] " + icon;
         }
 
-        private static bool Touchable(Element e)
+        /// <summary>What a web view shows: its address, or the text of its HTML.</summary>
+        private static string WebText(WebView web) => web switch
+        {
+            DralaVan.Shared.Controls.CustomWebView custom when !string.IsNullOrEmpty(custom.Uri) => custom.Uri,
+            _ when web.Source is UrlWebViewSource url => url.Url,
+            _ when web.Source is HtmlWebViewSource html => System.Net.WebUtility.HtmlDecode(
+                System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(html.Html ?? "", "<(script|style)[^>]*>.*?</\\1>|<[^>]+>", " ",
+                    System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase), "\\s+", " ").Trim()),
+            _ => null
+        };
+
+        /// <summary>
+        /// The name of a control that takes a tap and shows no text (an image, an icon, a layout
+        /// around them): its AutomationId, else its x:Name, else its image's; null for others.
+        /// </summary>
+        private string IconName(Element e)
+        {
+            if (e is not View v || e is Label or Button or ImageButton or InputView or Picker ||
+                !v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() ||
+                Visible(e).Any(d => d != e && (!string.IsNullOrWhiteSpace(TextOf(d)) || d is View dv && dv.GestureRecognizers.OfType<TapGestureRecognizer>().Any())))
+                return null;
+            var named = Visible(e).OfType<VisualElement>().Select(x => !string.IsNullOrEmpty(x.AutomationId) ? x.AutomationId : x.StyleId)
+                .FirstOrDefault(n => !string.IsNullOrEmpty(n));
+            return named ?? Visible(e).OfType<Image>().Select(i => (i.Source as FileImageSource)?.File).FirstOrDefault(f => !string.IsNullOrEmpty(f));
+        }
+
+        private bool Touchable(Element e)
             => e is Button or ImageButton or CheckBox or Switch or RadioButton || Tappable(e) ||
                (e as Label)?.FormattedText?.Spans.Any(s => s.GestureRecognizers.Count > 0) == true ||
-               Ancestors(e).Any(a => a.Parent is ItemsView or ListView);
+               Ancestors(e).Any(_itemViewSet.Contains);
 
         private static IEnumerable<Element> Ancestors(Element e)
         {
@@ -365,13 +434,49 @@ namespace DralaVan.Host
             Entry entry when !string.IsNullOrEmpty(entry.Placeholder) => entry.Placeholder,
             Editor editor when !string.IsNullOrEmpty(editor.Placeholder) => editor.Placeholder,
             SearchBar search when !string.IsNullOrEmpty(search.Placeholder) => search.Placeholder,
+            Picker picker when !string.IsNullOrEmpty(picker.Title) => picker.Title,
             _ => !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId : e.StyleId ?? ""
         };
+
+        /// <summary>
+        /// The fields a user fills (entries, pickers, date and time pickers), in screen order, each
+        /// with the names it goes by: its placeholder or title, AutomationId, x:Name, and the label
+        /// shown just before it (its first name when it has no placeholder, title or AutomationId).
+        /// </summary>
+        private List<(View field, string[] names)> Fields(Element root)
+        {
+            var fields = new List<(View, string[])>();
+            string label = null;
+            foreach (var e in Visible(root))
+            {
+                if (e is Label l && !string.IsNullOrWhiteSpace(TextOf(l)))
+                    label = TextOf(l).Trim();
+                if (e is not (InputView or Picker or DatePicker or TimePicker)) continue;
+                var own = FieldName((View)e);
+                var names = (own.Length > 0 && (own != e.StyleId || ((View)e).AutomationId == own) ? new[] { own, e.StyleId, label } : new[] { label, e.StyleId })
+                    .Where(n => !string.IsNullOrEmpty(n)).Distinct().ToArray();
+                fields.Add(((View)e, names.Length > 0 ? names : new[] { "" }));
+                label = null;
+            }
+            return fields;
+        }
+
+        /// <summary>The field that <paramref name="rest"/> begins with the name of (the longest name wins), and what follows the name.</summary>
+        private (View field, string text, string error) FindField(string rest, Func<View, bool> kind)
+        {
+            var fields = Fields(FindCurrentPage()).Where(f => kind(f.field)).ToList();
+            var match = fields.SelectMany(f => f.names.Where(n => n.Length > 0).Select(n => (f.field, name: n)))
+                .Where(f => rest.StartsWith(f.name + " ", StringComparison.OrdinalIgnoreCase) || rest.Equals(f.name, StringComparison.OrdinalIgnoreCase))
+                .OrderByDescending(f => f.name.Length).FirstOrDefault();
+            if (match.field == null)
+                return (null, null, $"no field for '{rest}' (fields: {string.Join(", ", fields.Select(f => f.names[0]))})");
+            return (match.field, rest.Length > match.name.Length ? rest[(match.name.Length + 1)..] : "", null);
+        }
 
         private static string TextOf(Element e) => e switch
         {
             Label l => l.FormattedText != null ? string.Concat(l.FormattedText.Spans.Select(s => s.Text)) : l.Text,
-            Button b => b.Text,
+            Button b => !string.IsNullOrEmpty(b.Text) ? b.Text : !string.IsNullOrEmpty(FieldName(b)) ? FieldName(b) : (b.ImageSource as FileImageSource)?.File,
             ImageButton ib => FieldName(ib),
             RadioButton r => r.Content?.ToString(),
             CheckBox c => FieldName(c),
@@ -396,11 +501,17 @@ namespace DralaVan.Host
             if (tool != null) { ((IMenuItemController)tool).Activate(); return ""; }
 
             var visible = Visible(page).ToList();
+            // "#n" after the text: the n-th control on screen that the text names (a row's icon).
+            var nth = System.Text.RegularExpressions.Regex.Match(text, @"^(.*\S)\s+#(\d+)$");
+            var index = nth.Success ? int.Parse(nth.Groups[2].Value) - 1 : 0;
+            if (nth.Success) text = nth.Groups[1].Value;
             // What the text names: an exact match before a partial one, a control that takes
-            // touch before plain text.
-            var exact = visible.Where(e => string.Equals(TextOf(e)?.Trim(), text, StringComparison.OrdinalIgnoreCase)).ToList();
+            // touch before plain text; an icon by its exact name.
+            var exact = visible.Where(e => string.Equals(TextOf(e)?.Trim(), text, StringComparison.OrdinalIgnoreCase) ||
+                                           string.Equals(IconName(e), text, StringComparison.OrdinalIgnoreCase)).ToList();
             var partial = visible.Where(e => TextOf(e)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true).ToList();
-            var target = exact.FirstOrDefault(Touchable) ?? exact.FirstOrDefault() ?? partial.FirstOrDefault(Touchable) ?? partial.FirstOrDefault();
+            var candidates = new[] { exact.Where(Touchable), exact, partial.Where(Touchable), partial }.FirstOrDefault(c => c.Any()) ?? exact;
+            var target = candidates.Skip(index).FirstOrDefault();
             if (target == null)
             {
                 var tab = Tabs().FirstOrDefault(t => string.Equals(t.Title, text, StringComparison.OrdinalIgnoreCase));
@@ -444,14 +555,14 @@ namespace DralaVan.Host
                     var tap = v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
                     if (tap != null) { Fire(tap, v); return ""; }
                 }
-                if (x.Parent is SelectableItemsView list && list.SelectionMode != SelectionMode.None)
+                if (x.Parent is SelectableItemsView list && list.SelectionMode != SelectionMode.None && _itemViewSet.Contains(x))
                 {
                     var item = x.BindingContext;
                     if (list.SelectionMode == SelectionMode.Single) list.SelectedItem = item;
                     else list.SelectedItems.Add(item);
                     return "";
                 }
-                if (x.Parent is ListView listView)
+                if (x.Parent is ListView listView && _itemViewSet.Contains(x))
                 {
                     var index = listView.ItemsSource.Cast<object>().ToList().IndexOf(x.BindingContext);
                     listView.NotifyRowTapped(index, null);
@@ -473,15 +584,65 @@ namespace DralaVan.Host
                 DialogInput = rest.Contains(' ') ? rest[(rest.IndexOf(' ') + 1)..] : rest;
                 return "";
             }
-            var page = FindCurrentPage();
-            var fields = Visible(page).OfType<InputView>()
-                .Select(f => (field: (VisualElement)f, name: FieldName(f))).Where(f => f.name.Length > 0).ToList();
-            var match = fields.Where(f => rest.StartsWith(f.name + " ", StringComparison.OrdinalIgnoreCase) || rest.Equals(f.name, StringComparison.OrdinalIgnoreCase))
-                .OrderByDescending(f => f.name.Length).FirstOrDefault();
-            if (match.field == null)
-                return $"no field for '{rest}' (fields: {string.Join(", ", fields.Select(f => f.name))})";
-            var text = rest.Length > match.name.Length ? rest[(match.name.Length + 1)..] : "";
-            ((InputView)match.field).Text = text;
+            var (field, text, error) = FindField(rest, f => f is InputView or DatePicker or TimePicker);
+            if (field == null) return error;
+            // As a user does: into the field, the text (or the date or time chosen), then on to the
+            // next one (the keyboard's Done, then the field loses focus).
+            ((IView)field).IsFocused = true;
+            switch (field)
+            {
+                case DatePicker date:
+                    date.Date = DateTime.Parse(text, CultureInfo.CurrentCulture).Date;
+                    break;
+                case TimePicker time:
+                    time.Time = DateTime.Parse(text, CultureInfo.CurrentCulture).TimeOfDay;
+                    break;
+                default:
+                    ((InputView)field).Text = text;
+                    break;
+            }
+            (field as Entry)?.SendCompleted();
+            (field as Editor)?.SendCompleted();
+            ((IView)field).IsFocused = false;
+            return "";
+        }
+
+        /// <summary>Chooses the item shown as <c>item</c> from a picker's list, as a user does in the picker's dialog.</summary>
+        private string Pick(string rest)
+        {
+            var (field, text, error) = FindField(rest, f => f is Picker);
+            if (field == null) return error;
+            var picker = (Picker)field;
+            var index = picker.Items.ToList().FindIndex(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase));
+            if (index < 0) index = picker.Items.ToList().FindIndex(i => i?.Contains(text, StringComparison.OrdinalIgnoreCase) == true);
+            if (index < 0) return $"no '{text}' in the picker ({string.Join(" | ", picker.Items)})";
+            ((IView)picker).IsFocused = true;
+            picker.SelectedIndex = index;
+            ((IView)picker).IsFocused = false;
+            return "";
+        }
+
+        /// <summary>Types into a search box and presses the keyboard's search key.</summary>
+        private string Search(string rest)
+        {
+            var (field, text, error) = FindField(rest, f => f is SearchBar);
+            if (field == null) return error;
+            var search = (SearchBar)field;
+            search.Text = text;
+            search.OnSearchButtonPressed();
+            return "";
+        }
+
+        /// <summary>Pulls the page's list down to refresh it (a RefreshView, or a ListView with pull-to-refresh).</summary>
+        private string Refresh()
+        {
+            var visible = Visible(FindCurrentPage()).ToList();
+            if (visible.OfType<RefreshView>().FirstOrDefault(r => r.IsEnabled) is { } refresh)
+                refresh.IsRefreshing = true;
+            else if (visible.OfType<ListView>().FirstOrDefault(l => l.IsPullToRefreshEnabled) is { } list)
+                list.BeginRefresh();
+            else
+                return "nothing to refresh here";
             return "";
         }
 

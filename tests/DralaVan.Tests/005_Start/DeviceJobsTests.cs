@@ -55,6 +55,48 @@ namespace DralaVan.Tests.Start
             Assert.Equal(2, TestApp.Server.Requests.Count(r => r.Path.EndsWith("/chat/token")));
         }
 
+        [Fact]
+        public void CreatePunch_FromHome_SendsThePhonesPosition()
+        {
+            var phone = SignInToHome();
+            var appUtil = phone.Services.GetRequiredService<IAppUtil>();
+            appUtil.LastPunchCreatedTimeOnDevice = DateTime.MinValue;
+            TestApp.Server.ClearRequests();
+
+            // the phone grants the location permission and its location service gives the position
+            phone.Run("tap Create Punch");
+            appUtil.LastPunchCreatedTimeOnDevice = DateTime.MinValue;
+
+            var punch = TestApp.Server.Requests.Single(r => r.Path.EndsWith("/time/submitpunch")).Body;
+            Assert.Contains("\"latitude\":41.8781", punch);
+            Assert.Contains("\"longitude\":-87.6298", punch);
+        }
+
+        [Fact]
+        public void RequestTimeOff_TheTypePickedAndTheDateTypedReachTheRequest()
+        {
+            var phone = SignInToHome();
+            phone.Run("goto RequestTimeOff");
+            var to = DateTime.Today.AddDays(2);
+
+            // the picker by the label before it, the date picker by its AutomationId
+            Assert.Equal("", phone.Run("pick Time off type SICK"));
+            Assert.Equal("", phone.Run("type toDatePicker " + to.ToString("MM/dd/yyyy")));
+            Assert.Contains("[date] toDatePicker: " + to.ToString("M/d/yyyy"), phone.Run("show"));
+            phone.Run("tap Request Time Off");
+
+            var body = TestApp.Server.Requests.Single(r => r.Method == "POST" && r.Path.EndsWith("/absencemanagement/timeOffRequests")).Body;
+            Assert.Contains("\"benefitCode\":\"SICK\"", body);
+            Assert.Contains("\"date\":\"" + to.ToString("yyyy-MM-dd"), body);
+        }
+
+        private static Host.Phone SignInToHome()
+        {
+            Auth.AuthFlow.SignIn("demo", "secret");
+            TestApp.Server.ClearRequests();
+            return TestApp.Phone;
+        }
+
         /// <summary>The chat SDK's client as the binding hands it to the listeners (its calls go to the Android stand-in).</summary>
         private static IConversationsClient ChatClient() => (IConversationsClient)Activator.CreateInstance(
             typeof(IConversationsClient).Assembly.GetType("Twilio.Conversations.IConversationsClientInvoker"),

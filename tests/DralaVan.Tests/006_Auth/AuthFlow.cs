@@ -64,8 +64,8 @@ namespace DralaVan.Tests.Auth
             LogOut();
             Phone.Run("type User name " + user);
             Run("tap Continue");
-            Phone.Run("type Password " + password);
-            Press("LoginButton");
+            // the keyboard's Done on the password signs in (LoginView binds its Completed to LoginCommand)
+            Run("type Password " + password);
             Run("show");
         }
 
