@@ -255,9 +255,9 @@ public partial class ManageTimeOffViewModel : ViewModelBase
 			{
 				await RefreshTimeOffData();
 			}
-			// First throws if the feature list has no FutureTimeOff entry. The catch below handles
-			// that.
-			_appUtil.Features.First(x => x.AppFeature == AppFeature.FutureTimeOff).ShouldRefreshTile = true;
+			// Home holds a FutureTimeOff tile only where one was built, and FeatureDataHelper builds
+			// none (a time-off approver gets the ApproveTimeOffRequest tile), so it may be missing.
+			_appUtil.Features.FirstOrDefault(x => x.AppFeature == AppFeature.FutureTimeOff)?.ShouldRefreshTile = true;
 			PageLoaded = true;
 		}
 		catch (Exception ex)

@@ -28,12 +28,15 @@ public partial class ManageTimeOff : ContentView
             var removedTimeOffRequest = message.Removed;
             if (BindingContext is ManageTimeOffViewModel viewModel && removedTimeOffRequest != null && viewModel.TimeOffRequests != null)
             {
-                var index = viewModel.TimeOffRequests.IndexOf(viewModel.TimeOffRequests.FirstOrDefault(x => x.TimeOffRequestId.Equals(removedTimeOffRequest.TimeOffRequestId)));
+                var decided = viewModel.TimeOffRequests.FirstOrDefault(x => x.TimeOffRequestId.Equals(removedTimeOffRequest.TimeOffRequestId));
+                var index = viewModel.TimeOffRequests.IndexOf(decided);
                 if (index < 0)
                     return;
                 lstRequests.ScrollTo(viewModel.TimeOffRequests[index >= 1 ? index - 1: 0], ScrollToPosition.Start, true);
                 await Task.Delay(1000);
-                viewModel.TimeOffRequests.Remove(viewModel.TimeOffRequests[index]);
+                // The list may have been reloaded meanwhile (on return from the details), so only the
+                // decided request itself goes, if it is still there.
+                viewModel.TimeOffRequests.Remove(decided);
             }
 
             var timeOffRequestId = message.RequestId;

@@ -29,7 +29,7 @@ public partial class TimeOff : ContentPage
     private void InitializeComponent()
     {
         vwTimeOff = this;
-        Title = "TimeOff";
+        SetValue(TitleProperty, Translate("TimeOff"));
         Shell.SetNavBarIsVisible(this, false);
         Shell.SetTabBarIsVisible(this, true);
         StyleId = "vwTimeOff";

@@ -208,6 +208,42 @@ namespace DralaVan.Tests.TimeOff
         }
 
         [Fact]
+        public void ManageTimeOff_ApproveThenDenyRemovesEachDecidedRequest() => WithAnswers("TwoPending", server =>
+        {
+            _phone.Run("type User name demo");
+            _phone.Run("tap Continue");
+            _phone.Run("type Password secret");
+            _phone.Run("tap Sign in");
+            _phone.Run("tap Time Off Requests");
+            Assert.Contains("Lee Helper", ShowWhen("Lee Helper"));
+            var errors = _phone.Ui.Errors.Count;
+
+            _phone.Run("tap Sam Worker");
+            ShowWhen("Holiday trip");
+            _phone.Run("tap Approved");
+            _phone.Run("tap OK");
+            Thread.Sleep(1500);
+            var screen = _phone.Run("show");
+            Assert.Contains("Lee Helper", screen);
+            Assert.DoesNotContain("Sam Worker", screen);
+
+            _phone.Run("tap Lee Helper");
+            ShowWhen("Deny");
+            _phone.Run("tap Deny");
+            _phone.Run("tap OK");
+            Thread.Sleep(1500);
+
+            Assert.DoesNotContain("Lee Helper", _phone.Run("show"));
+            Assert.Equal(errors, _phone.Ui.Errors.Count);
+            var sent = server.Requests.Where(r => r.Method == "PATCH" && r.Path.EndsWith("/updatemanagetimeoffrequeststatus")).Select(r => r.Body).ToList();
+            Assert.Equal(2, sent.Count);
+            Assert.Contains("\"status\":\"Approved\"", sent[0]);
+            Assert.Contains("7a0e4b20-0000-4000-8000-000000000001", sent[0]);
+            Assert.Contains("\"status\":\"Denied\"", sent[1]);
+            Assert.Contains("7a0e4b20-0000-4000-8000-000000000003", sent[1]);
+        });
+
+        [Fact]
         public void ManageTimeOff_DenyWithoutNoteSendsTheDefaultResponse()
         {
             _phone.RunOnUi(() => { Shell.Current.GoToAsync("ManageTimeOffDetail", new Dictionary<string, object>
