@@ -61,18 +61,20 @@ namespace DralaVan.Tests.Pay
         }
 
         [Fact]
-        public void Paperless_SigningAConsentSendsIt()
+        public void Paperless_SigningAConsentSendsItWithTheSignature()
         {
             var phone = PaySession.OpenPay();
             phone.Run("tap Paperless options");
             Assert.Contains("1095-C", phone.Run("show"));
 
             phone.Run("tap 1095-C");
+            Assert.Equal("", phone.Run("type Sign and continue Dana Demo"));
             phone.Run("tap Sign and continue");
 
             var sent = Assert.Single(PaySession.Sent("POST", "/paperlessoptions"));
             Assert.Contains("\"consentId\":2", sent.Body);
             Assert.Contains("\"hasConsented\":true", sent.Body);
+            Assert.Contains("\"signature\":\"Dana Demo\"", sent.Body);
         }
 
         [Fact]
