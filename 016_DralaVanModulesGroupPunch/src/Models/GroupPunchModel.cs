@@ -8,6 +8,7 @@ public class GroupPunchModel
     public DateTime PunchDate { get; set; }
     public string DepartmentNumber { get; set; }
     public List<long> EmployeeUids { get; set; } = new();
+    public List<RecentPunchLaborCode> LaborCodes { get; set; } = new();
 }
 
 public class GroupPunchDepartment

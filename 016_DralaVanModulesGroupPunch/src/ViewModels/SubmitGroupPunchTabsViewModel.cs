@@ -15,7 +15,7 @@ using DralaVan.Shared.ViewModels;
 namespace DralaVan.Modules.GroupPunch.ViewModels;
 
 /// <summary>
-/// The group punch itself: a Punch tab (in or out, department) and an Employees tab
+/// The group punch itself: a Punch tab (in or out, department, and SubmitGroupPunch's labor codes) and an Employees tab
 /// (AddEmployeeTab: the group's employees, or those added from Employees). Submit punches them all.
 /// </summary>
 public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
@@ -51,6 +51,9 @@ public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
 
     [ObservableProperty]
     private GroupPunchDepartment _selectedDepartment;
+
+    [ObservableProperty]
+    private List<LaborCodes> _laborCodes = new();
 
     public SubmitGroupPunchTabsViewModel(IAppUtil appUtil, IAuthenticatedApimClient authenticatedApimClient, IToast toast, ILogger logger)
     {
@@ -123,7 +126,9 @@ public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
                 PunchType = SelectedPunchType == PunchTypes[1] ? "Out" : "In",
                 PunchDate = DateTime.Now,
                 DepartmentNumber = SelectedDepartment?.DepartmentNumber,
-                EmployeeUids = EmployeeList.Select(e => e.EmployeeUid).ToList()
+                EmployeeUids = EmployeeList.Select(e => e.EmployeeUid).ToList(),
+                LaborCodes = LaborCodes.Where(l => l.SelectedCategory != null)
+                    .Select(l => new RecentPunchLaborCode { Category = l.Name, Code = l.SelectedCategory.LaborCode }).ToList()
             };
             var response = await _authenticatedApimClient.CreateService<IGroupPunch>().SumbitGroupPunch(_appUtil.SelectedClient.ClientId, punch);
             if (response.StatusCode != HttpStatusCode.OK)
@@ -154,6 +159,29 @@ public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
         {
             _logger.ReportException(ex);
         }
+    }
+
+    public async Task LoadLaborCategories()
+    {
+        try
+        {
+            var response = await _authenticatedApimClient.CreateService<IGroupPunch>().GetLaborCategories(_appUtil.SelectedClient.ClientId);
+            if (response.StatusCode == HttpStatusCode.OK)
+                LaborCodes = await ServiceHelper<List<LaborCodes>>.ReadResponse(response) ?? new List<LaborCodes>();
+        }
+        catch (Exception ex)
+        {
+            _logger.ReportException(ex);
+        }
+    }
+
+    /// <summary>A labor code row tapped on the punch tab: its category's codes to choose from.</summary>
+    [RelayCommand]
+    private async Task SelectLaborCode(LaborCodes laborCode)
+    {
+        var chosen = await Application.Current.MainPage.DisplayActionSheet(laborCode.Name, TextHelper.GetText("Cancel"), null,
+            laborCode.CategoryItems.Select(c => c.LaborCodeName).ToArray());
+        laborCode.SelectedCategory = laborCode.CategoryItems.FirstOrDefault(c => c.LaborCodeName == chosen) ?? laborCode.SelectedCategory;
     }
 
     async Task LoadGroupEmployees()

@@ -19,5 +19,7 @@ public partial class SubmitGroupPunchTabs : ContentPage
         base.OnAppearing();
         if (!_vm.Departments.Any())
             await _vm.LoadDepartments();
+        if (!_vm.LaborCodes.Any())
+            await _vm.LoadLaborCategories();
     }
 }

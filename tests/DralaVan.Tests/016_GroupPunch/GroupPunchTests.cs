@@ -50,6 +50,19 @@ namespace DralaVan.Tests.GroupPunch
         }
 
         [Fact]
+        public void PunchTab_SendsTheLaborCodeChosenInItsCategory()
+        {
+            Assert.Contains("[dialog buttons] Loading | Picking | Cancel", Open("Morning crew", "Job"));
+            Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/TimePrivate/v1/1001/laborcategories/detail"));
+            Phone.Run("tap Picking");
+            Assert.Contains("[link] Picking", Phone.Run("show"));
+            Phone.Run("tap Submit");
+            Phone.Settle();
+
+            Assert.Contains("\"laborCodes\":[{\"category\":\"Job\",\"code\":\"PICK\"}]", Body("POST", "/clientId/1001/punchemployeegroup"));
+        }
+
+        [Fact]
         public void NewGroup_NeedsAName_ThenSavesTheGroupAndItsPickedEmployee()
         {
             Assert.Contains("Group name is required", Open("New group", "Save"));
