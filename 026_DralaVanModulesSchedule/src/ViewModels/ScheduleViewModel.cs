@@ -201,6 +201,7 @@ public partial class ScheduleViewModel : ViewModelBase
                 Location = s.LocationName,
                 ShiftDescription = s.Title,
                 Note = s.Notes,
+                Name = s.EmployeeName,
                 IsEmployeeShift = markCalendar,
                 LeftSeparatorColor = ToColor(s.Color ?? s.PositionColor),
             })

@@ -41,7 +41,7 @@ namespace DralaVan.Tests.Schedule
         }
 
         /// <summary>
-        /// The Schedule tab on the sample week, on the given tab (0 my schedule, 1 pick up).
+        /// The Schedule tab on the sample week, on the given tab (0 my schedule, 1 pick up, 2 team).
         /// </summary>
         private static string OpenScheduleTab(int tab = 0)
         {
@@ -142,6 +142,16 @@ namespace DralaVan.Tests.Schedule
         }
 
         [Fact]
+        public void Team_CardsNameTheEmployeeOfEachShift()
+        {
+            var screen = OpenScheduleTab(2);
+
+            Assert.Contains("Dana Demo", screen);
+            Assert.Contains("Sam Worker", screen);
+            Sent("GET", "/paycorschedulingwrapper/Schedule/month");
+        }
+
+        [Fact]
         public void Availability_IsListedAndANewOneSaved()
         {
             Home();
@@ -175,6 +185,23 @@ namespace DralaVan.Tests.Schedule
 
             var body = Sent("POST", "/paycorschedulingwrapper/Schedule/formobile");
             Assert.Contains("00000000-0000-0000-0000-0000000000a1", body);
+        }
+
+        [Fact]
+        public void ManageSchedule_EditingAndDeletingAShiftSayWhatHappened()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Tap here to manage the schedule.");
+            OnUi(() => Vm<ManageScheduleViewModel>().SelectedDate = SampleWeek);
+            Phone.Run("tap Dana Demo");
+            Phone.Run("tap Save");
+            Assert.Equal("Successfully saved shift.", Phone.Toasts.Last());
+            Sent("POST", "/paycorschedulingwrapper/Schedule/00000000-0000-0000-0000-00000000c001/formobile");
+
+            Phone.Run("tap Dana Demo");
+            Phone.Run("tap Delete");
+            Assert.Equal("Successfully deleted shift.", Phone.Toasts.Last());
+            Sent("DELETE", "/paycorschedulingwrapper/v2/Schedule/00000000-0000-0000-0000-00000000c001");
         }
 
         [Fact]

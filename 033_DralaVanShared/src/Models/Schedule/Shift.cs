@@ -62,6 +62,8 @@ public class Shift
 
     public Guid EmployeeId { get; set; }
 
+    public string EmployeeName { get; set; }
+
     public Guid PositionId { get; set; }
 
     public Guid LocationId { get; set; }
