@@ -11,7 +11,7 @@ namespace DralaVan.Modules.Settings.ViewModels
 {
     /// <summary>
     /// Every titleFAQn/descFAQn pair in order; the titleFAQ15 entry carries the app store link, as
-    /// on the feedback page.
+    /// on the feedback page, and the link that opens the feedback page.
     /// </summary>
     public partial class FAQViewModel : ViewModelBase
     {
@@ -22,6 +22,8 @@ namespace DralaVan.Modules.Settings.ViewModels
 
         public ICommand NavigateToAppStoreCommand { get; }
 
+        public ICommand FeedbackCommand { get; }
+
         public FAQViewModel(IWebView webView)
         {
             _webView = webView;
@@ -31,9 +33,10 @@ namespace DralaVan.Modules.Settings.ViewModels
             var appStoreLink = FAQ.FirstOrDefault(f => f.Title == TextHelper.GetText("titleFAQ15"));
             if (appStoreLink != null)
             {
-                appStoreLink.IsAppStoreLinkVisible = true;
+                appStoreLink.IsAppStoreLinkVisible = appStoreLink.IsSubmitFeedbackLinkVisible = true;
             }
             NavigateToAppStoreCommand = new Command(NavigateToAppStore);
+            FeedbackCommand = new Command(async () => await Shell.Current.GoToAsync("AppFeedback"));
         }
 
         private void NavigateToAppStore()
