@@ -138,8 +138,8 @@ namespace DralaVan.Modules.Settings.ViewModels
             get => selectedDuration;
             set
             {
-                // A null value or the same value does not send anything. Values assigned while the
-                // list is built also pass through here, so they send updates too.
+                // A null value or the same value does not send anything. The list build stores the
+                // server's duration in the field, so only a chosen duration is sent.
                 if (value != selectedDuration && value != null)
                 {
                     HandleDurationChanged(value);
@@ -261,7 +261,7 @@ namespace DralaVan.Modules.Settings.ViewModels
             // leaves SelectedDuration as it is.
             if (CurrentSelectedReminderKey == null)
             {
-                SelectedDuration = PickerData[0];
+                SetProperty(ref selectedDuration, PickerData[0], nameof(SelectedDuration));
             }
             else
             {
@@ -269,19 +269,19 @@ namespace DralaVan.Modules.Settings.ViewModels
                 {
                     case "Upcoming Shift 30 Mins Before":
     
-                        SelectedDuration = PickerData[1];
+                        SetProperty(ref selectedDuration, PickerData[1], nameof(SelectedDuration));
                         break;
                     case "Upcoming Shift 60 Mins Before":
 
-                        SelectedDuration = PickerData[2];
+                        SetProperty(ref selectedDuration, PickerData[2], nameof(SelectedDuration));
                         break;
                     case "Upcoming Shift 90 Mins Before":
 
-                        SelectedDuration = PickerData[3];
+                        SetProperty(ref selectedDuration, PickerData[3], nameof(SelectedDuration));
                         break;
                     case "Upcoming Shift 120 Mins Before":
 
-                        SelectedDuration = PickerData[4];
+                        SetProperty(ref selectedDuration, PickerData[4], nameof(SelectedDuration));
                         break;
                 }
             }

@@ -72,19 +72,19 @@ namespace DralaVan.Tests.Settings
         }
 
         [Fact]
-        public void Settings_PushPreferences_WithNotificationsOnOnTheDevice_ShowsThemAndSavesASwitch()
+        public void Settings_PushPreferences_WithNotificationsOnOnTheDevice_ShowsThemAndSendsOnlyTheSwitchTapped()
         {
             var vm = Open<NotificationSettingsViewModel>("Settings", "Push notification preferences");
             var screen = AuthFlow.WaitFor("Paycheck available");
             Assert.Contains("Time off approved", screen);
             Assert.Contains("30 mins", screen);
-            TestApp.Server.ClearRequests();
 
-            var item = vm.PreferencesDisplay.SelectMany(c => c.Items).First(i => i.Text == "Paycheck available");
-            Phone.RunOnUi(() => { item.AllowNotification = false; vm.IndividualSwitchToggleCommand.Execute(item); return 0; });
-
-            Assert.Contains("messageName=Paycheck%20Available&turnNotificationOn=False", WaitForRequest("POST", "UpdateNotificationPreferencesByMessageName"));
-            Assert.False(item.AllowNotification);
+            // The first switch is Time off approved's.
+            AuthFlow.Run("tap PrefSwitch");
+            Assert.Contains("messageName=Time%20Off%20Request%20Approved&turnNotificationOn=False", WaitForRequest("POST", "UpdateNotificationPreferencesByMessageName"));
+            Thread.Sleep(300);
+            Assert.Single(TestApp.Server.Requests, r => r.Method == "POST");
+            Assert.False(vm.PreferencesDisplay[0].Items[0].AllowNotification);
         }
 
         [Fact]
@@ -117,9 +117,9 @@ namespace DralaVan.Tests.Settings
         }
 
         [Fact]
-        public void AppFeedback_SubmitsTheIdea()
+        public void FaqFeedbackLink_OpensAppFeedback_WhichSubmitsTheIdea()
         {
-            Open<AppFeedbackViewModel>("AppFeedback");
+            Open<AppFeedbackViewModel>("AboutMain", "FAQ", "Question 15", "Submit app feedback");
             Assert.Contains("Submit idea (disabled)", Phone.Run("show"));
             Phone.Run("type Title Dark mode");
             Phone.Run("type Description Please add a dark theme");
