@@ -8,9 +8,10 @@ public partial class AssignedCourses : ContentPage
     /// Each call builds fresh views; the factory lambda runs once per realized item, so controls
     /// are never shared across rows.
     /// </summary>
-    static DataTemplate CreateAssignedCourseTemplate() => new(() =>
+    DataTemplate CreateAssignedCourseTemplate() => new(() =>
     {
         var tapGesture = new TapGestureRecognizer();
+        tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.NavigateCommand", source: vwAssignedCourses));
         // Binding to "." passes the whole AssignedCourse as the command parameter, so a tap
         // handler receives the tapped item.
         tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");

@@ -21,7 +21,7 @@ namespace DralaVan.Tests.LearningManagementSystem
         }
 
         [Fact]
-        public void AssignedCourses_ListsTheEmployeesCourses()
+        public void AssignedCourses_ListsTheEmployeesCoursesAndARowOpensTheCourse()
         {
             _phone.Run("goto AssignedCourses");
             var vm = (AssignedCoursesViewModel)_phone.CurrentPage.BindingContext;
@@ -33,6 +33,13 @@ namespace DralaVan.Tests.LearningManagementSystem
             Assert.True(vm.AssignedCourses[0].IsOverdue);
             Assert.Equal("40% complete", vm.AssignedCourses[0].PercentCompleteDisplay);
             Assert.Contains("Workplace Safety Basics", _phone.Run("show"));
+
+            // A row opens the learning site through single sign-on (the page's NavigateCommand).
+            var opened = _phone.Device.OpenedUrls.Count;
+            Assert.Equal("", _phone.Run("tap Payroll Compliance 2027"));
+            for (var i = 0; i < 50 && _phone.Device.OpenedUrls.Count == opened; i++)
+                Thread.Sleep(100);
+            Assert.Equal("http://127.0.0.1:5080/sso/litmos/launch", _phone.Device.OpenedUrls.Last());
         }
     }
 }
