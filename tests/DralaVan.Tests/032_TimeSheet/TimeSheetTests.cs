@@ -147,10 +147,13 @@ namespace DralaVan.Tests.TimeSheet
         }
 
         [Fact]
-        public void Details_DeleteSendsTheAllocationsGroup()
+        public void Details_DeleteAsksInItsTextAndSendsTheAllocationsGroup()
         {
             OpenDec08();
             _phone.Run("tap Delete");
+            var dialog = _phone.Run("show");
+            Assert.Contains("[dialog] Delete allocation", dialog);
+            Assert.Contains("[dialog] 0.00 hours will be deleted.", dialog);
             _phone.Run("tap Yes");
             _phone.Settle();
 
