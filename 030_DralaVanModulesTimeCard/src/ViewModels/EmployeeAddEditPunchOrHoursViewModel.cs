@@ -107,7 +107,9 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                         EmployeeUid = employeeUid,
                         StartDateTime = start,
                         EndDateTime = start.AddHours((double)total),
-                        DisplayDate = Date
+                        DisplayDate = Date,
+                        Total = total,
+                        Note = Note
                     });
                 }
                 else

@@ -185,6 +185,21 @@ namespace DralaVan.Tests.TimeCard
         }
 
         [Fact]
+        public void AddHours_SendsTheTypedHoursAndNote()
+        {
+            var phone = OpenDay();
+            phone.Run("tap Add hours");
+            phone.Run("tap Add hours");
+            phone.Run("type 0.00 3.5");
+            phone.Run("type entNote Training hours");
+            phone.Run("tap Save");
+
+            var body = Sent("POST", "/clients/1001/employees/7001/hourentry").Body;
+            Assert.Contains("\"total\":3.5", body.Replace(" ", ""));
+            Assert.Contains("\"note\":\"Training hours\"", body);
+        }
+
+        [Fact]
         public void ManagerLists_ShowTheEmployees_AndTheirPayPeriodIsApproved()
         {
             var phone = Open("ManageCriticalExceptions");
