@@ -65,8 +65,13 @@ namespace DralaVan.Tests.TimeCard
         public void DailyNote_ShowsTheSavedNoteAndSendsTheNewOne()
         {
             var phone = OpenDay();
+            phone.Ui.Errors.Clear();
             phone.Run("tap Add daily note");
-            Assert.Contains("Left early for a doctor's appointment.", phone.Run("show"));
+            var page = phone.Run("show");
+            Assert.Contains("Left early for a doctor's appointment.", page);
+            Assert.Contains("Send notification", page);
+            Assert.Empty(phone.Ui.Errors);
+            Sent("GET", "/TimeFeatureFlagService/client/1001/feature/sendDailyNoteToManager");
 
             phone.Run("type edtNote Bus was late");
             phone.Run("tap Save");
