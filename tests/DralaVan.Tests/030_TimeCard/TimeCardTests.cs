@@ -205,6 +205,18 @@ namespace DralaVan.Tests.TimeCard
         }
 
         [Fact]
+        public void LastPayPeriod_ShowsItsOwnDays()
+        {
+            var phone = Open("TimeCard");
+            phone.Run("tap Previous");
+            var period = phone.Run("show");
+            Assert.Contains("Nov 23, 2026 - Dec 06, 2026", period);
+            Assert.Contains("Dec 04, 2026", period);
+            Assert.DoesNotContain("Dec 08, 2026", period);
+            Assert.Contains("80.00", period);
+        }
+
+        [Fact]
         public void ManagerLists_ShowTheEmployees_AndTheirPayPeriodIsApproved()
         {
             var phone = Open("ManageCriticalExceptions");
