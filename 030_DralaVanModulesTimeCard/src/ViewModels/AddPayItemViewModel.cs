@@ -83,6 +83,9 @@ public partial class AddPayItemViewModel : ViewModelBase, ITapLock
     [ObservableProperty]
     private string _selectedDay;
 
+    /// <summary>The day SelectedDay shows; the request sends it as yyyy-MM-dd.</summary>
+    private DateTime _payItemDay;
+
     [ObservableProperty]
     private List<string> _departments;
 
@@ -200,8 +203,9 @@ public partial class AddPayItemViewModel : ViewModelBase, ITapLock
     {
         LaborCodeSelections = new Dictionary<LaborCategoryItemsForEmployee, CategoryItem>();
         // Formats the day with a fixed en-US culture so the text does not depend on device
-        // settings. This same string is sent as the request Date in Submit.
-        SelectedDay = DateTime.Now.ToString("dddd, MMMM d, yyyy", new CultureInfo("en-us"));
+        // settings.
+        _payItemDay = DateTime.Now;
+        SelectedDay = _payItemDay.ToString("dddd, MMMM d, yyyy", new CultureInfo("en-us"));
         Note = string.Empty;
         await LoadData();
         LoadEmployeeInfo();
@@ -411,7 +415,7 @@ public partial class AddPayItemViewModel : ViewModelBase, ITapLock
                     EmployeeUid = _employeeInfo != null ? _employeeInfo.EmployeeUid : _appUtil.SelectedClient.EmployeeUid ?? 0,
                     Amount = Amount,
                     CanBeProcessed = true,
-                    Date = SelectedDay,
+                    Date = _payItemDay.ToString("yyyy-MM-dd"),
                     ScheduleDate = null,
                     EarningCodeUid = SelectedEarningCode.ClientEarningCodeUid,
                     DepartmentUid = SelectedDepartment?.Uid,

@@ -148,6 +148,7 @@ namespace DralaVan.Tests.TimeCard
             var body = Sent("POST", "/time/v2/employee/OtherPay").Body.Replace(" ", "");
             Assert.Contains("\"amount\":\"12.50\"", body);
             Assert.Contains("\"earningCodeUid\":\"TIP\"", body);
+            Assert.Contains($"\"date\":\"{DateTime.Now:yyyy-MM-dd}\"", body);
         }
 
         [Fact]
