@@ -14,6 +14,8 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
     /// <summary>
     /// The time card tab of ManageEmployee: the employee's pay period review (current and previous
     /// period), punch location restrictions, and the approval of the previous period's time card.
+    /// The current period's missed punch requests, punch location restrictions and exceptions open
+    /// their TimeCard pages.
     /// </summary>
     public partial class ManageEmployeeTimeCardViewModel : ObservableObject
     {
@@ -120,6 +122,41 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
         private async Task ViewTimeCard(object payPeriod)
         {
             await Shell.Current.GoToAsync("ManageEmployeePayPeriod", new Dictionary<string, object> { { "Employee", EmployeeInfo } });
+        }
+
+        /// <summary>A missed punch request of the current period: the manager approves or denies it.</summary>
+        [RelayCommand]
+        private async Task HandleMissedPunch(PunchData punch)
+        {
+            var request = new MissedPunchRequestInfo { EmployeeUid = EmployeeInfo.EmployeeUid, FirstName = EmployeeInfo.FirstName, LastName = EmployeeInfo.LastName, ClientId = EmployeeInfo.ClientId, SelectedPunch = punch };
+            await Shell.Current.GoToAsync("HandleMissedPunch", new Dictionary<string, object> { { "MissedPunchRequestInfo", request } });
+        }
+
+        /// <summary>A punch made outside the allowed location: the manager approves or deletes it.</summary>
+        [RelayCommand]
+        private async Task HandlePunchLocationRestriction(PunchLocationDetail punch)
+        {
+            var restriction = new PunchLocationRestrictionInfo
+            {
+                FirstName = EmployeeInfo.FirstName,
+                LastName = EmployeeInfo.LastName,
+                EmployeeUid = PunchLocationDetails.EmployeeUid,
+                ClientId = PunchLocationDetails.ClientId,
+                PunchId = punch.PunchId,
+                PunchDateTime = punch.PunchDateTime,
+                Note = punch.Note,
+                NoteId = punch.NoteId,
+                Latitude = punch.Latitude,
+                Longitude = punch.Longitude
+            };
+            await Shell.Current.GoToAsync("HandlePunchLocationRestriction", new Dictionary<string, object> { { "PunchLocationRestrictionInfo", restriction } });
+        }
+
+        /// <summary>An exception of the current period, to acknowledge.</summary>
+        [RelayCommand]
+        private async Task AcknowledgeException(TimeCardExceptionOccurrence exception)
+        {
+            await Shell.Current.GoToAsync("AcknowledgeException", new Dictionary<string, object> { { "Exception", exception } });
         }
 
         [RelayCommand]

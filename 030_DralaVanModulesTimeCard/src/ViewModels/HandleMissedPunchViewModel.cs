@@ -76,7 +76,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                 MissedPunchRequestInfo = info;
                 PunchData = info.SelectedPunch;
                 PunchTimes = info.DisplayPunches ?? new ObservableCollection<PunchTimes>();
-                HasTimeCardDetails = PunchTimes.Any();
+                HasTimeCardDetails = PunchData != null;
                 DisplayPunchDate = PunchData?.PunchTime?.ToString("dddd MMM dd, yyyy");
                 DisplayPunchTime = PunchData?.PunchTime?.ToString("hh:mm tt");
                 NotesFrom = $"{TextHelper.GetText("NotesFrom")} {info.EmployeeName}";

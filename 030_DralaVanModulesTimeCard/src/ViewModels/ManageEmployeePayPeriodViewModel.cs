@@ -15,7 +15,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 {
     /// <summary>
     /// The manager's view of an employee's ("Employee") pay period time card: its days and hours
-    /// (payperiodtimecard) and the approval of the time card (timecardapproval).
+    /// (payperiodtimecard), a tapped day's details, and the approval of the time card (timecardapproval).
     /// </summary>
     public partial class ManageEmployeePayPeriodViewModel : ViewModelBase
     {
@@ -121,6 +121,15 @@ namespace DralaVan.Modules.TimeCard.ViewModels
             {
                 IsRefreshing = false;
             }
+        }
+
+        /// <summary>A tapped day opens its details for the manager (ManageTimeCardDetails).</summary>
+        [RelayCommand]
+        private async Task DaySelection(CurrentTimeCardHoursOneDay day)
+        {
+            if (day == null)
+                return;
+            await Shell.Current.GoToAsync("ManageTimeCardDetails", new Dictionary<string, object> { { "Employee", EmployeeInfo }, { "Date", day.Date } });
         }
 
         [RelayCommand]

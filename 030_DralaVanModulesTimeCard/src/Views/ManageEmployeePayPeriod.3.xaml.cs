@@ -9,9 +9,9 @@ namespace DralaVan.Modules.TimeCard.Views
         /// <summary>
         /// Builds the row template for one day. The factory runs once for each row it creates, so
         /// rows never share views, and each binding path resolves against that row's
-        /// CurrentTimeCardHoursOneDay.
+        /// CurrentTimeCardHoursOneDay; a tap hands the day to the page's DaySelectionCommand.
         /// </summary>
-        private static DataTemplate CreateDayHoursTemplate()
+        private DataTemplate CreateDayHoursTemplate()
         {
             return new DataTemplate(() =>
             {
@@ -68,6 +68,11 @@ namespace DralaVan.Modules.TimeCard.Views
                 grid.Add(hoursSubTextLabel, 2, 1);
                 grid.Add(hoursSubTextDetailLabel, 1, 1);
                 grid.Add(displayHoursLabel, 2, 0);
+
+                var dayTap = new TapGestureRecognizer();
+                dayTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.DaySelectionCommand", source: this));
+                dayTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+                grid.GestureRecognizers.Add(dayTap);
 
                 return grid;
             });

@@ -217,6 +217,71 @@ namespace DralaVan.Tests.TimeCard
             Assert.Contains("80.00", period);
         }
 
+        /// <summary>Sam Worker's time card tab, opened as the manager lists open an employee (ManageEmployee).</summary>
+        private static Phone OpenSamsTimeCard()
+        {
+            var phone = Open("//MainTabBar/Home");
+            phone.RunOnUi(() => Shell.Current.GoToAsync("ManageEmployee",
+                new Dictionary<string, object> { { "Employee", new EmployeeInfo(7002, "Sam", "Worker", null, 1001) } })).Wait();
+            phone.Settle();
+            phone.Run("tap Time card");
+            return phone;
+        }
+
+        [Fact]
+        public void ManagersPayPeriod_ATappedDayOpensItsDetails()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap View time card");
+            phone.Run("tap Dec 08, 2026");
+
+            var day = phone.Run("show");
+            Assert.Contains("== ManageTimeCardDetails \"Dec 08, 2026\"", day);
+            Assert.Contains("Sam Worker", day);
+            Assert.Contains("05:00 PM", day);
+            Sent("GET", "/clients/1001/employees/7002/dailytimecarddetail");
+        }
+
+        [Fact]
+        public void MissedPunchRow_OpensTheRequest_AndApproveSendsThePunch()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap 1 Missed Punch Request");
+            phone.Run("tap Tue Dec 08, 05:00 PM");
+            var request = phone.Run("show");
+            Assert.Contains("Sam Worker", request);
+            Assert.Contains("Tuesday Dec 08, 2026", request);
+
+            phone.Run("tap Approve");
+            Assert.Contains("\"punchId\":\"0c0a0000-0000-4000-8000-000000000001\"", Sent("PUT", "/ApproveMissedPunch").Body.Replace(" ", ""));
+        }
+
+        [Fact]
+        public void PunchLocationRow_OpensTheRestriction_AndApproveSendsThePunch()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap 1 Punch Location Restriction");
+            phone.Run("tap 08:55 AM Thursday Dec 10, 2026");
+            Assert.Contains("Started at the customer's site.", phone.Run("show"));
+
+            phone.Run("tap Approve");
+            var body = Sent("PUT", "/punch/approveunprocessedpunch").Body.Replace(" ", "");
+            Assert.Contains("\"punchId\":\"0b0b0000-0000-4000-8000-000000000001\"", body);
+            Assert.Contains("\"employeeUid\":7002", body);
+        }
+
+        [Fact]
+        public void ExceptionRow_OpensTheException_AndAcknowledgeSendsIt()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap 1 Non-Critical Exception");
+            phone.Run("tap Early out 12/09/26");
+            Assert.Contains("Punched out 30 minutes before the scheduled end.", phone.Run("show"));
+
+            phone.Run("tap Acknowledge");
+            Assert.Contains("\"id\":\"0e0e0000-0000-4000-8000-000000000001\"", Sent("PUT", "/acknowledgetimecardexception/1001").Body.Replace(" ", ""));
+        }
+
         [Fact]
         public void ManagerLists_ShowTheEmployees_AndTheirPayPeriodIsApproved()
         {
