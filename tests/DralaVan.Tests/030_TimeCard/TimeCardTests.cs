@@ -65,8 +65,13 @@ namespace DralaVan.Tests.TimeCard
         public void DailyNote_ShowsTheSavedNoteAndSendsTheNewOne()
         {
             var phone = OpenDay();
+            phone.Ui.Errors.Clear();
             phone.Run("tap Add daily note");
-            Assert.Contains("Left early for a doctor's appointment.", phone.Run("show"));
+            var page = phone.Run("show");
+            Assert.Contains("Left early for a doctor's appointment.", page);
+            Assert.Contains("Send notification", page);
+            Assert.Empty(phone.Ui.Errors);
+            Sent("GET", "/TimeFeatureFlagService/client/1001/feature/sendDailyNoteToManager");
 
             phone.Run("type edtNote Bus was late");
             phone.Run("tap Save");
@@ -143,6 +148,7 @@ namespace DralaVan.Tests.TimeCard
             var body = Sent("POST", "/time/v2/employee/OtherPay").Body.Replace(" ", "");
             Assert.Contains("\"amount\":\"12.50\"", body);
             Assert.Contains("\"earningCodeUid\":\"TIP\"", body);
+            Assert.Contains($"\"date\":\"{DateTime.Now:yyyy-MM-dd}\"", body);
         }
 
         [Fact]
@@ -182,6 +188,98 @@ namespace DralaVan.Tests.TimeCard
             var body = Sent("POST", "/employees/7001/bulkPunches").Body.Replace(" ", "");
             Assert.Contains("2026-12-08T09:00:00", body);
             Assert.Contains("2026-12-08T17:00:00", body);
+        }
+
+        [Fact]
+        public void AddHours_SendsTheTypedHoursAndNote()
+        {
+            var phone = OpenDay();
+            phone.Run("tap Add hours");
+            phone.Run("tap Add hours");
+            phone.Run("type 0.00 3.5");
+            phone.Run("type entNote Training hours");
+            phone.Run("tap Save");
+
+            var body = Sent("POST", "/clients/1001/employees/7001/hourentry").Body;
+            Assert.Contains("\"total\":3.5", body.Replace(" ", ""));
+            Assert.Contains("\"note\":\"Training hours\"", body);
+        }
+
+        [Fact]
+        public void LastPayPeriod_ShowsItsOwnDays()
+        {
+            var phone = Open("TimeCard");
+            phone.Run("tap Previous");
+            var period = phone.Run("show");
+            Assert.Contains("Nov 23, 2026 - Dec 06, 2026", period);
+            Assert.Contains("Dec 04, 2026", period);
+            Assert.DoesNotContain("Dec 08, 2026", period);
+            Assert.Contains("80.00", period);
+        }
+
+        /// <summary>Sam Worker's time card tab, opened as the manager lists open an employee (ManageEmployee).</summary>
+        private static Phone OpenSamsTimeCard()
+        {
+            var phone = Open("//MainTabBar/Home");
+            phone.RunOnUi(() => Shell.Current.GoToAsync("ManageEmployee",
+                new Dictionary<string, object> { { "Employee", new EmployeeInfo(7002, "Sam", "Worker", null, 1001) } })).Wait();
+            phone.Settle();
+            phone.Run("tap Time card");
+            return phone;
+        }
+
+        [Fact]
+        public void ManagersPayPeriod_ATappedDayOpensItsDetails()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap View time card");
+            phone.Run("tap Dec 08, 2026");
+
+            var day = phone.Run("show");
+            Assert.Contains("== ManageTimeCardDetails \"Dec 08, 2026\"", day);
+            Assert.Contains("Sam Worker", day);
+            Assert.Contains("05:00 PM", day);
+            Sent("GET", "/clients/1001/employees/7002/dailytimecarddetail");
+        }
+
+        [Fact]
+        public void MissedPunchRow_OpensTheRequest_AndApproveSendsThePunch()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap 1 Missed Punch Request");
+            phone.Run("tap Tue Dec 08, 05:00 PM");
+            var request = phone.Run("show");
+            Assert.Contains("Sam Worker", request);
+            Assert.Contains("Tuesday Dec 08, 2026", request);
+
+            phone.Run("tap Approve");
+            Assert.Contains("\"punchId\":\"0c0a0000-0000-4000-8000-000000000001\"", Sent("PUT", "/ApproveMissedPunch").Body.Replace(" ", ""));
+        }
+
+        [Fact]
+        public void PunchLocationRow_OpensTheRestriction_AndApproveSendsThePunch()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap 1 Punch Location Restriction");
+            phone.Run("tap 08:55 AM Thursday Dec 10, 2026");
+            Assert.Contains("Started at the customer's site.", phone.Run("show"));
+
+            phone.Run("tap Approve");
+            var body = Sent("PUT", "/punch/approveunprocessedpunch").Body.Replace(" ", "");
+            Assert.Contains("\"punchId\":\"0b0b0000-0000-4000-8000-000000000001\"", body);
+            Assert.Contains("\"employeeUid\":7002", body);
+        }
+
+        [Fact]
+        public void ExceptionRow_OpensTheException_AndAcknowledgeSendsIt()
+        {
+            var phone = OpenSamsTimeCard();
+            phone.Run("tap 1 Non-Critical Exception");
+            phone.Run("tap Early out 12/09/26");
+            Assert.Contains("Punched out 30 minutes before the scheduled end.", phone.Run("show"));
+
+            phone.Run("tap Acknowledge");
+            Assert.Contains("\"id\":\"0e0e0000-0000-4000-8000-000000000001\"", Sent("PUT", "/acknowledgetimecardexception/1001").Body.Replace(" ", ""));
         }
 
         [Fact]
