@@ -1,3 +1,5 @@
+using DralaVan.Modules.Expense.ViewModels;
+
 namespace DralaVan.Modules.Expense.Views;
 
 public partial class ExpenseReceipt
@@ -5,9 +7,10 @@ public partial class ExpenseReceipt
     
     #region Constructors
 
-    public ExpenseReceipt()
+    public ExpenseReceipt(ExpenseReceiptViewModel vm)
     {
         InitializeComponent();
+        BindingContext = vm;
     }
 
     #endregion

@@ -297,6 +297,12 @@ namespace DralaVan.Tests.Expense
             var phone = OpenExpenses();
             phone.Run("tap My receipts");
             var receipts = phone.Run("show");
+            // a receipt opens with its name and date (the Attach/Cancel pair is only for one chosen from an expense)
+            phone.Run("tap receipt-hotel.jpg");
+            var receipt = phone.Run("show");
+            Assert.Contains("receipt-hotel.jpg\n12/01/26", receipt.Replace("\r", ""));
+            Assert.DoesNotContain("[button] Attach", receipt);
+            phone.Run("back");
             phone.Run("back");
             phone.Run("tap Unattached expenses");
             var expenses = phone.Run("show");
