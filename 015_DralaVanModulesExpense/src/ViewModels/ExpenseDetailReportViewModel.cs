@@ -61,8 +61,12 @@ namespace DralaVan.Modules.Expense.ViewModels
             WithdrawCommand = new RelayCommand(async () => await Withdraw());
             DeleteReportCommand = new RelayCommand(async () => await DeleteReport());
             AddExpenseCommand = new RelayCommand(async () => await Shell.Current.GoToAsync("AddExpenseItem", new Dictionary<string, object> { { "SelectedReport", SelectedDraftReport } }));
-            ViewExpenseCommand = new RelayCommand<ExpenseItem>(async item => await GoToExpenseItemEditCommandAsync(item, IsEditingAllowed));
-            EditDeleteCommand = new RelayCommand<ExpenseItem>(ConfirmDelete);
+            ViewExpenseCommand = new RelayCommand<ExpenseItem>(async item =>
+            {
+                if (item != null)
+                    await Shell.Current.GoToAsync("ViewExpense", new Dictionary<string, object> { { "SelectedExpense", item }, { "SelectedReport", SelectedDraftReport } });
+            });
+            EditDeleteCommand = new RelayCommand<ExpenseItem>(async item => await EditOrDelete(item));
         }
 
         public new async void ApplyQueryAttributes(IDictionary<string, object> query)
@@ -113,6 +117,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                         item.IsReceiptAvailable = item.ReceiptImages?.Count > 0;
                         item.IsExpenseItemEditable = editable;
                     }
+                    await ExpenseCategoryHelper.ShowCategories(_expenseClient.CreateService<IExpense>(), _appUtil.SelectedClient.ClientId, items);
                     report.Expenses = items;
                     TotalAmount = items.Sum(i => i.Price);
                     RefreshObj.IsNoDataFound = !items.Any();
@@ -130,15 +135,28 @@ namespace DralaVan.Modules.Expense.ViewModels
             }
         }
 
+        /// <summary>An editable expense's menu (the row's kabob): Edit opens it in AddExpenseItem, Delete asks first.</summary>
+        private async Task EditOrDelete(ExpenseItem item)
+        {
+            var edit = TextHelper.GetText("Edit");
+            var delete = TextHelper.GetText("Delete");
+            var action = await _alertsHelper.DisplayActionSheetAsync(null, TextHelper.GetText("Cancel"), new[] { edit, delete });
+            if (action == edit)
+                await GoToExpenseItemEditCommandAsync(item, true);
+            else if (action == delete)
+                ConfirmDelete(item);
+        }
+
+        /// <summary>The expense in AddExpenseItem: to be updated (isEdit), else copied into a new one.</summary>
         public async Task GoToExpenseItemEditCommandAsync(ExpenseItem item, bool isEdit)
         {
             if (item == null)
                 return;
-            await Shell.Current.GoToAsync("ViewExpense", new Dictionary<string, object>
+            await Shell.Current.GoToAsync("AddExpenseItem", new Dictionary<string, object>
             {
                 { "SelectedExpense", item },
                 { "SelectedReport", SelectedDraftReport },
-                { "IsEdit", isEdit }
+                { "IsEditExpense", isEdit }
             });
         }
 

@@ -12,13 +12,14 @@ using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.Validators;
 using DralaVan.Shared.ViewModels;
+using Newtonsoft.Json;
 
 namespace DralaVan.Modules.Expense.ViewModels
 {
     /// <summary>
-    /// A new expense: amount, date, vendor, category (GET Categories) and note, saved with
+    /// A new expense: amount, date, vendor, category (GET Categories), note and attendees, saved with
     /// POST Expenses/Save into the report it was opened from (or unattached), with the receipt
-    /// that ReceiptPreview hands on.
+    /// that ReceiptPreview hands on; or a report's expense opened to be updated (IsEditExpense).
     /// </summary>
     public partial class AddExpenseItemViewModel : ViewModelBase, IQueryAttributable
     {
@@ -28,6 +29,7 @@ namespace DralaVan.Modules.Expense.ViewModels
         private readonly IToast _toast;
         private ExpenseReport _report;
         private ReceiptImage _receipt;
+        private ExpenseItem _expense;
 
         public ValidatableObject<string> Amount { get; } = new();
         public ValidatableObject<string> Vendor { get; } = new();
@@ -38,6 +40,10 @@ namespace DralaVan.Modules.Expense.ViewModels
         [ObservableProperty] private Category _selectedCategory;
         [ObservableProperty] private bool _isCategoryMissing;
         [ObservableProperty] private ObservableCollection<WarningViolationMessage> _violationMessages;
+        [ObservableProperty] private bool _isEditExpense;
+
+        /// <summary>The expense's attendees: the Attendees page adds to and removes from this list.</summary>
+        public ObservableCollection<Attendee> Attendees { get; } = new();
 
         public RelayCommand GoHomeCommand { get; }
         public RelayCommand BackCommand { get; }
@@ -56,11 +62,14 @@ namespace DralaVan.Modules.Expense.ViewModels
             Amount.Validations.Add(new NumericZeroValueValidator<string> { ValidationMessage = TextHelper.GetText("ReenterAmount") });
             Vendor.Validations.Add(new IsNotNullOrEmptyRule<string> { ValidationMessage = TextHelper.GetText("EnterVendorName") });
             Vendor.Validations.Add(new SpecialCharacterValidator<string> { ValidationMessage = TextHelper.GetText("ReportNameSpecialCharError") });
+            // A shown error goes (or changes) as the value is corrected.
+            foreach (var field in new[] { Amount, Vendor })
+                field.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(field.Value) && !field.IsValid) field.Validate(); };
             GoHomeCommand = new RelayCommand(async () => await GoBack());
             BackCommand = new RelayCommand(async () => await GoBack());
             SendCommand = new AsyncRelayCommand(ExecuteSendCommand);
             VendorTapped = new RelayCommand(async () => await Shell.Current.GoToAsync("ExpenseVendors"));
-            AttendeesTapped = new RelayCommand(async () => await Shell.Current.GoToAsync("Attendees"));
+            AttendeesTapped = new RelayCommand(async () => await Shell.Current.GoToAsync("Attendees", new Dictionary<string, object> { { "Attendees", Attendees } }));
         }
 
         public new async void ApplyQueryAttributes(IDictionary<string, object> query)
@@ -73,6 +82,16 @@ namespace DralaVan.Modules.Expense.ViewModels
             // Removed once taken, so coming back from Attendees keeps what was typed since.
             if (query.Remove("SelectedVendor", out var vendor))
                 Vendor.Value = vendor as string;
+            // An expense to update (IsEditExpense) or to copy into a new one fills the form.
+            if (query.Remove("SelectedExpense", out var expense) && expense is ExpenseItem item)
+            {
+                _expense = item;
+                IsEditExpense = query.TryGetValue("IsEditExpense", out var edit) && edit is true;
+                Amount.Value = item.Price.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Vendor.Value = item.Description;
+                ExpenseDate = item.Date;
+                Notes = item.Note;
+            }
             if (query.TryGetValue("receiptOCRDetails", out var ocr) && ocr is IEnumerable<OCRResponse> details)
             {
                 var total = details.FirstOrDefault()?.results?.FirstOrDefault(r => r.FieldName.Equals("total", StringComparison.OrdinalIgnoreCase));
@@ -89,7 +108,10 @@ namespace DralaVan.Modules.Expense.ViewModels
             {
                 var response = await _expenseClient.CreateService<IExpense>().GetCategories(_appUtil.SelectedClient.ClientId);
                 if (response.IsSuccessStatusCode)
+                {
                     Categories = new ObservableCollection<Category>(await ServiceHelper<List<Category>>.ReadResponse(response) ?? new List<Category>());
+                    SelectedCategory = Categories.FirstOrDefault(c => c.CategoryID == _expense?.Category_CategoryID);
+                }
             }
             catch (Exception ex)
             {
@@ -105,17 +127,17 @@ namespace DralaVan.Modules.Expense.ViewModels
                 IsCategoryMissing = SelectedCategory == null;
                 if (!valid || IsCategoryMissing)
                     return;
-                var item = new ExpenseItem
-                {
-                    Date = ExpenseDate,
-                    Description = Vendor.Value,
-                    Category_CategoryID = SelectedCategory.CategoryID,
-                    Price = double.Parse(Amount.Value, System.Globalization.CultureInfo.InvariantCulture),
-                    Currency = "USD",
-                    Note = Notes,
-                    ExpenseReport_ExpenseReportId = _report?.ReportId ?? 0,
-                    ReceiptImages = _receipt == null ? null : new List<ReceiptImage> { _receipt }
-                };
+                var item = IsEditExpense ? _expense : new ExpenseItem { Currency = "USD", ExpenseReport_ExpenseReportId = _report?.ReportId ?? 0 };
+                item.Date = ExpenseDate;
+                item.Description = Vendor.Value;
+                item.Category_CategoryID = SelectedCategory.CategoryID;
+                item.Price = double.Parse(Amount.Value, System.Globalization.CultureInfo.InvariantCulture);
+                item.Note = Notes;
+                if (_receipt != null)
+                    item.ReceiptImages = new List<ReceiptImage> { _receipt };
+                // The attendees travel as the item's category extra info (JSON).
+                if (Attendees.Any())
+                    item.CategoryExtraInfoStr = JsonConvert.SerializeObject(Attendees);
                 var response = await _expenseClient.CreateService<IExpense>().SaveExpenseItem(_appUtil.SelectedClient.ClientId, item);
                 if (response.IsSuccessStatusCode)
                 {
@@ -135,12 +157,11 @@ namespace DralaVan.Modules.Expense.ViewModels
         }
     }
 
-    /// <summary>One expense (read-only, or editable while its report is a draft); itemized ones open their items.</summary>
+    /// <summary>One expense, read-only (a draft report's expense menu opens it in AddExpenseItem to edit); itemized ones open their items.</summary>
     public partial class ViewExpenseViewModel : ViewModelBase, IQueryAttributable
     {
         [ObservableProperty] private ExpenseItem _selectedExpense;
         [ObservableProperty] private ExpenseReport _selectedReport;
-        [ObservableProperty] private bool _isEdit;
 
         public RelayCommand ItemizeCommand { get; }
         public RelayCommand MoveCommand { get; }
@@ -161,7 +182,6 @@ namespace DralaVan.Modules.Expense.ViewModels
                 SelectedExpense = expense as ExpenseItem;
             if (query.TryGetValue("SelectedReport", out var report))
                 SelectedReport = report as ExpenseReport;
-            IsEdit = query.TryGetValue("IsEdit", out var edit) && edit is true;
         }
     }
 
@@ -274,6 +294,9 @@ namespace DralaVan.Modules.Expense.ViewModels
         public new void ApplyQueryAttributes(IDictionary<string, object> query)
         {
             base.ApplyQueryAttributes(query);
+            // The list of the expense form that opened this page, so the attendees given here are the form's.
+            if (query.Remove("Attendees", out var list) && list is ObservableCollection<Attendee> formAttendees)
+                Attendees = formAttendees;
             // One picked from the search (AddAttendees) or a new one (AddNewAttendee); removed once
             // taken, as Shell hands the page its earlier keys again.
             foreach (var key in new[] { "SelectedAttendee", "AddNewAttendeeName" })

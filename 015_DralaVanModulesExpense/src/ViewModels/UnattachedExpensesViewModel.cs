@@ -79,6 +79,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                         expenseItem.IsReimbursableExpense = !expenseItem.CompanyExpense;
                         expenseItem.IsReceiptAvailable = expenseItem.ReceiptImages?.Count > 0;
                     }
+                    await ExpenseCategoryHelper.ShowCategories(_expenseClient.CreateService<IExpense>(), _appUtil.SelectedClient.ClientId, items);
                     UnattachedExpenseItems = new ObservableCollection<ExpenseItem>(items);
                     RefreshObj.IsNoDataFound = !items.Any();
                 }

@@ -88,6 +88,8 @@ namespace DralaVan.Tests.Expense
             var detail = phone.Run("show");
             Assert.Contains("Hotel Chicago", detail);
             Assert.Contains("$412.50", detail);
+            // Each expense's category, looked up by its id.
+            Assert.Contains("[link] Hotel Chicago\n[link] Lodging", detail.Replace("\r", ""));
 
             phone.Run("tap Submit");
             Assert.NotNull(Request("PUT", "/Reports/301/submit"));
@@ -143,7 +145,7 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
-        public void AddExpense_TakesARecentVendor_AndListsTheChosenAttendees()
+        public void AddExpense_TakesARecentVendor_AndSavesTheChosenAttendees()
         {
             var phone = OpenExpenses();
             phone.Run("goto AddExpenseItem");
@@ -163,6 +165,43 @@ namespace DralaVan.Tests.Expense
             Assert.Contains("Sam Worker", screen);
             Assert.Contains("Robin Guest", screen);
             Assert.Equal("Attendees", phone.CurrentPage.GetType().Name);
+
+            phone.Run("back");
+            phone.Run("type Amount 18");
+            var vm = Vm<AddExpenseItemViewModel>(phone);
+            phone.RunOnUi(() => { vm.SelectedCategory = vm.Categories.First(c => c.DisplayName == "Meals"); return 0; });
+            phone.Run("tap Save expense");
+            var attendees = Uri.UnescapeDataString(Request("POST", "/Expenses/Save").Body.Replace('+', ' '));
+            Assert.Contains("CategoryExtraInfoStr=[{\"Name\":\"Sam Worker\"", attendees);
+            Assert.Contains("{\"Name\":\"Robin Guest\"", attendees);
+        }
+
+        [Fact]
+        public void ReportExpense_IsEditedInTheExpenseForm()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            phone.Run("tap Client visit Chicago");
+            // the expense's menu (its kabob icon)
+            var report = Vm<ExpenseDetailReportViewModel>(phone);
+            phone.RunOnUi(() => { report.EditDeleteCommand.Execute(report.SelectedDraftReport.Expenses.First(e => e.Description == "Client dinner")); return 0; });
+            phone.Settle();
+            phone.Run("tap Edit");
+            var form = phone.Run("show");
+            Assert.Contains("[entry] Amount: 92.5", form);
+            Assert.Contains("[picker] Category: Meals", form);
+
+            phone.Run("type Amount 0");
+            phone.Run("tap Save expense");
+            Assert.Contains("Re-enter amount", phone.Run("show"));
+            phone.Run("type Amount 99.50");
+            Assert.DoesNotContain("Re-enter amount", phone.Run("show"));
+            phone.Run("tap Save expense");
+
+            var save = Request("POST", "/Expenses/Save").Body;
+            Assert.Contains("ExpenseItemID=402", save);
+            Assert.Contains("Price=99.5", save);
+            Assert.Equal("ExpenseDetailReport", phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
@@ -173,7 +212,10 @@ namespace DralaVan.Tests.Expense
             phone.Run("tap Client visit Chicago");
             phone.Run("tap Team lunch");
             phone.Run("tap Itemized expense");
-            Assert.Contains("14", phone.Run("show"));
+            var items = phone.Run("show");
+            Assert.Contains("14", items);
+            // an item's category heads its row
+            Assert.Contains("Meals\n12/03/2026\n14", items.Replace("\r", ""));
 
             phone.Run("tap 14");
             phone.Run("tap Save");
@@ -280,6 +322,7 @@ namespace DralaVan.Tests.Expense
             phone.Run("tap Expense reports");
             phone.Run("tap Client visit Chicago");
             phone.Run("tap Client dinner");
+            Assert.Contains("Meals", phone.Run("show"));
             phone.Run("tap Move expense");
             Assert.Equal("MoveExpense", phone.CurrentPage.GetType().Name);
 
