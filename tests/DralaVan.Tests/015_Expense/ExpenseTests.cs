@@ -313,6 +313,7 @@ namespace DralaVan.Tests.Expense
             var save = Request("POST", "/mileageexpensedata");
             Assert.Contains("StartLocation=10000+W+O%27Hare+Ave%2C+Chicago%2C+IL%2C+USA", save.Body);
             Assert.Contains("Distance=12", save.Body);
+            Assert.Equal("Expense", phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
