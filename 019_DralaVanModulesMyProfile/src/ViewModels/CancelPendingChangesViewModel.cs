@@ -61,7 +61,8 @@ namespace DralaVan.Modules.MyProfile.ViewModels
             {
                 {"RefreshData", ShouldRefresh}
             };
-            await Shell.Current.GoToAsync("MyProfileView", navigationParameters);
+            // Back past the pending changes to the page they were opened from (the profile), which reloads.
+            await Shell.Current.GoToAsync("../..", navigationParameters);
         }
 
         [RelayCommand]

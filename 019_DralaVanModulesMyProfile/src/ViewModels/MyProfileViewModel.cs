@@ -151,9 +151,9 @@ public partial class MyProfileViewModel : ViewModelBase
         Address = address == null ? null : string.Join(", ", new[] { address.addressLine1, address.addressLine2, address.city, $"{address.state} {address.zipcode}".Trim() }
             .Where(s => !string.IsNullOrWhiteSpace(s)));
 
-        IsPendingPersonalInfo = IsPending(profile.PersonalInformationCheckpointData, profile.PersonalInformationProcessData);
-        IsPendingPersonalContactInfo = IsPending(profile.PersonalContactCheckpointData, profile.PersonalContactProcessData);
-        IsPendingWorkContactInfo = IsPending(profile.WorkContactCheckpointData, profile.WorkContactProcessData);
+        IsPendingPersonalInfo = IsPending(profile.HasLegacyWorkflows, profile.PersonalInformationCheckpointData, profile.PersonalInformationProcessData);
+        IsPendingPersonalContactInfo = IsPending(profile.HasLegacyWorkflows, profile.PersonalContactCheckpointData, profile.PersonalContactProcessData);
+        IsPendingWorkContactInfo = IsPending(profile.HasLegacyWorkflows, profile.WorkContactCheckpointData, profile.WorkContactProcessData);
         IsPendingContactInfo = IsPendingPersonalContactInfo || IsPendingWorkContactInfo;
         IsPendingEmployeeInfo = IsPendingPersonalInfo || IsPendingContactInfo;
         InfoPendingWarning = IsPendingEmployeeInfo ? TextHelper.GetText("InfoPendingWarning") : null;
@@ -164,8 +164,9 @@ public partial class MyProfileViewModel : ViewModelBase
         HasEmergencyContacts = access?.HasEmployeeEmergencyContactView ?? false;
     }
 
-    private static bool IsPending(HasPendingCheckpointResponse checkpoint, EmployeeProcessFlowByWorkflowTypeResponse processFlow) =>
-        checkpoint?.CheckpointInstanceUid != null || (processFlow?.activeWorkflowExists ?? false);
+    /// <summary>A section waits on a change of the company's kind of workflow: its checkpoint (legacy workflows) or its process flow.</summary>
+    private static bool IsPending(bool hasLegacyWorkflows, HasPendingCheckpointResponse checkpoint, EmployeeProcessFlowByWorkflowTypeResponse processFlow) =>
+        hasLegacyWorkflows ? checkpoint?.CheckpointInstanceUid != null : processFlow?.activeWorkflowExists ?? false;
 
     /// <summary>
     /// The sections that come from their own calls: immunization (feature flag) and points balance.
@@ -256,7 +257,7 @@ public partial class MyProfileViewModel : ViewModelBase
 
     /// <summary>
     /// Opens the pending changes of a section ("PersonalInfo", "PersonalContactInfo",
-    /// "WorkContactInfo", "Skills"): the section's checkpoint when one waits (legacy workflow),
+    /// "WorkContactInfo", "Skills"): the section's checkpoint when the company has legacy workflows,
     /// else its process flow instance.
     /// </summary>
     [RelayCommand]
@@ -269,7 +270,7 @@ public partial class MyProfileViewModel : ViewModelBase
             "WorkContactInfo" => (_profile?.WorkContactCheckpointData, _profile?.WorkContactProcessData),
             _ => (null, null)
         };
-        var isLegacy = checkpoint?.CheckpointInstanceUid != null;
+        var isLegacy = _profile?.HasLegacyWorkflows == true && checkpoint?.CheckpointInstanceUid != null;
         var uid = isLegacy ? checkpoint.CheckpointInstanceUid.Value
             : flow?.workflowInstanceId ?? Guid.Empty;
         await Shell.Current.GoToAsync("PendingChanges", new Dictionary<string, object>

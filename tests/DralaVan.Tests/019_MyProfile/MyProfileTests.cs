@@ -49,11 +49,11 @@ namespace DralaVan.Tests.MyProfile
         private static T ViewModel<T>() => Phone.RunOnUi(() => (T)Phone.CurrentPage.BindingContext);
 
         /// <summary>The request the app sent to a path ending so (waits for it: some saves run unawaited).</summary>
-        private static RecordedRequest Sent(string method, string pathEnd)
+        private static RecordedRequest Sent(string method, string pathEnd, RunningApiServer server = null)
         {
             for (var i = 0; i < 100; i++)
             {
-                var request = TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
+                var request = (server ?? TestApp.Server).Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
                 if (request != null) return request;
                 Thread.Sleep(50);
             }
@@ -117,7 +117,7 @@ namespace DralaVan.Tests.MyProfile
         }
 
         [Fact]
-        public void PendingChanges_ListsTheChangesAndCancelsTheCheckpoint()
+        public void PendingChanges_ListsTheChangesAndCancelsTheCheckpoint() => WithServer("legacy-workflows", server =>
         {
             var screen = OpenProfile("View pending");
 
@@ -128,19 +128,18 @@ namespace DralaVan.Tests.MyProfile
             Assert.Contains("New contact details", screen);
 
             Tap("Cancel changes");
-            Assert.Equal("\"22222222-0000-0000-0000-000000000015\"", Sent("POST", "/performapi/api/EmployeeCheckpointInstance/Cancel").Body);
+            Assert.Equal("\"22222222-0000-0000-0000-000000000015\"", Sent("POST", "/performapi/api/EmployeeCheckpointInstance/Cancel", server).Body);
             Assert.Contains("[toast] Pending changes canceled", Phone.Run("show"));
-        }
+        });
 
         [Fact]
-        public void ProcessFlowPending_IsCanceledWithAReason()
+        public void ProcessFlowPending_IsCanceledWithAReason_BackOnTheOneProfilePage()
         {
-            OpenProfile();
-            // The work contact section's "View pending" button.
-            var profile = ViewModel<MyProfileViewModel>();
-            Phone.RunOnUi(() => profile.ViewPendingCommand.ExecuteAsync("WorkContactInfo")).Wait();
-            Loaded();
-            Assert.Contains("(555) 300-0000", Phone.Run("show"));
+            // The company's process flows: the work contact change waits (the personal contact
+            // section's legacy checkpoint is not shown).
+            var profile = OpenProfile();
+            Assert.Single(profile.Split('\n'), line => line.Trim() == "[button] View pending");
+            Assert.Contains("(555) 300-0000", Tap("View pending"));
 
             Tap("Cancel changes");
             Tap("Submit");
@@ -151,6 +150,9 @@ namespace DralaVan.Tests.MyProfile
             Tap("Submit");
             var sent = Sent("PUT", "/processflow/v1/company/100/workflow-instances/22222222-0000-0000-0000-000000000016/cancel");
             Assert.Contains("Entered by mistake", sent.Body);
+            Loaded();
+            Assert.StartsWith("== MyProfileView //MainTabBar/Home/MyProfileView\n", Phone.Run("show").Replace("\r", ""));
+            Assert.NotNull(Sent("GET", "/employees/7001/employeeprofile"));
         }
 
         [Fact]
