@@ -98,7 +98,7 @@ public partial class ImmunizationRecordsViewModel : ViewModelBase
     private Task EditRecord(PersonImmunization record) =>
         record == null ? Task.CompletedTask : Shell.Current.GoToAsync("EditImmunization", new Dictionary<string, object> { { "Record", record } });
 
-    /// <summary>Opens a record's document (image or PDF) in the device's viewer.</summary>
+    /// <summary>Opens a record's document: an image in the image viewer (ImageView), a PDF in the device's viewer.</summary>
     [RelayCommand]
     private async Task NavigateToDocument(ImmunizationDocument document)
     {
@@ -106,7 +106,10 @@ public partial class ImmunizationRecordsViewModel : ViewModelBase
             return;
         try
         {
-            await Launcher.Default.OpenAsync(new Uri(document.FileUrl));
+            if (document.IsImageFile)
+                await Shell.Current.GoToAsync("ImageView", new Dictionary<string, object> { { "FileName", document.FileName }, { "FileUrl", document.FileUrl } });
+            else
+                await Launcher.Default.OpenAsync(new Uri(document.FileUrl));
         }
         catch (Exception ex)
         {

@@ -9,6 +9,8 @@ public partial class ImmunizationRecords : ContentPage
 {
     public ImmunizationRecords(ImmunizationRecordsViewModel viewModel)
     {
+        // The record rows list their documents with this template.
+        Resources[nameof(ImmunizationDocumentTemplate)] = ImmunizationDocumentTemplate;
         InitializeComponent();
         BindingContext = viewModel;
         // The handlers are async void event callbacks, so the page does not wait for the view

@@ -208,6 +208,16 @@ namespace DralaVan.Tests.MyProfile
             Assert.Contains("\"testDate\":\"12/02/2026\"", test);
         }
 
+        [Fact]
+        public void ImmunizationImage_OpensInTheImageViewer()
+        {
+            var screen = OpenProfile("Immunization records", "vaccination-card.png");
+
+            Assert.IsType<DralaVan.Shared.Views.ImageView>(Phone.CurrentPage);
+            Assert.Contains("vaccination-card.png", screen);
+            Assert.EndsWith("/files/vaccination-card.png", ViewModel<ImageViewModel>().FileUrl);
+        }
+
         /// <summary>Runs the test with the app's APIM calls answered by a stand-in that lays the named folder over the sample data.</summary>
         private static void WithServer(string folder, Action<RunningApiServer> test)
         {
