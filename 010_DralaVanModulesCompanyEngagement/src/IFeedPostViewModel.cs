@@ -12,6 +12,12 @@ public interface IFeedPostViewModel
 
     Command<object> SelectedPostChanged { get; }
 
+    /// <summary>Opens or closes a post's reaction choice.</summary>
+    ICommand ReactionTapped { get; }
+
+    /// <summary>Reacts with the picked AllowedReactionType to the post whose choice is open.</summary>
+    ICommand ReactionSelected { get; }
+
     Task PostOptions(FeedPost post, ObservableCollection<FeedPost> FeedPost, bool isArchived = false);
 
     Task ReactPost(FeedPost feed, PostReactionReqModel postReactionReq);

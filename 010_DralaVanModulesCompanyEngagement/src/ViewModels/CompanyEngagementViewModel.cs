@@ -66,6 +66,13 @@ public partial class CompanyEngagementViewModel : ObservableObject, IQueryAttrib
                 return;
             }
 
+            // The reactions a post offers (PopulatePostsDataModel gives each post this list).
+            if (_appUtil.AllowedReactionTypes == null)
+            {
+                var typesResponse = await service.GetReactionTypes(_appUtil.SelectedClient.ClientId);
+                _appUtil.AllowedReactionTypes = typesResponse.IsSuccessStatusCode ? await ServiceHelper<List<AllowedReactionType>>.ReadResponse(typesResponse) : null;
+            }
+
             var response = string.IsNullOrEmpty(PostTypeFilter)
                 ? await service.GetFeed(_appUtil.SelectedClient.ClientId, info.FeedId, null, 1, 10, false, true)
                 : await service.GetFilteredFeed(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId, PostTypeFilter, false, 1, 10, true);

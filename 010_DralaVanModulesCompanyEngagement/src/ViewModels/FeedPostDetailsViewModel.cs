@@ -12,13 +12,15 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels;
 
 /// <summary>
 /// One post ("PostData", "IsArchived" as FeedPostViewModel passes them) with its comments and a new
-/// comment sent to the post.
+/// comment sent to the post; reacting to it goes through the shared IFeedPostViewModel.
 /// </summary>
 public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttributable
 {
     readonly IAuthenticatedApimClient _authenticatedApimClient;
     readonly IAppUtil _appUtil;
     readonly ILogger _logger;
+
+    public IFeedPostViewModel FeedPostViewModel { get; }
 
     [ObservableProperty]
     private FeedPost _selectedPost;
@@ -32,11 +34,12 @@ public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttribut
     [ObservableProperty]
     private string _commentText;
 
-    public FeedPostDetailsViewModel(IAuthenticatedApimClient authenticatedApimClient, IAppUtil appUtil, ILogger logger)
+    public FeedPostDetailsViewModel(IAuthenticatedApimClient authenticatedApimClient, IAppUtil appUtil, ILogger logger, IFeedPostViewModel feedPostViewModel)
     {
         _authenticatedApimClient = authenticatedApimClient;
         _appUtil = appUtil;
         _logger = logger;
+        FeedPostViewModel = feedPostViewModel;
     }
 
     public void ApplyQueryAttributes(IDictionary<string, object> query)

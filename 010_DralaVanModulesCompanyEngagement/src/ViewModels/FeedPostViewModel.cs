@@ -98,6 +98,20 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels
             ((FeedPost)obj).IsReactionSelectionVisible = false;
             await NavigateToPostDetails((FeedPost)obj);
         }); }
+
+        // The post whose reaction choice is open (one at a time): the picked reaction goes to it.
+        FeedPost _reactingPost;
+
+        public ICommand ReactionTapped => new RelayCommand<FeedPost>(feed =>
+        {
+            if (_reactingPost != null && _reactingPost != feed)
+                _reactingPost.IsReactionSelectionVisible = false;
+            feed.IsReactionSelectionVisible = !feed.IsReactionSelectionVisible;
+            _reactingPost = feed;
+        });
+
+        public ICommand ReactionSelected => new AsyncRelayCommand<AllowedReactionType>(reaction =>
+            ReactPost(_reactingPost, new PostReactionReqModel { ReactionTypeId = reaction.Id, IsActive = true }));
         #endregion
 
         #region ITapLock

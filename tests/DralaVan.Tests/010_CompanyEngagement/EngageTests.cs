@@ -315,6 +315,35 @@ namespace DralaVan.Tests.CompanyEngagement
             finally { config.ApimUrl = apimUrl; }
         }
 
+        /// <summary>Opens the first reaction choice on screen, picks the reaction and returns what was sent for the company feed's post.</summary>
+        private static string React(string reaction, string postId)
+        {
+            Assert.Equal("", Phone.Run("tap React"));
+            Assert.Equal("", Phone.Run("tap " + reaction));
+            Phone.Settle();
+            return Sent("POST", $"/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e01/posts/{postId}/react")?.Body;
+        }
+
+        [Fact]
+        public void React_InTheFeedAndInThePostDetails_SendsThePostAndTheReaction()
+        {
+            OpenFeed();
+            var feed = Vm<CompanyEngagementViewModel>();
+            var welcome = Phone.RunOnUi(() => feed.FeedPost[0]);
+
+            Assert.Contains("\"reactionTypeId\":2", React("Love", "7a1c2d3e-4f50-4a6b-8c7d-9e0f1a2b3c01"));
+            // 2 hearts and 1 like, and now the user's love.
+            Assert.Contains("You and 3 others", Phone.Run("show"));
+
+            Phone.Run("tap Holiday schedule");
+            Phone.Settle();
+            Assert.Contains("\"reactionTypeId\":3", React("Celebrate", "7a1c2d3e-4f50-4a6b-8c7d-9e0f1a2b3c02"));
+            Assert.Contains("Reactions: You", Phone.Run("show"));
+            // Back on the feed, its posts come from the server again.
+            Phone.Run("back");
+            WaitFor(() => feed.FeedPost.Count > 0 && feed.FeedPost[0] != welcome);
+        }
+
         [Fact]
         public void ArchivedGroup_OpensItsFeed_AndIsUnarchived()
         {
