@@ -10,6 +10,7 @@ using DralaVan.Shared.Utilities;
 using GraphQL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
 using Refit;
 
 namespace DralaVan.Shared.ServiceClients
@@ -283,6 +284,9 @@ namespace DralaVan.Shared.ServiceClients
         protected override string BaseUrl => TalentGraphQLUrl;
         protected override string SubscriptionKey => ApimKey;
 
+        // Variables go out camel-cased, as GraphQL names them; a name set with JsonProperty stays.
+        static readonly JsonSerializerSettings VariablesSettings = new() { ContractResolver = new DefaultContractResolver { NamingStrategy = new CamelCaseNamingStrategy() } };
+
         public Task<T> SendQueryAsync<T>(GraphQLRequest request) => Send<T>(request);
 
         public Task<T> SendMutationAsync<T>(GraphQLRequest request) => Send<T>(request);
@@ -290,7 +294,7 @@ namespace DralaVan.Shared.ServiceClients
         async Task<T> Send<T>(GraphQLRequest request)
         {
             using var client = CreateHttpClient();
-            var body = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
+            var body = new StringContent(JsonConvert.SerializeObject(request, VariablesSettings), Encoding.UTF8, "application/json");
             using var response = await client.PostAsync(TalentGraphQLUrl, body);
             var text = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)

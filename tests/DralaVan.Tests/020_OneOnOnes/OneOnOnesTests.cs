@@ -84,9 +84,9 @@ namespace DralaVan.Tests.OneOnOnes
             Loaded();
 
             var body = Sent("SaveOneOnOneNotes").Body;
-            Assert.Contains("\"QuestionId\":801,\"Answer\":\"A quiet week.\"", body);
-            Assert.Contains("\"QuestionId\":802,\"Answer\":null,\"Choices\":[{\"Option\":11},{\"Option\":12}]", body);
-            Assert.Contains("\"QuestionId\":803,\"Answer\":3", body);
+            Assert.Contains("\"variables\":{\"oneOnOnePk\":601,\"questionAndNotes\":[{\"questionId\":801,\"answer\":\"A quiet week.\"", body);
+            Assert.Contains("\"questionId\":802,\"answer\":null,\"choices\":[{\"option\":11},{\"option\":12}]", body);
+            Assert.Contains("\"questionId\":803,\"answer\":3", body);
         }
 
         [Fact]
@@ -156,7 +156,7 @@ namespace DralaVan.Tests.OneOnOnes
             Phone.Run("tap Save");
             Loaded();
 
-            Assert.Contains("\"startTime\":\"2026-12-15T15:00:00+00:00\",\"duration\":30,\"scope\":\"single\",\"rrule\":{\"Frequency\":2", Sent("RescheduleOneOnOne").Body);
+            Assert.Contains("\"startTime\":\"2026-12-15T15:00:00+00:00\",\"duration\":30,\"scope\":\"single\",\"rrule\":{\"frequency\":2", Sent("RescheduleOneOnOne").Body);
             Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
         }
 
@@ -177,8 +177,8 @@ namespace DralaVan.Tests.OneOnOnes
             Loaded();
 
             var body = Sent("PublishOneEditedOnOneAgenda").Body;
-            Assert.Contains("\"Pk\":801,\"Type\":\"text\",\"Title\":\"How did your week go?\"", body);
-            Assert.Contains("\"Pk\":null,\"Type\":\"text\",\"Title\":\"Next steps\"", body);
+            Assert.Contains("\"pk\":801,\"type\":\"text\",\"title\":\"How did your week go?\"", body);
+            Assert.Contains("\"pk\":null,\"type\":\"text\",\"title\":\"Next steps\"", body);
             Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
         }
 
