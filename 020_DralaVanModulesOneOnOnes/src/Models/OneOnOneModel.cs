@@ -8,7 +8,7 @@ namespace DralaVan.Modules.OneOnOnes.Models;
         public int Pk { get; set; }
         public int Status { get; set; }
         public string Name { get; set; }
-        public string StartTime { get; set; }
+        public DateTimeOffset? StartTime { get; set; }
         public UserProfileType Facilitator { get; set; }
         public UserProfileType Participant { get; set; }
         public UserProfileType DisplayUser { get; set; }

@@ -95,8 +95,8 @@ public partial class OneOnOnes
             // tests can find each row's labels by meeting.
             lblTimeFormatted.SetBinding(Element.AutomationIdProperty, new Binding("Pk", stringFormat: "Time {0}"));
             // When StartTime is null the label shows the translated "NotScheduled" text instead of
-            // staying empty.
-            lblTimeFormatted.SetBinding(Label.TextProperty, new Binding("StartTime")
+            // staying empty; otherwise its day and time, as the details page writes them.
+            lblTimeFormatted.SetBinding(Label.TextProperty, new Binding("StartTime", stringFormat: "{0:dddd, MMMM d, yyyy h:mm tt}")
             {
                 TargetNullValue = new TranslateResourceExtension { Text = "NotScheduled" }.ProvideValue(null),
             });

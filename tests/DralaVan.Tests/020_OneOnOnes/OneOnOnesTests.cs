@@ -56,6 +56,8 @@ namespace DralaVan.Tests.OneOnOnes
             Assert.Contains("Weekly check-in", screen);
             Assert.Contains("Sam Worker", screen);
             Assert.Contains("Not scheduled", screen);
+            Assert.DoesNotContain("12/15/2026 15:00:00", screen);
+            Assert.Contains("December 15, 2026", screen);
             Assert.Contains("\"status\":0.0", Sent("GetOneOnOneList").Body);
         }
 
