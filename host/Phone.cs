@@ -309,12 +309,15 @@ namespace DralaVan.Host
             switch (e)
             {
                 case Label label:
-                    var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
+                    var text = TextOf(label);
                     return string.IsNullOrWhiteSpace(text) ? null : (Tappable(label) ? "[link] " : "") + text.Trim();
                 case Button button:
                     return string.IsNullOrEmpty(button.Text) ? null : "[button] " + button.Text + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton image:
                     return "[button] " + FieldName(image);
+                // A check box drawn as an image (checkbox_checked / checkbox_unchecked and the like).
+                case Image image when (image.Source as FileImageSource)?.File is { } file && file.StartsWith("checkbox_"):
+                    return $"[{(file.Contains("_checked") ? "x" : " ")}] {FieldName(image)}";
                 case Entry entry:
                     return $"[entry] {FieldName(entry)}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}";
                 case Editor editor:
@@ -360,6 +363,10 @@ namespace DralaVan.Host
             return false;
         }
 
+        /// <summary>An HTML label's text as the platform shows it: line breaks for paragraphs and breaks, no tags, entities decoded.</summary>
+        private static string HtmlText(string html) => System.Net.WebUtility.HtmlDecode(
+            System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(html, @"<br\s*/?>|</p>", "\n"), "<[^>]*>", ""));
+
         private static string FieldName(VisualElement e) => e switch
         {
             Entry entry when !string.IsNullOrEmpty(entry.Placeholder) => entry.Placeholder,
@@ -370,7 +377,8 @@ namespace DralaVan.Host
 
         private static string TextOf(Element e) => e switch
         {
-            Label l => l.FormattedText != null ? string.Concat(l.FormattedText.Spans.Select(s => s.Text)) : l.Text,
+            Label l => l.FormattedText != null ? string.Concat(l.FormattedText.Spans.Select(s => s.Text))
+                : l.TextType == TextType.Html && l.Text != null ? HtmlText(l.Text) : l.Text,
             Button b => b.Text,
             ImageButton ib => FieldName(ib),
             RadioButton r => r.Content?.ToString(),

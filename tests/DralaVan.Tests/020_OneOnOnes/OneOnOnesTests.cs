@@ -71,6 +71,8 @@ namespace DralaVan.Tests.OneOnOnes
             Assert.Contains("How did your week go?", screen);
             Assert.Contains("Finished the inventory count.", screen);
             Assert.Contains("Team goals.pdf", screen);
+            // Of the multiple-answer topic's options, the user's notes hold Sales only.
+            Assert.Contains("[x] svgChoices\n[link] Sales\n[ ] svgChoices\n[link] Training", screen);
             Assert.Contains("\"oneononeId\":601", Sent("GetOneOnOneDetails").Body);
         }
 

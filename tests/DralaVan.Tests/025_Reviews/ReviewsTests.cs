@@ -167,6 +167,7 @@ namespace DralaVan.Tests.Reviews
             var screen = Open("Manager input", "Sam Worker");
 
             Assert.Contains("I learned the new scheduling tool.", screen);
+            Assert.DoesNotContain("<p>", screen);
             Assert.True(Details.Sections[0].QuestionAndAnswers[0].ShowManagerInput);
             Phone.Run("type ManagerInput Sam learned quickly.");
             Phone.Run("tap Submit review");
