@@ -56,6 +56,8 @@ namespace DralaVan.Tests.OneOnOnes
             Assert.Contains("Weekly check-in", screen);
             Assert.Contains("Sam Worker", screen);
             Assert.Contains("Not scheduled", screen);
+            Assert.DoesNotContain("12/15/2026 15:00:00", screen);
+            Assert.Contains("December 15, 2026", screen);
             Assert.Contains("\"status\":0.0", Sent("GetOneOnOneList").Body);
         }
 
@@ -69,6 +71,8 @@ namespace DralaVan.Tests.OneOnOnes
             Assert.Contains("How did your week go?", screen);
             Assert.Contains("Finished the inventory count.", screen);
             Assert.Contains("Team goals.pdf", screen);
+            // Of the multiple-answer topic's options, the user's notes hold Sales only.
+            Assert.Contains("[x] svgChoices\n[link] Sales\n[ ] svgChoices\n[link] Training", screen);
             Assert.Contains("\"oneononeId\":601", Sent("GetOneOnOneDetails").Body);
         }
 
@@ -84,9 +88,9 @@ namespace DralaVan.Tests.OneOnOnes
             Loaded();
 
             var body = Sent("SaveOneOnOneNotes").Body;
-            Assert.Contains("\"QuestionId\":801,\"Answer\":\"A quiet week.\"", body);
-            Assert.Contains("\"QuestionId\":802,\"Answer\":null,\"Choices\":[{\"Option\":11},{\"Option\":12}]", body);
-            Assert.Contains("\"QuestionId\":803,\"Answer\":3", body);
+            Assert.Contains("\"variables\":{\"oneOnOnePk\":601,\"questionAndNotes\":[{\"questionId\":801,\"answer\":\"A quiet week.\"", body);
+            Assert.Contains("\"questionId\":802,\"answer\":null,\"choices\":[{\"option\":11},{\"option\":12}]", body);
+            Assert.Contains("\"questionId\":803,\"answer\":3", body);
         }
 
         [Fact]
@@ -156,7 +160,7 @@ namespace DralaVan.Tests.OneOnOnes
             Phone.Run("tap Save");
             Loaded();
 
-            Assert.Contains("\"startTime\":\"2026-12-15T15:00:00+00:00\",\"duration\":30,\"scope\":\"single\",\"rrule\":{\"Frequency\":2", Sent("RescheduleOneOnOne").Body);
+            Assert.Contains("\"startTime\":\"2026-12-15T15:00:00+00:00\",\"duration\":30,\"scope\":\"single\",\"rrule\":{\"frequency\":2", Sent("RescheduleOneOnOne").Body);
             Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
         }
 
@@ -177,8 +181,8 @@ namespace DralaVan.Tests.OneOnOnes
             Loaded();
 
             var body = Sent("PublishOneEditedOnOneAgenda").Body;
-            Assert.Contains("\"Pk\":801,\"Type\":\"text\",\"Title\":\"How did your week go?\"", body);
-            Assert.Contains("\"Pk\":null,\"Type\":\"text\",\"Title\":\"Next steps\"", body);
+            Assert.Contains("\"pk\":801,\"type\":\"text\",\"title\":\"How did your week go?\"", body);
+            Assert.Contains("\"pk\":null,\"type\":\"text\",\"title\":\"Next steps\"", body);
             Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
         }
 
