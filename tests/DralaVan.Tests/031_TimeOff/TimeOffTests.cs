@@ -208,7 +208,15 @@ namespace DralaVan.Tests.TimeOff
         }
 
         [Fact]
-        public void ManageTimeOff_ApproveThenDenyRemovesEachDecidedRequest() => WithAnswers("TwoPending", server =>
+        public void ManageTimeOff_ApproveThenDenyRemovesEachDecidedRequest()
+        {
+            // The schedule's service clients are made once, on first use, with the server of the
+            // moment: made before this sign-in, they keep the sample server for the later tests.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DralaVan.Shared.Managers.ScheduleManager).TypeHandle);
+            WithAnswers("TwoPending", ApproveThenDeny);
+        }
+
+        private void ApproveThenDeny(RunningApiServer server)
         {
             _phone.Run("type User name demo");
             _phone.Run("tap Continue");
@@ -241,7 +249,7 @@ namespace DralaVan.Tests.TimeOff
             Assert.Contains("7a0e4b20-0000-4000-8000-000000000001", sent[0]);
             Assert.Contains("\"status\":\"Denied\"", sent[1]);
             Assert.Contains("7a0e4b20-0000-4000-8000-000000000003", sent[1]);
-        });
+        }
 
         [Fact]
         public void ManageTimeOff_DenyWithoutNoteSendsTheDefaultResponse()
