@@ -421,6 +421,13 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     break;
                 case AppFeature.ManageSchedule:
                 {
+                    // The "Schedule Requests" tile (LoadManageScheduleRequestTiles) is tagged ManageSchedule:
+                    // it opens the requests as its action link does.
+                    if (data.Description == "ManageScheduleRequests")
+                    {
+                        OnSelectScheduleRequestsActionLink.Execute(data);
+                        break;
+                    }
                     var param1 = new Dictionary<string, object>
                     {
                         {"showOpenShiftTabOnStartup", false},
@@ -449,6 +456,13 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     break;
                 case AppFeature.PublicDocuments:
                     await Shell.Current.GoToAsync("MyDocuments");
+                    break;
+                case AppFeature.ExpenseReports:
+                    await Shell.Current.GoToAsync("Expense");
+                    break;
+                // The Menu's last entry.
+                case AppFeature.SignOut:
+                    await _appUtil.ShowLoginPage();
                     break;
                 default:
                     try

@@ -44,17 +44,17 @@ public partial class NavigationViewModel : ViewModelBase
             ProfilePictureUrl = $"{_appUtil.AuthResult?.PictureUrl}{EmployeeIdHelper.NewGuid(_appUtil.SelectedClient.EmployeeUid, _appUtil.SelectedClient.ClientId)}/photo";
     }
 
-    /// <summary>The user's dashboard features marked ShowInMenu, then settings and about.</summary>
+    /// <summary>The user's dashboard features marked ShowInMenu, then settings, about and sign out.</summary>
     public void BuildMenuItems()
     {
         var features = (_appUtil.Features ?? new ObservableCollection<FeatureDataModel>())
             .Where(f => f.ShowInMenu)
             .Select(f => new MenuItemModel { Feature = f, Title = f.Title });
-        var general = new[] { AppFeature.Settings, AppFeature.AboutMain }
+        var general = new[] { (AppFeature.Settings, "Settings"), (AppFeature.AboutMain, "AboutDralaVan"), (AppFeature.SignOut, "SignOut") }
             .Select(f => new MenuItemModel
             {
-                Feature = new FeatureDataModel { AppFeature = f },
-                Title = TextHelper.GetText(f == AppFeature.Settings ? "Settings" : "AboutDralaVan")
+                Feature = new FeatureDataModel { AppFeature = f.Item1 },
+                Title = TextHelper.GetText(f.Item2)
             });
         MenuItems = new ObservableCollection<MenuGroup>
         {

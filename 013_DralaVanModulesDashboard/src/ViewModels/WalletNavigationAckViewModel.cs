@@ -7,8 +7,8 @@ namespace DralaVan.Modules.Dashboard.ViewModels;
 
 /// <summary>
 /// Shown before the first wallet launch: "Got It" records the acknowledgement and returns to the
-/// dashboard, which then opens the wallet of the tile that was tapped (NavigateToWallet); the
-/// close button only returns.
+/// dashboard, which then opens the wallet once (NavigateToWallet): earned wages for QuaviVo
+/// users, the pay card for the others; the close button only returns.
 /// </summary>
 [QueryProperty(nameof(TileClicked), "tileClicked")]
 public partial class WalletNavigationAckViewModel : ViewModelBase
@@ -26,7 +26,7 @@ public partial class WalletNavigationAckViewModel : ViewModelBase
     private async Task Acknowledge()
     {
         _appSettings.DidUserAcknowledgeWalletNavigation = true;
-        await Shell.Current.GoToAsync("..", new Dictionary<string, object> { { "NavigateToWallet", true } });
+        await Shell.Current.GoToAsync("..", new ShellNavigationQueryParameters { { "NavigateToWallet", true } });
     }
 
     [RelayCommand]

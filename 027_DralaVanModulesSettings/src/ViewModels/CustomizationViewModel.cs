@@ -1,12 +1,10 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Controls;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Data.Tables;
 using DralaVan.Shared.Logging;
-using DralaVan.Shared.Messages;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
@@ -76,9 +74,10 @@ namespace DralaVan.Modules.Settings.ViewModels
                     Features[i].SortOrder = i;
                 await _featureDb.SaveOrUpdateUserFeatures(_appUtil.UserInfo.UserId, _appUtil.SelectedClient.ClientId, Features.ToList());
                 _logger.TrackEvent("Customization - User saved tiles");
-                // The dashboard rebuilds its tiles from the saved list.
-                WeakReferenceMessenger.Default.Send(new RefreshTilesMessage("InitializeTiles"));
-                await Shell.Current.GoToAsync("..");
+                // Home rebuilds its tiles from the saved list (InitializeTiles), as after a
+                // language change.
+                await Shell.Current.Navigation.PopToRootAsync();
+                await Shell.Current.GoToAsync("//MainTabBar/Home", new Dictionary<string, object> { { "InitializeTiles", true } });
             }
             catch (Exception ex)
             {

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Modules.Dashboard.ViewModels;
+using DralaVan.Modules.Settings.ViewModels;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Data.Tables;
 using DralaVan.Shared.Enums;
@@ -100,6 +101,73 @@ namespace DralaVan.Tests.Dashboard
 
             _phone.Run("tap Company Directory");
             Assert.Equal("CompanyDirectory", _phone.CurrentPage.GetType().Name);
+            // The Menu tab keeps its pages: back to its first one for the tests that tap Menu.
+            _phone.Run("back");
+        }
+
+        [Fact]
+        public void Menu_SignOut_EndsTheSessionOnTheLoginScreen()
+        {
+            SignIn();
+            Assert.Contains("[tabs] Home | Schedule | Assistant | Engage | Menu", _phone.Run("show"));
+
+            _phone.Run("tap Menu");
+            Assert.Equal("NavigationView", _phone.CurrentPage.GetType().Name);
+            _phone.Run("tap Sign out");
+
+            Assert.Equal("LoginView", _phone.CurrentPage.GetType().Name);
+            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
+            Assert.False(appUtil.IsValidSession);
+            Assert.Null(appUtil.Credentials);
+        }
+
+        [Fact]
+        public void ExpenseTile_OpensTheExpenseModule_WhereANewReportCarriesTheDepartment()
+        {
+            SignIn();
+            TestApp.Server.ClearRequests();
+
+            _phone.Run("tap Expense");
+            Assert.Equal("Expense", _phone.CurrentPage.GetType().Name);
+            Assert.Contains("Unattached expenses", _phone.Run("show"));
+            _phone.Run("tap Create report");
+            _phone.Run("type Enter name Team offsite");
+            _phone.Run("tap Create expense report");
+
+            var save = Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/Reports/save"));
+            Assert.Contains("DepartmentUid=501", save.Body);
+        }
+
+        [Fact]
+        public void CustomizedDashboard_IsHomesNewOrderOnSave()
+        {
+            var vm = SignIn();
+            _phone.Run("tap Menu");
+            _phone.Run("tap Settings");
+            _phone.Run("tap Customize the dashboard");
+            var customization = _phone.RunOnUi(() => (CustomizationViewModel)_phone.CurrentPage.BindingContext);
+            WaitFor(() => customization.Features.Count > 0);
+            Assert.Equal("Time Card", customization.Features[0].Title);
+            var db = _phone.Services.GetRequiredService<IFeatureDb>();
+            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
+            try
+            {
+                _phone.RunOnUi(() => { customization.MoveDownCommand.Execute(customization.Features[0]); return 0; });
+                _phone.Run("tap Save");
+                // Home builds its tiles again, from the saved order.
+                int At(AppFeature feature) => _phone.RunOnUi(() => vm.Tiles?.ToList().FindIndex(t => t.AppFeature == feature) ?? -1);
+                WaitFor(() => At(AppFeature.TimeSheet) is >= 0 and var sheet && sheet < At(AppFeature.TimeCard));
+                _phone.Settle();
+
+                var home = _phone.Run("show");
+                Assert.StartsWith("== DashboardView //MainTabBar/Home", home);
+                var (sheetAt, cardAt) = (home.IndexOf("Time Sheet"), home.IndexOf("Time Card"));
+                Assert.True(sheetAt >= 0 && sheetAt < cardAt, home);
+            }
+            finally
+            {
+                db.DeleteUserFeatures(appUtil.UserInfo.UserId, appUtil.SelectedClient.ClientId).Wait();
+            }
         }
 
         [Fact]
@@ -114,10 +182,15 @@ namespace DralaVan.Tests.Dashboard
             var vm = _phone.RunOnUi(() => (ManagerDashboardViewModel)_phone.CurrentPage.BindingContext);
             Assert.True(vm.IsCurrentlyViewingTimeOff);
             Assert.Contains("Time Off Requests", vm.ManagerViews);
+
+            // The Schedule Requests tile (tagged ManageSchedule) opens the requests, not the schedule.
+            _phone.Run("back");
+            _phone.Run("tap Schedule Requests");
+            Assert.Equal("ManageRequestView", _phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
-        public void WalletTile_AsksForAcknowledgementOnce_ThenOpensTheWallet()
+        public void WalletTile_AsksForAcknowledgementOnce_ThenOpensTheWallet_AndBackLeavesIt()
         {
             var settings = _phone.Services.GetRequiredService<IAppSettings>();
             settings.DidUserAcknowledgeWalletNavigation = false;
@@ -130,6 +203,13 @@ namespace DralaVan.Tests.Dashboard
 
             Assert.True(settings.DidUserAcknowledgeWalletNavigation);
             Assert.Equal("NORNENIAWebViewPage", _phone.CurrentPage.GetType().Name);
+
+            // Back leaves the wallet for good: a later return to Home does not open it again.
+            _phone.Run("back");
+            Assert.Equal("DashboardView", _phone.CurrentPage.GetType().Name);
+            _phone.Run("tap Company News");
+            _phone.Run("back");
+            Assert.Equal("DashboardView", _phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
