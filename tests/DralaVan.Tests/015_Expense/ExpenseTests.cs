@@ -133,8 +133,7 @@ namespace DralaVan.Tests.Expense
             Assert.Contains("Select a category", phone.Run("show"));
             Assert.Null(Request("POST", "/Expenses/Save"));
 
-            var vm = Vm<AddExpenseItemViewModel>(phone);
-            phone.RunOnUi(() => { vm.SelectedCategory = vm.Categories.First(c => c.DisplayName == "Meals"); return 0; });
+            Assert.Equal("", phone.Run("pick Category Meals"));
             phone.Run("tap Save expense");
 
             var save = Request("POST", "/Expenses/Save");
@@ -168,8 +167,7 @@ namespace DralaVan.Tests.Expense
 
             phone.Run("back");
             phone.Run("type Amount 18");
-            var vm = Vm<AddExpenseItemViewModel>(phone);
-            phone.RunOnUi(() => { vm.SelectedCategory = vm.Categories.First(c => c.DisplayName == "Meals"); return 0; });
+            phone.Run("pick Category Meals");
             phone.Run("tap Save expense");
             var attendees = Uri.UnescapeDataString(Request("POST", "/Expenses/Save").Body.Replace('+', ' '));
             Assert.Contains("CategoryExtraInfoStr=[{\"Name\":\"Sam Worker\"", attendees);
@@ -182,10 +180,8 @@ namespace DralaVan.Tests.Expense
             var phone = OpenExpenses();
             phone.Run("tap Expense reports");
             phone.Run("tap Client visit Chicago");
-            // the expense's menu (its kabob icon)
-            var report = Vm<ExpenseDetailReportViewModel>(phone);
-            phone.RunOnUi(() => { report.EditDeleteCommand.Execute(report.SelectedDraftReport.Expenses.First(e => e.Description == "Client dinner")); return 0; });
-            phone.Settle();
+            // the menu of the second expense, Client dinner (its kabob icon)
+            Assert.Equal("", phone.Run("tap svgReceiptAvilable #2"));
             phone.Run("tap Edit");
             var form = phone.Run("show");
             Assert.Contains("[entry] Amount: 92.5", form);
