@@ -29,7 +29,6 @@ namespace DralaVan.Tests.Start
             phone.Run("type User name demo");
             phone.Run("tap Continue");
             phone.Run("type Password secret");
-            phone.Run("tap Sign in");
 
             var (location, vm) = phone.RunOnUi(() => (Shell.Current.CurrentState.Location.ToString(), (AppShellViewModel)Shell.Current.BindingContext));
             Assert.Equal("//MainTabBar/Home", location);

@@ -21,7 +21,6 @@ namespace DralaVan.Tests.CompanyEngagement
             Phone.Run("type User name demo");
             Phone.Run("tap Continue");
             Phone.Run("type Password secret");
-            Phone.Run("tap Sign in");
             Server.ClearRequests();
             Phone.Run("goto //MainTabBar/Engage");
             for (var i = 0; i < 200 && Phone.RunOnUi(() => (Phone.CurrentPage?.BindingContext as CompanyEngagementViewModel)?.FeedPost.Count ?? 0) == 0; i++)

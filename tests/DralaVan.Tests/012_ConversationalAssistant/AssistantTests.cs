@@ -16,7 +16,6 @@ namespace DralaVan.Tests.ConversationalAssistant
             _phone.Run("type User name demo");
             _phone.Run("tap Continue");
             _phone.Run("type Password secret");
-            _phone.Run("tap Sign in");
             TestApp.Server.ClearRequests();
 
             var went = _phone.Run("goto //MainTabBar/ZallariaAssistant");

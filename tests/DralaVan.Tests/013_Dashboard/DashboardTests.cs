@@ -34,7 +34,6 @@ namespace DralaVan.Tests.Dashboard
             _phone.Run("type User name demo");
             _phone.Run("tap Continue");
             _phone.Run("type Password secret");
-            _phone.Run("tap Sign in");
             _phone.Settle();
             var vm = _phone.RunOnUi(() => (DashboardViewModel)_phone.CurrentPage.BindingContext);
             WaitFor(() => Tile(vm, AppFeature.TasksAndNotifications)?.IsDone == true);

@@ -21,7 +21,6 @@ namespace DralaVan.Tests.ManageEmployees
             phone.Run("type User name demo");
             phone.Run("tap Continue");
             phone.Run("type Password secret");
-            phone.Run("tap Sign in");
             TestApp.Server.ClearRequests();
 
             var team = phone.RunOnUi(() => new MyTeam()._vm);

@@ -22,7 +22,6 @@ namespace DralaVan.Tests.MyProfile
             Phone.Run("type User name demo");
             Phone.Run("tap Continue");
             Phone.Run("type Password secret");
-            Phone.Run("tap Sign in");
             Assert.Equal("", Phone.Run("goto MyProfileView"));
             Loaded();
             TestApp.Server.ClearRequests();

@@ -175,7 +175,6 @@ namespace DralaVan.Tests.Recognition
             Phone.Run("type User name demo");
             Phone.Run("tap Continue");
             Phone.Run("type Password secret");
-            Phone.Run("tap Sign in");
             var screen = Run("goto TalentDevelopmentView");
             Assert.Contains("[button] Reviews", screen);
 

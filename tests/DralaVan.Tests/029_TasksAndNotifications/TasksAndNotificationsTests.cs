@@ -24,7 +24,6 @@ namespace DralaVan.Tests.TasksAndNotifications
                 Phone.Run("type User name demo");
                 Phone.Run("tap Continue");
                 Phone.Run("type Password secret");
-                Phone.Run("tap Sign in");
             }
             Phone.Run("goto //MainTabBar/Home");
             TestApp.Server.ClearRequests();

@@ -19,7 +19,6 @@ namespace DralaVan.Tests.TimeCard
             phone.Run("type User name demo");
             phone.Run("tap Continue");
             phone.Run("type Password secret");
-            phone.Run("tap Sign in");
             phone.Run("goto //MainTabBar/Home");
             TestApp.Server.ClearRequests();
             Assert.Equal("", phone.Run("goto " + route));

@@ -221,7 +221,6 @@ namespace DralaVan.Tests.TimeOff
             _phone.Run("type User name demo");
             _phone.Run("tap Continue");
             _phone.Run("type Password secret");
-            _phone.Run("tap Sign in");
             _phone.Run("tap Time Off Requests");
             Assert.Contains("Lee Helper", ShowWhen("Lee Helper"));
             var errors = _phone.Ui.Errors.Count;
