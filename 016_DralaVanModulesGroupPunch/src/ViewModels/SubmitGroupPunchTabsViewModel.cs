@@ -23,6 +23,7 @@ public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
     readonly IAppUtil _appUtil;
     readonly ILogger _logger;
     readonly IToast _toast;
+    readonly IAlertsHelper _alertsHelper;
     readonly IAuthenticatedApimClient _authenticatedApimClient;
 
     [ObservableProperty]
@@ -55,12 +56,13 @@ public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
     [ObservableProperty]
     private List<LaborCodes> _laborCodes = new();
 
-    public SubmitGroupPunchTabsViewModel(IAppUtil appUtil, IAuthenticatedApimClient authenticatedApimClient, IToast toast, ILogger logger)
+    public SubmitGroupPunchTabsViewModel(IAppUtil appUtil, IAuthenticatedApimClient authenticatedApimClient, IToast toast, ILogger logger, IAlertsHelper alertsHelper)
     {
         _appUtil = appUtil;
         _authenticatedApimClient = authenticatedApimClient;
         _toast = toast;
         _logger = logger;
+        _alertsHelper = alertsHelper;
         HasBackButton = true;
         PunchTypes = new List<string> { TextHelper.GetText("PunchIn"), TextHelper.GetText("PunchOut") };
         SelectedPunchType = PunchTypes[0];
@@ -179,7 +181,7 @@ public partial class SubmitGroupPunchTabsViewModel : ViewModelBase
     [RelayCommand]
     private async Task SelectLaborCode(LaborCodes laborCode)
     {
-        var chosen = await Application.Current.MainPage.DisplayActionSheet(laborCode.Name, TextHelper.GetText("Cancel"), null,
+        var chosen = await _alertsHelper.DisplayActionSheetAsync(laborCode.Name, TextHelper.GetText("Cancel"),
             laborCode.CategoryItems.Select(c => c.LaborCodeName).ToArray());
         laborCode.SelectedCategory = laborCode.CategoryItems.FirstOrDefault(c => c.LaborCodeName == chosen) ?? laborCode.SelectedCategory;
     }
