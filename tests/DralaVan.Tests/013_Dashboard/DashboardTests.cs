@@ -151,7 +151,14 @@ namespace DralaVan.Tests.Dashboard
             var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
             try
             {
-                _phone.RunOnUi(() => { customization.MoveDownCommand.Execute(customization.Features[0]); return 0; });
+                // Time Card goes down until Time Sheet stands above it (the offline punches' tile
+                // may stand between them).
+                int Position(string title) => _phone.RunOnUi(() => customization.Features.ToList().FindIndex(f => f.Title == title));
+                while (Position("Time Card") < Position("Time Sheet"))
+                {
+                    var card = customization.Features[Position("Time Card")];
+                    _phone.RunOnUi(() => { customization.MoveDownCommand.Execute(card); return 0; });
+                }
                 _phone.Run("tap Save");
                 // Home builds its tiles again, from the saved order.
                 int At(AppFeature feature) => _phone.RunOnUi(() => vm.Tiles?.ToList().FindIndex(t => t.AppFeature == feature) ?? -1);
