@@ -58,10 +58,10 @@ namespace DralaVan.Tests.Start
         [Fact]
         public void CreatePunch_FromHome_SendsThePhonesPosition()
         {
-            var phone = SignInToHome();
-            var appUtil = phone.Services.GetRequiredService<IAppUtil>();
+            // no punch made on this phone in the last minute, so Home's button is not cooling down
+            var appUtil = TestApp.Phone.Services.GetRequiredService<IAppUtil>();
             appUtil.LastPunchCreatedTimeOnDevice = DateTime.MinValue;
-            TestApp.Server.ClearRequests();
+            var phone = SignInToHome();
 
             // the phone grants the location permission and its location service gives the position
             phone.Run("tap Create Punch");
