@@ -22,9 +22,11 @@ namespace DralaVan.Host
         public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
         public void SetVirtualView(IElement view) => VirtualView = view;
         public void UpdateValue(string property) { }
-        /// <summary>A request for an answer (Focus) is answered as a phone's view answers it.</summary>
+        /// <summary>A request for an answer (Focus) is answered as a phone's view answers it; a focused date or time picker opens its dialog.</summary>
         public void Invoke(string command, object args = null)
         {
+            if (command == nameof(IView.Focus) && VirtualView is Microsoft.Maui.Controls.DatePicker or Microsoft.Maui.Controls.TimePicker)
+                Phone.Current?.OpenPickerDialog((Microsoft.Maui.Controls.View)VirtualView);
             if (args is RetrievePlatformValueRequest<bool> request)
                 request.SetResult(true);
         }

@@ -24,6 +24,7 @@ namespace DralaVan.Host
         private int _urlsShown;
         private MauiContext _context;
         private Dialog _dialog;
+        private View _pickerDialog;
 
         private Phone(string dataFolder)
         {
@@ -189,10 +190,11 @@ namespace DralaVan.Host
                     "pick" => RunOnUi(() => Pick(rest)),
                     "search" => RunOnUi(() => Search(rest)),
                     "refresh" => RunOnUi(Refresh),
+                    "tab" => RunOnUi(() => Tab(rest)),
                     "back" => Ui.Run(Back, TimeSpan.FromSeconds(30)),
                     "goto" => Ui.Run(async () => { await Shell.Current.GoToAsync(rest); return ""; }, TimeSpan.FromSeconds(30)),
                     "" => "",
-                    _ => "commands: show, tap <text> [#n], type <field> <text>, pick <picker> <item>, search <field> <text>, refresh, back, goto <route>, quit"
+                    _ => "commands: show, tap <text> [#n], type <field> [#n] <text>, pick <picker> [#n] <item>, search <field> <text>, refresh, tab <title>, back, goto <route>, quit"
                 };
             }
             catch (Exception ex)
@@ -227,6 +229,8 @@ namespace DralaVan.Host
                 sb.AppendLine("[opened] " + url);
             if (_busy)
                 sb.AppendLine("[busy]");
+            if (_pickerDialog != null)
+                sb.AppendLine(_pickerDialog is DatePicker d ? $"[date dialog] {d.Date:d}" : $"[time dialog] {((TimePicker)_pickerDialog).Time:hh\\:mm}");
             if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
             {
                 sb.AppendLine($"[dialog] {_dialog.Title}");
@@ -373,7 +377,7 @@ namespace DralaVan.Host
                 case TimePicker time:
                     return $"[time] {name}: {time.Time:hh\\:mm}";
                 case CheckBox check:
-                    return $"[{(check.IsChecked ? "x" : " ")}] {FieldName(check)}";
+                    return $"[{(check.IsChecked ? "x" : " ")}] {CheckName(check)}";
                 case Switch sw:
                     return $"[switch {(sw.IsToggled ? "on" : "off")}] {FieldName(sw)}";
                 case RadioButton radio:
@@ -443,6 +447,16 @@ namespace DralaVan.Host
             _ => !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId : e.StyleId ?? ""
         };
 
+        /// <summary>A check box's name: its own, else the text of the label beside it (just before it in its layout, else just after).</summary>
+        private static string CheckName(CheckBox box)
+        {
+            var own = FieldName(box);
+            if (own.Length > 0 || box.Parent is not Layout layout) return own;
+            var i = layout.IndexOf(box);
+            return new[] { i - 1, i + 1 }.Where(j => j >= 0 && j < layout.Count).Select(j => layout[j]).OfType<Label>()
+                .Select(l => TextOf(l)?.Trim()).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? "";
+        }
+
         /// <summary>
         /// The fields a user fills (entries, pickers, date and time pickers), in screen order, each
         /// with the names it goes by: its placeholder or title, AutomationId, x:Name, and the label
@@ -458,7 +472,7 @@ namespace DralaVan.Host
                     label = TextOf(l).Trim();
                 if (e is not (InputView or Picker or DatePicker or TimePicker)) continue;
                 var own = FieldName((View)e);
-                var names = (own.Length > 0 && (own != e.StyleId || ((View)e).AutomationId == own) ? new[] { own, e.StyleId, label } : new[] { label, e.StyleId })
+                var names = (own.Length > 0 && (own != e.StyleId || ((View)e).AutomationId == own) ? new[] { own, ((View)e).AutomationId, e.StyleId, label } : new[] { label, e.StyleId })
                     .Where(n => !string.IsNullOrEmpty(n)).Distinct().ToArray();
                 fields.Add(((View)e, names.Length > 0 ? names : new[] { "" }));
                 label = null;
@@ -466,16 +480,23 @@ namespace DralaVan.Host
             return fields;
         }
 
-        /// <summary>The field that <paramref name="rest"/> begins with the name of (the longest name wins), and what follows the name.</summary>
+        /// <summary>
+        /// The field that <paramref name="rest"/> begins with the name of (the longest name wins; "#n"
+        /// after the name: the n-th field of that name on screen), and what follows.
+        /// </summary>
         private (View field, string text, string error) FindField(string rest, Func<View, bool> kind)
         {
             var fields = Fields(FindCurrentPage()).Where(f => kind(f.field)).ToList();
-            var match = fields.SelectMany(f => f.names.Where(n => n.Length > 0).Select(n => (f.field, name: n)))
-                .Where(f => rest.StartsWith(f.name + " ", StringComparison.OrdinalIgnoreCase) || rest.Equals(f.name, StringComparison.OrdinalIgnoreCase))
-                .OrderByDescending(f => f.name.Length).FirstOrDefault();
-            if (match.field == null)
+            var matches = fields.SelectMany(f => f.names.Where(n => n.Length > 0).Select(n => (f.field, name: n)))
+                .Where(f => rest.StartsWith(f.name + " ", StringComparison.OrdinalIgnoreCase) || rest.Equals(f.name, StringComparison.OrdinalIgnoreCase)).ToList();
+            var name = matches.Select(f => f.name).OrderByDescending(n => n.Length).FirstOrDefault();
+            var text = name == null || rest.Length <= name.Length ? "" : rest[(name.Length + 1)..];
+            var nth = System.Text.RegularExpressions.Regex.Match(text, @"^#(\d+)(\s+|$)");
+            var field = matches.Where(f => string.Equals(f.name, name, StringComparison.OrdinalIgnoreCase)).Select(f => f.field).Distinct()
+                .Skip(nth.Success ? int.Parse(nth.Groups[1].Value) - 1 : 0).FirstOrDefault();
+            if (field == null)
                 return (null, null, $"no field for '{rest}' (fields: {string.Join(", ", fields.Select(f => f.names[0]))})");
-            return (match.field, rest.Length > match.name.Length ? rest[(match.name.Length + 1)..] : "", null);
+            return (field, text[nth.Length..], null);
         }
 
         private static string TextOf(Element e) => e switch
@@ -485,7 +506,7 @@ namespace DralaVan.Host
             Button b => !string.IsNullOrEmpty(b.Text) ? b.Text : !string.IsNullOrEmpty(FieldName(b)) ? FieldName(b) : (b.ImageSource as FileImageSource)?.File,
             ImageButton ib => FieldName(ib),
             RadioButton r => r.Content?.ToString(),
-            CheckBox c => FieldName(c),
+            CheckBox c => CheckName(c),
             Switch s => FieldName(s),
             _ => null
         };
@@ -519,13 +540,17 @@ namespace DralaVan.Host
             var candidates = new[] { exact.Where(Touchable), exact, partial.Where(Touchable), partial }.FirstOrDefault(c => c.Any()) ?? exact;
             var target = candidates.Skip(index).FirstOrDefault();
             if (target == null)
-            {
-                var tab = Tabs().FirstOrDefault(t => string.Equals(t.Title, text, StringComparison.OrdinalIgnoreCase));
-                if (tab == null) return $"no '{text}' on screen";
-                Shell.Current.CurrentItem.CurrentItem = (ShellSection)tab;
-                return "";
-            }
+                return Tab(text);
             return await Touch(target);
+        }
+
+        /// <summary>Taps a tab of the tab bar by its title.</summary>
+        private string Tab(string title)
+        {
+            var tab = Tabs().FirstOrDefault(t => string.Equals(t.Title, title, StringComparison.OrdinalIgnoreCase));
+            if (tab == null) return $"no '{title}' on screen";
+            Shell.Current.CurrentItem.CurrentItem = (ShellSection)tab;
+            return "";
         }
 
         private async Task<string> Touch(Element target)
@@ -590,26 +615,46 @@ namespace DralaVan.Host
                 DialogInput = rest.Contains(' ') ? rest[(rest.IndexOf(' ') + 1)..] : rest;
                 return "";
             }
+            if (_pickerDialog != null)
+                return PickerDialogSet(rest.Split(' ')[^1]);
             var (field, text, error) = FindField(rest, f => f is InputView or DatePicker or TimePicker);
             if (field == null) return error;
+            if (!field.IsEnabled) return "disabled";
             // As a user does: into the field, the text (or the date or time chosen), then on to the
             // next one (the keyboard's Done, then the field loses focus).
             ((IView)field).IsFocused = true;
-            switch (field)
-            {
-                case DatePicker date:
-                    date.Date = DateTime.Parse(text, CultureInfo.CurrentCulture).Date;
-                    break;
-                case TimePicker time:
-                    time.Time = DateTime.Parse(text, CultureInfo.CurrentCulture).TimeOfDay;
-                    break;
-                default:
-                    ((InputView)field).Text = text;
-                    break;
-            }
+            if (!SetDateOrTime(field, text))
+                ((InputView)field).Text = text;
             (field as Entry)?.SendCompleted();
             (field as Editor)?.SendCompleted();
             ((IView)field).IsFocused = false;
+            return "";
+        }
+
+        private static bool SetDateOrTime(View picker, string text)
+        {
+            switch (picker)
+            {
+                case DatePicker date:
+                    date.Date = DateTime.Parse(text, CultureInfo.CurrentCulture).Date;
+                    return true;
+                case TimePicker time:
+                    time.Time = DateTime.Parse(text, CultureInfo.CurrentCulture).TimeOfDay;
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>A date or time picker that the app focuses opens its dialog, as on a phone (even where the picker is hidden).</summary>
+        public void OpenPickerDialog(View picker) => _pickerDialog = picker;
+
+        /// <summary>The date or time chosen in the open dialog, then OK: the picker takes it (its DateSelected fires).</summary>
+        private string PickerDialogSet(string text)
+        {
+            var picker = _pickerDialog;
+            _pickerDialog = null;
+            SetDateOrTime(picker, text);
             return "";
         }
 
@@ -654,6 +699,11 @@ namespace DralaVan.Host
 
         private async Task<string> Back()
         {
+            if (_pickerDialog != null)
+            {
+                _pickerDialog = null;
+                return "";
+            }
             if (_dialog != null && !_dialog.Answer.Task.IsCompleted)
             {
                 _dialog.Answer.TrySetResult(_dialog.Buttons.LastOrDefault());

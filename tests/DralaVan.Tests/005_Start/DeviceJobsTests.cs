@@ -73,7 +73,7 @@ namespace DralaVan.Tests.Start
         }
 
         [Fact]
-        public void RequestTimeOff_TheTypePickedAndTheDateTypedReachTheRequest()
+        public void RequestTimeOff_TheTypePickedTheDateTypedAndTheSecondDaysHoursReachTheRequest()
         {
             var phone = SignInToHome();
             phone.Run("goto RequestTimeOff");
@@ -83,11 +83,14 @@ namespace DralaVan.Tests.Start
             Assert.Equal("", phone.Run("pick Time off type SICK"));
             Assert.Equal("", phone.Run("type toDatePicker " + to.ToString("MM/dd/yyyy")));
             Assert.Contains("[date] toDatePicker: " + to.ToString("M/d/yyyy"), phone.Run("show"));
+            // every day's hours box is named by the "Partial day" label before it: #2 is the second day's
+            Assert.Equal("", phone.Run("type Partial day #2 6"));
             phone.Run("tap Request Time Off");
 
             var body = TestApp.Server.Requests.Single(r => r.Method == "POST" && r.Path.EndsWith("/absencemanagement/timeOffRequests")).Body;
             Assert.Contains("\"benefitCode\":\"SICK\"", body);
             Assert.Contains("\"date\":\"" + to.ToString("yyyy-MM-dd"), body);
+            Assert.Matches("\"date\":\"" + to.AddDays(-1).ToString("yyyy-MM-dd") + "[^}]*\"hours\":6,", body);
         }
 
         private static Host.Phone SignInToHome()

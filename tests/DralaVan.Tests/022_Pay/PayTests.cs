@@ -68,7 +68,8 @@ namespace DralaVan.Tests.Pay
             Assert.Contains("1095-C", phone.Run("show"));
 
             phone.Run("tap 1095-C");
-            Assert.Equal("", phone.Run("type Sign and continue Dana Demo"));
+            // the signature comes from the server: its entry takes no typing
+            Assert.Equal("disabled", phone.Run("type Sign and continue Someone Else"));
             phone.Run("tap Sign and continue");
 
             var sent = Assert.Single(PaySession.Sent("POST", "/paperlessoptions"));
