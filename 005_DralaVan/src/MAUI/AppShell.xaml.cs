@@ -199,6 +199,10 @@ namespace DralaVan.MAUI
             Routing.RegisterRoute(nameof(PayrateDetails), typeof(PayrateDetails));
             Routing.RegisterRoute(nameof(EmployeeTransferDepartments), typeof(EmployeeTransferDepartments));
 
+            // Benefits: the Home tile (AppFeature.PerformBenefits) goes to "PerformBenefits"
+            Routing.RegisterRoute("PerformBenefits", typeof(DralaVan.Modules.PerformBenefits.Views.Benefits));
+            Routing.RegisterRoute(nameof(DralaVan.Modules.PerformBenefits.Views.BenefitDetails), typeof(DralaVan.Modules.PerformBenefits.Views.BenefitDetails));
+
             // Manage Employees
             Routing.RegisterRoute(nameof(ManageEmployee), typeof(ManageEmployee));
             Routing.RegisterRoute(nameof(ManageEmployeeSummary), typeof(ManageEmployeeSummary));

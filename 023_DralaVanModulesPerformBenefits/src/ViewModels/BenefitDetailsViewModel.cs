@@ -1,7 +1,6 @@
 using DralaVan.Modules.PerformBenefits.Models;
 using System;
 using System.Collections.Generic;
-using DralaVan.Shared.Navigation;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.Helpers;
 using System.Linq;
@@ -13,13 +12,8 @@ using DralaVan.Shared.ViewModels;
 using DralaVan.Shared.Logging;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Prism.Commands;
-using Prism.Ioc;
-using Prism.Navigation;
 using DralaVan.Shared.ServiceClients;
 using Refit;
-using Xamarin.Forms;
-using Xamarin.Essentials;
 
 namespace DralaVan.Modules.PerformBenefits.ViewModels
 {
@@ -30,7 +24,6 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 	/// </summary>
 	public class BenefitDetailsViewModel : ViewModelBase
 	{
-		private readonly INavigationService _navigationService;
 		private readonly IMobileAuthHcmClient _mobileAuthHcmClient;
 		private readonly IAppUtil _appUtil;
         private readonly ILogger _logger;
@@ -61,7 +54,7 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 			private set;
 		}
 
-		public DelegateCommand GoBackCommand { get; }
+		public Command GoBackCommand { get; }
 		public ICommand RetryCommand { get; set; }
 		public RefreshObject RefreshObj
 		{
@@ -194,14 +187,13 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 			}
 		}
 
-		public BenefitDetailsViewModel(INavigationService navigationService, IMobileAuthHcmClient mobileAuthHcmClient, IAppUtil appUtil, ILogger logger) : base(navigationService)
+		public BenefitDetailsViewModel(IMobileAuthHcmClient mobileAuthHcmClient, IAppUtil appUtil, ILogger logger)
 		{
-			_navigationService = navigationService;
 			_mobileAuthHcmClient = mobileAuthHcmClient;
 			_appUtil = appUtil;
 			_logger = logger;
 			RefreshObj = new RefreshObject() { DataRefresh = false, IsNoRecordsTextVisible = true };
-			GoBackCommand = new DelegateCommand(GoBack);			
+			GoBackCommand = new Command(GoBack);			
 			// Restores the same flags the constructor sets before reloading, so the retry panel
 			// hides while the request runs.
 			RetryCommand = new Command(async () =>
@@ -214,14 +206,12 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 
 		private async void GoBack()
 		{
-			await _navigationService.GoBackAsync();
+			await Shell.Current.GoToAsync("..");
 		}
 
-		public async override void OnNavigatedTo(INavigationParameters parameters)
+		public async void OnNavigatedTo()
 		{
-			base.OnNavigatedTo(parameters);
-
-			// The session is checked here, but Initialize may already have started LoadDetails for
+			// The session is checked here, but ApplyQueryAttributes may already have started LoadDetails for
 			// this navigation, so an expired session can still send one request.
 			if (!await _appUtil.HasValidSession())
 			{
@@ -230,11 +220,14 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 			}
 		}
 
-		public override void Initialize(INavigationParameters parameters)
+		public override void ApplyQueryAttributes(IDictionary<string, object> parameters)
 		{
-			base.Initialize(parameters);
-			_selectedBenefit = parameters.GetValue<BenefitsModel>("selectedBenefit");
-			// Not awaited: Initialize is synchronous, so an exception from the load is not
+			base.ApplyQueryAttributes(parameters);
+			// The query of a way back to this page holds no benefit: the details stay as loaded.
+			if (!parameters.TryGetValue("selectedBenefit", out var selectedBenefit))
+				return;
+			_selectedBenefit = selectedBenefit as BenefitsModel;
+			// Not awaited: ApplyQueryAttributes is synchronous, so an exception from the load is not
 			// observed here.
 			LoadDetails();
 		}

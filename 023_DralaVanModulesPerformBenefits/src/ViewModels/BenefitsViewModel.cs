@@ -1,5 +1,3 @@
-using Prism.Commands;
-using Prism.Navigation;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -13,7 +11,6 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
-using Xamarin.Forms;
 using DralaVan.Modules.PerformBenefits.Services;
 using DralaVan.Shared.Interfaces;
 
@@ -21,7 +18,6 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 {
     public class BenefitsViewModel : ViewModelBase
     {
-        private readonly INavigationService _navigationService;
         private readonly IMobileAuthHcmClient _mobileAuthHcmClient;
         private readonly IAppUtil _appUtil;
         private readonly ITapLock _tapLock;
@@ -96,14 +92,13 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 
         public ICommand CurrentBenefitsCommand { set; get; }
         public ICommand UpcomingBenefitsCommand { set; get; }
-        public DelegateCommand<BenefitsModel> NavigateCommand { get; }
+        public Command<BenefitsModel> NavigateCommand { get; }
         public ICommand RetryCommand { get; set; }
         public ICommand ViewDetailsCommand { get; set; }
-        public DelegateCommand GoBackCommand { get; }
+        public Command GoBackCommand { get; }
 
-        public BenefitsViewModel(INavigationService navigationService, IMobileAuthHcmClient mobileAuthHcmClient, IAppUtil appUtil) : base(navigationService)
+        public BenefitsViewModel(IMobileAuthHcmClient mobileAuthHcmClient, IAppUtil appUtil)
         {
-            _navigationService = navigationService;
             _mobileAuthHcmClient = mobileAuthHcmClient;
             RefreshObj = new RefreshObject()
             {
@@ -136,8 +131,8 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
                 }
             });
 
-            NavigateCommand = new DelegateCommand<BenefitsModel>(LoadBenefitDetails);
-            GoBackCommand = new DelegateCommand(GoBack);
+            NavigateCommand = new Command<BenefitsModel>(LoadBenefitDetails);
+            GoBackCommand = new Command(GoBack);
             HasBackButton = true;
 
             // Resets the refresh state before reloading so the error view hides while the request
@@ -152,20 +147,17 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 
         private async void GoBack()
         {
-            await _navigationService.GoBackAsync();
+            await Shell.Current.GoToAsync("..");
         }
 
-        public override async void Initialize(INavigationParameters parameters)
+        public async void Initialize()
         {
-            base.Initialize(parameters);
             // Not awaited; Initialize returns while the benefits request is still in flight.
             LoadData();
         }
 
-        public override async void OnNavigatedTo(INavigationParameters parameters)
+        public async void OnNavigatedTo()
         {
-            base.OnNavigatedTo(parameters);
-
             if (!await _appUtil.HasValidSession())
             {
                 await _appUtil.ShowLoginPage();
@@ -174,18 +166,18 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 
         public async void LoadBenefitDetails(BenefitsModel selectedBenefit)
         {
-            var navigationParameters = new NavigationParameters { { "selectedBenefit", selectedBenefit } };
+            var navigationParameters = new Dictionary<string, object> { { "selectedBenefit", selectedBenefit } };
 
             // Waived elections open no details page; the chevron is only set on active rows.
             if (!selectedBenefit.IsWaivedBenefit)
             {
-                await _navigationService.NavigateAsync("BenefitDetails", navigationParameters);
+                await Shell.Current.GoToAsync("BenefitDetails", navigationParameters);
             }
         }
 
         public async void LoadBenefitDetails()
         {
-            await _navigationService.NavigateAsync("BenefitDetails");
+            await Shell.Current.GoToAsync("BenefitDetails");
         }
 
         private async Task LoadData()
