@@ -29,6 +29,7 @@ namespace DralaVan.Modules.Expense.ViewModels
         private readonly IToast _toast;
         private ExpenseReport _report;
         private ReceiptImage _receipt;
+        private bool _isFromMyReceipts;
         private ExpenseItem _expense;
 
         public ValidatableObject<string> Amount { get; } = new();
@@ -72,6 +73,13 @@ namespace DralaVan.Modules.Expense.ViewModels
             AttendeesTapped = new RelayCommand(async () => await Shell.Current.GoToAsync("Attendees", new Dictionary<string, object> { { "Attendees", Attendees } }));
         }
 
+        // A shown "Select a category" goes once a category is picked.
+        partial void OnSelectedCategoryChanged(Category value)
+        {
+            if (IsCategoryMissing)
+                IsCategoryMissing = value == null;
+        }
+
         public new async void ApplyQueryAttributes(IDictionary<string, object> query)
         {
             base.ApplyQueryAttributes(query);
@@ -79,6 +87,8 @@ namespace DralaVan.Modules.Expense.ViewModels
                 _report = report as ExpenseReport;
             if (query.TryGetValue("selectedAttachment", out var receipt))
                 _receipt = receipt as ReceiptImage;
+            if (query.TryGetValue("navigatingfromMyReceipts", out var fromMyReceipts))
+                _isFromMyReceipts = fromMyReceipts is true;
             // Removed once taken, so coming back from Attendees keeps what was typed since.
             if (query.Remove("SelectedVendor", out var vendor))
                 Vendor.Value = vendor as string;
@@ -143,7 +153,10 @@ namespace DralaVan.Modules.Expense.ViewModels
                 {
                     _toast.ShowToast(TextHelper.GetText("SaveExpense"), true);
                     _appUtil.ShouldRefreshExpenseReports = true;
-                    await GoBackAndRefresh();
+                    if (_isFromMyReceipts && _receipt != null)
+                        await AttachReceiptAndShowMyReceipts(response);
+                    else
+                        await GoBackAndRefresh();
                 }
                 else
                 {
@@ -154,6 +167,20 @@ namespace DralaVan.Modules.Expense.ViewModels
             {
                 _logger.ReportException(ex);
             }
+        }
+
+        /// <summary>
+        /// A receipt from My Receipts made into an expense: the save answers the new expense's id,
+        /// the receipt is attached to it (PUT expenses/{id}/attach), and My Receipts is shown again
+        /// (beneath the receipt's preview).
+        /// </summary>
+        private async Task AttachReceiptAndShowMyReceipts(HttpResponseMessage saved)
+        {
+            var expenseId = await ServiceHelper<int>.ReadResponse(saved);
+            var response = await _expenseClient.CreateService<IExpense>().LinkReceipt(_appUtil.SelectedClient.ClientId, expenseId, _receipt.ReceiptImageId);
+            if (!response.IsSuccessStatusCode)
+                _toast.ShowToast(TextHelper.GetText("UnknownError"), false);
+            await Shell.Current.GoToAsync("../../");
         }
     }
 

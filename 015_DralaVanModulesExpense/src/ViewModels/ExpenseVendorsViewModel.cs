@@ -89,26 +89,24 @@ public partial class ExpenseVendorsViewModel : ViewModelBase
     }
 
     [RelayCommand]
-    public async Task SearchTextChanged(object args)
+    public async Task SearchTextChanged(string text)
     {
         try
         {
-            if (args is TextChangedEventArgs textChangedEventArgs)
-            {
-                SearchText = textChangedEventArgs.NewTextValue;
+            // The page's TextChangedConverter hands on the entry's new text.
+            SearchText = text;
 
-                // Text shorter than TRIGGER_COUNT (2) restores the full list and resets the
-                // no-exact-match state instead of filtering.
-                if (string.IsNullOrEmpty(SearchText) || SearchText?.Length < 2)
-                {
-                    IsSearchResultsVisible = false;
-                    SearchResults = new ObservableCollection<string>(_vendorList);
-                    HasSearchResults = true;
-                }
-                else if (SearchText.Length >= TRIGGER_COUNT)
-                {
-                    Search(SearchText);
-                }
+            // Text shorter than TRIGGER_COUNT (2) restores the full list and resets the
+            // no-exact-match state instead of filtering.
+            if (string.IsNullOrEmpty(SearchText) || SearchText?.Length < 2)
+            {
+                IsSearchResultsVisible = false;
+                SearchResults = new ObservableCollection<string>(_vendorList);
+                HasSearchResults = true;
+            }
+            else if (SearchText.Length >= TRIGGER_COUNT)
+            {
+                Search(SearchText);
             }
         }
         catch (Exception ex)

@@ -281,7 +281,7 @@ namespace DralaVan.Modules.Expense.ViewModels
             catch (Exception ex) { _logger.ReportException(ex); }
         }
 
-        private void UnsubscribeForMessages()
+        public void UnsubscribeForMessages()
         {
             WeakReferenceMessenger.Default.Unregister<AddedReceiptMessage>(this);
         }

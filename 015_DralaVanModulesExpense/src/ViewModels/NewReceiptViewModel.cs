@@ -2,7 +2,9 @@ using IActivityIndicator = DralaVan.Shared.PlatformInterfaces.IActivityIndicator
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Modules.Expense.Helpers;
+using DralaVan.Modules.Expense.Messages;
 using DralaVan.Modules.Expense.Models;
 using DralaVan.Modules.Expense.Services;
 using DralaVan.Shared.Helpers;
@@ -297,6 +299,8 @@ public partial class NewReceiptViewModel : ViewModelBase
                     await Shell.Current.GoToAsync("../MyReceipts", navParams);                
                 else
                     await Shell.Current.GoToAsync("MyReceipts", navParams);
+                // My Receipts, now shown, tells the receipt was saved (a failed upload leaves the id 0).
+                WeakReferenceMessenger.Default.Send(new AddedReceiptMessage(newReceiptId));
 
                 await popup.CloseAsync();
             }

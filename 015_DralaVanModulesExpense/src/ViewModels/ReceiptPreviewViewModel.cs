@@ -5,7 +5,9 @@ using System.Linq;
 using System.Net.Http.Headers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Modules.Expense.Helpers;
+using DralaVan.Modules.Expense.Messages;
 using DralaVan.Modules.Expense.Models;
 using DralaVan.Modules.Expense.Services;
 using DralaVan.Shared;
@@ -243,6 +245,7 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
             else
             {
                 dictionary.Add("unattachedExpense", true);
+                dictionary.Add("navigatingfromMyReceipts", isFromMyreceipt);
                 await Shell.Current.GoToAsync($"AddExpenseItem", dictionary);
             }
 
@@ -320,6 +323,8 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
                 {
                    await Shell.Current.GoToAsync($"../", dictionary);
                 }
+                // My Receipts, shown again, tells the receipt was saved (a failed upload leaves the id 0).
+                WeakReferenceMessenger.Default.Send(new AddedReceiptMessage(newReceiptId));
                 // Runs after navigation has started, whether or not the upload succeeded.
                 _toastHelper.ShowToast(TextHelper.GetText("ReceiptSaveSuccess"), true);
             }

@@ -16,4 +16,11 @@ public partial class MyReceipts : ContentPage
         base.OnNavigatedTo(args);
         await ((MyReceiptsViewModel)BindingContext).LoadReceipts();
     }
+
+    // A page no longer shown (popped, or under another) tells no saved receipt; shown again, it listens again.
+    protected override void OnNavigatedFrom(NavigatedFromEventArgs args)
+    {
+        base.OnNavigatedFrom(args);
+        ((MyReceiptsViewModel)BindingContext).UnsubscribeForMessages();
+    }
 }

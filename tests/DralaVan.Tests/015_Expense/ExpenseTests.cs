@@ -134,6 +134,7 @@ namespace DralaVan.Tests.Expense
             Assert.Null(Request("POST", "/Expenses/Save"));
 
             Assert.Equal("", phone.Run("pick Category Meals"));
+            Assert.DoesNotContain("Select a category", phone.Run("show"));
             phone.Run("tap Save expense");
 
             var save = Request("POST", "/Expenses/Save");
@@ -172,6 +173,45 @@ namespace DralaVan.Tests.Expense
             var attendees = Uri.UnescapeDataString(Request("POST", "/Expenses/Save").Body.Replace('+', ' '));
             Assert.Contains("CategoryExtraInfoStr=[{\"Name\":\"Sam Worker\"", attendees);
             Assert.Contains("{\"Name\":\"Robin Guest\"", attendees);
+        }
+
+        [Fact]
+        public void VendorSearch_FiltersTheRecentVendors_AndAddsANewOne()
+        {
+            var phone = OpenExpenses();
+            phone.Run("goto AddExpenseItem");
+            phone.Run("tap Search vendor name");
+            phone.Run("type Enter vendor name hilton");
+            var found = phone.Run("show");
+            Assert.Contains("[link] Hilton Chicago", found);
+            Assert.DoesNotContain("Cafe Nero", found);
+
+            phone.Run("type Enter vendor name Bagel Barn");
+            Assert.DoesNotContain("Hilton Chicago", phone.Run("show"));
+            phone.Run("tap Add Bagel Barn");
+
+            Assert.Equal("clientid=1001&vendor=Bagel%20Barn", Request("POST", "/recentvendors").Query.TrimStart('?'));
+        }
+
+        [Fact]
+        public void MyReceipt_MadeIntoAnExpense_IsAttachedToIt()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap My receipts");
+            // receipt-hotel.jpg's menu (its kabob icon)
+            phone.Run("tap svgkabob #1");
+            phone.Run("tap Create expense item");
+            phone.Run("type Amount 189.20");
+            phone.Run("type Enter vendor name Hilton Chicago");
+            phone.Run("pick Category Lodging");
+            phone.Run("tap Save expense");
+
+            Assert.Contains("Price=189.2", Request("POST", "/Expenses/Save").Body);
+            // the save answers the new expense's id (421)
+            var attach = Request("PUT", "/attach");
+            Assert.Equal("/expensemanagementmobile/api/v1.4/expenses/421/attach", attach.Path);
+            Assert.Contains("receiptid=501", attach.Query);
+            Assert.Equal("MyReceipts", phone.CurrentPage.GetType().Name);
         }
 
         [Fact]
@@ -274,6 +314,7 @@ namespace DralaVan.Tests.Expense
             phone.Run("tap Save receipt");
 
             Assert.Contains("PNG", Request("POST", "/expensemanagementapi/api/v1/Receipts").Body);
+            Assert.Contains("[toast] The receipts have been saved.", phone.Run("show"));
             Assert.Equal("MyReceipts", phone.CurrentPage.GetType().Name);
         }
 
