@@ -112,6 +112,20 @@ namespace DralaVan.Tests.Reviews
         }
 
         [Fact]
+        public void YesNoAnswer_ShowsTheQuestionsOwnTextsAndSendsTheTappedOne()
+        {
+            // Question 102 answers "Met them" / "Not yet" rather than Yes / No.
+            var screen = Open("Employee reflection", "2026 Mid-year review");
+            Assert.Contains("[radio  ] Met them", screen);
+
+            Phone.Run("tap Met them");
+            Phone.Run("tap Save");
+            Phone.Run("tap OK");
+
+            Assert.Contains("{\"item\":102,\"answer\":1", Sent("saveSnapshotAnswers").Body);
+        }
+
+        [Fact]
         public void CalculatedRating_IsWorkedOutFromTheRatingsAndSubmitted()
         {
             Open("Employee reflection", "2026 Mid-year review");
