@@ -73,6 +73,10 @@ public partial class CompanyEngagementViewModel : ObservableObject, IQueryAttrib
                 _appUtil.AllowedReactionTypes = typesResponse.IsSuccessStatusCode ? await ServiceHelper<List<AllowedReactionType>>.ReadResponse(typesResponse) : null;
             }
 
+            // Who may react and comment (PopulatePostsDataModel sets each post's flags from it).
+            var permissionsResponse = await service.GetFeedPermissions(_appUtil.SelectedClient.ClientId);
+            _appUtil.EngagePermissionsList = permissionsResponse.IsSuccessStatusCode ? await ServiceHelper<EngagePermissions>.ReadResponse(permissionsResponse) : null;
+
             var response = string.IsNullOrEmpty(PostTypeFilter)
                 ? await service.GetFeed(_appUtil.SelectedClient.ClientId, info.FeedId, null, 1, 10, false, true)
                 : await service.GetFilteredFeed(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId, PostTypeFilter, false, 1, 10, true);

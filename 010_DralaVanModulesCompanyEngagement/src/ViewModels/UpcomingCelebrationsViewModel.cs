@@ -25,6 +25,7 @@ public partial class UpcomingCelebrationsViewModel : ViewModelBase
     readonly IAuthenticatedApimClient _authenticatedApimClient;
     readonly IAppUtil _appUtil;
     readonly ILogger _logger;
+    readonly IFeedPostViewModel _feedPostViewModel;
     readonly List<UpcomingCelebrationItem> _loaded = new();
     int _pageNumber = 1;
     bool _hasMore;
@@ -39,11 +40,12 @@ public partial class UpcomingCelebrationsViewModel : ViewModelBase
 
     public RelayCommand<CustomTabModel> TabSelectionChangedCommand { get; }
 
-    public UpcomingCelebrationsViewModel(IAuthenticatedApimClient authenticatedApimClient, IAppUtil appUtil, ILogger logger)
+    public UpcomingCelebrationsViewModel(IAuthenticatedApimClient authenticatedApimClient, IAppUtil appUtil, ILogger logger, IFeedPostViewModel feedPostViewModel)
     {
         _authenticatedApimClient = authenticatedApimClient;
         _appUtil = appUtil;
         _logger = logger;
+        _feedPostViewModel = feedPostViewModel;
         TabList = new ObservableCollection<CustomTabModel>
         {
             new() { Title = TextHelper.GetText("Birthdays"), IsSelected = true },
@@ -139,7 +141,8 @@ public partial class UpcomingCelebrationsViewModel : ViewModelBase
                 .GetFeedDetails(_appUtil.SelectedClient.ClientId, _appUtil.FeedData.FeedId, item.PostId, true);
             if (!response.IsSuccessStatusCode)
                 return;
-            var post = await ServiceHelper<FeedPost>.ReadResponse(response);
+            // As the feed's posts: who may react and comment, and the reactions offered.
+            var post = _feedPostViewModel.PopulatePostsDataModel(new List<FeedPost> { await ServiceHelper<FeedPost>.ReadResponse(response) })[0];
             await Shell.Current.GoToAsync(nameof(FeedPostDetails), new Dictionary<string, object> { { "PostData", post }, { "IsArchived", false } });
         }
         catch (Exception ex)

@@ -355,6 +355,15 @@ namespace DralaVan.Tests.CompanyEngagement
             Assert.True(Vm<GroupFeedViewModel>().IsArchivedGroup);
             Assert.Contains("IncludeInactiveFeed=True", Sent("GET", "/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e22/posts").Query);
 
+            // An archived group's post is read-only: no React, no comment box.
+            Phone.Run("tap Welcome to Engage");
+            Phone.Settle();
+            var post = Phone.Run("show");
+            Assert.Contains("Glad to be here!", post);
+            Assert.DoesNotContain(post.Split('\n'), line => line.Trim() == "[button] React");
+            Assert.DoesNotContain("[entry] Comment", post);
+            Phone.Run("back");
+
             Assert.Equal("", Phone.Run("tap Unarchive"));
             WaitFor(() => Phone.CurrentPage is ArchivedGroupsPage);
             Assert.NotNull(Sent("PUT", "/feeds/v1/Feeds/clients/1001/feeds/3f2b6c1e-0a4d-4c1b-9e7a-1a2b3c4d5e22/archive/False"));
