@@ -118,7 +118,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                     {
                         ClientId = clientId,
                         EmployeeUid = employeeUid,
-                        EmployeePunches = new List<PunchData> { new PunchData { PunchTime = start, PunchType = PunchType, Note = Note } }
+                        EmployeePunches = new List<PunchData> { new PunchData { PunchTime = start, PunchType = PunchType, Note = new Note { NoteText = Note } } }
                     });
                 }
                 if (response.IsSuccessStatusCode)

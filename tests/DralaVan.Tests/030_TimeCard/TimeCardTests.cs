@@ -250,6 +250,7 @@ namespace DralaVan.Tests.TimeCard
             var request = phone.Run("show");
             Assert.Contains("Sam Worker", request);
             Assert.Contains("Tuesday Dec 08, 2026", request);
+            Assert.Contains("Notes from Sam Worker\nForgot to punch out after the inventory count.", request);
 
             phone.Run("tap Approve");
             Assert.Contains("\"punchId\":\"0c0a0000-0000-4000-8000-000000000001\"", Sent("PUT", "/ApproveMissedPunch").Body.Replace(" ", ""));

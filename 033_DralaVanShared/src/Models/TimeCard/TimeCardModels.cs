@@ -8,7 +8,7 @@ namespace DralaVan.Shared.Models.TimeCard
         public Guid? PunchId { get; set; }
         public DateTime? PunchTime { get; set; }
         public string PunchType { get; set; }
-        public string Note { get; set; }
+        public Note Note { get; set; }
     }
 
     public class LaborAssociation
