@@ -159,6 +159,7 @@ namespace DralaVan.Tests.TimeSheet
 
             var sent = Sent(TestApp.Server, "DELETE", $"/mobiletimeservice/api/v2/timesheet/deleteallocation/{Maintenance}");
             Assert.Equal("startDate=2026-12-07&endDate=2026-12-20", sent.Query.TrimStart('?'));
+            Assert.DoesNotContain(_phone.Toasts, t => t.Contains("The allocation was not deleted."));
         }
 
         [Fact]
