@@ -68,7 +68,8 @@ namespace DralaVan.Tests.Pay
             Assert.Contains("1095-C", phone.Run("show"));
 
             phone.Run("tap 1095-C");
-            Assert.Equal("", phone.Run("type Sign and continue Dana Demo"));
+            // The signature is the server's (its entry is read-only).
+            Assert.Contains("[entry] Sign and continue: Dana Demo", phone.Run("show"));
             phone.Run("tap Sign and continue");
 
             var sent = Assert.Single(PaySession.Sent("POST", "/paperlessoptions"));
