@@ -68,7 +68,8 @@ namespace DralaVan.Tests.Pay
             Assert.Contains("1095-C", phone.Run("show"));
 
             phone.Run("tap 1095-C");
-            // the signature comes from the server: its entry takes no typing
+            // The signature is the server's (its entry is read-only and takes no typing).
+            Assert.Contains("[entry] Sign and continue: Dana Demo", phone.Run("show"));
             Assert.Equal("disabled", phone.Run("type Sign and continue Someone Else"));
             phone.Run("tap Sign and continue");
 
