@@ -61,6 +61,13 @@ public static class FeatureDataHelper
             // occurrence, so a duplicated feature keeps its earliest position. For example, with
             // SortOrder 1 Pay, 2 TimeOff and 3 Pay, the list becomes Pay then TimeOff.
             selectedFeatures = userFeatures.Where(f => f.IsSelected).OrderBy(f => f.SortOrder).Select(f => f.Feature).Distinct().ToList();
+            // A default feature the stored list does not hold at all (it keeps only the tiles shown
+            // when it was first saved, or listed when it was customized; the offline punches' tile
+            // waits for HasOfflinePunch) still comes from the defaults, after the features that
+            // precede it there, and its own check below decides whether it shows.
+            var defaults = AppConstants.DefaultAppFeatures.Select(f => f.Feature).ToList();
+            foreach (var feature in defaults.Where(d => userFeatures.All(f => f.Feature != d)))
+                selectedFeatures.Insert(selectedFeatures.FindLastIndex(s => defaults.IndexOf(s) < defaults.IndexOf(feature)) + 1, feature);
         }
         else
         {

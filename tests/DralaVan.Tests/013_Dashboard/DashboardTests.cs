@@ -234,25 +234,55 @@ namespace DralaVan.Tests.Dashboard
         }
 
         [Fact]
-        public void SyncOfflinePunches_SendsTheStoredPunches()
+        public void SyncOfflinePunches_ShowsForAReturningUser_AndTheTapSendsTheStoredPunches()
         {
             var settings = _phone.Services.GetRequiredService<IAppSettings>();
             settings.HasOfflinePunch = true;
-            // The tiles come from the defaults again (saved choices are dropped once).
-            settings.ResetCustomization = false;
-            var vm = SignIn();
-            WaitFor(() => Tile(vm, AppFeature.SyncOfflinePunches)?.IsDone == true);
-            // A punch taken offline by the signed-in employee (sign-in sets OfflinePunchEmployeeId).
+            settings.ResetCustomization = true;
+            SignIn();
+            var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
+            var featureDb = _phone.Services.GetRequiredService<IFeatureDb>();
             var punchDb = _phone.Services.GetRequiredService<IPunchDb>();
-            _phone.RunOnUi(() => punchDb.SavePunchAsync(new OfflinePunch { EmployeeId = settings.OfflinePunchEmployeeId, DateTime = "2026-12-12T07:58:00", Status = "Pending" })).Wait();
-            TestApp.Server.ClearRequests();
+            // Two punches left unsynced (sign-in sets OfflinePunchEmployeeId), and tiles saved
+            // before the app knew of offline punches, so without their tile.
+            foreach (var left in punchDb.GetPunchesToSync(settings.OfflinePunchEmployeeId).Result)
+                punchDb.DeletePunchAsync(left).Wait();
+            var punches = new[] { "2026-12-10T08:00:00", "2026-12-10T16:30:00" }.Select(at => new OfflinePunch { EmployeeId = settings.OfflinePunchEmployeeId, DateTime = at, Status = "Pending" }).ToList();
+            punches.ForEach(p => punchDb.SavePunchAsync(p).Wait());
+            featureDb.SaveOrUpdateUserFeatures(appUtil.UserInfo.UserId, appUtil.SelectedClient.ClientId, AppConstants.DefaultAppFeatures.Where(f => f.Feature != AppFeature.SyncOfflinePunches).ToList()).Wait();
+            try
+            {
+                var vm = SignIn();
+                WaitFor(() => Tile(vm, AppFeature.SyncOfflinePunches)?.IsDone == true);
+                Assert.Contains("Sync Offline Punches\n[link] 2 unsynced punches", _phone.Run("show"));
+                TestApp.Server.ClearRequests();
 
-            _phone.RunOnUi(() => vm.SyncOfflinePunches()).Wait();
-            WaitFor(() => _phone.Toasts.Contains("Offline punches synced successfully"));
+                _phone.Run("tap Sync Offline Punches");
+                WaitFor(() => _phone.Toasts.Contains("Offline punches synced successfully"));
 
-            var sent = Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch");
-            Assert.Contains("2026-12-12T07:58:00", sent.Body);
-            Assert.Contains("Offline punches synced successfully", _phone.Toasts);
+                var sent = Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch");
+                Assert.All(punches, p => Assert.Contains(p.DateTime, sent.Body));
+            }
+            finally
+            {
+                punches.ForEach(p => punchDb.DeletePunchAsync(p).Wait());
+                featureDb.DeleteUserFeatures(appUtil.UserInfo.UserId, appUtil.SelectedClient.ClientId).Wait();
+            }
+        }
+
+        [Fact]
+        public void EngageAndAssistantTabs_AreLeftThroughTheTabBar()
+        {
+            SignIn();
+
+            foreach (var (tab, page) in new[] { ("Engage", "CompanyEngagement"), ("Assistant", "ZallariaAssistantView") })
+            {
+                _phone.Run($"tab {tab}");
+                Assert.Equal(page, _phone.CurrentPage.GetType().Name);
+                Assert.Contains("[tabs] Home | Schedule | Assistant | Engage | Menu", _phone.Run("show"));
+                _phone.Run("tab Home");
+                Assert.Equal("DashboardView", _phone.CurrentPage.GetType().Name);
+            }
         }
 
         [Fact]
