@@ -290,7 +290,9 @@ namespace DralaVan.Tests.Expense
         public void AddReceipt_UploadsThePickedFile()
         {
             var phone = OpenExpenses();
-            phone.Run("tap Add receipt");
+            // My receipts' own button (the camera test takes the Expense page's)
+            phone.Run("tap My receipts");
+            phone.Run("tap Add a receipt");
             phone.Run("tap Upload file");
             Assert.Contains("New receipt", phone.Run("show"));
 
