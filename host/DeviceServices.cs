@@ -1,5 +1,7 @@
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Reflection;
+using System.Text.Json;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Devices;
@@ -15,15 +17,16 @@ namespace DralaVan.Host
     /// </summary>
     public sealed class DeviceServices
     {
-        public DeviceServices(string dataFolder)
+        public DeviceServices(string dataFolder, string preferencesFile = null)
         {
             DataFolder = dataFolder;
+            Preferences = new PhonePreferences(preferencesFile);
             Directory.CreateDirectory(Path.Combine(dataFolder, "files"));
             Directory.CreateDirectory(Path.Combine(dataFolder, "cache"));
         }
 
         public string DataFolder { get; }
-        public MemoryPreferences Preferences { get; } = new();
+        public PhonePreferences Preferences { get; }
         public MemorySecureStorage SecureStorage { get; } = new();
         public DeviceConnectivity Connectivity { get; } = new();
         /// <summary>Every URL the app asked the phone to open (launcher, browser, dialer, share), oldest first.</summary>
@@ -60,28 +63,64 @@ namespace DralaVan.Host
             hook.Invoke(null, new[] { implementation });
         }
 
-        public sealed class MemoryPreferences : IPreferences
+        /// <summary>
+        /// The phone's preferences: in memory, and, given a file, read from it at start and written
+        /// to it on each change, as a phone keeps them across starts.
+        /// </summary>
+        public sealed class PhonePreferences : IPreferences
         {
             private readonly ConcurrentDictionary<string, object> _values = new();
+            private readonly string _file;
             private static string Key(string key, string sharedName) => (sharedName ?? "") + "\u0001" + key;
 
+            public PhonePreferences(string file = null)
+            {
+                _file = file;
+                if (file == null || !File.Exists(file)) return;
+                // Each value is kept with its type's name, as text that reads back the same.
+                foreach (var (key, value) in JsonSerializer.Deserialize<Dictionary<string, string[]>>(File.ReadAllText(file)))
+                {
+                    var type = Type.GetType(value[0]);
+                    _values[key] = type == typeof(DateTime) ? DateTime.Parse(value[1], CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
+                        : Convert.ChangeType(value[1], type, CultureInfo.InvariantCulture);
+                }
+            }
+
             public bool ContainsKey(string key, string sharedName = null) => _values.ContainsKey(Key(key, sharedName));
-            public void Remove(string key, string sharedName = null) => _values.TryRemove(Key(key, sharedName), out _);
+
+            public void Remove(string key, string sharedName = null)
+            {
+                _values.TryRemove(Key(key, sharedName), out _);
+                Save();
+            }
 
             public void Clear(string sharedName = null)
             {
                 foreach (var k in _values.Keys.Where(k => k.StartsWith((sharedName ?? "") + "\u0001")))
                     _values.TryRemove(k, out _);
+                Save();
             }
 
             public void Set<T>(string key, T value, string sharedName = null)
             {
                 if (value == null) Remove(key, sharedName);
                 else _values[Key(key, sharedName)] = value;
+                Save();
             }
 
             public T Get<T>(string key, T defaultValue, string sharedName = null)
                 => _values.TryGetValue(Key(key, sharedName), out var v) ? (T)Convert.ChangeType(v, typeof(T)) : defaultValue;
+
+            private void Save()
+            {
+                if (_file == null) return;
+                lock (_values)
+                    File.WriteAllText(_file, JsonSerializer.Serialize(_values.ToDictionary(p => p.Key, p => new[]
+                    {
+                        p.Value.GetType().FullName,
+                        p.Value is DateTime d ? d.ToString("O", CultureInfo.InvariantCulture) : Convert.ToString(p.Value, CultureInfo.InvariantCulture)
+                    })));
+            }
         }
 
         public sealed class MemorySecureStorage : ISecureStorage

@@ -26,9 +26,9 @@ namespace DralaVan.Host
         private Dialog _dialog;
         private View _pickerDialog;
 
-        private Phone(string dataFolder)
+        private Phone(string dataFolder, string preferencesFile)
         {
-            Device = new DeviceServices(dataFolder);
+            Device = new DeviceServices(dataFolder, preferencesFile);
         }
 
         /// <summary>The running phone (one app per process).</summary>
@@ -48,13 +48,14 @@ namespace DralaVan.Host
         /// <summary>
         /// Starts the app once per process (MAUI's statics hold one app): dispatcher, device
         /// services, <paramref name="createMauiApp"/>, then the window, created and activated.
-        /// <paramref name="beforeWindow"/> runs with the built services before the App is made.
+        /// <paramref name="beforeWindow"/> runs with the built services before the App is made;
+        /// <paramref name="preferencesFile"/> is where the phone keeps its preferences across starts (none: in memory only).
         /// </summary>
-        public static Phone Start(Func<MauiApp> createMauiApp, Action<IServiceProvider> beforeWindow = null, string dataFolder = null)
+        public static Phone Start(Func<MauiApp> createMauiApp, Action<IServiceProvider> beforeWindow = null, string dataFolder = null, string preferencesFile = null)
         {
             if (_started != null)
                 throw new InvalidOperationException("The app is already running in this process.");
-            var phone = _started = new Phone(dataFolder ?? Path.Combine(Path.GetTempPath(), "dralavan-host-" + Guid.NewGuid().ToString("N")));
+            var phone = _started = new Phone(dataFolder ?? Path.Combine(Path.GetTempPath(), "dralavan-host-" + Guid.NewGuid().ToString("N")), preferencesFile);
             // The phone is set to English (US).
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             phone.Ui = new UiThread();
@@ -564,7 +565,8 @@ namespace DralaVan.Host
                 case ImageButton ib:
                     ((IButtonController)ib).SendClicked();
                     return "";
-                case CheckBox c:
+                // A disabled box takes no tap: it goes on to what holds it.
+                case CheckBox c when c.IsEnabled:
                     c.IsChecked = !c.IsChecked;
                     return "";
                 case Switch s:
@@ -616,7 +618,7 @@ namespace DralaVan.Host
                 return "";
             }
             if (_pickerDialog != null)
-                return PickerDialogSet(rest.Split(' ')[^1]);
+                return PickerDialogSet(rest);
             var (field, text, error) = FindField(rest, f => f is InputView or DatePicker or TimePicker);
             if (field == null) return error;
             if (!field.IsEnabled) return "disabled";
@@ -649,12 +651,19 @@ namespace DralaVan.Host
         /// <summary>A date or time picker that the app focuses opens its dialog, as on a phone (even where the picker is hidden).</summary>
         public void OpenPickerDialog(View picker) => _pickerDialog = picker;
 
-        /// <summary>The date or time chosen in the open dialog, then OK: the picker takes it (its DateSelected fires).</summary>
+        /// <summary>
+        /// The date or time chosen in the open dialog, then OK: the picker takes it (its DateSelected
+        /// fires) and loses focus (its Unfocused fires). Text that is not a date or time leaves the dialog open.
+        /// </summary>
         private string PickerDialogSet(string text)
         {
+            if (!DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out _))
+                return $"'{text}' is not a date or time";
             var picker = _pickerDialog;
             _pickerDialog = null;
+            ((IView)picker).IsFocused = true;
             SetDateOrTime(picker, text);
+            ((IView)picker).IsFocused = false;
             return "";
         }
 

@@ -2,7 +2,9 @@ using DralaVan.Host;
 using DralaVan.MAUI;
 
 // The device for the app: starts it as Android would, then reads touch from standard input.
-var phone = Phone.Start(MauiProgram.CreateMauiApp);
+// Its preferences are kept beside the app's database (local application data), as a phone keeps both.
+var phone = Phone.Start(MauiProgram.CreateMauiApp, preferencesFile: Path.Combine(
+    Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DralaVan.preferences.json"));
 string line;
 while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
 {

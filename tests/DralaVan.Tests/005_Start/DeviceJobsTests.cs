@@ -93,6 +93,27 @@ namespace DralaVan.Tests.Start
             Assert.Matches("\"date\":\"" + to.AddDays(-1).ToString("yyyy-MM-dd") + "[^}]*\"hours\":6,", body);
         }
 
+        [Fact]
+        public void CreateBulkPunches_TimesChosenInTheAppsTimeDialog_AnOutBeforeTheInIsRefused()
+        {
+            var phone = SignInToHome();
+            phone.Run("tap Time Card");
+            phone.Run("tap Add punch or hours");
+            phone.Run("tap Create bulk punches");
+
+            // the row's in time, then its out time (the in field now shows its time), each in the dialog the tap opens
+            phone.Run("tap slTimeData #1");
+            Assert.Contains("[time dialog]", phone.Run("show"));
+            Assert.Equal("", phone.Run("type 9:00 AM"));
+            phone.Run("tap slTimeData #1");
+            Assert.Equal("", phone.Run("type 8:00 AM"));
+
+            var screen = phone.Run("show");
+            Assert.Contains("The out time must be after the in time.", screen);
+            Assert.DoesNotContain("08:00 AM", screen);
+            phone.Run("tap OK");
+        }
+
         private static Host.Phone SignInToHome()
         {
             Auth.AuthFlow.SignIn("demo", "secret");
