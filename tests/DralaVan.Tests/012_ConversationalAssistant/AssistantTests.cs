@@ -39,6 +39,8 @@ namespace DralaVan.Tests.ConversationalAssistant
             var chunk = Assert.IsType<ChunkViewerViewModel>(_phone.CurrentPage.BindingContext);
             Assert.Equal("PTO Policy", chunk.ChunkTitle);
             Assert.Contains("3.08 hours", chunk.Partition);
+            // the chunk is left, so the Assistant tab shows the assistant again
+            _phone.Run("back");
         }
     }
 }
