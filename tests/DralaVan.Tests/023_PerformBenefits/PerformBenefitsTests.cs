@@ -65,6 +65,16 @@ namespace DralaVan.Tests.PerformBenefits
         }
 
         [Fact]
+        public void UpcomingBenefits_ShowTheUpcomingTotal()
+        {
+            OpenFromHome();
+            Phone.Run("tap Upcoming benefits");
+            var lines = Phone.Run("show").Split('\n');
+            Assert.Contains(lines, line => line.Trim() == "$8.75");
+            Assert.DoesNotContain(lines, line => line.Trim() == "$137.90");
+        }
+
+        [Fact]
         public void ABenefit_OpensItsDetailsWithDependentsAndBeneficiaries_AWaivedOneNothing()
         {
             OpenFromHome();
