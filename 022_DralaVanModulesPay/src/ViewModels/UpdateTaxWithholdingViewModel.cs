@@ -45,6 +45,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 			_alertsHelper = alertsHelper;
 			_logger = logger;
 			EffectiveStartDateFormated = DateTime.Today.ToString("MM/dd/yyyy");
+			OverrideWithholdingDateFormatted = DateTime.Today.ToString("MM/dd/yyyy");
 		}
 
 		public void ApplyQueryAttributes(IDictionary<string, object> query)
