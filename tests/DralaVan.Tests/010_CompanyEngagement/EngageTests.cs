@@ -63,6 +63,7 @@ namespace DralaVan.Tests.CompanyEngagement
             Assert.NotNull(sent);
             Assert.Contains("Nice!", sent.Body);
             Assert.Contains("Nice!", Phone.Run("show"));
+            Assert.Contains("2 Comments", Phone.Run("show"));
             Phone.Run("back");
         }
 
