@@ -24,6 +24,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         private readonly IAlertsHelper _alertsHelper;
         private readonly IToast _toastHelper;
         private readonly ILogger _logger;
+        private readonly ManageTimeCardDetailsViewModel _day;
 
         [ObservableProperty]
         private MissedPunchRequestInfo _missedPunchRequestInfo;
@@ -60,12 +61,13 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 
         public RefreshObject RefreshObj { get; } = new RefreshObject();
 
-        public HandleMissedPunchViewModel(IAuthenticatedApimClient apimClient, IAlertsHelper alertsHelper, IToast toastHelper, ILogger logger)
+        public HandleMissedPunchViewModel(IAuthenticatedApimClient apimClient, IAlertsHelper alertsHelper, IToast toastHelper, ILogger logger, ManageTimeCardDetailsViewModel day)
         {
             _apimClient = apimClient;
             _alertsHelper = alertsHelper;
             _toastHelper = toastHelper;
             _logger = logger;
+            _day = day;
         }
 
         public override void ApplyQueryAttributes(IDictionary<string, object> query)
@@ -83,7 +85,18 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                 PunchesFor = $"{TextHelper.GetText("PunchesFor")} {DisplayPunchDate}";
                 ShowApproveMissedPunchButton = PunchData != null;
                 ShowDeleteButton = PunchData != null;
+                if (info.DisplayPunches == null && PunchData?.PunchTime != null)
+                    _ = LoadDayPunches(info);
             }
+        }
+
+        /// <summary>Fills DisplayPunches with the punches of the request's day, read from that day's time card.</summary>
+        private async Task LoadDayPunches(MissedPunchRequestInfo info)
+        {
+            _day.Date = PunchData.PunchTime.Value.Date;
+            _day.EmployeeInfo = info;
+            await _day.LoadData();
+            PunchTimes = info.DisplayPunches = new ObservableCollection<PunchTimes>((_day.TimeCardDetails?.Punches ?? []).Select(p => new PunchTimes { InTime = p.InTime, OutTime = p.OutTime, ValidInPunch = p.ValidInPunch, ValidOutPunch = p.ValidOutPunch }));
         }
 
         [RelayCommand]

@@ -251,6 +251,8 @@ namespace DralaVan.Tests.TimeCard
             Assert.Contains("Sam Worker", request);
             Assert.Contains("Tuesday Dec 08, 2026", request);
             Assert.Contains("Notes from Sam Worker\nForgot to punch out after the inventory count.", request);
+            Assert.Contains("Punches for Tuesday Dec 08, 2026\n09:00 AM", request);
+            Assert.DoesNotContain("No time logged", request);
 
             phone.Run("tap Approve");
             Assert.Contains("\"punchId\":\"0c0a0000-0000-4000-8000-000000000001\"", Sent("PUT", "/ApproveMissedPunch").Body.Replace(" ", ""));
