@@ -62,14 +62,8 @@ namespace DralaVan.Tests.PerformBenefits
             Assert.Contains("Vision Plus", screen);
             Assert.Contains("As of 01/01/2027", screen);
             Assert.DoesNotContain("Gold PPO Medical", screen);
-        }
-
-        [Fact]
-        public void UpcomingBenefits_ShowTheUpcomingTotal()
-        {
-            OpenFromHome();
-            Phone.Run("tap Upcoming benefits");
-            var lines = Phone.Run("show").Split('\n');
+            // the total shown is the upcoming one
+            var lines = screen.Split('\n');
             Assert.Contains(lines, line => line.Trim() == "$8.75");
             Assert.DoesNotContain(lines, line => line.Trim() == "$137.90");
         }
