@@ -142,7 +142,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 
 				EmployeeTaxWithholding.EffectiveStartDate = EffectiveStartDate.Value ?? DateTime.Today;
 				EmployeeTaxWithholding.EffectiveStartDateDescription = EffectiveStartDateFormated;
-				if (!string.IsNullOrEmpty(OverrideWithholdingDateFormatted) && DateTime.TryParseExact(OverrideWithholdingDateFormatted, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var overrideDate))
+				if (GlobalTaxWithholdingRecord?.HasAdjustWithholding == true && !string.IsNullOrEmpty(OverrideWithholdingDateFormatted) && DateTime.TryParseExact(OverrideWithholdingDateFormatted, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var overrideDate))
 					EmployeeTaxWithholding.OverrideWithholdingDate = overrideDate;
 
 				var response = await _mobileAuthApimClient.CreateService<IPay>().SaveWithholding(EmployeeTaxWithholding);

@@ -115,6 +115,21 @@ namespace DralaVan.Tests.Pay
         }
 
         [Fact]
+        public void Withholding_UpdateOnAFormWithoutOverrideSendsNoOverrideDate()
+        {
+            var phone = PaySession.OpenPay();
+            phone.Run("tap Taxes");
+            phone.Run("tap IL - Illinois Income Tax");
+            phone.Run("tap Update withholding");
+            phone.Run("type entryAmount 30");
+            phone.Run("tap Submit");
+
+            var sent = Assert.Single(PaySession.Sent("POST", "/PerformApi/EmployeeTaxWithholding")).Body;
+            Assert.Contains("Amount=30", sent);
+            Assert.DoesNotContain("OverrideWithholdingDate", sent);
+        }
+
+        [Fact]
         public void UpdateRequest_PendingChangeIsShownAndCancelled()
         {
             var phone = PaySession.OpenPay();
