@@ -103,7 +103,7 @@ namespace DralaVan.Host
 
             public void Set<T>(string key, T value, string sharedName = null)
             {
-                if (value == null) Remove(key, sharedName);
+                if (value == null) _values.TryRemove(Key(key, sharedName), out _);
                 else _values[Key(key, sharedName)] = value;
                 Save();
             }

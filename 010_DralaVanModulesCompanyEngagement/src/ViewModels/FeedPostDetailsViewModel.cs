@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using DralaVan.Modules.CompanyEngagement.Helpers;
 using DralaVan.Modules.CompanyEngagement.Models;
 using DralaVan.Modules.CompanyEngagement.Services;
 using DralaVan.Shared.Logging;
@@ -84,7 +83,7 @@ public partial class FeedPostDetailsViewModel : ObservableObject, IQueryAttribut
             {
                 Comments.Add(new PostComment { Comment = CommentText, CreatedByName = $"{_appUtil.AuthResult?.UserInfo?.FirstName} {_appUtil.AuthResult?.UserInfo?.LastName}", CreatedDate = DateTime.Now });
                 SelectedPost.CommentCount++;
-                SelectedPost.FormattedCommentCountText = SelectedPost.CommentCount == 1 ? TextHelper.GetText("Comment").Replace("{0}", SelectedPost.CommentCount.ToString()) : TextHelper.GetText("Comments").Replace("{0}", SelectedPost.CommentCount.ToString());
+                SelectedPost.FormattedCommentCountText = ViewModels.FeedPostViewModel.CommentCountText(SelectedPost.CommentCount);
                 CommentText = string.Empty;
             }
         }

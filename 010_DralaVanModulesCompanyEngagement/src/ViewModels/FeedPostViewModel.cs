@@ -706,9 +706,7 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels
                         // SelectedReaction holds either the user's reaction type id as text or a
                         // post-kind word such as "like".
                         e.SelectedReaction = e.UserReaction != null ? e.UserReaction.ReactionTypeId.ToString() : ReactionTextToDisplay(e);
-                        // The singular text is used only for exactly one comment, and zero uses
-                        // the plural form.
-                        e.FormattedCommentCountText = e.CommentCount == 1 ? TextHelper.GetText("Comment").Replace("{0}", e.CommentCount.ToString()) : TextHelper.GetText("Comments").Replace("{0}", e.CommentCount.ToString());
+                        e.FormattedCommentCountText = CommentCountText(e.CommentCount);
                         e.AllowedReactionTypes = _appUtil.AllowedReactionTypes;
                         foreach (var postImage in e.PostImages)
                         {
@@ -770,6 +768,12 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels
             if (feedPost.IsCelebrationPost) return "celebrate";
             return "react";
         }
+        /// <summary>
+        /// A post's comment count as shown: the singular text only for exactly one comment, and
+        /// zero uses the plural form.
+        /// </summary>
+        public static string CommentCountText(int count) =>
+            count == 1 ? TextHelper.GetText("Comment").Replace("{0}", count.ToString()) : TextHelper.GetText("Comments").Replace("{0}", count.ToString());
         /// <summary>
         /// Only "Ready" counts as available. Null, "Pending", "Rejected" and any unknown status are
         /// not ready.
