@@ -6,8 +6,8 @@ namespace DralaVan.Validators
 
         public bool Check(T value)
         {
-            // An empty string passes, so the field may be left blank.
-            if (typeof(T) == typeof(string) && value.ToString() == "")
+            // An empty or null string passes, so the field may be left blank.
+            if (typeof(T) == typeof(string) && string.IsNullOrEmpty(value as string))
                 return true;
 
             string convertedValue = value as string;
