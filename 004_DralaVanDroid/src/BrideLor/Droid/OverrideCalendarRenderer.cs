@@ -16,6 +16,8 @@ namespace BrideLor.Droid
     /// </summary>
     public class OverrideCalendarRenderer : Este.CalendarRenderer
     {
+        private static OverrideCalendarRenderer _subscribedRenderer;
+
         #region Constructors
         public OverrideCalendarRenderer(Android.Content.Context context) : base(context)
         {
@@ -138,6 +140,7 @@ namespace BrideLor.Droid
                     calendar.FirstDayOfWeek = StaticDataHelper.Instance.FirstDayOfWeek;
                     Control.Calendar = calendar;
                 });
+                _subscribedRenderer = this;
             }
             catch (Exception ex)
             {
@@ -145,6 +148,16 @@ namespace BrideLor.Droid
                 var _logger = Prism.PrismApplicationBase.Current.Container.Resolve<ILogger>();
                 _logger.ReportException(ex);
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _subscribedRenderer == this)
+            {
+                Xamarin.Forms.MessagingCenter.Unsubscribe<string>("Calendar", "UserSettingsUpdated");
+                _subscribedRenderer = null;
+            }
+            base.Dispose(disposing);
         }
 
     }
