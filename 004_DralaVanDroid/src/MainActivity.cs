@@ -117,7 +117,9 @@ namespace DralaVan.Droid
             if (this.Intent.HasExtra("MessageType"))
             {
                 appUtil.MessageType = this.Intent.GetStringExtra("MessageType");
-                
+                // OnResume hands on the tapped notification's values, not the last one received.
+                StaticDataHelper.Instance.MessageType = appUtil.MessageType;
+                StaticDataHelper.Instance.arg1 = this.Intent.GetStringExtra("arg1");
             }
 
             if (this.Intent.HasExtra("arg1"))
@@ -129,6 +131,14 @@ namespace DralaVan.Droid
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
+
+            // A tapped notification's own values, not the last one received, are what OnResume
+            // hands on.
+            if (intent.HasExtra("MessageType"))
+            {
+                StaticDataHelper.Instance.MessageType = intent.GetStringExtra("MessageType");
+                StaticDataHelper.Instance.arg1 = intent.GetStringExtra("arg1");
+            }
 
             // Runs off the UI thread without being awaited, so HandleNewIntent catches its own
             // errors.

@@ -72,14 +72,13 @@ namespace DralaVan.Droid.Helpers
 
             intent.AddFlags(ActivityFlags.ClearTop);
             intent.PutExtra("MessageType", messageType);
-            // The values are also stored in the static helper, because extras on a PendingIntent
-            // with request code 0 may come from an earlier intent.
+            // The values are also stored in the static helper.
             StaticDataHelper.Instance.MessageType = messageType;
             intent.PutExtra("arg1", arg1);
             StaticDataHelper.Instance.arg1 = arg1;
-            // Immutable is required on Android 12 and later. Request code 0 is shared by every
-            // notification.
-            PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.Immutable);
+            // Immutable is required on Android 12 and later. Each notification uses its own
+            // request code, so its extras stay with it.
+            PendingIntent pendingIntent = PendingIntent.GetActivity(this, notificationId, intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
 
             if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
