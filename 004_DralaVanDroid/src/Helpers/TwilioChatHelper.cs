@@ -246,15 +246,14 @@ namespace DralaVan.Droid.Helpers
         public async Task<bool> GetAllMessages(string channelSid)
         {
             // Fetches run as pages of 50, counting down from MessagesCount. With 120 messages the
-            // index goes 120, 70, 20, and then -30 is lifted to 20 again. Every page ending at or
-            // below 50 is requested again, and when the count is 0, messages before index 50 are
+            // index goes 120, 70, 20, and the loop stops there. When the count is 0, nothing is
             // requested.
             await Task.Run(() =>
             {
                 var count = 50;
                 _appUtil.ConversationLoaded = false;
 
-                for (var i = _appUtil.ChatData.Channels.First(c => c.Sid == channelSid).MessagesCount; i > -count; i = i - count)
+                for (var i = _appUtil.ChatData.Channels.First(c => c.Sid == channelSid).MessagesCount; i > 0; i = i - count)
                 {
                     var index = i > 0 ? i : i + count;
                     GetMessagesBeforeIndex(channelSid, count, index);

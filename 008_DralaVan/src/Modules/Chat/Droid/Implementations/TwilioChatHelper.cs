@@ -177,7 +177,7 @@ namespace DralaVan.Modules.Chat.Droid.Implementations
                 int count = 50;
                 _appUtil.ConversationLoaded = false;
 
-                for (int i = (int)_appUtil.ChatData.Channels.First(c => c.Sid == channelSid).MessagesCount; i > -count; i -= count)
+                for (int i = (int)_appUtil.ChatData.Channels.First(c => c.Sid == channelSid).MessagesCount; i > 0; i -= count)
                 {
                     int index = i > 0 ? i : i + count;
                     GetMessagesBeforeIndex(channelSid, count, index);
