@@ -10,22 +10,24 @@ using AlertDialog = Android.App.AlertDialog;
 namespace DralaVan.Droid.Implementations
 {
     /// <summary>
-    /// Shows one shared non-cancelable overlay dialog with a transparent background, built once and
-    /// reused.
+    /// Shows one shared non-cancelable overlay dialog with a transparent background, built once per
+    /// activity and reused.
     /// </summary>
     public class ActivityIndicator : IActivityIndicator
     {
         AlertDialog.Builder _alertBuilder;
         AlertDialog _alertDialog;
+        Activity _dialogActivity;
 
         public void ShowActivityIndicator()
         {
             // The dialog is built on first use and tied to the activity current at that time;
-            // later calls reuse it.
-            if (_alertDialog == null)
+            // later calls reuse it while that activity is still current.
+            if (_alertDialog == null || _dialogActivity != Platform.CurrentActivity)
             {
                 _alertBuilder = new AlertDialog.Builder(Platform.CurrentActivity);
                 Activity activity = Platform.CurrentActivity;
+                _dialogActivity = activity;
                 View view = activity.LayoutInflater.Inflate(Resource.Layout.ActivityIndicatorLayout, null, false);
                 _alertBuilder.SetView(view);
                 _alertBuilder.SetCancelable(false);
