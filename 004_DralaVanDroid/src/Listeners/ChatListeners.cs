@@ -256,6 +256,12 @@ namespace DralaVan.Droid.Listeners
 
         public void OnConversationAdded(IConversation p0)
         {
+            // Conversations added after client sync are not covered by LoadChannels, so they get
+            // their own listener here.
+            if (_appUtil.ChatSdkSyncCompleted)
+                p0.AddListener(new ConversationListener(p0, _twilioChatHelper, _appSettings, _appUtil,
+                    _chatDataHelper, _logger));
+
             if (p0.SynchronizationStatus.Equals(Twilio.Conversations.ConversationSynchronizationStatus.All))
             {
                 _chatDataHelper.AddOrUpdateChannel(new Channel
@@ -394,8 +400,15 @@ namespace DralaVan.Droid.Listeners
         {
             Task.Run(async () =>
             {
-                var chatToken = await _chatTokenHelper.GetChatTokenWithLastIdentityUsedAsync();
-                _conversationsClient.UpdateToken(chatToken, new UpdateTokenStatusListener(_conversationsClient, _logger));
+                try
+                {
+                    var chatToken = await _chatTokenHelper.GetChatTokenWithLastIdentityUsedAsync();
+                    _conversationsClient.UpdateToken(chatToken, new UpdateTokenStatusListener(_conversationsClient, _logger));
+                }
+                catch (System.Exception e)
+                {
+                    _logger.ReportException(e);
+                }
             });
         }
 
@@ -407,8 +420,15 @@ namespace DralaVan.Droid.Listeners
         {
             Task.Run(async () =>
             {
-                var chatToken = await _chatTokenHelper.GetChatTokenWithLastIdentityUsedAsync();
-                _conversationsClient.UpdateToken(chatToken, new UpdateTokenStatusListener(_conversationsClient, _logger));
+                try
+                {
+                    var chatToken = await _chatTokenHelper.GetChatTokenWithLastIdentityUsedAsync();
+                    _conversationsClient.UpdateToken(chatToken, new UpdateTokenStatusListener(_conversationsClient, _logger));
+                }
+                catch (System.Exception e)
+                {
+                    _logger.ReportException(e);
+                }
             });
         }
 

@@ -127,6 +127,10 @@ namespace DralaVan.Droid.Listeners
 
         public void OnConversationSynchronizationChange(IConversation p0)
         {
+            // A conversation added after the client's sync is skipped by OnConversationAdded until
+            // it is fully synchronized, so it is added here once it is.
+            if (_appUtil.ChatSdkSyncCompleted)
+                OnConversationAdded(p0);
         }
 
         public void OnConversationUpdated(IConversation p0, IConversation.UpdateReason p1)
