@@ -39,7 +39,7 @@ namespace DralaVan.Droid.Listeners
         /// </summary>
         public override void OnSuccess(Java.Util.IList result)
         {
-            // Any failure while converting, such as a message with no participant, is logged and
+            // Any failure while converting is logged and
             // the whole batch is dropped rather than half-applied.
             try
             {
@@ -52,7 +52,7 @@ namespace DralaVan.Droid.Listeners
                     {
                         Sid = message.Sid,
                         Index = (int)message.MessageIndex,
-                        SenderIdentity = message.Participant.Identity,
+                        SenderIdentity = message.Participant?.Identity,
                         Body = message.MessageBody,
                         TimeStamp = Convert.ToDateTime(message.DateCreated)
                     });
