@@ -38,6 +38,10 @@ namespace DralaVan.Droid.Renderers
             });
 
             var dialog = alert.Create();
+            // Dismissing the dialog without a button (back, or a tap outside) answers as the second
+            // button, the negative one.
+            if (dialog != null)
+                dialog.CancelEvent += (sender, args) => taskCompletion.TrySetResult(secondButton);
             dialog?.Show();
 
             return taskCompletion.Task;
