@@ -38,9 +38,8 @@ namespace DralaVan.Droid.Renderers
         protected override void OnSizeChanged(int w, int h, int oldw, int oldh)
         {
             base.OnSizeChanged(w, h, oldw, oldh);
-            // The bounds are rebuilt when both sides change or on first layout; when only one side
-            // changes the old bounds are kept.
-            if (w != oldw && h != oldh || _bounds == null)
+            // The bounds are rebuilt when either side changes or on first layout.
+            if (w != oldw || h != oldh || _bounds == null)
             {
                 _bounds = new RectF(0, 0, w, h);
             }
