@@ -20,6 +20,8 @@ namespace DralaVan.Droid.Renderers
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.TimePicker> e)
         {
             base.OnElementChanged(e);
+            if (e.NewElement == null)
+                return;
             // The dialog is created once per element change and seeded with the element's current
             // time.
             var timePickerDlg = new TimePickerDialogIntervals(Context, 1, UpdateDuration, Element.Time.Hours, Element.Time.Minutes, true);
