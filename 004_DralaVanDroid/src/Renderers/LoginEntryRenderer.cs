@@ -33,7 +33,7 @@ namespace DralaVan.Droid.Renderers
 
             // StyleId picks the resting border: "BorderGray500" gets a 1 px gray stroke, anything
             // else a 5 px transparent one.
-            if (e.NewElement.StyleId == "BorderGray500")
+            if (e.NewElement?.StyleId == "BorderGray500")
                 gd.SetStroke(1, ResourceHelper.GetColor("Gray500").ToAndroid());
             else
                 gd.SetStroke(5, Android.Graphics.Color.Transparent);
