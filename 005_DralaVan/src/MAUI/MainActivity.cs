@@ -68,6 +68,14 @@ namespace DralaVan.MAUI
 
             base.OnCreate(savedInstanceState);
 
+            // A tapped notification's own values, not the last one received, are what OnResume
+            // hands on.
+            if (Intent.HasExtra("MessageType"))
+            {
+                StaticDataHelper.Instance.MessageType = Intent.GetStringExtra("MessageType");
+                StaticDataHelper.Instance.arg1 = Intent.GetStringExtra("arg1");
+            }
+
             // Fingerprint prompts need the current activity; the resolver returns this instance
             // for as long as it lives.
             Plugin.Fingerprint.CrossFingerprint.SetCurrentActivityResolver(() => this);
@@ -81,6 +89,11 @@ namespace DralaVan.MAUI
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
+            if (intent.HasExtra("MessageType"))
+            {
+                StaticDataHelper.Instance.MessageType = intent.GetStringExtra("MessageType");
+                StaticDataHelper.Instance.arg1 = intent.GetStringExtra("arg1");
+            }
             // Fire-and-forget; the handler catches its own exceptions, so failures are only
             // logged.
             _ = Task.Run(async () => await HandleNewIntent(intent));

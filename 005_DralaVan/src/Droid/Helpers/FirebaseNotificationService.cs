@@ -75,7 +75,7 @@ namespace DralaVan.Droid.Helpers
 
             PendingIntent? pendingIntent = null;
             // An explicit mutability flag is required when targeting Android 12 or later.
-            pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.Immutable);
+            pendingIntent = PendingIntent.GetActivity(this, notificationId, intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
 
             // Channels exist from Android 8; this one is created once with high importance and
             // then looked up by id.
