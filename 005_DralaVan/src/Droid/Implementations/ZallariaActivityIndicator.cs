@@ -10,20 +10,22 @@ using Microsoft.Maui.ApplicationModel;
 namespace DralaVan.Droid.Implementations
 {
     /// <summary>
-    /// Blocking spinner dialog, created on first show and reused afterwards.
+    /// Blocking spinner dialog, created on first show and reused while its activity stays current.
     /// </summary>
     public class ZallariaActivityIndicator : IActivityIndicator
     {
         private AlertDialog.Builder? _alertBuilder;
         private AlertDialog? _alertDialog;
+        private Activity? _dialogActivity;
 
         public void ShowActivityIndicator()
         {
-            // Built from the activity that is current on the first call; later calls reuse that
-            // dialog.
-            if (_alertDialog == null)
+            // Built from the current activity; later calls reuse that dialog until the current
+            // activity changes.
+            if (_alertDialog == null || _dialogActivity != Platform.CurrentActivity)
             {
                 var activity = Platform.CurrentActivity;
+                _dialogActivity = activity;
                 _alertBuilder = new AlertDialog.Builder(activity);
                 var progressBar = activity?.LayoutInflater?.Inflate(Resource.Layout.activityindicator, null, false);
                 _alertBuilder.SetView(progressBar);
