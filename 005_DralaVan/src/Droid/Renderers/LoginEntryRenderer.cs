@@ -34,7 +34,7 @@ namespace DralaVan.Droid.Renderers
 
             // At rest, "BorderGray500" gets a 1-pixel Gray500 stroke and every other style a fully
             // transparent 5-pixel stroke.
-            if (e.NewElement.StyleId == "BorderGray500")
+            if (e.NewElement?.StyleId == "BorderGray500")
             {
                 gd.SetStroke(1,  ResourceHelper.GetColor("Gray500").ToAndroid());
             }
