@@ -28,15 +28,18 @@ namespace DralaVan.MAUI.Renderers
             dialog.SetTitle(title);
             dialog.SetMessage(message);
 
-            // Dismissing the dialog without a button leaves the task incomplete, so awaiting
-            // callers wait indefinitely.
+            // Dismissing the dialog without a button (back, or a tap outside) answers as the second
+            // button, the negative one.
             dialog.SetPositiveButton(firstButton, (senderAlert, args) => taskCompletion.SetResult(firstButton));
 
             dialog.SetNegativeButton(secondButton, (senderAlert, args) => taskCompletion.SetResult(secondButton));
 
             dialog.SetNeutralButton(thirdButton, (senderAlert, args) => taskCompletion.SetResult(thirdButton));
 
-            dialog.Create()?.Show();
+            var alertDialog = dialog.Create();
+            if (alertDialog != null)
+                alertDialog.CancelEvent += (sender, args) => taskCompletion.TrySetResult(secondButton);
+            alertDialog?.Show();
 
             return taskCompletion.Task;
         }
