@@ -170,6 +170,9 @@ public partial class MFASelectViewModel : ViewModelBase
     {
         try
         {
+            IsTextChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsTextChecked).FirstOrDefault() != null;
+            IsCallChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsCallChecked).FirstOrDefault() != null;
+
             var passParameters = new Dictionary<string, object>
             {
                 { "SessionId", MFAResponseData.ErrorDescription.SessionId },

@@ -80,6 +80,21 @@ namespace DralaVan.Tests.Auth
         }
 
         [Fact]
+        public void MfaUser_AlreadyHasACode_ForTheDefaultTextChannel()
+        {
+            using var server = AuthFlow.StartServer("Mfa");
+            using var _ = AuthFlow.PointAppAt(server);
+            AuthFlow.SignIn("mfa.user", "secret");
+            AuthFlow.WaitFor("== MFASelectView");
+            AuthFlow.Run("tap I already have a code");
+            var screen = AuthFlow.WaitFor("== MFAEnterCodeView");
+
+            Assert.Equal("SMS", Phone.RunOnUi(() => ((MFAEnterCodeViewModel)Phone.CurrentPage.BindingContext).SelectedOption));
+            Assert.Contains("A verification code was sent to:", screen);
+            Assert.DoesNotContain(server.Requests, r => r.Path.EndsWith("/MFA/SendChallenge"));
+        }
+
+        [Fact]
         public void MfaUser_CancelAndSignOut_ToTheLoginScreen()
         {
             using var server = AuthFlow.StartServer("Mfa");
