@@ -294,7 +294,7 @@ namespace DralaVan.Modules.Chat.Droid.Implementations
                 {
                     Sid = msg.Sid,
                     Index = (int)msg.MessageIndex,
-                    SenderIdentity = msg.Participant.Identity,
+                    SenderIdentity = msg.Participant?.Identity,
                     Body = msg.Body,
                     TimeStamp = Convert.ToDateTime(msg.DateCreated),
                 });
