@@ -35,7 +35,7 @@ public partial class ChatView : ContentPage
 
     private void OnRefresh(object sender, EventArgs e)
     {
-        if (BindingContext is ChatViewModel { HasActiveChatsData: true } viewModel)
+        if (BindingContext is ChatViewModel { HasActiveChatsData: false } viewModel)
         {
             // An existing refresh object is kept; one is created only when none is set.
             viewModel.RefreshObj ??= new DralaVan.Shared.ViewModels.RefreshObject();
