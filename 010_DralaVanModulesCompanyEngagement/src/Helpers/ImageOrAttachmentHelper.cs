@@ -54,10 +54,10 @@ public class ImageOrAttachmentHelper : IImageOrAttachmentHelper
 
                 var client = _authenticatedApimClient.CreateService<ICompanyEngagementService>();
 
-                var content = new MultipartFormDataContent();
+                using var content = new MultipartFormDataContent();
 
-                // The stream is not disposed here, so the file handle stays open after the upload.
-                var file = new StreamContent(new FileStream(filePath, FileMode.Open));
+                // The stream is disposed with the content when this block ends.
+                using var file = new StreamContent(new FileStream(filePath, FileMode.Open));
 
                 // The content type comes from the original file name, not from the renamed one.
                 file.Headers.ContentType = new MediaTypeHeaderValue($"image/{_fileFormatHelper.GetFileFormat(filename)}");

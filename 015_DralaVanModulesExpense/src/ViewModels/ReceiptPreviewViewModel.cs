@@ -145,7 +145,7 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
             _activityIndicator?.ShowActivityIndicator();
             HttpResponseMessage response;
             var service = _expenseClient.CreateService<IExpense>();
-            var formData = new MultipartFormDataContent();
+            using var formData = new MultipartFormDataContent();
             // A local file path means the receipt is not uploaded yet, so the file is sent as the
             // multipart field "receipt". Otherwise the service is asked to read the stored receipt
             // by its original, id and owner.
