@@ -8,7 +8,7 @@ namespace DralaVan.Modules.CompanyEngagement.Services;
 /// These headers apply to every method, including the multipart upload, where the form content
 /// supplies its own content type.
 /// </summary>
-[Headers("Accept: application/json", "Content-Type: application/json")]
+[Headers("Accept: application/json")]
 public interface ICompanyEngagementService
 {
     /// <summary>
