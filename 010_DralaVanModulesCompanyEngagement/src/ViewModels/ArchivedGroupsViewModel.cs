@@ -181,6 +181,8 @@ public partial class ArchivedGroupsViewModel : ViewModelBase
                 else
                 {
                     ArchivedGroupNotAvailableDetails = TextHelper.GetText("ArchivedGroupNotAvailableDetails");
+                    ArchivedGroupList = OriginalArchivedGroupList = new ObservableCollection<GetAllGroupsResponse>();
+                    HasArchivedData = false;
                     RefreshObj.IsNoDataFound = true;
                     return;
                 }

@@ -141,6 +141,19 @@ namespace DralaVan.Tests.CompanyEngagement
 
             Phone.Run("type Search book");
             Assert.Equal(new[] { "Book Club" }, Phone.RunOnUi(() => ((ArchivedGroupsViewModel)Phone.CurrentPage.BindingContext).ArchivedGroupList.Select(g => g.Name).ToArray()));
+
+            // A refresh that finds no archived group any more shows the message, not the old groups.
+            using (var empty = ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "010_CompanyEngagement", "data", "NoArchivedGroups"), ApiServerHost.DefaultDataFolder))
+            {
+                var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+                var apimUrl = config.ApimUrl;
+                config.ApimUrl = empty.BaseUrl;
+                try { Phone.Run("refresh"); Phone.Settle(); }
+                finally { config.ApimUrl = apimUrl; }
+            }
+            var screen = Phone.Run("show");
+            Assert.DoesNotContain("Book Club", screen);
+            Assert.Contains("There are no archived groups to show.", screen);
             Phone.Run("back");
         }
     
