@@ -691,7 +691,7 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels
             {
                 if (data != null && data.Count > 0)
                 {
-                    data.ForEach(async e =>
+                    data.ForEach(e =>
                     {
                         // Admin and creator flags are computed per post for the current user
                         // before the option sheet reads them.
@@ -702,7 +702,7 @@ namespace DralaVan.Modules.CompanyEngagement.ViewModels
                             e.IsCommentCountvisible = true;
                             e.IsReactionsvisible = true;
                         }
-                        await SetReactionVisibility(e);
+                        _ = SetReactionVisibility(e);
                         // SelectedReaction holds either the user's reaction type id as text or a
                         // post-kind word such as "like".
                         e.SelectedReaction = e.UserReaction != null ? e.UserReaction.ReactionTypeId.ToString() : ReactionTextToDisplay(e);
