@@ -58,10 +58,11 @@ public partial class PostReactionDetailedViewModel : ViewModelBase
         // loading all reactions on post screen init
         var (getReactionsResponse, reactions) = await GetReactionsAndLoadingState(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId, Post.PostId, 1, PageSize);
 
-        Reactions = getReactionsResponse.Reactions;
+        Reactions = getReactionsResponse?.Reactions;
         ReactionsRefreshObject = reactions;
         // Key 0 holds the unfiltered first page, matching the default ReactionSelectedId.
-        LoadedReactions.Add(0, getReactionsResponse.ToModel(1));
+        if (getReactionsResponse != null)
+            LoadedReactions.Add(0, getReactionsResponse.ToModel(1));
         
         SetupTabs();
     }
@@ -102,7 +103,8 @@ public partial class PostReactionDetailedViewModel : ViewModelBase
         }
 
         // The first tab starts selected. It is "All" whenever that tab exists.
-        reactionTabList.First().IsSelected = true;
+        if (reactionTabList.Count > 0)
+            reactionTabList.First().IsSelected = true;
         TabList = reactionTabList;
     }
 
@@ -128,7 +130,7 @@ public partial class PostReactionDetailedViewModel : ViewModelBase
             ReactionsRefreshObject.IsNoRecordsTextVisible = true;
             var (getReactionsResponse, reactions) = await GetReactionsAndLoadingState(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId, Post.PostId, 1, PageSize, selectedTab.ReactionTypeId);
 
-            LoadedReactions.Add(selectedTab.ReactionTypeId, getReactionsResponse.ToModel(1));
+            LoadedReactions.TryAdd(selectedTab.ReactionTypeId, getReactionsResponse.ToModel(1));
             ReactionsRefreshObject = reactions;
         }
 
@@ -144,15 +146,20 @@ public partial class PostReactionDetailedViewModel : ViewModelBase
         {
             // Tab id 0 is the "All" tab, so it is sent as no reaction filter.
             int? reactionId = ReactionSelectedId != 0 ? ReactionSelectedId : null;
-            // The pre-increment advances the tracked page number before the request is made.
+            var selectedId = ReactionSelectedId;
+            // The pre-increment advances the tracked page number before the request is made, so a
+            // call made while it loads asks for the page after it; a failed page is put back.
             var (reactionsResponse, hasDataLoadError) = await GetPostReactionsDetails(_appUtil.SelectedClient.CompanyId, _appUtil.SelectedClient.ClientId, Post.PostId, ++currentReaction.PageNumber, PageSize, reactionId);
+            if (hasDataLoadError)
+            {
+                currentReaction.PageNumber--;
+                return;
+            }
             if (reactionsResponse?.Reactions != null)
-                LoadedReactions[ReactionSelectedId].Reactions.AddRange(reactionsResponse.Reactions);
-            // The incremented page number is written back to the tracked entry for the selected
-            // tab.
-            LoadedReactions[ReactionSelectedId].PageNumber = currentReaction.PageNumber;
+                LoadedReactions[selectedId].Reactions.AddRange(reactionsResponse.Reactions);
 
-            Reactions = LoadedReactions[ReactionSelectedId].Reactions;
+            if (ReactionSelectedId == selectedId)
+                Reactions = new List<ReactionResponse>(LoadedReactions[selectedId].Reactions);
         }
     }
 
