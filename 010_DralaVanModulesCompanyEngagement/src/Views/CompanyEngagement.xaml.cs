@@ -7,7 +7,7 @@ public partial class CompanyEngagement : ContentPage
 {
     private void uu(object sender, EventArgs e)
     {
-        // A null FeedPost passes a null item; an empty list makes First() throw.
-        cvFeed.ScrollTo(_vm.FeedPost?.First(), null, ScrollToPosition.Start, true);
+        // A null FeedPost or an empty list passes a null item.
+        cvFeed.ScrollTo(_vm.FeedPost?.FirstOrDefault(), null, ScrollToPosition.Start, true);
     }
 }
