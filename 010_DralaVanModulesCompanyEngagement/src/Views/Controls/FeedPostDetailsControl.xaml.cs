@@ -2,7 +2,11 @@ namespace DralaVan.Modules.CompanyEngagement.Views.Controls;
 
 public partial class FeedPostDetailsControl : ContentView
 {
-    public Shared.Models.CompanyEngagement.FeedPost PostObject { get; set; }
+    public Shared.Models.CompanyEngagement.FeedPost PostObject
+    {
+        get => (Shared.Models.CompanyEngagement.FeedPost)GetValue(PostObjectProperty);
+        set => SetValue(PostObjectProperty, value);
+    }
 
     /// <summary>
     /// Registered under the name PostObject so XAML bindings can target it by that name; defaults
@@ -11,6 +15,6 @@ public partial class FeedPostDetailsControl : ContentView
     public static readonly BindableProperty PostObjectProperty = BindableProperty.Create(
         propertyName: nameof(PostObject),
         returnType: typeof(Shared.Models.CompanyEngagement.FeedPost),
-        declaringType: typeof(FeedPostControl),
+        declaringType: typeof(FeedPostDetailsControl),
         defaultValue: default);
 }
