@@ -8,6 +8,7 @@ namespace DralaVan.Modules.ConversationalAssistant.Models {
     public class AssistantMenuGroup : List<AssistantMenuOption> {
         public AssistantMenuGroup(string name, List<AssistantMenuOption> options) {
             Name = name;
+            if (options != null) AddRange(options);
         }
 
         /// <summary>
