@@ -51,5 +51,24 @@ public partial class ZallariaAssistantView : ContentPage
     public ZallariaAssistantView(ZallariaAssistantViewModel viewModel) : this()
     {
         BindingContext = viewModel;
+        ChipCollectionView.ItemsSource = from engagement in viewModel.SessionSuggestions
+                                         select engagement.Description into description
+                                         let _ = 0
+                                         select new
+                                         {
+                                             IsChecked = ((BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions.Any((SuggestionChip b) => b.Description == description)).GetValueOrDefault(),
+                                             Description = description
+                                         };
+        viewModel.SessionSuggestions.CollectionChanged += delegate
+        {
+            ChipCollectionView.ItemsSource = from engagement in viewModel.SessionSuggestions
+                                             select engagement.Description into description
+                                             let _ = 0
+                                             select new
+                                             {
+                                                 IsChecked = ((BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions.Any((SuggestionChip b) => b.Description == description)).GetValueOrDefault(),
+                                                 Description = description
+                                             };
+        };
     }
 }
