@@ -11,5 +11,9 @@ namespace DralaVan.Modules.Dashboard
         public void OnInitialized(IContainerProvider containerProvider)
         {
         }
+
+        public void RegisterTypes(IContainerRegistry containerRegistry)
+        {
+        }
     }
 }
