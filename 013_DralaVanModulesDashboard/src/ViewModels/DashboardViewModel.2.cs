@@ -426,8 +426,8 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             var openShiftIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.OpenShifts));
 
 
-            // Retrieve index of request scheduling tile
-            var scheduleRequestIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.ScheduleRequests));
+            // Retrieve index of request scheduling tile (the one inserted below is found by its description)
+            var scheduleRequestIndex = Tiles.IndexOf(Tiles.FirstOrDefault(p => p.AppFeature == AppFeature.ScheduleRequests || p.Description == "ManageScheduleRequests"));
             // This is the offset from the schedule tile where the next new sub-tile goes; it
             // becomes 2 once a requests tile is inserted in slot 1.
             int tileIndex = 1;
@@ -442,8 +442,8 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     IsLoading = false
                 };
 
-                // The new tile is tagged ManageSchedule, not ScheduleRequests, so a later run
-                // searching for ScheduleRequests will not find it.
+                // The new tile is tagged ManageSchedule (its tap opens the requests); a later run
+                // finds it by its description.
                 Tiles.Insert(scheduleIndex + 1, scheduleIndividualModel);
                 tileIndex = 2;
             }

@@ -179,7 +179,11 @@ namespace DralaVan.Tests.Dashboard
         [Fact]
         public void ManagerTile_OpensTheManagerDashboardOnItsView()
         {
-            SignIn();
+            var home = SignIn();
+            // A pull-to-refresh loads the schedule request tiles again, without a second Schedule Requests tile.
+            _phone.Run("refresh");
+            WaitFor(() => !_phone.RunOnUi(() => home.IsRefreshing));
+            Assert.Single(_phone.RunOnUi(() => home.Tiles.Where(t => t.Title == "Schedule Requests").ToList()));
 
             _phone.Run("tap Time Off Requests");
             _phone.Settle();
