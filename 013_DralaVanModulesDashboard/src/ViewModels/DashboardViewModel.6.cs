@@ -560,9 +560,14 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     // the result is handled by OfflinePunchLoader, not by the try block here.
                     _authenticatedHcmClient.CreateService<IOfflinePunch>().PostOfflinePunchesObservable(punchesToSync).Subscribe(new OfflinePunchLoader(this));
                 }
+                else
+                {
+                    _appUtil.PunchSyncStatus = false;
+                }
             }
             catch (Exception ex)
             {
+                _appUtil.PunchSyncStatus = false;
                 // The toast is posted to the main thread because after the awaits above this catch
                 // may not be running on it.
                 MainThread.BeginInvokeOnMainThread(() =>

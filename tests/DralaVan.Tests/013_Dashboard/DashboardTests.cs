@@ -266,6 +266,20 @@ namespace DralaVan.Tests.Dashboard
 
                 var sent = Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch");
                 Assert.All(punches, p => Assert.Contains(p.DateTime, sent.Body));
+
+                // With nothing left to sync a tap sends nothing, and a punch stored later syncs on the next tap.
+                foreach (var left in punchDb.GetPunchesToSync(settings.OfflinePunchEmployeeId).Result)
+                    punchDb.DeletePunchAsync(left).Wait();
+                TestApp.Server.ClearRequests();
+                _phone.Run("tap Sync Offline Punches");
+                _phone.Settle();
+                Assert.DoesNotContain(TestApp.Server.Requests, r => r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch");
+                var later = new OfflinePunch { EmployeeId = settings.OfflinePunchEmployeeId, DateTime = "2026-12-11T08:00:00", Status = "Pending" };
+                punchDb.SavePunchAsync(later).Wait();
+                punches.Add(later);
+                _phone.Run("tap Sync Offline Punches");
+                WaitFor(() => TestApp.Server.Requests.Any(r => r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch"));
+                Assert.Contains(later.DateTime, Assert.Single(TestApp.Server.Requests, r => r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch").Body);
             }
             finally
             {
