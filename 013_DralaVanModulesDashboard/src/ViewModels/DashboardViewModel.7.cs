@@ -547,6 +547,8 @@ namespace DralaVan.Modules.Dashboard.ViewModels
         /// </summary>
         private async void HandleCustomTile(string url)
         {
+            try
+            {
             var iconsData
             = (await _informationHelper.GetStatusBarCustomTileData());
             var iconClicked = iconsData.FirstOrDefault(x 
@@ -558,6 +560,11 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             }
 
             await _informationHelper.OnCustomStatusBarIconClick(iconClicked);
+            }
+            catch (Exception ex)
+            {
+                _logger.ReportException(ex);
+            }
         }
 
         /// <summary>
