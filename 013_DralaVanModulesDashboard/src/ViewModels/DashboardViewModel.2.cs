@@ -374,6 +374,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             else
             {
                 _logger.ReportException(nre);
+                HandleError(data.AppFeature, nre);
             }
         }
         catch (Exception ex)

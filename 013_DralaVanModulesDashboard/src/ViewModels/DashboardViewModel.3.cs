@@ -174,7 +174,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     // the fixed Break1/Break2 times are used only when no unpaid rule exists.
                     var totalHours = upcomingShift.EndAt - upcomingShift.StartAt;
                     //substract unpaidbreaks
-                    if(upcomingShift.BreakRules.Where(x => !x.Paid).Any()){
+                    if(upcomingShift.BreakRules != null && upcomingShift.BreakRules.Where(x => !x.Paid).Any()){
                         foreach (var item in upcomingShift.BreakRules.Where(x => !x.Paid))
                         {
                             totalHours -= TimeSpan.FromMinutes(DateTimeHelper.GetBreaksDurationForBreakRule(item, upcomingShift.StartAt, upcomingShift.EndAt).TotalMinutes);

@@ -569,9 +569,9 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             {
                 var tiles = await FeatureDataHelper.InitializeFeaturesAsync(_appUtil, _appSettings, _featureDb, _logger);
 
-                // A pull-to-refresh reloads every feature one after another. IsRefreshing blocks a
+                // A pull-to-refresh reloads every shown feature one after another. IsRefreshing blocks a
                 // second refresh until all of them finish.
-                foreach (var featureDataModel in tiles)
+                foreach (var featureDataModel in tiles.Where(t => t.ShowTile))
                 {
                     await ReloadTile(featureDataModel, false);
                 }
@@ -594,7 +594,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 Tiles = new ObservableCollection<FeatureDataModel>(tiles.Where(t => t.ShowTile).ToList());
 
                 // Loads are started without awaiting, so tiles fill in as each response arrives.
-                foreach (var featureDataModel in tiles)
+                foreach (var featureDataModel in tiles.Where(t => t.ShowTile))
                 {
                     LoadTileData(featureDataModel);
                 }
@@ -783,7 +783,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                         // of the calendar.
                         if (_appUtil.AuthorizedAccess.HasZallariaScheduling || _appUtil.AuthorizedAccess.HasZallariaSchedulingAdmin)
                         {
-                            if (_appUtil.UserSettings.IsLoaded == false)
+                            if (_appUtil.UserSettings == null || _appUtil.UserSettings.IsLoaded == false)
                             {
                                 var errorTile = Tiles.FirstOrDefault(x => x.AppFeature == AppFeature.Schedule);
                                 errorTile.IsError = true;
@@ -877,6 +877,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 else
                 {
                     _logger.ReportException(e);
+                    HandleError(data.AppFeature, e);
                 }
             }
             catch (Exception e)
@@ -1741,7 +1742,7 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
                     // When unpaid break rules exist, each one is subtracted from the shift length.
                     // Otherwise the fixed Break1 and Break2 times are subtracted.
-                    if (nextShift.BreakRules.Where(x => x.Paid == false).Any())
+                    if (nextShift.BreakRules != null && nextShift.BreakRules.Where(x => x.Paid == false).Any())
                     {
                         foreach(var br in nextShift.BreakRules.Where(x => x.Paid == false))
                         {
@@ -2039,16 +2040,32 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             }
         }
 
+        private Task _hasAccrualsRequest;
+
         public async Task GetHasAccruals()
         {
             if (_appUtil.HasAccrualsLoaded)
+            {
+                // A request still in flight is awaited, so HasAccruals is read only after it is set.
+                if (_hasAccrualsRequest != null)
+                {
+                    await _hasAccrualsRequest;
+                }
+
                 return;
+            }
 
             // The flag is set before the await so that TORBalances and ManageTimeOff, which can
             // both load at once, send only one HasAccruals request. SetTileDefaults clears the
             // flag when either tile is reloaded.
             _appUtil.HasAccrualsLoaded = true;
 
+            _hasAccrualsRequest = RequestHasAccruals();
+            await _hasAccrualsRequest;
+        }
+
+        private async Task RequestHasAccruals()
+        {
             var response = await _timeOffAuthApi.HasAccruals(_appUtil.SelectedClient.ClientId);
 
             if (response.IsSuccessStatusCode)
@@ -2344,7 +2361,8 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             try
             {
                 // Set before reading the database, so a tap during this method is already blocked.
-                // Only a sync reply (LoadOfflinePunches with responses) sets it back to false.
+                // A sync reply (LoadOfflinePunches with responses) sets it back to false, or this
+                // method does when nothing is posted.
                 _appUtil.PunchSyncStatus = true;
 
                 var tile = Tiles.First(t => t.AppFeature == AppFeature.PunchPendingSync);
@@ -2358,9 +2376,15 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     var offlinePunchObservable = _authenticatedHcmClient.CreateService<IOfflinePunch>().PostOfflinePunchesObservable(punchesToSync);
                     offlinePunchObservable.Subscribe(new OfflinePunchLoader(this));
                 }
+                else
+                {
+                    _appUtil.PunchSyncStatus = false;
+                }
             }
             catch (Exception ex)
             {
+                _appUtil.PunchSyncStatus = false;
+
                 Device.BeginInvokeOnMainThread(() =>
                 {
                     _toastHelper.ShowToast(TextHelper.GetText("UnsuccessfulOfflineSync"), false, true, false);
