@@ -61,7 +61,7 @@ namespace DralaVan.Modules.Dashboard.Views
 
             var logo = new Image
             {
-                Source = (ImageSource)new ImageSourceConverter().ConvertFromInvariantString("logo.png"),
+                Source = (ImageSource)new Xamarin.Forms.ImageSourceConverter().ConvertFromInvariantString("logo.png"),
                 Aspect = Aspect.AspectFit,
                 HeightRequest = 25d,
                 BackgroundColor = GetResourceColor("White"),
@@ -92,7 +92,7 @@ namespace DralaVan.Modules.Dashboard.Views
                 WidthRequest = 25d,
                 HeightRequest = 25d,
                 Aspect = Aspect.AspectFit,
-                Source = (ImageSource)new ImageSourceConverter().ConvertFromInvariantString("alerts.png"),
+                Source = (ImageSource)new Xamarin.Forms.ImageSourceConverter().ConvertFromInvariantString("alerts.png"),
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.End
             });
