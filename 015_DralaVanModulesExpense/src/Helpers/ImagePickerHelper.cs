@@ -79,8 +79,11 @@ namespace DralaVan.Modules.Expense.Helpers
                         LocalFilePath = await GetResizedImagePath(photo, true);
                     }
                 });
-                // If the user cancels the capture, LocalFilePath stays empty and a FileResult is
-                // still built from the empty path.
+                // If the user cancels the capture, LocalFilePath stays empty and null is returned.
+                if (string.IsNullOrEmpty(LocalFilePath))
+                {
+                    return null;
+                }
                 return new FileResult(LocalFilePath);
             }
             else
