@@ -80,7 +80,7 @@ namespace DralaVan.Modules.Expense.Helpers
                             IsNew = true,
                             AlbumPath = fileResult.FullPath,
                             Date = DateTime.UtcNow.ToString("MM/dd/yy"),
-                            Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (fileResult.FullPath.EndsWith("pdf") ? ".pdf" : ".jpg"),
+                            Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (fileResult.FullPath.EndsWith("pdf", StringComparison.OrdinalIgnoreCase) ? ".pdf" : ".jpg"),
                             Bytes = imagePicker.SetReceiptBytesFromPath(true, fileResult),
                         };
 
@@ -98,7 +98,7 @@ namespace DralaVan.Modules.Expense.Helpers
                             IsNew = true,
                             AlbumPath = fileResult.FullPath,
                             Date = DateTime.UtcNow.ToString("MM/dd/yy"),
-                            Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (fileResult.FullPath.EndsWith("pdf") ? ".pdf" : ".jpg"),
+                            Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (fileResult.FullPath.EndsWith("pdf", StringComparison.OrdinalIgnoreCase) ? ".pdf" : ".jpg"),
                             Bytes = imagePicker.SetReceiptBytesFromPath(true, fileResult),
                         };
 

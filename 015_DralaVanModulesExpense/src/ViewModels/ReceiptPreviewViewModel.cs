@@ -268,7 +268,7 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
                 {
                     // The name is "receipt", then a 17-digit UTC timestamp in the invariant
                     // culture, then .pdf or .jpg depending on the picked file's suffix.
-                    var imageDetails = new ReceiptImage { IsNew = true, AlbumPath = resutl.FullPath, Date = DateTime.UtcNow.ToString("MM/dd/yy"), Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (resutl.FullPath.EndsWith("pdf") ? ".pdf" : ".jpg"), Bytes = imagePicker.SetReceiptBytesFromPath(true, resutl) };
+                    var imageDetails = new ReceiptImage { IsNew = true, AlbumPath = resutl.FullPath, Date = DateTime.UtcNow.ToString("MM/dd/yy"), Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (resutl.FullPath.EndsWith("pdf", StringComparison.OrdinalIgnoreCase) ? ".pdf" : ".jpg"), Bytes = imagePicker.SetReceiptBytesFromPath(true, resutl) };
                     SelectedReceipt = imageDetails;
                 }
             }
