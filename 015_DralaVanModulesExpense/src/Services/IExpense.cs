@@ -154,15 +154,15 @@ namespace DralaVan.Modules.Expense.Services
         #region Receipts
 
         /// <summary>
-        /// The template contains spaces around '=' and before untagReceipts, and those become part
-        /// of the query text; untagReceipts is always sent as false.
+        /// untagReceipts is always sent as false.
         /// </summary>
-        [Post("/expensemanagementmobile/api/v1.4/receiptdata?clientid={clientId}&receiptFilename={receiptName}&expenseId = {expenseId}&notes = {notes}& untagReceipts = false")]
+        [Post("/expensemanagementmobile/api/v1.4/receiptdata?clientid={clientId}&receiptFilename={receiptName}&expenseId={expenseId}&notes={notes}&untagReceipts=false")]
         Task<HttpResponseMessage> UploadReceiptMetaData(int clientId,string receiptName,int expenseId,string notes);
 
         /// <summary>
         /// The upload path itself is a route parameter, so the caller supplies the path segment.
         /// </summary>
+        [Multipart]
         [Post("/expensemanagementmobile/api/v1.4/{receiptUploadurl}?clientid={clientId}")]
         Task<HttpResponseMessage> UploadReceiptBytes(int clientId,string receiptUploadurl,ByteArrayPart image);
 
