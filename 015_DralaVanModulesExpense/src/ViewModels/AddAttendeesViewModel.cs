@@ -204,14 +204,16 @@ namespace DralaVan.Modules.Expense.ViewModels
                     if (resultResponse != null && resultResponse.Count > 0)
                     {
                         SearchResults = new ObservableCollection<Attendee>(resultResponse);
-                        // This cache is the source for search and clear. Only a non-empty response
-                        // replaces it.
+                        // This cache is the source for search and clear. An empty response clears
+                        // it below.
                         _attendeeList = resultResponse;
                         HasSearchResults = true;
                         RefreshObj.IsNoRecordsTextVisible = false;
                         return;
                     }
 
+                    _attendeeList = new List<Attendee>();
+                    SearchResults = new ObservableCollection<Attendee>();
                     RefreshObj.IsNoDataFound = true;
                     HasSearchResults = false;
                     NoRecordsHeaderText = TextHelper.GetText("NoAttendeesStr");
@@ -254,8 +256,6 @@ namespace DralaVan.Modules.Expense.ViewModels
                         // Reloads from the server so both the list and the cache match the server
                         // after removal.
                         await GetAttendeeDetails();
-                        HasSearchResults = true;
-                        RefreshObj.IsNoRecordsTextVisible = false;
                         return;
                     }
 

@@ -203,6 +203,7 @@ public partial class ExpenseVendorsViewModel : ViewModelBase
                 }
                 else
                 {
+                    _vendorList = new List<string>();
                     HasVendors = false;
                     RefreshObj.IsNoDataFound = true;
                 }
