@@ -105,7 +105,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                         SelectedReport = new ExpenseReport();
                     SelectedReport.Title = TitleName.Value;
                     SelectedReport.Description = Description.Value;
-                    SelectedReport.DepartmentUid = SelectedDepartment.DepartmentID;
+                    SelectedReport.DepartmentUid = SelectedDepartment?.DepartmentID ?? SelectedReport.DepartmentUid;
 
                     // Only the report's header fields are sent; the local report object also loses
                     // its expense and project code lists here.
@@ -180,7 +180,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                     await LoadData();
                     var DeptId = query.TryGetValue("CreateReportwithDeptID", out var deptId) ? deptId as long? : 0;
                     if (DeptId != null)
-                        SelectedDepartment = _tempDepartments?.Where(x => x.DepartmentID == _appUtil.UserProfileforDepartment).ToList().FirstOrDefault();
+                        SelectedDepartment = _tempDepartments?.Where(x => x.DepartmentID == DeptId).ToList().FirstOrDefault();
                     // Handled keys are removed so the same value is not applied again if this
                     // dictionary is passed back in.
                     query.Remove("CreateReportwithDeptID");

@@ -1,6 +1,7 @@
 using ApiServer;
 using DralaVan.Modules.Expense.Models;
 using DralaVan.Modules.Expense.ViewModels;
+using DralaVan.Shared.Config;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Utilities;
 using DralaVan.Tests.Start;
@@ -35,6 +36,26 @@ namespace DralaVan.Tests.Expense
 
         private static RecordedRequest Request(string method, string pathEnd) =>
             TestApp.Server.Requests.LastOrDefault(r => r.Method == method && r.Path.EndsWith(pathEnd, StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>
+        /// Runs the steps with the gateway pointed at a second stand-in whose own files (path under
+        /// its data folder, text) answer before the sample data.
+        /// </summary>
+        private static void WithAnswers(Action<RunningApiServer> steps, params (string file, string text)[] files)
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            foreach (var (file, text) in files)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, file)));
+                File.WriteAllText(Path.Combine(folder, file), text);
+            }
+            using var server = ApiServerHost.Start(0, null, folder, ApiServerHost.DefaultDataFolder);
+            var config = TestApp.Phone.Services.GetRequiredService<IAppConfiguration>();
+            var apimUrl = config.ApimUrl;
+            config.ApimUrl = server.BaseUrl;
+            try { steps(server); }
+            finally { config.ApimUrl = apimUrl; }
+        }
 
         [Fact]
         public void Dashboard_ShowsTheMenuTheServerGives()
@@ -118,6 +139,23 @@ namespace DralaVan.Tests.Expense
             Assert.Contains("Title=Team+offsite", save.Body);
             Assert.Contains("DepartmentUid=501", save.Body);
             Assert.Equal("ExpenseDetailReport", phone.CurrentPage.GetType().Name);
+        }
+
+        [Fact]
+        public void CreateReport_WithoutDepartments_IsSaved()
+        {
+            WithAnswers(server =>
+            {
+                var phone = OpenExpenses();
+                phone.Run("tap Create report");
+                var vm = Vm<CreateReportViewModel>(phone);
+                phone.Run("type Enter name Team offsite");
+                phone.RunOnUi(() => { vm.CreateExpenseCommand.Execute(null); return 0; });
+                phone.Settle();
+
+                Assert.Contains(server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/Reports/save") && r.Body.Contains("Title=Team+offsite"));
+                Assert.Equal("ExpenseDetailReport", phone.CurrentPage.GetType().Name);
+            }, ("GET/expensemanagementapi/api/v1/Departments/_/search.json", "[]"));
         }
 
         [Fact]
