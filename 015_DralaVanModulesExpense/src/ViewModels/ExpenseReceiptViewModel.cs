@@ -313,9 +313,9 @@ namespace DralaVan.Modules.Expense.ViewModels
                 {
                     IsExpencereceipt = false;
                     IsMyreceipt = true;
-                    // A null OriginalName throws NullReferenceException here. This block is
-                    // outside the try, so the exception leaves the async void method.
-                    if(SelectedReceipt.OriginalName.EndsWith("pdf"))
+                    // A null OriginalName takes the image path. This block is outside the try,
+                    // so an exception here leaves the async void method.
+                    if(SelectedReceipt.OriginalName?.EndsWith("pdf") == true)
                         {
                             IsPdf= true;
                             if(!string.IsNullOrEmpty(SelectedReceipt.Original))
@@ -350,7 +350,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                     IsFromExpense = true;
                     IsExpencereceipt = true;
                     IsMyreceipt = false;
-                    if(SelectedReceipt.OriginalName.EndsWith("pdf"))
+                    if(SelectedReceipt.OriginalName?.EndsWith("pdf") == true)
                     {
                         if(!string.IsNullOrEmpty(SelectedReceipt.Original))
                         {

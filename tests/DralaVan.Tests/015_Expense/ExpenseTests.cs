@@ -376,6 +376,23 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void MyReceipt_WithoutAnOriginalName_Opens()
+        {
+            WithAnswers(_ =>
+            {
+                var phone = OpenExpenses();
+                phone.Run("tap My receipts");
+                var errors = phone.Ui.Errors.Count;
+                phone.Run("tap 12/05/26");
+
+                Assert.Equal("ExpenseReceipt", phone.CurrentPage.GetType().Name);
+                Assert.Contains("12/05/26", phone.Run("show"));
+                Assert.Equal(errors, phone.Ui.Errors.Count);
+            }, ("GET/expensemanagementmobile/api/v1.4/receiptdata.json",
+                "[{\"receiptImageId\":503,\"name\":\"scan-0412.jpg\",\"owner_UserId\":\"7001\",\"original\":\"http://127.0.0.1:5080/receipts/receipt-hotel.jpg\",\"receiptDate\":\"12/05/26\"}]"));
+        }
+
+        [Fact]
         public void Mileage_AddressLookupIsAnsweredAndTheTripSaved()
         {
             var phone = OpenExpenses();
