@@ -237,8 +237,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                 if (response.IsSuccessStatusCode)
                 {
                     var results = await ServiceHelper<List<ExpenseReport>>.ReadResponse(response);
-                    // A null or empty result clears only the draft list and flags no data. The
-                    // submitted and approved lists keep their previous contents.
+                    // A null or empty result clears all three lists and flags no data.
                     if (results != null && results.Any())
                     {
                         List<ExpenseReport> ReportsdraftItems = new();
@@ -267,9 +266,9 @@ namespace DralaVan.Modules.Expense.ViewModels
                                 {
                                     ReportsdraftItems.Add(report);
                                     // The collection is rebuilt from the running list after each
-                                    // added item, so the last assignment holds all drafts. A list
-                                    // is replaced only when at least one report of its kind is
-                                    // present.
+                                    // added item, so the last assignment holds all drafts. All
+                                    // three lists are assigned again after the loop, even when
+                                    // empty.
                                     DraftListItems = new ObservableCollection<ExpenseReport>(ReportsdraftItems);
                                 }
                             }
@@ -287,10 +286,16 @@ namespace DralaVan.Modules.Expense.ViewModels
                                 }
                             }
                         }
+                        DraftListItems = new ObservableCollection<ExpenseReport>(ReportsdraftItems);
+                        SubmittedListItems = new ObservableCollection<ExpenseReport>(ReportsSubmittedItems);
+                        ApprovedListItems = new ObservableCollection<ExpenseReport>(ReportsApprovedItems);
+                        RefreshObj.IsNoDataFound = false;
                     }
                     else
                     {
                         DraftListItems = new ObservableCollection<ExpenseReport>();
+                        SubmittedListItems = new ObservableCollection<ExpenseReport>();
+                        ApprovedListItems = new ObservableCollection<ExpenseReport>();
                         RefreshObj.IsNoDataFound = true;
                     }
 

@@ -119,6 +119,23 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void Reports_OnReturn_ListOnlyWhatTheServerNowHolds()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            phone.Run("tap Client visit Chicago");
+            // Meanwhile the draft was submitted: the server holds no draft any more.
+            const string reports = "GET/expensemanagementmobile/api/v1.4/reports.json";
+            WithAnswers(_ =>
+            {
+                phone.Run("back");
+                Assert.DoesNotContain("Client visit Chicago", phone.Run("show"));
+                phone.Run("tap Submitted");
+                Assert.Contains("Client visit Chicago", phone.Run("show"));
+            }, (reports, File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, reports)).Replace("\"status\":\"draft\"", "\"status\":\"submitted\"")));
+        }
+
+        [Fact]
         public void CreateReport_NeedsAName_ThenSavesIt()
         {
             var phone = OpenExpenses();
