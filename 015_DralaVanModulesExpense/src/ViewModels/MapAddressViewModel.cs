@@ -20,6 +20,7 @@ using DralaVan.Shared.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Text.Json;
 using System.Threading.Tasks;
@@ -37,6 +38,7 @@ namespace DralaVan.Modules.Expense.ViewModels
 		private List<RecentPlace> Places;
 
 		private string CurrentLocation;
+		private int _predictionRequest;
 
 		[ObservableProperty]
 		public bool _hasSuggestions;
@@ -120,7 +122,7 @@ namespace DralaVan.Modules.Expense.ViewModels
 					// Setting Address here also triggers UpdatePredictions for the prefilled text.
 					Address = fromLocationInfo?.Address == null ? "" : fromLocationInfo.Address;
 					// Joined as "lat,lon", e.g. 47.61 and -122.33 give "47.61,-122.33".
-					CurrentLocation = currentPosition.Latitude.ToString() + ',' + currentPosition.Longitude.ToString();
+					CurrentLocation = currentPosition.Latitude.ToString(CultureInfo.InvariantCulture) + ',' + currentPosition.Longitude.ToString(CultureInfo.InvariantCulture);
 				}
 			}
 			catch (Exception ex)
@@ -137,6 +139,7 @@ namespace DralaVan.Modules.Expense.ViewModels
 		{
 			try
 			{
+				var request = ++_predictionRequest;
 				// Cleared first so that results for earlier text do not stay visible.
 				Suggestions?.Clear();
 				var _suggestions = new List<Prediction>();
@@ -185,6 +188,8 @@ namespace DralaVan.Modules.Expense.ViewModels
 					{
 						var mapHelper = new MapDataHelper(_logger, _appConfiguration);
 						var autoCompletePredictions = await mapHelper.GetAddressAutocomplete(addressSearch, CurrentLocation, SessionToken);
+						if (request != _predictionRequest)
+							return;
 						if (autoCompletePredictions != null)
 						{
 							foreach (var p in autoCompletePredictions)
