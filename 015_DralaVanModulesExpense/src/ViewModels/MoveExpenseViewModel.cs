@@ -224,7 +224,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                     }
                     else
                     {
-                        // ReportsList is left as it was, so any earlier entries remain on screen.
+                        ReportsList = new ObservableCollection<ExpenseReport>();
                         RefreshObj.IsNoDataFound = true;
                     }
                 }

@@ -391,6 +391,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                     }
                     else
                     {
+                        Receipts = new ObservableCollection<ReceiptImage>();
                         HasReceipts = true;
                         RefreshObj.IsNoDataFound = true;
                     }
