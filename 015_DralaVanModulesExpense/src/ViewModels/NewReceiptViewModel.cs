@@ -33,6 +33,7 @@ public partial class NewReceiptViewModel : ViewModelBase
     private readonly IAlertsHelper _alertsHelper;
     private IExpense _expenseService;
     private readonly IToast _toastHelper;
+    private bool _uploadSucceeded;
     [ObservableProperty]
     private ReceiptImage _selectedReceipt;
 
@@ -137,6 +138,7 @@ public partial class NewReceiptViewModel : ViewModelBase
     {
         try
         {
+            _uploadSucceeded = false;
             HasReceipts = false;
             var (response, responseModel) = await ReceiptsImageHelper.UploadReceipt(receipt, 0, _expenseClient);
             if (response.IsSuccessStatusCode)
@@ -166,6 +168,7 @@ public partial class NewReceiptViewModel : ViewModelBase
                 MainThread.BeginInvokeOnMainThread(() => receipt.Date = DateTime.UtcNow.ToString("MM/dd/yy"));
                 RefreshObj.IsNoRecordsTextVisible = false;
                 HasReceipts = true;
+                _uploadSucceeded = true;
             }
             else
             {
@@ -279,9 +282,13 @@ public partial class NewReceiptViewModel : ViewModelBase
             }
             else
             {
-                // UploadAttachment returns no status and logs its own exceptions, so the success
-                // toast and navigation below follow every upload attempt.
+                // UploadAttachment returns no status and logs its own exceptions, so its outcome is
+                // read from _uploadSucceeded; the success toast and navigation follow only a success.
                 await UploadAttachment(SelectedReceipt);
+                if (!_uploadSucceeded)
+                {
+                    return;
+                }
 
                 var newReceiptId = SelectedReceipt.ReceiptImageId;
                 _toastHelper.ShowToast(TextHelper.GetText("ReceiptSaveSuccess"), true, true, false);
@@ -299,7 +306,7 @@ public partial class NewReceiptViewModel : ViewModelBase
                     await Shell.Current.GoToAsync("../MyReceipts", navParams);                
                 else
                     await Shell.Current.GoToAsync("MyReceipts", navParams);
-                // My Receipts, now shown, tells the receipt was saved (a failed upload leaves the id 0).
+                // My Receipts, now shown, tells the receipt was saved.
                 WeakReferenceMessenger.Default.Send(new AddedReceiptMessage(newReceiptId));
 
                 await popup.CloseAsync();
