@@ -188,9 +188,9 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
                     {
                         Title = TextHelper.GetText("UseThisAmount");
                         var amount = ocrData.FirstOrDefault().results.Where(x => x.FieldName.ToLower().Equals("total")).ToList().FirstOrDefault().FieldValue;
-                        // Parsed with the current culture and shown with two decimals. For
+                        // Parsed with the invariant culture and shown with two decimals. For
                         // example, "1234.5" becomes "1,234.50" under en-US.
-                        AmountText = Convert.ToDouble(amount).ToString("N2");
+                        AmountText = Convert.ToDouble(amount, CultureInfo.InvariantCulture).ToString("N2");
                     }
                 }
                 else
@@ -323,9 +323,9 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
                 {
                    await Shell.Current.GoToAsync($"../", dictionary);
                 }
-                // My Receipts, shown again, tells the receipt was saved (a failed upload leaves the id 0).
+                // My Receipts, shown again, tells the receipt was saved.
                 WeakReferenceMessenger.Default.Send(new AddedReceiptMessage(newReceiptId));
-                // Runs after navigation has started, whether or not the upload succeeded.
+                // Runs after navigation has started; a failed upload threw before it.
                 _toastHelper.ShowToast(TextHelper.GetText("ReceiptSaveSuccess"), true);
             }
             else
@@ -385,11 +385,13 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
             else
             {
                 _toastHelper.ShowToast(TextHelper.GetText("UploadFailed"), false);
+                throw new HttpRequestException(result.Item1.ReasonPhrase);
             }
         }
         catch (Exception exp)
         {
             _logger.ReportException(exp);
+            throw;
         }
         finally
         {
@@ -438,6 +440,8 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
             }
             // OCR starts immediately in this flow and is awaited before the bottom actions are
             // shown again.
+            if (query.ContainsKey("FromAddExpense"))
+                IsAddExpense = (bool)query["FromAddExpense"];
             await CreateExpense();
             ShowBottomActions = true;
             query.Remove("fromMyReceiptPopUp");

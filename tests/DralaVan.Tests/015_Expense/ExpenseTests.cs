@@ -376,6 +376,33 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void AddReceipt_ThatTheServerRefuses_IsNotReportedSaved()
+        {
+            WithAnswers(_ =>
+            {
+                var phone = OpenExpenses();
+                phone.Run("tap Add receipt");
+                phone.Run("tap Camera");
+                phone.Run("tap Save receipt");
+                var preview = phone.Run("show");
+                Assert.Contains("[toast] error: Upload failed", preview);
+                Assert.DoesNotContain("saved", preview);
+                Assert.Equal("ReceiptPreview", phone.CurrentPage.GetType().Name);
+
+                phone.Run("back");
+                phone.Run("tap My receipts");
+                phone.Run("tap Add a receipt");
+                phone.Run("tap Upload file");
+                phone.Run("tap Save receipt");
+                var popup = phone.Run("show");
+                Assert.Contains("[toast] error: Upload failed", popup);
+                Assert.DoesNotContain("saved", popup);
+                Assert.Contains("New receipt", popup);
+                phone.Run("tap Cancel");
+            }, ("POST/expensemanagementapi/api/v1/Receipts.json", "{}"), ("POST/expensemanagementapi/api/v1/Receipts.status", "500"));
+        }
+
+        [Fact]
         public void MyReceipt_IsAttachedToTheChosenUnattachedExpense()
         {
             var phone = OpenExpenses();
