@@ -68,12 +68,12 @@ public partial class AddExpenseItem : ContentPage
 
     private void MerchantDropdown_OnAutocompleteDataSourceChanged(object sender, TextChangedEventArgs e)
     {
-        var currentText = ((Entry)sender).Text;
+        var currentText = ((InputView)sender).Text;
         // Suggestions start only at three characters. Shorter text leaves the current list as it
         // is.
         if (currentText.Length < 3)
             return;
-        var view = sender as SearchBar;
+        var view = sender as InputView;
         if (view.Text != null && view.Text.Length >= 3)
         {
             var dataSource = ((SfAutocomplete)view.Parent.Parent.FindByName("txt_Location")).AutocompleteDataSource;
@@ -210,10 +210,11 @@ public partial class AddExpenseItem : ContentPage
                     if (txtQuantity != null)
                     {
                         // An empty or zero quantity resets the tax rate and the amount to "0.00"
-                        // instead of calculating. double.Parse throws on text that is not a
-                        // number.
+                        // instead of calculating. Text that is not a number is treated the same
+                        // way.
                         if (string.IsNullOrEmpty(txtQuantity.Text)
-                            || double.Parse(txtQuantity.Text) == 0)
+                            || !double.TryParse(txtQuantity.Text, out var quantity)
+                            || quantity == 0)
                         {
                             vm.HasTaxRate = 0;
                             vm.Amount.SetValue("0.00");
@@ -232,9 +233,9 @@ public partial class AddExpenseItem : ContentPage
     {
         if (BindingContext is AddExpenseItemViewModel vm)
         {
-            // The recalculation runs only when the event reports identical old and new text. Any
+            // The recalculation runs only when the event reports differing old and new text. Any
             // such event also makes the amount editable again.
-            if (e.OldTextValue == e.NewTextValue)
+            if (e.OldTextValue != e.NewTextValue)
             {
                 txtAmount.IsReadOnly = false;
 
@@ -252,8 +253,8 @@ public partial class AddExpenseItem : ContentPage
                     {
                         vm.ResetCashadvanceFields = true;
                         vm.CashAdvanced = null;
-                        vm.CashAdvanceApplied = null;
-                        vm.Amount = null;
+                        vm.CashAdvanceApplied.Value = null;
+                        vm.Amount.Value = null;
                         vm.IsAmountEditable = true;
                     }
                     else
