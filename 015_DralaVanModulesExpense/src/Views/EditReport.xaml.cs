@@ -7,8 +7,8 @@ using System.Windows;
 
 namespace DralaVan.Modules.Expense.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class EditReport : ContentPage
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
+    public partial class EditReport : Xamarin.Forms.ContentPage
 	{
         /// <summary>
         /// Code-behind only loads the XAML; name validation, description and saving all come from

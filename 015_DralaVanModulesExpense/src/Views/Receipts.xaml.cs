@@ -5,8 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace DralaVan.Modules.Expense.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class Receipts : ContentPage
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
+    public partial class Receipts : Xamarin.Forms.ContentPage
     {
         public Receipts()
 
