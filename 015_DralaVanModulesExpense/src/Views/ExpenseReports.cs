@@ -112,9 +112,17 @@ public partial class ExpenseReports : ContentPage
     async Task CancelSubmit_Request()
     {
         _viewModel.IsBusy = true;
-        bool isRequested = CancelSubmitRequest_Tapped().IsCompleted;
-        await bottomSheet.DismissAsync();
-        _viewModel.IsBusy = false;
+        try
+        {
+            var cancelTask = CancelSubmitRequest_Tapped();
+            await cancelTask;
+            bool isRequested = cancelTask.IsCompleted;
+            await bottomSheet.DismissAsync();
+        }
+        finally
+        {
+            _viewModel.IsBusy = false;
+        }
     }
     /// <summary>
     /// delete report using bottom sheet
@@ -123,8 +131,17 @@ public partial class ExpenseReports : ContentPage
     async Task DeleteReport_Clicked()
     {
         _viewModel.IsBusy = true;
-        bool delete = DeleteReport_Tapped().IsCompletedSuccessfully;
-        await bottomSheet.DismissAsync();
+        try
+        {
+            var deleteTask = DeleteReport_Tapped();
+            await deleteTask;
+            bool delete = deleteTask.IsCompletedSuccessfully;
+            await bottomSheet.DismissAsync();
+        }
+        finally
+        {
+            _viewModel.IsBusy = false;
+        }
     }
     #endregion
 
