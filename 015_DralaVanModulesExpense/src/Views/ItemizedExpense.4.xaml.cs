@@ -21,7 +21,7 @@ public partial class ItemizedExpense : ContentPage
     {
         return new DataTemplate(() =>
         {
-            var imageSourceConverter = new ImageSourceConverter();
+            var imageSourceConverter = new FFImageLoading.Maui.ImageSourceConverter();
 
             var expense = new StackLayout
             {
