@@ -97,7 +97,7 @@ namespace DralaVan.Modules.Expense.Views
 
             var descriptionColumn = new StackLayout();
             Grid.SetRow(descriptionColumn, 0);
-            Grid.SetColumn(descriptionColumn, 1);
+            Grid.SetColumn(descriptionColumn, 2);
 
             var descriptionRow = new StackLayout
             {
