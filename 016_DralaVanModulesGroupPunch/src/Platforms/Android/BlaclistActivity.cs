@@ -56,7 +56,7 @@ namespace DralaVan.Modules.GroupPunch.Platforms.Android
               Button rescanButton = FindViewById<Button>(Resource.Id.backButton);
 
             // check if the event is from the correct thread
-            if (!_ArService.IsMainThread)
+            if (_ArService.IsMainThread)
             {
                 cameraButton.Enabled = isCameraOn;
                 rescanButton.Enabled = isScannedResult;
