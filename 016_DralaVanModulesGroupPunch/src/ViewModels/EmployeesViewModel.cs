@@ -203,7 +203,7 @@ public partial class EmployeesViewModel : ViewModelBase, ITapLock, IQueryAttribu
                 LstEmployees = new ObservableCollection<Employee>(filterData);
             }
             // Falls back to the whole fetched list when no employees were passed in to exclude.
-            if (SearchEmployeeList is null)
+            else
             {
                 SearchEmployeeList = new ObservableCollection<Employee>(employeeList);
             }
