@@ -21,6 +21,7 @@ public partial class Employees : ContentPage
     protected override async void OnNavigatedTo(NavigatedToEventArgs args)
     {
         base.OnNavigatedTo(args);
+        BindingContext ??= _vm;
 
         if (_vm.DoNotRefreshOnBackNavigation)
             return;
