@@ -21,7 +21,7 @@ public partial class ViewPunchDetails : ContentPage
     private void NotesEntry_TextChanged(object sender, TextChangedEventArgs e)
     {
         char[] charSeparator = new char[] { ' ' };
-        NotesCount.Text = $"{NotesEntry.Text.Split(charSeparator, StringSplitOptions.RemoveEmptyEntries).Count() + 1}/10";
+        NotesCount.Text = $"{NotesEntry.Text.Split(charSeparator, StringSplitOptions.RemoveEmptyEntries).Count()}/10";
     }
     
     private void SetupReason()
@@ -34,7 +34,7 @@ public partial class ViewPunchDetails : ContentPage
     private void ReasonEntry_TextChanged(object sender, TextChangedEventArgs e)
     {
         char[] charSeparator = new char[] { ' ' };
-        ReasonCount.Text = $"{ReasonEntry.Text.Split(charSeparator, StringSplitOptions.RemoveEmptyEntries).Count() + 1}/10";
+        ReasonCount.Text = $"{ReasonEntry.Text.Split(charSeparator, StringSplitOptions.RemoveEmptyEntries).Count()}/10";
     }
 
     private void SetNumOfLines(Editor[] editors)
