@@ -35,9 +35,8 @@ public partial class ManageEmployeeTimeCard
             var currentHourEarning = vm.CompiledEarnings.First(x =>
                 x.EarningCodeDescription == workedGraphSegment.EarningCodeDescription);
             var currenthours = (currentHourEarning.Hours ?? 0M) + ((currentHourEarning.Dollars ?? 0M) * 0.001M);
-            // If every earning is zero, the total is zero and decimal division throws
-            // DivideByZeroException.
-            var percentage = currenthours / totalHoursToDisplayInGraph;
+            // If every earning is zero, the total is zero and each segment gets a zero share.
+            var percentage = totalHoursToDisplayInGraph == 0M ? 0M : currenthours / totalHoursToDisplayInGraph;
             workedGraphSegment.TotalString = currenthours > 0
                 ? currenthours.ToMixedHoursMinutesString()
                 : string.Empty;
@@ -58,8 +57,8 @@ public partial class ManageEmployeeTimeCard
         vm.CompiledEarnings.ForEach(hourEarning =>
         {
             var currentTotalhours = hourEarning.TotalInCurrencyDecimal;
-            // A zero total makes this division throw.
-            var percentage = currentTotalhours / totalHours;
+            // A zero total gives a zero share.
+            var percentage = totalHours == 0M ? 0M : currentTotalhours / totalHours;
 
             var newSegment = new EarningsCircleSegment
             {
@@ -113,7 +112,7 @@ public partial class ManageEmployeeTimeCard
             var currentHourEarning = vm.CompiledEarnings.First(x =>
                 x.EarningCodeDescription == earning.EarningCodeDescription);
             var currentTotalhours = currentHourEarning.TotalInCurrencyDecimal;
-            var percentage = currentTotalhours / totalHours;
+            var percentage = totalHours == 0M ? 0M : currentTotalhours / totalHours;
 
             var segment = (GraphicLegend.BindingContext as List<EarningsCircleSegment>)!
                 .First(s => s.EarningCodeDescription == earning.EarningCodeDescription);
