@@ -41,7 +41,7 @@ public partial class ManageEmployeeTimeCard : ContentView
 	/// approved, plus 4. For example, 2 occurrences pending give 209 * 2 + 4 = 422; approved gives
 	/// 117 * 2 + 4 = 238. No detail or no occurrences gives 4.
 	/// </summary>
-	public int TotalExceptionViewHeight => ((SelectedTimeCardDetail?.Status == "Approved" ? ExceptionApprovedViewHeight : ExceptionViewHeight) * (SelectedTimeCardDetail?.TimeCardExceptionOccurrences.Count() ?? 0)) + 4;
+	public int TotalExceptionViewHeight => ((SelectedTimeCardDetail?.Status == "Approved" ? ExceptionApprovedViewHeight : ExceptionViewHeight) * (SelectedTimeCardDetail?.TimeCardExceptionOccurrences?.Count() ?? 0)) + 4;
 
 	#endregion
 
@@ -184,7 +184,7 @@ public partial class ManageEmployeeTimeCard : ContentView
         TimeCardDetailViewModel.PunchHeight = PunchesViewHeight;
         // This branch also runs for a card with neither a first nor a last start time, even when
         // it has no occurrences. In that case the exception height is still 4, not 0.
-        if ((selected?.TimeCardExceptionOccurrences?.Count() > 0) || (selected.FirstStartDateTime == null && selected.LastStartDateTime == null))
+        if ((selected?.TimeCardExceptionOccurrences?.Count() > 0) || (selected != null && selected.FirstStartDateTime == null && selected.LastStartDateTime == null))
         {
             TimeCardDetailViewModel.ExceptionHeight = TotalExceptionViewHeight;
 
