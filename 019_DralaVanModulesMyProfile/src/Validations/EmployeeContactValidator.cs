@@ -27,7 +27,7 @@ namespace DralaVan.Modules.MyProfile.Validations
                 .OverridePropertyName("ZipCode");
             // Only 5 or 10 characters pass, such as "12345" or "12345-6789". An empty zip code
             // fails this rule as well as the required rule above.
-            RuleFor(x => x.PrimaryAddress.zipcode.Length)
+            RuleFor(x => (x.PrimaryAddress.zipcode ?? string.Empty).Length)
                 .NotEmpty()
                 .Must(x => x == 5 || x == 10)
                 .WithMessage(TextHelper.GetText("ZipLength"))
