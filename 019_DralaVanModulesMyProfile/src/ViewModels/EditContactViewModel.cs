@@ -305,16 +305,16 @@ public partial class EditContactViewModel : ViewModelBase, IQueryAttributable
 			personModel.PrimaryAddress.county = County;
 
 			// Formatting characters are stripped, so "(555) 123-4567" becomes "5551234567", giving
-			// area code "555" and number "1234567". A value shorter than three characters makes
-			// Substring throw, and the catch below only logs that error.
+			// area code "555" and number "1234567". A value shorter than three characters becomes
+			// the area code with an empty number, and is left for the validators to check.
 			var phoneToSave = WorkPhone?.Replace("(", "").Replace(")", "").Replace("-", "").Replace(" ", "").Replace("|", "");
 			if (!string.IsNullOrEmpty(phoneToSave))
 			{
 				assignment.workPhone = phoneToSave;
 				assignment.workContactPhone = new WorkContactPhone()
 				{
-					areaCode = phoneToSave?.Substring(0, 3),
-					number = phoneToSave?.Substring(3),
+					areaCode = phoneToSave?.Substring(0, Math.Min(3, phoneToSave.Length)),
+					number = phoneToSave?.Substring(Math.Min(3, phoneToSave.Length)),
 					isActive = true,
 					type = currentAssignment?.workContactPhone is not null
 					? currentAssignment?.workContactPhone?.type

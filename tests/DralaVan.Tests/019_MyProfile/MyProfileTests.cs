@@ -98,13 +98,16 @@ namespace DralaVan.Tests.MyProfile
             OpenProfile("Edit contact");
             Phone.Run("type HomeEmailEntry dana@");
             Phone.Run("type ZipCodeEntry 627");
+            Phone.Run("type WorkPhoneEntry 55");
             Phone.Run("tap Save Changes");
             Phone.Settle();
             var vm = ViewModel<EditContactViewModel>();
             Assert.Equal("Enter a valid email address", vm.HomeEmailValidationMessage);
             Assert.Equal("Zip code must be 5 or 9 digits", vm.ZipCodeValidationMessage);
+            Assert.Equal("Enter a valid phone number", vm.WorkPhoneValidationMessage);
             Assert.Null(TestApp.Server.Requests.FirstOrDefault(r => r.Method == "PATCH"));
 
+            Phone.Run("type WorkPhoneEntry (555) 300-1000");
             Phone.Run("type HomeEmailEntry dana.new@example.com");
             Phone.Run("type ZipCodeEntry 62704");
             Assert.NotNull(Sent("GET", "/clients/1001/employees/7001/zipcodes/62704"));
