@@ -167,13 +167,13 @@ namespace DralaVan.Modules.MyProfile.ViewModels
                 _personName.MiddleName = MiddleName;
                 if (!string.IsNullOrWhiteSpace(LegalFirstName))
                 {
-                    _personName.LegalName.FirstName = LegalFirstName;
+                    (_personName.LegalName ??= new LegalNameEdit()).FirstName = LegalFirstName;
                 }
                 else
                 {
                     // An empty or whitespace legal first name sends no legal name object at all.
-                    // Once cleared, _personName.LegalName stays null for later saves, so a legal
-                    // name typed after that is not applied here.
+                    // Once cleared, _personName.LegalName is created again when a legal name is
+                    // typed on a later save.
                     _personName.LegalName = null;
                 }
                 var validationResult = _validator.Validate(_personName);

@@ -80,10 +80,12 @@ namespace DralaVan.Tests.MyProfile
         {
             OpenProfile("Edit");
             Phone.Run("type FirstNameEntry ");
+            Phone.Run("type LegalNameEntry ");
             Assert.Contains("First name is required", Tap("Save changes"));
             Assert.Null(TestApp.Server.Requests.FirstOrDefault(r => r.Method == "PATCH"));
 
             Phone.Run("type FirstNameEntry Dani");
+            Phone.Run("type LegalNameEntry Danielle");
             Tap("Save changes");
 
             var sent = Sent("PATCH", $"/hcmcore/v3/tenants/{Tenant}/persons/{Person}");
