@@ -37,9 +37,10 @@ public partial class EditImmunization : ContentPage
             await viewModel.LoadImmunizationFormAsync();
             viewModel.SubscribeToEvents();
             await Task.Delay(300);
-            // new Uri throws if ProfilePictureUrl is null or not an absolute URI, and the
-            // exception escapes this async void method.
-            ProfilePictureImage.Source = ImageSource.FromUri(new Uri(viewModel.ProfilePictureUrl));
+            // The picture is set only when ProfilePictureUrl is an absolute URI, so nothing
+            // escapes this async void method.
+            if (Uri.TryCreate(viewModel.ProfilePictureUrl, UriKind.Absolute, out var profilePictureUri))
+                ProfilePictureImage.Source = ImageSource.FromUri(profilePictureUri);
             LblEmployeeName.Text = viewModel.EmployeeInfo?.EmployeeName;
             var immuType = viewModel.SelectedImmunizationType;
             // Matching by equality hands the picker the same instance it holds, so the saved type
