@@ -260,11 +260,13 @@ public partial class EditImmunization : ContentPage
                 // Created before the try block so that the same instance is the one pushed as the
                 // modal.
                 LoadingPage loadingPage = new LoadingPage();
+                bool loadingShown = false;
 
                 try
                 {
                     // Mostrar la página de carga
                     await MyNavi.NavigateToModal(loadingPage);
+                    loadingShown = true;
 
                     // Only image documents have their URL rewritten before deletion. Each
                     // occurrence of either loopback prefix is replaced by the literal "https". The
@@ -287,12 +289,24 @@ public partial class EditImmunization : ContentPage
                     GC.Collect(0, GCCollectionMode.Forced, true);
 
                     // Reached only when every step above completes without throwing.
+                    loadingShown = false;
                     await MyNavi.PopModal();
                 }
                 catch (Exception ex)
                 {
                     // Manejar cualquier error
                     Debug.WriteLine(ex.StackTrace);
+                    if (loadingShown)
+                    {
+                        try
+                        {
+                            await MyNavi.PopModal();
+                        }
+                        catch (Exception popEx)
+                        {
+                            Debug.WriteLine(popEx.StackTrace);
+                        }
+                    }
                 }
             }
         }
