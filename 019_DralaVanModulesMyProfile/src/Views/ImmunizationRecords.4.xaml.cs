@@ -36,7 +36,7 @@ public partial class ImmunizationRecords : ContentPage
             }
             // The carousel context becomes a pair of the picked document, marked not uploaded, and
             // the previous context, which is expected to be the immunization.
-            var tempBindingContext = ((immunazationDocument, false), CarouselImages.BindingContext);
+            var tempBindingContext = ((immunazationDocument, false), CarouselImages.BindingContext as PersonImmunization);
             CarouselImages.BindingContext = null;
             CarouselImages.BindingContext = tempBindingContext;
             var test = CarouselImages.BindingContext as ((ImmunizationDocument imageSource, bool uploaded) newDocument,
@@ -87,8 +87,8 @@ public partial class ImmunizationRecords : ContentPage
         }
         currentImmunization.Images.RemoveAt(index);
         currentImmunization.AddImage(source, Translations.Current);
-        // Images is cut down to the single entry now at the removed document's index.
-        var newList = currentImmunization.Images.GetRange(index, 1);
+        // Images is reassigned to a copy holding all of its entries.
+        var newList = currentImmunization.Images.GetRange(0, currentImmunization.Images.Count);
         currentImmunization.Images = newList;
     }
 }
