@@ -16,6 +16,7 @@ public partial class ImmunizationRecords : ContentPage
 {
     public ImmunizationRecords(ImmunizationRecordsModel model)
     {
+        InitializeComponent();
         var fileDetails = new GetFileDetails(model.FileId, model.FileServiceSession, model.BaseUrl, model.TokenUsed, model.CompanyId);
         // Constructors cannot await, so the page is built before this download finishes.
         downloadFile(fileDetails);
