@@ -84,7 +84,12 @@ public partial class ImmunizationRecords : ContentPage
             // This cannot throw here, because a true flag above means at least one document is an
             // image.
             var immunizationDoc = viewModel.ImmunizationDocuments.First(a => a.IsImageFile);
-            immunizationDoc.FileUrl = viewModel.ImmunizationDocuments.First(i => i.FileUrl.Contains(".jpeg") || i.FileUrl.Contains(".png")).FileUrl;
+            var imageUrl = viewModel.ImmunizationDocuments.FirstOrDefault(i => i.FileUrl != null && (i.FileUrl.Contains(".jpeg") || i.FileUrl.Contains(".png")))?.FileUrl;
+            if (imageUrl == null)
+            {
+                return;
+            }
+            immunizationDoc.FileUrl = imageUrl;
 
             using var cachedStream = await ImageService.Instance.LoadUrl(immunizationDoc.FileUrl).AsPNGStreamAsync();
             // This is the cached file's path when the stream is a FileStream, and null otherwise.
