@@ -9,9 +9,9 @@ namespace DralaVan.Modules.OneOnOnes.Views
     [XamlFilePath("Views/EditAgendaMultiChoice.xaml")]
     public partial class EditAgendaMultiChoice : ContentView
     {
-        public ICommand DataChangedCommand { get; set; }
-        public ICommand AddNewOptionCommand { get; set; }
-        public ICommand RemoveOptionCommand { get; set; }
+        public ICommand DataChangedCommand { get => (ICommand)GetValue(DataChangedCommandProperty); set => SetValue(DataChangedCommandProperty, value); }
+        public ICommand AddNewOptionCommand { get => (ICommand)GetValue(AddNewOptionCommandProperty); set => SetValue(AddNewOptionCommandProperty, value); }
+        public ICommand RemoveOptionCommand { get => (ICommand)GetValue(RemoveOptionCommandProperty); set => SetValue(RemoveOptionCommandProperty, value); }
 
         /// <summary>
         /// nameof keeps each registered name equal to its property name across renames; XAML finds
