@@ -24,8 +24,9 @@ public partial class MultiChoiceAgenda : ContentView
             && grid.BindingContext is MCQAndNotesQuestionChoice choice
             && CurrentUserQuestionAndNotes is McqQuestionAndNotes question
             && CurrentUser is DralaVan.Shared.ZallariaUser currentUser
-            && (Enum.Parse<ReviewMultiChoiceSelectionType>(question?.Q?.MultiChoiceSelectionType ?? "") is ReviewMultiChoiceSelectionType.MustEqual
-                || Enum.Parse<ReviewMultiChoiceSelectionType>(question?.Q?.MultiChoiceSelectionType ?? "") is ReviewMultiChoiceSelectionType.OneCheckRequired)
+            && Enum.TryParse<ReviewMultiChoiceSelectionType>(question?.Q?.MultiChoiceSelectionType, out var selectionType)
+            && (selectionType is ReviewMultiChoiceSelectionType.MustEqual
+                || selectionType is ReviewMultiChoiceSelectionType.OneCheckRequired)
             && question?.CurrentUserNotes?.Choices?.Any() != true)
         {
             choice.IsSelected = true;
