@@ -66,7 +66,7 @@ public partial class MultiChoiceAgenda : ContentView
         QuestionId = questionAndNotes.Pk ?? -1,
         Choices = new List<MultipleChoiceInput>()
       };
-      if (mcqNotesType != null && mcqNotesType.Choices.Edges.Count > 0)
+      if (mcqNotesType?.Choices?.Edges?.Count > 0)
       {
         // Copies every saved choice except the tapped one. For example, with saved options 3 and
         // 5, tapping 5 leaves only 3.

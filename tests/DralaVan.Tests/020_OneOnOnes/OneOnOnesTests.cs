@@ -94,6 +94,20 @@ namespace DralaVan.Tests.OneOnOnes
         }
 
         [Fact]
+        public void MultipleAnswerTopic_NotesWithoutChoices_TapAddsTheOption()
+        {
+            Open("Weekly check-in");
+            // The user's saved notes of the multiple-answer topic hold no choice list.
+            Phone.RunOnUi(() => ((McqNotesType)Details.QuestionAndNotes.First(q => q.Pk == 802).CurrentUserNotes).Choices = null);
+
+            Phone.Run("tap Training");
+            Phone.Run("tap Save as draft");
+            Loaded();
+
+            Assert.Contains("\"questionId\":802,\"answer\":null,\"choices\":[{\"option\":12}]", Sent("SaveOneOnOneNotes").Body);
+        }
+
+        [Fact]
         public void RangeAnswer_OutsideTheRange_ShowsTheErrorAndIsNotKept()
         {
             Open("Weekly check-in");
