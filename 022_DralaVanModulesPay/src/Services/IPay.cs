@@ -102,11 +102,11 @@ namespace DralaVan.Modules.Pay.Services
         Task<HttpResponseMessage> GetEmployeeTaxWithholdingHistory(int clientId, long empUid, string taxUid);
 
         /// <summary>
-        /// This DELETE sends the withholding model as the request body, since the template has no
-        /// placeholder for it.
+        /// This DELETE sends the withholding model as the request body, since the parameter is
+        /// marked as the body.
         /// </summary>
         [Delete("/api/v1/withholdingtaxes/resubmit")]
-        Task<HttpResponseMessage> DeleteTaxWithholdingHistory(EmployeeTaxWithholding employeeTaxWithholding);
+        Task<HttpResponseMessage> DeleteTaxWithholdingHistory([Body] EmployeeTaxWithholding employeeTaxWithholding);
 
         [Get("/api/v1/withholdingtaxes?zallariaId={clientId}&employeeUid={empUid}")]
         Task<HttpResponseMessage> GetEmployeeStateAndFederalTaxes(int clientId, long empUid);
