@@ -80,9 +80,8 @@ public partial class ComparePayStubsViewModel : BaseViewModel
         {
             PaychecksHistory = CompareTo.Current.PaychecksHistory;
             FilterOutPaystubItems();
-            // Variances are fetched only when none are cached; a null list here would throw rather
-            // than trigger a fetch.
-            if (CompareTo.Current.PaystubItemsVariance.Count <= 0)
+            // Variances are fetched only when none are cached, including when the list is null.
+            if (CompareTo.Current.PaystubItemsVariance == null || CompareTo.Current.PaystubItemsVariance.Count <= 0)
                 await Refresh();
 
             GetIndexesForPaystubs();
@@ -122,15 +121,15 @@ public partial class ComparePayStubsViewModel : BaseViewModel
             var currentPayCheck = CompareTo.Current.ComparePayStubsHistoryVariances.FirstOrDefault(x =>
                 x.ToPaystub?.ID == ToPaystub.ID);
             var compareSelectedPayCheck = new List<Paystub> { priorPayCheck?.FromPaystub, currentPayCheck?.ToPaystub };
-            FromPaystub = compareSelectedPayCheck[0];
-            ToPaystub = compareSelectedPayCheck[1];
+            FromPaystub = compareSelectedPayCheck[0] ?? FromPaystub;
+            ToPaystub = compareSelectedPayCheck[1] ?? ToPaystub;
             // FirstOrDefault yields 0 when the stub is not found, which also selects the first
             // entry.
             StartDate = (from i in PaychecksHistory
-                where i.ID == priorPayCheck?.FromPaystub?.ID
+                where i.ID == FromPaystub?.ID
                 select PaychecksHistory.IndexOf(i)).FirstOrDefault();
             EndDate = (from i in PaychecksHistory
-                where i.ID == currentPayCheck?.ToPaystub?.ID
+                where i.ID == ToPaystub?.ID
                 select PaychecksHistory.IndexOf(i)).FirstOrDefault();
             MissingItems = priorPayCheck?.MissingItems == true;
             MoreItems = priorPayCheck?.MoreItems == true;
@@ -200,11 +199,11 @@ public partial class ComparePayStubsViewModel : BaseViewModel
         if (MissingItems == false)
             filteredPaystubItemsVariance = filteredPaystubItemsVariance
                 .Where(i => i.StatusCode != "Between" && i.StatusCode != FromPaystub?.ID.ToString()).ToList();
-        // Removes both "+" and "-" items, so when it is on, the OnlyNegative filter below has
+        // Removes "-" items, so when it is on, the OnlyNegative filter below has
         // nothing left to remove.
         if (OnlyPositive == true)
             filteredPaystubItemsVariance =
-                filteredPaystubItemsVariance.Where(i => i.StatusCode != "-" && i.StatusCode != "+").ToList();
+                filteredPaystubItemsVariance.Where(i => i.StatusCode != "-").ToList();
         if (OnlyNegative == true)
             filteredPaystubItemsVariance = filteredPaystubItemsVariance.Where(i => i.StatusCode != "-").ToList();
         if (MoreItems == false)
