@@ -39,6 +39,7 @@ public partial class DirectDepositChangeRequestViewModel : ViewModelBase, ITapLo
     #region Bindable Members
 
     [ObservableProperty]
+    [NotifyCanExecuteChangedFor(nameof(CancelChangeRequestCommand))]
     private bool hasDDReadWrite;
 
     [ObservableProperty]
