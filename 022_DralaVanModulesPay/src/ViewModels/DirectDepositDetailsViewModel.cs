@@ -347,7 +347,7 @@ public partial class DirectDepositDetailsViewModel : ViewModelBase, ITapLock, IQ
             // Counts the digits after '.' in the rate's string form to pick a matching format,
             // e.g. 7.25 gives 2 and "7.25%", and 12 gives 0 and "12%". More than four digits
             // yields an empty string. Callers pass only deposits whose Rate has a value.
-            var decimals = directDeposit.Rate.Value % 1 != 0 ? directDeposit.Rate.Value.ToString().Split('.').LastOrDefault().Length : 0;
+            var decimals = directDeposit.Rate.Value % 1 != 0 ? directDeposit.Rate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture).Split('.').LastOrDefault().Length : 0;
 
             return decimals switch
             {

@@ -404,10 +404,9 @@ public partial class DirectDepositPopupActionViewModel : ViewModelBase, IQueryAt
     {
         string displayReactivateValue = string.Empty;
 
-        // The count comes from the current culture's ToString split on '.', so a culture with a
-        // comma decimal separator gives the length of the whole number instead.
+        // The count comes from the invariant ToString split on '.', whatever the phone's culture.
         int decimalPlaces = directDeposit.Rate.Value % 1 != 0 ?
-            directDeposit.Rate.Value.ToString().Split('.').LastOrDefault().Length : 0;
+            directDeposit.Rate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture).Split('.').LastOrDefault().Length : 0;
 
         switch (decimalPlaces)
         {
