@@ -174,18 +174,32 @@ public partial class DirectDepositPopupActionViewModel : ViewModelBase, IQueryAt
 
         HttpResponseMessage deactivateOrDeleteResult;
 
-        // Without IsDeleteAccountRequest the action is always a deactivate, and Calculate is
-        // switched off on the account first.
-        if (!_isDeleteDDAccount)
+        try
         {
-            _selectedDirectDeposit.Calculate = false;
-            deactivateOrDeleteResult = await _payService.DeactivateDirectDeposits(_selectedDirectDeposit);
-            _logger.TrackEvent("Direct Deposit - User clicked on Deactivate confirmation");
+            // Without IsDeleteAccountRequest the action is always a deactivate, and Calculate is
+            // switched off on the account first.
+            if (!_isDeleteDDAccount)
+            {
+                _selectedDirectDeposit.Calculate = false;
+                deactivateOrDeleteResult = await _payService.DeactivateDirectDeposits(_selectedDirectDeposit);
+                _logger.TrackEvent("Direct Deposit - User clicked on Deactivate confirmation");
+            }
+            else
+            {
+                deactivateOrDeleteResult = await _payService.DeleteDirectDepositAccount(_selectedDirectDeposit);
+                _logger.TrackEvent("Direct Deposit - User Confirmed on Delete DD Account");
+            }
         }
-        else
+        catch (Exception e)
         {
-            deactivateOrDeleteResult = await _payService.DeleteDirectDepositAccount(_selectedDirectDeposit);
-            _logger.TrackEvent("Direct Deposit - User Confirmed on Delete DD Account");
+            _logger.ReportException(e);
+            _activityIndicator.HideActivityIndicator();
+            await GoBack();
+            await _alertsHelper.DisplayAlertAsync(
+                    TextHelper.GetText("Error"),
+                    TextHelper.GetText("UnknownError"),
+                    TextHelper.GetText("Ok"));
+            return;
         }
 
         if (deactivateOrDeleteResult.IsSuccessStatusCode)
