@@ -3,6 +3,7 @@ namespace DralaVan.Modules.Pay.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
@@ -231,8 +232,9 @@ public partial class DirectDepositViewModel : Shared.ViewModels.ViewModelBase, I
             }
             else
             {
-                // Details open only when the user has view access and the account is in the
-                // update-pending state; otherwise the tap does nothing.
+                // Details open only when the user has view access and the account can be opened:
+                // HasUpdateAccountPendingState is true for every account but a pending new one;
+                // otherwise the tap does nothing.
                 if (this._appUtil.AuthorizedAccess.HasEmployeeDirectDepositView && directDeposit.HasUpdateAccountPendingState)
                 {
                     Dictionary<string, object> routeParams = new Dictionary<string, object>()
@@ -569,13 +571,13 @@ public partial class DirectDepositViewModel : Shared.ViewModels.ViewModelBase, I
     {
         try
         {
-            // Checkpoints are kept only when this call returns exactly 200 with at least one
-            // entry. Otherwise the previously stored list stays in place.
+            // Checkpoints are kept only when this call returns exactly 200 with a list, even an
+            // empty one. Otherwise the previously stored list stays in place.
             var response = await this._payService.GetMultiplePendingCheckpoint(this._appUtil.SelectedClient.ClientId, this._appUtil.SelectedClient.EmployeeUid);
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 var data = await ServiceHelper<List<DirectDepositPendingCheckpoint>>.ReadResponse(response);
-                if (data is not null && data.Any())
+                if (data is not null)
                 {
                     this._pendingCheckpoints = data;
                 }
@@ -597,7 +599,7 @@ public partial class DirectDepositViewModel : Shared.ViewModels.ViewModelBase, I
         // added. For example, 12.5 splits into "12" and "5", giving length 1 and "12.5%".
         if ((directDeposit.Rate.Value % 1) != 0)
         {
-            var rateValues = directDeposit.Rate.Value.ToString().Split('.');
+            var rateValues = directDeposit.Rate.Value.ToString(CultureInfo.InvariantCulture).Split('.');
             decimalLength = rateValues.LastOrDefault().Length;
         }
 
