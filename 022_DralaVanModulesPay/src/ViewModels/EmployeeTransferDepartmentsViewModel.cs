@@ -56,6 +56,7 @@ public partial class EmployeeTransferDepartmentsViewModel : ViewModelBase, IQuer
                 if (HasTransferDepartments && payRate.transferDepartments.Any())
                 {
                     RateTransferDepartments = payRate.transferDepartments;
+                    HasTransferLaborCodes = false;
                     HasTransferDepartmentOrLaborCodes = true;
                 }
                 else if (HasTransferLaborCodes && payRate.transferLaborCodes.Any())
