@@ -78,7 +78,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 			{
 				RefreshObj.IsNoRecordsTextVisible = true;
 				RefreshObj.DataRefresh = false;
-				await LoadData();
+				await LoadDataSafely();
 			});
 
 			NavigateCommand = new CommunityToolkit.Mvvm.Input.RelayCommand<Shared.Models.Pay.PayStubDocumentModel>(ShowPdfView);
@@ -86,7 +86,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 			NextpaydayOn = _appUtil.NextPayDate != null ? _appUtil.NextPayDate : Modules.Pay.Helpers.TextHelper.GetText("NoPaydayScheduledYet");
 			// Not awaited, so the constructor returns before the stubs arrive and the lists fill
 			// in later.
-			LoadData();
+			LoadDataSafely();
 		}
 
 		async void ViewTaxDocuments()
@@ -159,6 +159,22 @@ namespace DralaVan.Modules.Pay.ViewModels
 
 				RefreshObj.DataRefresh = true;
 
+				RefreshObj.IsNoRecordsTextVisible = false;
+			}
+		}
+
+		async Task LoadDataSafely()
+		{
+			try
+			{
+				await LoadData();
+			}
+			catch (Exception e)
+			{
+				_logger.ReportException(e);
+				PaystubListItems = null;
+				HasPay = false;
+				RefreshObj.DataRefresh = true;
 				RefreshObj.IsNoRecordsTextVisible = false;
 			}
 		}
