@@ -108,7 +108,21 @@ namespace DralaVan.Modules.Pay.ViewModels
             // This path builds the service from the HCM auth client. The direct deposit path uses
             // the APIM client, so the two calls go through different clients.
             _service = _mobileAuthHcmClient.CreateService<IPay>();
-            var response = await _service.VerifyChallenge(request);
+            var responseTask = _service.VerifyChallenge(request);
+            try
+            {
+                await responseTask;
+            }
+            catch (Exception)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                await _alertsHelper.DisplayAlertAsync(
+                    ResourceHelper.GetText("Error"),
+                    TextHelper.GetText("VerifyChallengeError"),
+                    ResourceHelper.GetText("Ok"));
+                return;
+            }
+            var response = await responseTask;
 
             // The spinner is hidden before the result is examined, so alerts and navigation are
             // not covered by it.
@@ -213,7 +227,21 @@ namespace DralaVan.Modules.Pay.ViewModels
 
             // The direct deposit verification goes through the authenticated APIM client.
             _service = _apimClient.CreateService<IPay>();
-            var response = await _service.VerifyChallengeDirectDeposit(request);
+            var responseTask = _service.VerifyChallengeDirectDeposit(request);
+            try
+            {
+                await responseTask;
+            }
+            catch (Exception)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                await _alertsHelper.DisplayAlertAsync(
+                    ResourceHelper.GetText("Error"),
+                    TextHelper.GetText("VerifyChallengeError"),
+                    ResourceHelper.GetText("Ok"));
+                return;
+            }
+            var response = await responseTask;
 
             _activityIndicator?.HideActivityIndicator();
 
