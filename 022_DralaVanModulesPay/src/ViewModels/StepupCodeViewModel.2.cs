@@ -1,3 +1,4 @@
+using System;
 using Prism.Commands;
 using Prism.Navigation;
 using Newtonsoft.Json;
@@ -128,9 +129,19 @@ namespace DralaVan.Modules.Pay.ViewModels
 			_activityIndicator?.ShowActivityIndicator();
 			var model = new StepupChallengeModel();
             model.Ssn = Ssn;
-            var response = await _service.VerifyChallenge(model);
-			// The indicator is hidden only after a completed call. If VerifyChallenge throws, the
-			// hide is skipped.
+			var verifyTask = Task.Run(() => _service.VerifyChallenge(model));
+			try
+			{
+				await verifyTask;
+			}
+			catch (Exception)
+			{
+				_activityIndicator?.HideActivityIndicator();
+				await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("Error"), TextHelper.GetText("VerifyChallengeError"), ResourceHelper.GetText("Ok"));
+				return;
+			}
+			var response = verifyTask.Result;
+			// The indicator is hidden after the call completes or fails.
 			_activityIndicator?.HideActivityIndicator();
 			if (response.IsSuccessStatusCode)
             {
