@@ -315,6 +315,10 @@ public partial class PaperLessDocumentsSummaryViewModel : ViewModelBase, ITapLoc
         }
         catch (Exception ex)
         {
+            HasPaperlessDocuments = false;
+            PaperLessListItems = null;
+            RefreshObj.DataRefresh = true;
+            RefreshObj.IsNoRecordsTextVisible = false;
             _logger.ReportException(ex);
         }
     }

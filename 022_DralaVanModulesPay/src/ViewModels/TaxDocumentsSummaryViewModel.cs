@@ -177,6 +177,10 @@ namespace DralaVan.Modules.Pay.ViewModels
             }
             catch (Exception e)
             {
+                HasTaxDocuments = false;
+                TaxDocumentsListItems = null;
+                RefreshObj.DataRefresh = true;
+                RefreshObj.IsNoRecordsTextVisible = false;
                 _logger.ReportException(e);
             }
         }
