@@ -41,7 +41,8 @@ public partial class AddEditDirectDepositAccountView : ContentPage
             {
                 // Trim removes % only at the ends, then the value shows two decimals: "12.5%"
                 // becomes "12.50%". Parsing follows the current culture.
-                tmpEntry.Text = $"{Convert.ToDecimal(tmpEntry.Text.Trim('%')):#0.00}%";
+                if (decimal.TryParse(tmpEntry.Text.Trim('%'), out var rate))
+                    tmpEntry.Text = $"{rate:#0.00}%";
             }
             else
             {
@@ -80,7 +81,8 @@ public partial class AddEditDirectDepositAccountView : ContentPage
             if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
             {
                 // "$7" or "7" becomes "$7.00".
-                tmpEntry.Text = string.Format("${0:#0.00}", Convert.ToDecimal(tmpEntry?.Text?.Trim('$')));
+                if (decimal.TryParse(tmpEntry.Text.Trim('$'), out var amount))
+                    tmpEntry.Text = string.Format("${0:#0.00}", amount);
             }
             else
             {

@@ -163,6 +163,10 @@ namespace DralaVan.Tests.Pay
             phone.Run("tap ico_ddadd");
             phone.Run("type entryRoutingNumber 011000015");
             phone.Run("type entryAccountNumber 5555");
+            Assert.Equal("", phone.Run("type entryAmount 5.0.0"));
+            phone.Run("tap Save");
+            Assert.Contains("[dialog] Enter a valid amount.", phone.Run("show"));
+            phone.Run("tap OK");
             phone.Run("type entryAmount 50");
             phone.Run("tap Save");
 
