@@ -23,7 +23,7 @@ public partial class EmployeeTransferDepartments : ContentPage
         var viewModel = new EmployeeTransferDepartmentsViewModel(new AsyncCommand<TransferLaborCodes>((item) =>
         {
             // Scales the page from 1 down to 0 with a 16 ms frame rate.
-            this.Animate("scaleAnimation", v => Scale = v, 1, 0, 16, Easing.CubicInOut);
+            this.Animate("scaleAnimation", v => Scale = v, 1, 0, 16, easing: Easing.CubicInOut);
             WeakReferenceMessenger.Default.Send(new EmployeeTransferLaborChanged(item));
             return Task.CompletedTask;
         }, (parameter) => true), header, departments, isMultipleSelect);
