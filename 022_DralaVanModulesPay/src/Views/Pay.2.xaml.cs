@@ -42,7 +42,7 @@ public partial class Pay
         ViewModel.WeakReferenceMessenger.Register<OpenFloatingUiHandler>(this, (_, _) => OpenFloatingUiHandler());
         ViewModel.WeakReferenceMessenger.Register<MasterPageScrollToMessage>(this, (_, _) =>
         {
-            MainThread.BeginInvokeOnMainThread(ListView.ScrollTop);
+            MainThread.BeginInvokeOnMainThread(() => _ = ListView.ScrollTop());
         });
 
         ViewModel.WeakReferenceMessenger.Register<PayStubsLoadingFinishedMessage>(this, (_, _) =>
