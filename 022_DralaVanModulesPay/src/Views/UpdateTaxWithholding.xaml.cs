@@ -74,9 +74,10 @@ public partial class UpdateTaxWithholding : ContentPage
 				// validated as "0".
 				_vm.ValidateError(entry?.StyleId!, entry.Text.Trim('%'));
 
-				// Convert.ToDecimal throws on text that is not a number, such as "abc". For valid
+				// Text that is not a number, such as "abc", is left as typed. For valid
 				// text, "7.5" shows as "7.50%".
-				entry!.Text = $"{Convert.ToDecimal(entry.Text.Trim('%')):#0.00}%";
+				if (decimal.TryParse(entry.Text.Trim('%'), out var rate))
+					entry!.Text = $"{rate:#0.00}%";
 			}
 			else
 			{
@@ -110,7 +111,8 @@ public partial class UpdateTaxWithholding : ContentPage
 				{
 					_vm.ValidateError(entry?.StyleId!, entry.Text.Trim('$'));
 
-					entry!.Text = $"${Convert.ToDecimal(entry.Text.Trim('$')):#0.00}";
+					if (decimal.TryParse(entry.Text.Trim('$'), out var amount))
+						entry!.Text = $"${amount:#0.00}";
 				}
 				else
 				{

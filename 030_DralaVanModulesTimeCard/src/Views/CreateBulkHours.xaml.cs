@@ -45,8 +45,9 @@ public partial class CreateBulkHours : ContentPage
             NumericValueValidator.FormatValue(hour, 2, 2);
             _vm.ValidateInputHour(businessDate, hour.Text);
             // Runs after ValidateInputHour, so validation sees the text as FormatValue left it; a
-            // value such as "7.5" is then shown as "7.50".
-            hour.Text = string.Format("{0:#0.00}", Convert.ToDecimal(hour.Text));
+            // value such as "7.5" is then shown as "7.50", and text that is not a number is left.
+            if (decimal.TryParse(hour.Text, out var hours))
+                hour.Text = string.Format("{0:#0.00}", hours);
         }
     }
 

@@ -121,6 +121,11 @@ namespace DralaVan.Tests.Pay
             phone.Run("tap Taxes");
             phone.Run("tap IL - Illinois Income Tax");
             phone.Run("tap Update withholding");
+            // a mistyped amount is refused with the form's message (the field keeps the text)
+            Assert.Equal("", phone.Run("type entryAmount 3.0.0"));
+            phone.Run("tap Submit");
+            Assert.Contains("[dialog] Enter a valid amount.", phone.Run("show"));
+            phone.Run("tap OK");
             phone.Run("type entryAmount 30");
             phone.Run("tap Submit");
 

@@ -205,6 +205,16 @@ namespace DralaVan.Tests.TimeCard
         }
 
         [Fact]
+        public void BulkHours_TextThatIsNotHours_IsRefused()
+        {
+            var phone = Open("CreateBulkHours");
+            phone.Run("tap Tuesday 12/08/2026");
+            Assert.Equal("", phone.Run("type 0.00 abc"));
+            Assert.Contains("Please enter a valid amount.", phone.Run("show"));
+            phone.Run("tap OK");
+        }
+
+        [Fact]
         public void LastPayPeriod_ShowsItsOwnDays()
         {
             var phone = Open("TimeCard");
