@@ -78,7 +78,10 @@ namespace DralaVan.Modules.Pay.Views
                     // For example, "12.5%" is validated as "12.5" and then shown as "12.50%".
                     _vm.ValidateError(entry.StyleId, entry.Text.Trim('%'));
 
-                    entry.Text = string.Format("{0:#0.00}%", Convert.ToDecimal(entry.Text.Trim('%')));
+                    if (decimal.TryParse(entry.Text.Trim('%'), out decimal rate))
+                    {
+                        entry.Text = string.Format("{0:#0.00}%", rate);
+                    }
                 }
                 else
                 {
@@ -117,7 +120,10 @@ namespace DralaVan.Modules.Pay.Views
                         _vm.ValidateError(entry.StyleId, entry.Text.Trim('$'));
                         // For example, "$7" is validated as "7" and then shown as "$7.00". An
                         // empty field becomes "$0.00".
-                        entry.Text = string.Format("${0:#0.00}", Convert.ToDecimal(entry.Text.Trim('$')));
+                        if (decimal.TryParse(entry.Text.Trim('$'), out decimal amount))
+                        {
+                            entry.Text = string.Format("${0:#0.00}", amount);
+                        }
                     }
                     else
                     {
