@@ -14,23 +14,29 @@ public class RecognitionResult
 public class PostRecognitionModel
 {
     [JsonProperty("badge")]
+    [JsonPropertyName("badge")]
     public string Badge { get; set; }
     [JsonProperty("message")]
+    [JsonPropertyName("message")]
     public string Message { get; set; }
     [JsonProperty("recipient")]
+    [JsonPropertyName("recipient")]
     public string Recipient { get; set; }
     
     /// <summary>
-    /// These two flags carry only System.Text.Json names, while the rest carry only Newtonsoft
-    /// names, so which keys appear depends on the serializer in use.
+    /// Every property carries both System.Text.Json and Newtonsoft names, so the same keys
+    /// appear whichever serializer is in use.
     /// </summary>
+    [JsonProperty("notify_manager")]
     [JsonPropertyName("notify_manager")]
     public bool NotifyManagers { get; set; }
     /// <summary>
     /// Sent as "quiet" under Newtonsoft; the property is NotifyQuiet in code.
     /// </summary>
     [JsonProperty("quiet")]
+    [JsonPropertyName("quiet")]
     public bool NotifyQuiet { get; set; }
+    [JsonProperty("notify_team_members")]
     [JsonPropertyName("notify_team_members")]
     public bool NotifyTeams { get; set; }
 }
