@@ -108,6 +108,7 @@ public partial class EmployeeSearchViewModel : ViewModelBase
                     if (string.IsNullOrEmpty(SearchText) || SearchText?.Length < TRIGGER_COUNT)
                     {
                         IsSearchResultsVisible = false;
+                        IsSearching = false;
                         SearchResults = new ObservableCollection<GenericProfile>(new List<GenericProfile>());
                         HasSearchResults = false;
                         return;
@@ -167,6 +168,11 @@ public partial class EmployeeSearchViewModel : ViewModelBase
                 // so the server leaves them out.
                 var results = await _talentApiClient.SendQueryAsync<UserAndZallariaTeamProfiles>(Queries.GetUsersAndTeamsQuery(searchText, UsersToExclude, TeamsToExclude));
 
+                // The text has changed since this query was sent, so its results are no longer
+                // wanted.
+                if (searchText != SearchText?.Trim())
+                    return;
+
                 AddToSearchResults(results);
 
                 _logger.TrackEvent("Performed Recognition Employee and Team Search:", new Dictionary<string, string>
@@ -177,7 +183,8 @@ public partial class EmployeeSearchViewModel : ViewModelBase
             catch (AppNetworkError ne)
             {
                 _logger.ReportException(ne);
-                _alertsHelper.DisplayAlertAsync(TextHelper.GetText("ConnectionFailed"), TextHelper.GetText("NoConnection"), TextHelper.GetText("Ok"));
+                HandleError(ne);
+                await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("ConnectionFailed"), TextHelper.GetText("NoConnection"), TextHelper.GetText("Ok"));
             }
             catch (Exception exc)
             {
@@ -186,6 +193,8 @@ public partial class EmployeeSearchViewModel : ViewModelBase
                     { "Recognition Employee and Team Search Error", searchText  }
                 });
                 _logger.ReportException(exc);
+                HandleError(exc);
+                await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("UnknownError"), TextHelper.GetText("Ok"));
             }
         }
 
