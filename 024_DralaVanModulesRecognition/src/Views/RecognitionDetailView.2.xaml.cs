@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using CommunityToolkit.Maui.Views;
 using DralaVan.Modules.Reviews.ViewModels;
 using DralaVan.Modules.Core.Margin;
@@ -15,6 +16,15 @@ public partial class RecognitionDetailView : ContentPage
     {
         InitializeComponent();
         BindingContext = recognitionDetailViewModel;
+        NotifyCollectionChangedEventHandler attachedPhotosChanged = (_, args) =>
+        {
+            // Any change without new items, including a reset, is treated as a single removal
+            // at OldStartingIndex.
+            if (args.NewItems is not null && args.NewItems.Cast<AttachmentTileViewModel>().Any())
+                ZallariaImagesDisplay.Add(recognitionDetailViewModel.AttachedPhotos.Last().ThumbnailSource!, recognitionDetailViewModel.AttachedPhotos.Count - 1);
+            else
+                ZallariaImagesDisplay.Remove(args.OldStartingIndex);
+        };
         Loaded += async (_, _) =>
         {
             // Only the first photo is seeded here; later photos arrive through CollectionChanged
@@ -24,15 +34,7 @@ public partial class RecognitionDetailView : ContentPage
             if (firstDeliver != null)
                 ZallariaImagesDisplay.Add(firstDeliver.ThumbnailSource!, 0);
 
-            recognitionDetailViewModel.AttachedPhotos.CollectionChanged += (_, args) =>
-            {
-                // Any change without new items, including a reset, is treated as a single removal
-                // at OldStartingIndex.
-                if (args.NewItems is not null && args.NewItems.Cast<AttachmentTileViewModel>().Any())
-                    ZallariaImagesDisplay.Add(recognitionDetailViewModel.AttachedPhotos.Last().ThumbnailSource!, recognitionDetailViewModel.AttachedPhotos.Count);
-                else
-                    ZallariaImagesDisplay.Remove(args.OldStartingIndex);
-            };
+            recognitionDetailViewModel.AttachedPhotos.CollectionChanged += attachedPhotosChanged;
 
             // Visibility is set once on load; later changes to these view model values do not
             // update it.
@@ -69,6 +71,7 @@ public partial class RecognitionDetailView : ContentPage
 
         Unloaded += (_, _) =>
         {
+            recognitionDetailViewModel.AttachedPhotos.CollectionChanged -= attachedPhotosChanged;
             // Prevent Pop when moving to different stack
             if (recognitionDetailViewModel.LoadedOnAttach)
                 Shell.Current.Navigation.RemovePage(this);
