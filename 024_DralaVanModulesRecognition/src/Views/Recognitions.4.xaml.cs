@@ -28,6 +28,8 @@ public partial class Recognitions : ContentPage
     private RecognitionModel _selectedRecognition;
     private int _totalCount;
     private bool _isLoadMoreSubscribed;
+    private int _pagesLoaded;
+    private bool _isLoadingMore;
 
     public Recognitions(bool isHandlingPages)
     {
@@ -115,8 +117,10 @@ public partial class Recognitions : ContentPage
             return;
         }
 
-        // Re-enables paging after a reload so scrolling can fetch pages again.
+        // Re-enables paging and returns to the first page after a reload so scrolling can fetch pages again.
         _viewModel.CanLoadMoreItems = true;
+        _viewModel.QueryOptions.Start -= _pagesLoaded;
+        _pagesLoaded = 0;
 
         var response = await _viewModel.GetRecognitions(_viewModel.ProfileNavigationParameter);
 
@@ -146,24 +150,34 @@ public partial class Recognitions : ContentPage
         // latest _totalCount, which RefreshList updates on every reload.
         async Task LoadMoreItems()
         {
-            // Stops paging once the list holds every record the server reported; if the count
-            // never matches exactly, loading keeps going while CanLoadMoreItems stays true.
-            if (_viewModel.Recognitions.Count == _totalCount)
+            // Stops paging once the list holds every record the server reported, or once a page
+            // comes back empty.
+            if (_viewModel.Recognitions.Count >= _totalCount)
             {
                 Debug.WriteLine("All posts loaded");
+                _viewModel.CanLoadMoreItems = false;
                 return;
             }
 
             // Start is treated as a page counter, not a record offset, so each load asks for the
             // next page after the ones already shown.
             _viewModel.QueryOptions.Start++;
+            _pagesLoaded++;
 
             var response = await _viewModel.GetRecognitions(_viewModel.ProfileNavigationParameter);
+
+            if (!response.Records.Any())
+            {
+                _viewModel.CanLoadMoreItems = false;
+                return;
+            }
 
             foreach (var item in response.Records)
             {
                 _viewModel.Recognitions.Add(item);
             }
+
+            _viewModel.ListHeight = (int)(_viewModel.Recognitions.Count * Application.Current.MainPage.Height) + 200;
         }
 
         // RefreshList runs on every OnAppearing; subscribing once keeps each scrolled item from
@@ -175,10 +189,18 @@ public partial class Recognitions : ContentPage
 
         RecognitionsScrollView.ItemAppearing += async (sender, e) =>
         {
-            if (!_viewModel.CanLoadMoreItems)
+            if (!_viewModel.CanLoadMoreItems || _isLoadingMore)
                 return;
 
-            await LoadMoreItems();
+            _isLoadingMore = true;
+            try
+            {
+                await LoadMoreItems();
+            }
+            finally
+            {
+                _isLoadingMore = false;
+            }
         };
     }
 
