@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DralaVan.Modules.Reviews.Models
 {
@@ -20,7 +21,7 @@ namespace DralaVan.Modules.Reviews.Models
             return (this.item == other.item || this.item.Equals(other.item)) &&
                 (this.answer == other.answer || (this.answer != null && this.answer.Equals(other.answer))) &&
                 (this.comment == other.comment || (this.comment != null && this.comment.Equals(other.comment))) &&
-                (this.choices == other.choices || (this.choices != null && this.choices.Equals(other.choices)));
+                (this.choices == other.choices || (this.choices != null && other.choices != null && this.choices.Select(c => c.option).SequenceEqual(other.choices.Select(c => c.option))));
         }
 
         /// <summary>
