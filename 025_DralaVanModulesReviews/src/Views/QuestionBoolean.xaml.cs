@@ -21,6 +21,7 @@ public partial class QuestionBoolean : ContentView
 			if (radioButton != null && radioButton.IsChecked)
 			{
 				var parent = this.Parent as Element;
+				if (parent == null) return;
 				while (!(parent.BindingContext is
 					ReviewDetailsViewModel reviewDetailsViewModel))
 				{

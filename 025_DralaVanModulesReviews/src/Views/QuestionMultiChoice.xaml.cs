@@ -22,6 +22,7 @@ public partial class QuestionMultiChoice : ContentView
         // Walks up the visual tree to the first ancestor whose binding context is the review view
         // model; if none is found the change is dropped.
         var parent = Parent;
+        if (parent is null) return;
         while (parent.BindingContext is not ReviewDetailsViewModel)
         {
             parent = parent.Parent;
@@ -45,6 +46,7 @@ public partial class QuestionMultiChoice : ContentView
         if (sender is not CheckBox checkbox) return;
 
         var parent = Parent;
+        if (parent is null) return;
         while (parent.BindingContext is not ReviewDetailsViewModel)
         {
             parent = parent.Parent;

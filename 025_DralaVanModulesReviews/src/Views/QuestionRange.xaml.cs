@@ -38,6 +38,10 @@ public partial class QuestionRange : ContentView
             if (numberField != null && numberField.Text != null)
             {
                 var parent = Parent;
+                if (parent == null)
+                { 
+                    return; 
+                }
                 while (!(parent.BindingContext is ReviewDetailsViewModel))
                 {
                     parent = parent.Parent;
