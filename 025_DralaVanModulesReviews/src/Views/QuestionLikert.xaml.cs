@@ -21,6 +21,10 @@ public partial class QuestionLikert : ContentView
 		    sender is RadioButton {IsChecked: true} radioButton)
 		{
 			Element parentElement = this.Parent;
+			if (parentElement == null)
+			{
+				return;
+			}
 			while (parentElement.BindingContext is not ReviewDetailsViewModel)
 			{
 				parentElement = parentElement.Parent;
