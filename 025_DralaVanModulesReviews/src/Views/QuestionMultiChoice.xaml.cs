@@ -57,12 +57,12 @@ public partial class QuestionMultiChoice : ContentView
         var selectedAnswer = (ConnectionNode<Options>)checkbox.BindingContext;
         var currentAnswer = (MultiChoiceAnswerType?)qAndA.GetCurrentUserAnswer();
 
+        if (checkbox.StyleId == "EmployeeInputMultiple" && detailsVM.ReviewNode.ManagerUser.Pk == detailsVM.CurrentUser.Pk) return;
         // The first checked box starts a new answer; later toggles edit the existing answer's
         // choices.
         var newAnswerType = currentAnswer is null
             ? CreateMultiChoiceAnswer(qAndA, selectedAnswer)
             : UpdateMultiChoiceAnswer(currentAnswer, selectedAnswer);
-        if (checkbox.StyleId == "EmployeeInputMultiple" && detailsVM.ReviewNode.ManagerUser.Pk == detailsVM.CurrentUser.Pk) return;
         qAndA.SetCurrentUserAnswer(newAnswerType);
         detailsVM.HandleAnswerChange(newAnswerType);
     }

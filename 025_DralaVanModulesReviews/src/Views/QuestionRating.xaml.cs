@@ -26,12 +26,19 @@ public partial class QuestionRating : ContentView {
                 // Walks up the visual tree to the first ancestor whose BindingContext is
                 // ReviewDetailsViewModel. If no such ancestor is reached, the pick is dropped.
                 Element nextParent = Parent;
+                if(nextParent == null) return;
                 while (((BindableObject)nextParent).BindingContext is not ViewModels.ReviewDetailsViewModel)
                 {
                     nextParent = nextParent.Parent;
                     if(nextParent == null) return;
                 }
                 var reviewDetailsViewModel = (ViewModels.ReviewDetailsViewModel)((BindableObject)nextParent).BindingContext;
+                // StyleId marks the employee's rating group. When the current user is this
+                // review's manager, the employee's answer is not stored or reported.
+                if (radioButton.StyleId == "EmployeeInput" && reviewDetailsViewModel.ReviewNode.ManagerUser.Pk == reviewDetailsViewModel.CurrentUser.Pk)
+                {
+                    return;
+                }
                 var nodeModel = (ConnectionNode<RatingOption>)((BindableObject)radioButton).BindingContext;
                 // This is null before the user has answered this question. In that case a fresh
                 // answer is built, keyed by the question's Pk.
@@ -57,12 +64,6 @@ public partial class QuestionRating : ContentView {
                     answerType.ChoiceValue = nodeModel.Node.Value;
                 }
 
-                // StyleId marks the employee's rating group. When the current user is this
-                // review's manager, the employee's answer is not stored or reported.
-                if (radioButton.StyleId == "EmployeeInput" && reviewDetailsViewModel.ReviewNode.ManagerUser.Pk == reviewDetailsViewModel.CurrentUser.Pk)
-                {
-                    return;
-                }
                 currentQuestion.SetCurrentUserAnswer(answerType);
                 reviewDetailsViewModel.HandleAnswerChange(answerType);
             }
@@ -81,12 +82,18 @@ public partial class QuestionRating : ContentView {
             // A null Text is ignored, but an empty string is still recorded as the comment.
             if (textBox != null && textBox.Text != null) {
                 Element nextParent = Parent;
+                if(nextParent == null) return;
                 while (((BindableObject)nextParent).BindingContext is not ViewModels.ReviewDetailsViewModel)
                 {
                     nextParent = nextParent.Parent;
                     if(nextParent == null) return;
                 }
                 var reviewDetailsViewModel = (ViewModels.ReviewDetailsViewModel)((BindableObject)nextParent).BindingContext;
+                // A manager editing the employee's comment box is blocked here, matching the
+                // rating guard.
+                if (textBox == EmployeeCommentInput && reviewDetailsViewModel.ReviewNode.ManagerUser.Pk == reviewDetailsViewModel.CurrentUser.Pk) {
+                    return;
+                }
                 var answerType = (RatingAnswerType)currentQuestion.GetCurrentUserAnswer();
                 if (answerType == null)
                 {
@@ -105,11 +112,6 @@ public partial class QuestionRating : ContentView {
                 else
                 {
                     answerType.Comment = textBox.Text;
-                }
-                // A manager editing the employee's comment box is blocked here, matching the
-                // rating guard.
-                if (textBox == EmployeeCommentInput && reviewDetailsViewModel.ReviewNode.ManagerUser.Pk == reviewDetailsViewModel.CurrentUser.Pk) {
-                    return;
                 }
 
                 currentQuestion.SetCurrentUserAnswer(answerType);

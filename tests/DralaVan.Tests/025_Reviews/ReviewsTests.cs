@@ -184,11 +184,19 @@ namespace DralaVan.Tests.Reviews
             Assert.DoesNotContain("<p>", screen);
             Assert.True(Details.Sections[0].QuestionAndAnswers[0].ShowManagerInput);
             Phone.Run("type ManagerInput Sam learned quickly.");
+            // The manager rates Teamwork Good; a check in the employee's group must not change that answer.
+            var teamwork = Find<QuestionRating>(q => q.BindingContext is DralaVan.Modules.Reviews.Models.QuestionAndAnswers { Question.Pk: 201 });
+            void Check(bool employees, string label) => Phone.RunOnUi(() => ((IVisualTreeElement)teamwork).GetVisualTreeDescendants().OfType<RadioButton>()
+                .First(r => (r.StyleId == "EmployeeInput") == employees && (string)r.Content == label).IsChecked = true);
+            Check(false, "Good");
+            Check(true, "Poor");
+            Phone.Run("type CommentInput Helps everyone.");
             Phone.Run("tap Submit review");
             Phone.Run("tap Submit");
             Phone.Run("tap OK");
 
             Assert.Contains("\"item\":101,\"answer\":\"Sam learned quickly.\"", server.Requests.Last(r => r.OperationName == "saveSnapshotAnswers").Body);
+            Assert.Contains("{\"item\":201,\"answer\":3,\"answerDataType\":null,\"choices\":null,\"comment\":\"Helps everyone.\"}", server.Requests.Last(r => r.OperationName == "saveSnapshotAnswers").Body);
             Assert.Contains("\"pk\":502", server.Requests.Last(r => r.OperationName == "approveSnapshot").Body);
         });
 
