@@ -10,7 +10,7 @@ public partial class TabView : ContentView
     /// Supplies an empty collection when no Tabs value is bound.
     /// </summary>
     public static readonly BindableProperty TabsProperty = BindableProperty.Create(nameof(Tabs), typeof(ObservableCollection<TabItem>), typeof(TabView),
-      new ObservableCollection<TabItem>(), BindingMode.TwoWay, propertyChanged:null, validateValue:null);
+      null, BindingMode.TwoWay, propertyChanged:null, validateValue:null, defaultValueCreator: bindable => new ObservableCollection<TabItem>());
     public static readonly BindableProperty SelectedColorProperty = BindableProperty.Create(nameof(SelectedColor), typeof(Color), typeof(TabView),
         _defaultColor);
     public static readonly BindableProperty TextStyleProperty = BindableProperty.Create(nameof(TextStyle), typeof(Style), typeof(TabView), default(Style));
