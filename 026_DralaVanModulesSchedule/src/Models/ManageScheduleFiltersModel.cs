@@ -22,16 +22,16 @@ public class ManageScheduleFiltersModel : ScheduleFiltersModel
     public bool ShowTimeOffAndAvailability { get; set; } = true;
     public bool IsDepartmentListEmpty()
     {
-        return SelectedDepartments.Any();
+        return !SelectedDepartments.Any();
     }
 
     public bool IsActivityTypeListEmpty()
     {
-        return SelectedActivityTypes.Any();
+        return !SelectedActivityTypes.Any();
     }
     
     public bool IsWorkSitesListEmpty()
     {
-        return SelectedWorkSites.Any();
+        return !SelectedWorkSites.Any();
     }
 }
