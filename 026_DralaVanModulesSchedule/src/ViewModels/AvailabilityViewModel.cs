@@ -308,10 +308,17 @@ namespace DralaVan.Modules.Schedule.ViewModels
                 AvailabilitiesAdjusted = new();
                 PAGE_NUMBER_Avalibilities = 1;
                 Availabilities?.Clear();
-                // The fetch covers two months from the first of the selected month. A date of 17
+                // The fetch covers two months from the first of the selected month, or from the
+                // start of the selected week when that is earlier. A date of 17
                 // May requests 1 May 00:00 up to 1 July 00:00, so a week running into the next
                 // month is still covered.
+                DateTime weekStart = ScheduleManager.GetWeekStartEnd(SelectedDate)[0];
+                DateTime weekEnd = ScheduleManager.GetWeekStartEnd(SelectedDate)[1];
                 var startOfMonth = new DateTime(SelectedDate.Year, SelectedDate.Month, 1);
+                if (weekStart.Date < startOfMonth)
+                {
+                    startOfMonth = weekStart.Date;
+                }
 
                 // The en-US culture keeps the date text in Gregorian form with Western digits,
                 // whatever the device culture is.
@@ -356,7 +363,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
                         // Occurrences of one repeating availability share a
                         // RepeatedAvailabilityId, so each series collapses into one group, and
                         // entries without one are keyed by their own Id. Sorting by StartAt first
-                        // makes each group's first item its earliest occurrence.
+                        // makes each group's first item its earliest occurrence. The occurrence in
+                        // the selected week is used when there is one, else the earliest.
                         var groupedAvailabilies = avalibilites
                             .OrderBy(x => x.StartAt)
                             .GroupBy(x => x.RepeatedAvailabilityId ?? x.Id)
@@ -365,7 +373,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
                         foreach (var availibilityGroup in groupedAvailabilies)
                         {
-                            var myAvailibility = availibilityGroup.FirstOrDefault();
+                            var myAvailibility = availibilityGroup.FirstOrDefault(x => x.StartAt >= weekStart && x.StartAt <= weekEnd) ?? availibilityGroup.FirstOrDefault();
 
                             myAvailibility.IsCustomAvailability = customAvailabilities.Where(x => x.Id == (myAvailibility.RepeatedAvailabilityId ?? myAvailibility.Id)).Select(x => x.IsCustomAvailability).FirstOrDefault();
 

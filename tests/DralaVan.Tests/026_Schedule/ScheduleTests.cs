@@ -160,6 +160,12 @@ namespace DralaVan.Tests.Schedule
             OnUi(() => availability.SelectedDate = SampleWeek);
             Assert.Contains("Weekly", Phone.Run("show"));
 
+            // The week of New Year starts in December: fetched from its first day, it lists the
+            // weekly availability's occurrence of that week (Monday 28 December).
+            OnUi(() => availability.SelectedDate = new DateTime(2027, 1, 1));
+            Assert.Contains("December 28, 2026", Phone.Run("show"));
+            Assert.Contains("startAt:2026-12-27T00:00", Uri.UnescapeDataString(TestApp.Server.Requests.Last(r => r.Path.EndsWith("/paycorschedulingwrapper/Availability")).Query));
+
             OnUi(() => availability.AddOrEditAvailabilityCommand.Execute(null));
             Assert.StartsWith("== AddOrEditAvailabilityView", Phone.Run("show"));
             var edit = Vm<AddOrEditAvailabilityViewModel>();
