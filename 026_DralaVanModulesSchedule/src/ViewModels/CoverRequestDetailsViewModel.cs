@@ -226,7 +226,17 @@ namespace DralaVan.Modules.Schedule.ViewModels
                 return;
             }
             _activityIndicator?.ShowActivityIndicator();
-            var response = await _ximbleApi.CancelCoverRequest(_requestDetails.Id);
+            System.Net.Http.HttpResponseMessage response;
+            try
+            {
+                response = await _ximbleApi.CancelCoverRequest(_requestDetails.Id);
+            }
+            catch (Exception ex)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                _logger.ReportError(ex.Message);
+                return;
+            }
 
             if (response.IsSuccessStatusCode)
             {

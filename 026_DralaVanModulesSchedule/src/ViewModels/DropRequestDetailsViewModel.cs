@@ -190,7 +190,17 @@ namespace DralaVan.Modules.Schedule.ViewModels
             // branches.
             _activityIndicator?.ShowActivityIndicator();
 
-            HttpResponseMessage response = await _talvivanApi.CancelDropRequest(_requestDetails.Id);
+            HttpResponseMessage response;
+            try
+            {
+                response = await _talvivanApi.CancelDropRequest(_requestDetails.Id);
+            }
+            catch (Exception ex)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                _logger.ReportError(ex.Message);
+                return;
+            }
             if (response.IsSuccessStatusCode)
             {
                 _activityIndicator?.HideActivityIndicator();
