@@ -368,12 +368,12 @@ public partial class ManageRequestDetailsViewModel : ViewModelBase, ITapLock
                     requestDetails.Status = shiftTradeData.Status;
                     // Colors arrive without a leading '#', so it is added here for the traded
                     // shift as well as the current one.
-                    requestDetails.AnotherEmployeeShift.ShiftColor = "#" + shiftTradeData.AnotherEmployeeShift.ShiftColor;
+                    requestDetails.AnotherEmployeeShift.ShiftColor = WithHashPrefix(shiftTradeData.AnotherEmployeeShift.ShiftColor);
                     requestDetails.RejectReason = shiftTradeData.RejectReason;
                     requestDetails.LaborCodes = shiftTradeData.CurrentEmployeeShift.LaborCodes;
                     requestDetails.ActivityTypeName = shiftTradeData.CurrentEmployeeShift.ActivityTypeName;
                     requestDetails.ActivityTypeColor = "#" + shiftTradeData.CurrentEmployeeShift.ActivityTypeColor;
-                    requestDetails.AnotherEmployeeShift.ActivityTypeColor = "#" + shiftTradeData.AnotherEmployeeShift.ActivityTypeColor;
+                    requestDetails.AnotherEmployeeShift.ActivityTypeColor = WithHashPrefix(shiftTradeData.AnotherEmployeeShift.ActivityTypeColor);
                     requestDetails.WorkLocationId = shiftTradeData.AnotherEmployeeShift.WorkLocationId;
                     requestDetails.WorkLocationName = shiftTradeData.CurrentEmployeeShift.WorkLocationName;
                     requestDetails.AnotherEmployeeShift.WorkLocationName = shiftTradeData.AnotherEmployeeShift.WorkLocationName;
@@ -413,5 +413,10 @@ public partial class ManageRequestDetailsViewModel : ViewModelBase, ITapLock
                 break;
         }
         return requestDetails;
+    }
+
+    private static string WithHashPrefix(string color)
+    {
+        return color != null && color.StartsWith("#") ? color : "#" + color;
     }
 }
