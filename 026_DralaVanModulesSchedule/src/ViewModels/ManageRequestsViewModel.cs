@@ -414,10 +414,10 @@ namespace DralaVan.Modules.Schedule.ViewModels
                         HideCoverRequests = !string.IsNullOrEmpty(_widgetPath) && !_widgetPath.Equals("Cover", StringComparison.InvariantCultureIgnoreCase),
                         HideDropRequests = !string.IsNullOrEmpty(_widgetPath) && !_widgetPath.Equals("Drop", StringComparison.InvariantCultureIgnoreCase),
                         HideOpenRequests = !string.IsNullOrEmpty(_widgetPath) && !_widgetPath.Equals("Pick Up", StringComparison.InvariantCultureIgnoreCase),
-                        HideApprovedRequests = !IsAllTabShowing,
-                        HideRejectedRequests = !IsAllTabShowing,
+                        HideApprovedRequests = false,
+                        HideRejectedRequests = false,
                         HidePendingRequests = false,
-                        HideCanceledRequests = !IsAllTabShowing
+                        HideCanceledRequests = false
                     };
                 }
                 else if (FilterOptions == null)
@@ -545,6 +545,10 @@ namespace DralaVan.Modules.Schedule.ViewModels
                         SetLaborCodes(item);
                         this.PendingRequests.Add(item);
                     }
+                    IsLoading = false;
+                }
+                else
+                {
                     IsLoading = false;
                 }
             }
@@ -726,6 +730,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
                     _activityIndicator?.HideActivityIndicator();
                     IsLoading = false;
                 }
+                else
+                {
+                    _activityIndicator?.HideActivityIndicator();
+                    IsLoading = false;
+                }
             }
             catch (Exception e)
             {
@@ -758,8 +767,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
             try
             {
-                var response = await _scheduleApi.GetAllRequestsBySupervisor(_requestsAllRequestModel.Filter.StartAt,
-                    _requestsAllRequestModel.Filter.EndAt,
+                var response = await _scheduleApi.GetAllRequestsBySupervisor(WeekStart.ToString(startAtFormatConst, _culture),
+                    WeekEnd.ToString(endAtFormatConst, _culture),
                     _requestsAllRequestModel.Page,
                     _requestsAllRequestModel.PageSize,
                     _requestsAllRequestModel.Sort,
@@ -781,6 +790,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
                         AllRequests.Add(item);
                     }
 
+                    _activityIndicator?.HideActivityIndicator();
+                    IsLoading = false;
+                }
+                else
+                {
                     _activityIndicator?.HideActivityIndicator();
                     IsLoading = false;
                 }
