@@ -232,7 +232,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
 				HideOpenRequests = !(openType is { IsChecked: true }),
 				HideApprovedRequests = IsPendingTab || !RequestStatuses[1].IsChecked,
 				HideRejectedRequests = IsPendingTab || !RequestStatuses[2].IsChecked,
-				HidePendingRequests = IsPendingTab || !RequestStatuses[0].IsChecked,
+				HidePendingRequests = !RequestStatuses[0].IsChecked,
 				HideCanceledRequests = IsPendingTab || !RequestStatuses[3].IsChecked
 			};
 
