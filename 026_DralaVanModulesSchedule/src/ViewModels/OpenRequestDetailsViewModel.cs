@@ -12,6 +12,7 @@ using DralaVan.Modules.Schedule.Services;
 using DralaVan.Modules.Schedule.Models;
 using DralaVan.Modules.Schedule.Helpers;
 using System.Net.Http;
+using System;
 
 namespace DralaVan.Modules.Schedule.ViewModels
 {
@@ -134,32 +135,40 @@ namespace DralaVan.Modules.Schedule.ViewModels
 			}
 
 			_activityIndicator?.ShowActivityIndicator();
-			// The indicator is hidden on both branches. If the call throws, it stays visible.
-			var response = await _talvivanApi.CancelOpenShiftRequest(_requestDetails.Id);
-			if (response.IsSuccessStatusCode)
+			// The indicator is hidden on both branches, and also if the call throws.
+			try
 			{
-				_activityIndicator?.HideActivityIndicator();
-				_toastHelper.ShowToast(TextHelper.GetText("SuccessfullyCanceledRequest"), true, false, false);
-				var navigationParams = new NavigationParameters
+				var response = await _talvivanApi.CancelOpenShiftRequest(_requestDetails.Id);
+				if (response.IsSuccessStatusCode)
 				{
-					{"IsRequestSentSuccessfully", true}
-				};
-				_logger.TrackEvent("Open request canceled");
-				// Going back with IsRequestSentSuccessfully lets the list page know it should
-				// refresh.
-				await _navigationService.GoBackAsync(navigationParams);
-			}
-			else
-			{
-				_activityIndicator?.HideActivityIndicator();
-				// On failure, each server error or warning is logged and shown as its own notice.
-				// No navigation happens, so the user stays on this page.
-				var cancelRequest = await ServiceHelper<ShiftRequestsResponseModel>.ReadResponse(response);
-				foreach (var error in cancelRequest.Result.ErrorsOrWarnings)
-				{
-					_logger.ReportError(error);
-					_toastHelper.ShowToast(error, false, false, false);
+					_activityIndicator?.HideActivityIndicator();
+					_toastHelper.ShowToast(TextHelper.GetText("SuccessfullyCanceledRequest"), true, false, false);
+					var navigationParams = new NavigationParameters
+					{
+						{"IsRequestSentSuccessfully", true}
+					};
+					_logger.TrackEvent("Open request canceled");
+					// Going back with IsRequestSentSuccessfully lets the list page know it should
+					// refresh.
+					await _navigationService.GoBackAsync(navigationParams);
 				}
+				else
+				{
+					_activityIndicator?.HideActivityIndicator();
+					// On failure, each server error or warning is logged and shown as its own notice.
+					// No navigation happens, so the user stays on this page.
+					var cancelRequest = await ServiceHelper<ShiftRequestsResponseModel>.ReadResponse(response);
+					foreach (var error in cancelRequest.Result.ErrorsOrWarnings)
+					{
+						_logger.ReportError(error);
+						_toastHelper.ShowToast(error, false, false, false);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				_activityIndicator?.HideActivityIndicator();
+				_logger.ReportError(ex.ToString());
 			}
 		}
 	}
