@@ -1,3 +1,4 @@
+using System;
 using Prism.Commands;
 using Prism.Navigation;
 using System.Windows.Input;
@@ -153,7 +154,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 			}
 
 			_activityIndicator?.ShowActivityIndicator();
-			// The indicator is hidden on both branches. If the call throws, it stays visible.
+			// The indicator is hidden on both branches, and also when the call throws.
+			try
+			{
 			var response = await _talvivanApi.PickUpCoverRequest(RequestDetails.ShiftReplacePickupModel.ShiftRequestId);
 			if (response.IsSuccessStatusCode)
 			{
@@ -179,6 +182,12 @@ namespace DralaVan.Modules.Schedule.ViewModels
 					_logger.ReportError(error);
 					_toastHelper.ShowToast(error, false, false, false);
 				}
+			}
+			}
+			catch (Exception ex)
+			{
+				_activityIndicator?.HideActivityIndicator();
+				_logger.ReportError(ex.Message);
 			}
 		}
 	}
