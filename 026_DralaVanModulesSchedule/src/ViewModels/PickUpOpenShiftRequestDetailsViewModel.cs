@@ -126,7 +126,17 @@ namespace DralaVan.Modules.Schedule.ViewModels
             
             // A missing ShiftRequestId is sent as 0 by GetValueOrDefault rather than stopping the
             // call.
-            HttpResponseMessage responseMessage = await _talvivanApi.CancelOpenShiftRequest(_requestDetails.OpenShiftPickupModel.ShiftRequestId.GetValueOrDefault());
+            HttpResponseMessage responseMessage;
+            try
+            {
+                responseMessage = await _talvivanApi.CancelOpenShiftRequest(_requestDetails.OpenShiftPickupModel.ShiftRequestId.GetValueOrDefault());
+            }
+            catch (Exception ex)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                _logger.ReportError(ex.Message);
+                return;
+            }
 
             if (responseMessage.IsSuccessStatusCode)
             {
