@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Input;
@@ -172,30 +173,38 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
             _activityIndicator?.ShowActivityIndicator();
 
-            // The pick-up is keyed by ShiftRequestOptionId, not ShiftRequestId. A missing value is
-            // sent as 0.
-            var response = await _talvivanApi.PickUpTradeRequest(_requestDetails.CurrentEmployeeShift.ShiftRequestOptionId.GetValueOrDefault());
+            try
+            {
+                // The pick-up is keyed by ShiftRequestOptionId, not ShiftRequestId. A missing value is
+                // sent as 0.
+                var response = await _talvivanApi.PickUpTradeRequest(_requestDetails.CurrentEmployeeShift.ShiftRequestOptionId.GetValueOrDefault());
 
-            if (response.IsSuccessStatusCode)
-            {
-                _activityIndicator?.HideActivityIndicator();
-                _toastHelper.ShowToast(TextHelper.GetText("SuccessfullySentRequest"));
-                _logger.TrackEvent("Trade request picked up");
-                // A successful pick-up navigates to "Schedule" rather than going back to the
-                // previous page.
-                await _navigationService.NavigateAsync("Schedule");
-            }
-            else
-            {
-                _activityIndicator?.HideActivityIndicator();
-                var result = await ServiceHelper<ShiftRequestsResponseModel>.ReadResponse(response);
-                // A null Result or a null error list gives no toasts instead of throwing an
-                // exception.
-                foreach (var error in result.Result?.ErrorsOrWarnings ?? Enumerable.Empty<string>())
+                if (response.IsSuccessStatusCode)
                 {
-                    _logger.ReportError(error);
-                    _toastHelper.ShowToast(error, false);
+                    _activityIndicator?.HideActivityIndicator();
+                    _toastHelper.ShowToast(TextHelper.GetText("SuccessfullySentRequest"));
+                    _logger.TrackEvent("Trade request picked up");
+                    // A successful pick-up navigates to "Schedule" rather than going back to the
+                    // previous page.
+                    await _navigationService.NavigateAsync("Schedule");
                 }
+                else
+                {
+                    _activityIndicator?.HideActivityIndicator();
+                    var result = await ServiceHelper<ShiftRequestsResponseModel>.ReadResponse(response);
+                    // A null Result or a null error list gives no toasts instead of throwing an
+                    // exception.
+                    foreach (var error in result.Result?.ErrorsOrWarnings ?? Enumerable.Empty<string>())
+                    {
+                        _logger.ReportError(error);
+                        _toastHelper.ShowToast(error, false);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                _logger.ReportError(ex.Message);
             }
         }
     }
