@@ -231,8 +231,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
             {
                 Filter filter = parameters.GetValue<Filter>("AppliedFilters");
 
-                FromDate = DateTimeHelper.Get_enUS_DateString(Convert.ToDateTime(filter.StartAt));
-                ToDate = DateTimeHelper.Get_enUS_DateString(Convert.ToDateTime(filter.EndAt));
+                FromDate = DateTimeHelper.Get_enUS_DateString(Convert.ToDateTime(filter.StartAt, _culture));
+                ToDate = DateTimeHelper.Get_enUS_DateString(Convert.ToDateTime(filter.EndAt, _culture));
 
                 // Each IsChecked is the negation of a nullable Hide flag read with .Value, so
                 // every Hide flag in an incoming filter must be set, or this throws.
