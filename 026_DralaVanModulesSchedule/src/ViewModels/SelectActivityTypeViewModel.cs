@@ -156,7 +156,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
             // list.
             if(IsSingleSelect)
             {
-                foreach (var item in _activityTypes)
+                foreach (var item in _activityTypesOrigin)
                 {
                     if (item.IsSelected && item.Id != selectedActivityTypes.Id)
                     {
@@ -174,9 +174,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         private async void CompleteSelection()
         {
-            // When a search is active, only the selected items in the currently filtered list are
-            // returned.
-            List<ActivityTypeBasicInfoModel> activityTypes = _activityTypes.Select(x => x).Where(x => x.IsSelected).ToList();
+            // Selected items from the full list are returned, whether or not a search hides them.
+            List<ActivityTypeBasicInfoModel> activityTypes = _activityTypesOrigin.Select(x => x).Where(x => x.IsSelected).ToList();
             var parameters = new NavigationParameters()
                 {
                     { "selectedActivityTypes", activityTypes }
