@@ -147,9 +147,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 		{
 			if (IsSingleSelect)
 			{
-				// Only the visible list is cleared, so in single-select an item hidden by the
-				// filter can stay selected and be returned with the tapped one.
-				foreach (var selectedDepart in _departments)
+				// The full list is cleared, so an item hidden by the filter is not returned with
+				// the tapped one.
+				foreach (var selectedDepart in _departmentsOrigin)
 				{
 					if (selectedDepart.IsSelected)
 					{
@@ -172,9 +172,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
 		async void CompleteSelection()
 		{
-			// Reads only the visible list, so items selected but filtered out by the current
-			// search are not returned.
-			var selectedDepartment = _departments.Select(x => x).Where(x => x.IsSelected).ToList();
+			// Reads the full list, so items selected but filtered out by the current
+			// search are still returned.
+			var selectedDepartment = _departmentsOrigin.Select(x => x).Where(x => x.IsSelected).ToList();
 
 			var navParams = new NavigationParameters
 			{
