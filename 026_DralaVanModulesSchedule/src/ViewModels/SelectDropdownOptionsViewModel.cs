@@ -167,7 +167,7 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
             SearchItemsCount = string.Format(CountFormat, DropdownItems.Count); ;
         }
 
-        _isInSearchMode = false;
+        _isInSearchMode = args is TextChangedEventArgs textArgs && !string.IsNullOrEmpty(textArgs.NewTextValue);
     }
 
     [RelayCommand]
