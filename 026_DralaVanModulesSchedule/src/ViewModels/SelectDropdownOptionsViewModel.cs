@@ -95,8 +95,8 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
 
     private async void PerformBack()
     {
-        // Only options among the shown items can be handed back.
-        var selectedItems = (from x in DropdownItems select x).Where(x => x.IsSelected).ToList();
+        // Options picked and then hidden by a search are handed back too.
+        var selectedItems = (from x in OriginList select x).Where(x => x.IsSelected).ToList();
         Dictionary<string, object> parameters = new()
         {
             { "selectedItems", selectedItems },
@@ -177,7 +177,7 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
         // once.
         if (IsSingleSelect)
         {
-            foreach (DropdownModel item in DropdownItems)
+            foreach (DropdownModel item in OriginList)
             {
                 if (SelectByName)
                 {
@@ -215,7 +215,7 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
     [RelayCommand]
     private async Task SelectionComplete()
     {
-        var selectedItems = (from x in DropdownItems select x).Where(x => x.IsSelected).ToList();
+        var selectedItems = (from x in OriginList select x).Where(x => x.IsSelected).ToList();
         Dictionary<string, object> parameters = new()
         {
             { "selectedItems", selectedItems },

@@ -169,9 +169,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
         {
             if (IsSingleSelect)
             {
-                // Only the visible list is cleared, so in single-select an employee hidden by the
-                // filter can stay selected and be returned with the tapped one.
-                foreach (var emp in _employees)
+                // The full list is cleared, so an employee hidden by the filter is not returned
+                // with the tapped one.
+                foreach (var emp in _employeesOrigin)
                 {
                     if (emp.IsSelected)
                     {
@@ -194,9 +194,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         async void CompleteSelection()
         {
-            // Reads only the visible list, so employees selected but filtered out by the current
-            // search are not returned.
-            var selectedEmployees = _employees.Select(x => x).Where(x => x.IsSelected).ToList();
+            // Reads the full list, so employees selected but filtered out by the current
+            // search are also returned.
+            var selectedEmployees = _employeesOrigin.Select(x => x).Where(x => x.IsSelected).ToList();
 
             var navParams = new NavigationParameters
             {

@@ -194,6 +194,24 @@ namespace DralaVan.Tests.Schedule
         }
 
         [Fact]
+        public void ManageScheduleFilters_EmployeesPickedBeforeASearchStayPicked()
+        {
+            OpenScheduleTab();
+            Phone.Run("tap Tap here to manage the schedule.");
+            Phone.Run("tap iconFilter");
+            Phone.Run("tap 0 selected #1");
+            Phone.Run("tap Dana Demo");
+            Phone.Run("search Search... Sam");
+            Phone.Run("tap Sam Worker");
+            Phone.Run("tap Apply");
+            Phone.Run("tap Apply");
+
+            var query = Uri.UnescapeDataString(TestApp.Server.Requests.Last(r => r.Path.EndsWith("/Schedule/week/employees")).Query);
+            Assert.Contains("00000000-0000-0000-0000-000000007001", query);
+            Assert.Contains("00000000-0000-0000-0000-000000007002", query);
+        }
+
+        [Fact]
         public void ManageSchedule_EditingAndDeletingAShiftSayWhatHappened()
         {
             OpenScheduleTab();
