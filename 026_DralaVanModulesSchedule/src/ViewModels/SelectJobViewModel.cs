@@ -145,9 +145,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
         {
             if (IsSingleSelect)
             {
-                // Only the visible list is cleared, so in single-select a job hidden by the filter
-                // can stay selected and be returned with the tapped one.
-                foreach (var selectedJobs in _jobs)
+                // The full list is cleared, so a job hidden by the filter is not returned with the
+                // tapped one.
+                foreach (var selectedJobs in _jobsOrigin)
                 {
                     if (selectedJobs.IsSelected)
                     {
@@ -170,9 +170,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         async void CompleteSelection()
         {
-            // Reads only the visible list, so jobs selected but filtered out by the current search
-            // are not returned.
-            var selectedJobs = _jobs.Select(x => x).Where(x => x.IsSelected).ToList();
+            // Reads the full list, so jobs selected but filtered out by the current search are
+            // still returned.
+            var selectedJobs = _jobsOrigin.Select(x => x).Where(x => x.IsSelected).ToList();
 
             var navParams = new NavigationParameters
             {
