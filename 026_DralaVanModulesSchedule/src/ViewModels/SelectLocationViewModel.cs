@@ -171,7 +171,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
             if (IsSingleSelect)
             {
-                foreach (IdNameModel obj in _locations)
+                foreach (IdNameModel obj in _locationsOrigin)
                 {
                     if (obj.IsSelected)
                     {
@@ -195,9 +195,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         private async void CompleteSelection()
         {
-            // Reads only the list on screen, so while a search filter is active, ticked items
-            // hidden by it are left out of the result.
-            var selectedLocations = this._locations.Select(x => x).Where(x => x.IsSelected).ToList();
+            // Reads the full list, so ticked items hidden by an active search filter are kept in
+            // the result.
+            var selectedLocations = this._locationsOrigin.Select(x => x).Where(x => x.IsSelected).ToList();
 
             NavigationParameters returnParam = new NavigationParameters { { "selectedLocations", selectedLocations } };
             await _navigationService.GoBackAsync(returnParam);
