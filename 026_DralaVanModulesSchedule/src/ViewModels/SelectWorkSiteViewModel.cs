@@ -171,7 +171,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
         {
             if (IsSingleSelect)
             {
-                foreach (WorkSiteModel obj in _workSites)
+                foreach (WorkSiteModel obj in _worksitesOrigin)
                 {
                     if (obj.IsSelected)
                     {
@@ -195,9 +195,9 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         private async void CompleteSelection()
         {
-            // Takes ticks from the shown list only, so items hidden by an active search filter are
-            // not returned even if ticked.
-            var selectedWorkSites = this._workSites.Select(x => x).Where(x => x.IsSelected).ToList();
+            // Takes ticks from the full list, so items hidden by an active search filter are
+            // returned too when ticked.
+            var selectedWorkSites = this._worksitesOrigin.Select(x => x).Where(x => x.IsSelected).ToList();
 
             NavigationParameters returnParam = new NavigationParameters { { "selectedWorkSites", selectedWorkSites } };
             await _navigationService.GoBackAsync(returnParam);
