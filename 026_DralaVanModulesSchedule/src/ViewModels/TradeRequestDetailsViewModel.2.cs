@@ -199,7 +199,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
                         EndAt = ShiftRequestDetails.EndAt,
                         LaborCodes = ShiftRequestDetails.LaborCodes,
                         ActivityTypeName = RequestDetails != null ? RequestDetails.CurrentEmployeeShift.ActivityTypeName: "",
-                        ActivityTypeColor = RequestDetails != null ? "#" + RequestDetails.CurrentEmployeeShift.ActivityTypeColor : ""
+                        ActivityTypeColor = RequestDetails != null ? RequestDetails.CurrentEmployeeShift.ActivityTypeColor : ""
                     },
 
                     // Another shift
@@ -213,7 +213,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
                         Position = ShiftRequestDetails.AnotherShiftPositionName,
                         Department = ShiftRequestDetails.AnotherShiftDepartmentName,
                         ActivityTypeName = RequestDetails != null ? RequestDetails.AnotherEmployeeShift.ActivityTypeName : "",
-                        ActivityTypeColor = RequestDetails != null ? "#" + RequestDetails.AnotherEmployeeShift.ActivityTypeColor : ""
+                        ActivityTypeColor = RequestDetails != null ? RequestDetails.AnotherEmployeeShift.ActivityTypeColor : ""
                     }
                 };
             }
@@ -272,10 +272,19 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
             _activityIndicator?.ShowActivityIndicator();
 
-            // The indicator is hidden in both branches below, but an exception from this call
-            // leaves it showing. As an async void handler, that exception is not passed back to
-            // the command.
-            HttpResponseMessage response = await _talvivanApi.CancelTradeRequest(_requestDetails.Id);
+            // The indicator is hidden in both branches below; an exception from this call hides
+            // it as well and is logged, and the screen stays open.
+            HttpResponseMessage response;
+            try
+            {
+                response = await _talvivanApi.CancelTradeRequest(_requestDetails.Id);
+            }
+            catch (System.Exception ex)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                _logger.ReportError(ex.Message);
+                return;
+            }
 
             if(response.IsSuccessStatusCode)
             {              
