@@ -229,6 +229,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
                 return;
             }
             _activityIndicator?.ShowActivityIndicator();
+            try
+            {
             // Trades are cancelled through the general shift request call, not the cover-specific
             // one.
             var response = await _ximbleApi.CancelShiftRequest(_requestDetails.Id);
@@ -258,6 +260,12 @@ namespace DralaVan.Modules.Schedule.ViewModels
                     _logger.ReportError(error);
                     _toastHelper.ShowToast(error, false, false, false);
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                _activityIndicator?.HideActivityIndicator();
+                _logger.ReportError(ex.Message);
             }
         }
     }
