@@ -33,7 +33,7 @@ namespace DralaVan.Modules.Schedule.Views
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 Spacing = 0d
             };
-            contentLayout.SetBinding(VisualElement.IsVisibleProperty,
+            scrollView.SetBinding(VisualElement.IsVisibleProperty,
                 new Binding("IsLoading", converter: (IValueConverter)GetResource("InverseBoolConverter")));
             contentLayout.Padding = new Thickness(16d);
 
@@ -56,7 +56,7 @@ namespace DralaVan.Modules.Schedule.Views
             };
             retryLoadingView.SetBinding(RetryLoadingView.RefreshObjectProperty, new Binding("RefreshObj"));
             loadingLayout.Children.Add(retryLoadingView);
-            contentLayout.Children.Add(loadingLayout);
+            rootGrid.Children.Add(loadingLayout);
 
             var myShiftLabel = new Label
             {
