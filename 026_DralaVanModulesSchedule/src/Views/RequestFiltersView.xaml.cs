@@ -129,7 +129,6 @@ namespace DralaVan.Modules.Schedule.Views
 
             // Co-worker filter
             cvRequestFilters = new StackLayout();
-            cvRequestFilters.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("ScheduleFilters"));
             cvRequestFilters.BackgroundColor = FromResources<Color>("White");
             cvRequestFilters.Padding = new Thickness(-16, 0, -16, 14);
             cvRequestFilters.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsOriginManageSchedule", converter: inverseBoolConverter));
