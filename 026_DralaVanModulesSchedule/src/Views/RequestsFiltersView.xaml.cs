@@ -77,9 +77,9 @@ namespace DralaVan.Modules.Schedule.Views
         private async void SetFromDate(object sender, EventArgs args)
         {
             CultureInfo provider = new CultureInfo("en-US");
-            // ParseExact throws if ToDate is null or not in MM/dd/yyyy form, so the view model
-            // must hold an en-US date string before this handler runs.
-            DateTime toDate = DateTime.ParseExact(_vm.ToDate, "MM/dd/yyyy", provider);
+            // With no stored ToDate any start is accepted; otherwise ToDate must be an en-US
+            // MM/dd/yyyy string or ParseExact throws.
+            DateTime toDate = string.IsNullOrWhiteSpace(_vm.ToDate) ? DateTime.MaxValue : DateTime.ParseExact(_vm.ToDate, "MM/dd/yyyy", provider);
 
             // Equal dates pass; only a start strictly after the end is refused, and the stored
             // FromDate is then left unchanged.
@@ -97,9 +97,9 @@ namespace DralaVan.Modules.Schedule.Views
         private async void SetToDate(object sender, EventArgs args)
         {
             CultureInfo provider = new CultureInfo("en-US");
-            // Same precondition as SetFromDate: FromDate must already be a valid MM/dd/yyyy string
-            // or this throws.
-            DateTime fromDate = DateTime.ParseExact(_vm.FromDate, "MM/dd/yyyy", provider);
+            // Same rule as SetFromDate: with no stored FromDate any end is accepted; otherwise it
+            // must be a valid MM/dd/yyyy string or this throws.
+            DateTime fromDate = string.IsNullOrWhiteSpace(_vm.FromDate) ? DateTime.MinValue : DateTime.ParseExact(_vm.FromDate, "MM/dd/yyyy", provider);
 
             if (toDatePicker.Date < fromDate)
             {
