@@ -10,6 +10,7 @@ public partial class ShiftTradeFiltersView : ContentPage
 	public ShiftTradeFiltersView(ShiftTradeVM shiftTradeVM)
 	{
 		InitializeComponent();
+		BindingContext = shiftTradeVM;
 	}
 
     private void ChangeFromDatePickerFocus(object sender, TappedEventArgs e)
