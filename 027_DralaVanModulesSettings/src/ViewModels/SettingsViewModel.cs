@@ -221,6 +221,10 @@ namespace DralaVan.Modules.Settings.ViewModels
                         _appSettings.BiometricAuthenticationEnabled = true;
                         _activityIndicator?.HideActivityIndicator();
                     }
+                    else
+                    {
+                        IsFingerprintToggled = false;
+                    }
                 }
             }
             catch (Exception e)
