@@ -50,7 +50,7 @@ public partial class TasksAndNotifications
         var tasksEmptyState = new ContentView();
         var tasksEmptyHidden = new DataTrigger(typeof(ContentView))
         {
-            Binding = new Binding(nameof(TasksAndNotificationsViewModel.HasTasks)),
+            Binding = new Binding("BindingContext." + nameof(TasksAndNotificationsViewModel.HasTasks), source: tasksContent),
             Value = true
         };
         tasksEmptyHidden.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = false });
@@ -78,7 +78,7 @@ public partial class TasksAndNotifications
         var notificationsEmptyState = new ContentView();
         var notificationsEmptyHidden = new DataTrigger(typeof(ContentView))
         {
-            Binding = new Binding(nameof(TasksAndNotificationsViewModel.HasNotifications)),
+            Binding = new Binding("BindingContext." + nameof(TasksAndNotificationsViewModel.HasNotifications), source: notificationsContent),
             Value = true
         };
         notificationsEmptyHidden.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = false });
