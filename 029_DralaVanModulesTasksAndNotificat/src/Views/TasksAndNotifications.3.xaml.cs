@@ -33,9 +33,9 @@ public partial class TasksAndNotifications : ContentPage
         if (imgChevronTasks.StyleId == null)
             imgChevronTasks.StyleId = "imgChevronTasks";
 
-        // Only the first two columns are sized, so the chevron gets a fixed 20 units and the text
-        // column a fixed 80.
-        grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(80.0, GridUnitType.Absolute) });
+        // The text column takes the remaining width and the chevron gets a fixed 20 units at the
+        // right edge.
+        grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
         grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(20.0, GridUnitType.Absolute) });
         grid2.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
         // The second row is the 2-unit divider drawn by the BoxView below.
