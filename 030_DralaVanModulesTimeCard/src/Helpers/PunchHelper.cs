@@ -219,8 +219,8 @@ public class PunchHelper : IPunchHelper
             if (apiException.StatusCode == HttpStatusCode.InternalServerError)
             {
                 // A 500 body is read as ErrorMessage. Detail is preferred, then the first Source
-                // entry's value. An unparseable body throws from inside the catch.
-                var errorMessages = JsonConvert.DeserializeObject<ErrorMessage>(apiException.Content);
+                // entry's value. An unparseable body leaves the message as it is.
+                var errorMessages = TryDeserialize<ErrorMessage>(apiException.Content);
                 if (errorMessages != null)
                 {
                     message = errorMessages.Detail;
@@ -237,7 +237,7 @@ public class PunchHelper : IPunchHelper
             {
                 // Other statuses fall back to the raw content when there is no ExceptionMessage.
                 // In that case a second alert follows the generic one.
-                var apiError = JsonConvert.DeserializeObject<ApiErrorResponse>(apiException.Content);
+                var apiError = TryDeserialize<ApiErrorResponse>(apiException.Content);
 
                 if (string.IsNullOrWhiteSpace(apiError?.ExceptionMessage))
                 {
@@ -403,6 +403,18 @@ public class PunchHelper : IPunchHelper
             _logger.ReportException(e);
 
             await _punchDb.UpdateAllPunchesToFailed(punches);
+        }
+    }
+
+    private static T TryDeserialize<T>(string content)
+    {
+        try
+        {
+            return JsonConvert.DeserializeObject<T>(content);
+        }
+        catch (JsonException)
+        {
+            return default;
         }
     }
 }
