@@ -101,9 +101,9 @@ namespace DralaVan.Modules.TimeCard.Models
 
         public string Note { get; set; }
 
-        public string DeptCode { get; }
+        public string DeptCode { get; set; }
 
-        public string DeptDesc { get; }
+        public string DeptDesc { get; set; }
 
         public string EarningCode { get; set; }
 
