@@ -591,6 +591,7 @@ public partial class AddPayItemViewModel : ViewModelBase, ITapLock
         {
             earningCodes = new List<ClientEarningCode>();
         }
+        earningCodes.Insert(0, defaultOption);
         EarningCodes = new ObservableCollection<ClientEarningCode>(earningCodes);
         SelectedEarningCodeIndex = 0;
         SelectedEarningCode = earningCodes?[SelectedEarningCodeIndex];

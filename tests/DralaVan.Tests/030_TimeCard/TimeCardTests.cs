@@ -142,6 +142,9 @@ namespace DralaVan.Tests.TimeCard
             Assert.DoesNotContain(TestApp.Server.Requests, r => r.Method == "POST");
 
             phone.Run("tap OK");
+            // No earning code is chosen until the user picks one.
+            Assert.Equal("", phone.Run("tap Select"));
+            phone.Run("tap TIP - Tips");
             phone.Run("type 0.00 12.50");
             phone.Run("tap Submit");
             var body = Sent("POST", "/time/v2/employee/OtherPay").Body.Replace(" ", "");
