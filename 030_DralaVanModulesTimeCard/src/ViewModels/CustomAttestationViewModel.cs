@@ -69,7 +69,17 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         /// </summary>
         public async void Initialize()
         {
-            await LoadData();
+            try
+            {
+                await LoadData();
+            }
+            catch (Exception ex)
+            {
+                _logger.ReportException(ex);
+                await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionErrorTitle"),
+                    ResourceHelper.GetText("NoConnection"),
+                    ResourceHelper.GetText("AlertOk"));
+            }
         }
 
         async Task GoBackFromSurvey()
