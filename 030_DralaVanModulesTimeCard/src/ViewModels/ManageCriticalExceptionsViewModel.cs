@@ -58,7 +58,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         private List<string> _payPeriodOptions;
 
         [ObservableProperty]
-        private string _selectedPayPeriodOption = "Previous";
+        private string _selectedPayPeriodOption = ResourceHelper.GetText("Previous");
 
         [ObservableProperty]
         private bool _dataLoaded;

@@ -37,7 +37,7 @@ public partial class ManageNonCriticalExceptionsViewModel : ViewModelBase
     private List<string> _payPeriodOptions;
 
     [ObservableProperty]
-    private string _selectedPayPeriodOption = "Previous";
+    private string _selectedPayPeriodOption = ResourceHelper.GetText("Previous");
 
     [ObservableProperty]
     private bool _dataLoaded;

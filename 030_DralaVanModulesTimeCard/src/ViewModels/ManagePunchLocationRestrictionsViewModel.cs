@@ -36,7 +36,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         [ObservableProperty] private ObservableCollection<TimeInsightsEmployees> _punchLocationRestrictions;
         [ObservableProperty] private TimeInsightsEmployees _selectedEmployee;
         [ObservableProperty] private List<string> _payPeriodOptions;
-        [ObservableProperty] private string _selectedPayPeriodOption = "Previous";
+        [ObservableProperty] private string _selectedPayPeriodOption = ResourceHelper.GetText("Previous");
         [ObservableProperty] private bool _dataLoaded;
         [ObservableProperty] private bool _isEmptyTimeCardsList;
 
