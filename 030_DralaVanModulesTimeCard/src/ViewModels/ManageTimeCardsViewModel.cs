@@ -66,7 +66,8 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         });
 
         [ObservableProperty]
-        private string _selectedPayPeriodOption = "Previous";
+        [NotifyPropertyChangedFor(nameof(IsViewingPrevious))]
+        private string _selectedPayPeriodOption = ResourceHelper.GetText("Previous");
 
         public ManageTimeCardsViewModel(IAppUtil appUtil,
             IAppConfiguration appConfig,
