@@ -318,6 +318,7 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 
                     lastQuestion.IsVisible = true;
                     ShowedQuestionsList.Remove(currentQuestion);
+                    QuestionsOnTheSameLevel.Clear();
                     PreviousQuestionCommand.NotifyCanExecuteChanged();
                     // The restored question keeps its earlier selection, so Next is offered again
                     // straight away.
