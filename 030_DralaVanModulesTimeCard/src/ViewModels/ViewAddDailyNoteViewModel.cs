@@ -116,18 +116,27 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 			// This writes into the DailyNote object received through navigation before it is sent.
 			EmployeeDailyNote.Note = Note;
 			EmployeeDailyNote.SendNotification = IsSelected;
-			_activityIndicator.ShowActivityIndicator();
-			var saveNoteResponse = await _apimClient.CreateService<ITimeCardService>().SaveDailyNote(EmployeeDailyNote);
-			// Only a 200 response counts as saved; any other status shows an error and stays on
-			// this screen.
-			if (saveNoteResponse.StatusCode == HttpStatusCode.OK)
+			try
 			{
-				_activityIndicator.HideActivityIndicator();
-				_toastHelper.ShowToast(TextHelper.GetText("DailyNoteSaved"), true, true, false);
-				await GoBack();
+				_activityIndicator.ShowActivityIndicator();
+				var saveNoteResponse = await _apimClient.CreateService<ITimeCardService>().SaveDailyNote(EmployeeDailyNote);
+				// Only a 200 response counts as saved; any other status shows an error and stays on
+				// this screen.
+				if (saveNoteResponse.StatusCode == HttpStatusCode.OK)
+				{
+					_activityIndicator.HideActivityIndicator();
+					_toastHelper.ShowToast(TextHelper.GetText("DailyNoteSaved"), true, true, false);
+					await GoBack();
+				}
+				else
+				{
+					_activityIndicator.HideActivityIndicator();
+					await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("ErrorSavingNote"), TextHelper.GetText("Ok"));
+				}
 			}
-			else
+			catch (Exception e)
 			{
+				_logger.ReportException(e);
 				_activityIndicator.HideActivityIndicator();
 				await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("ErrorSavingNote"), TextHelper.GetText("Ok"));
 			}
@@ -136,7 +145,14 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 		private async void GetNotificationFF()
 		{
 			// NotificationEnabled stays false until this call returns for the selected client.
-			NotificationEnabled = await _apimClient.CreateService<ITimeCardService>().GetWorkLocationFeatureFlag(_appUtil.SelectedClient.ClientId, "sendDailyNoteToManager");
+			try
+			{
+				NotificationEnabled = await _apimClient.CreateService<ITimeCardService>().GetWorkLocationFeatureFlag(_appUtil.SelectedClient.ClientId, "sendDailyNoteToManager");
+			}
+			catch (Exception e)
+			{
+				_logger.ReportException(e);
+			}
 		}
 
 		partial void OnNoteChanged(string value)
