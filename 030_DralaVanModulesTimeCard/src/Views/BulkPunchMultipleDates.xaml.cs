@@ -51,8 +51,12 @@ public partial class BulkPunchMultipleDates : ContentPage
         {
             #region Action
 
-            // Set before Time is assigned, because that assignment can raise UpdateTime, which
-            // reads this flag and payPeriodHours.
+            if (tpTimePicker.IsFocused)
+            {
+                tpTimePicker.Unfocus();
+            }
+
+            // Set before the picker opens, because UpdateTime reads this flag and payPeriodHours.
             isStartDate = true;
             StackLayout vsender = sender as StackLayout;
             Frame fsander = sender as Frame;
@@ -71,9 +75,11 @@ public partial class BulkPunchMultipleDates : ContentPage
                 }
                 if (payPeriodHours is not null)
                 {
-                    // A null StartDate opens the picker at 00:00. A changed value fires
-                    // UpdateTime; an equal one does not.
+                    // A null StartDate opens the picker at 00:00. UpdateTime is detached so this
+                    // assignment does not reach the view model.
+                    tpTimePicker.PropertyChanged -= UpdateTime;
                     tpTimePicker.Time = payPeriodHours.StartDate.GetValueOrDefault().TimeOfDay;
+                    tpTimePicker.PropertyChanged += UpdateTime;
                 }
             }
 
@@ -88,7 +94,9 @@ public partial class BulkPunchMultipleDates : ContentPage
                 }
                 if (payPeriodHours is not null)
                 {
+                    tpTimePicker.PropertyChanged -= UpdateTime;
                     tpTimePicker.Time = payPeriodHours.StartDate.GetValueOrDefault().TimeOfDay;
+                    tpTimePicker.PropertyChanged += UpdateTime;
                 }
             }
 
@@ -112,6 +120,11 @@ public partial class BulkPunchMultipleDates : ContentPage
         {
             #region Action
 
+            if (tpTimePicker.IsFocused)
+            {
+                tpTimePicker.Unfocus();
+            }
+
             isStartDate = false;
             StackLayout vsender = sender as StackLayout;
             Frame fsander = sender as Frame;
@@ -128,7 +141,9 @@ public partial class BulkPunchMultipleDates : ContentPage
 
                 if (payPeriodHours is not null)
                 {
+                    tpTimePicker.PropertyChanged -= UpdateTime;
                     tpTimePicker.Time = payPeriodHours.EndDate.GetValueOrDefault().TimeOfDay;
+                    tpTimePicker.PropertyChanged += UpdateTime;
                 }
             }
 
@@ -144,7 +159,9 @@ public partial class BulkPunchMultipleDates : ContentPage
 
                 if (payPeriodHours is not null)
                 {
+                    tpTimePicker.PropertyChanged -= UpdateTime;
                     tpTimePicker.Time = payPeriodHours.EndDate.GetValueOrDefault().TimeOfDay;
+                    tpTimePicker.PropertyChanged += UpdateTime;
                 }
             }
 

@@ -42,6 +42,9 @@ public partial class CreateUniqueBulkPunches
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+            // Closes the picker while it still points at the row being edited, so its Unfocused
+            // validates that row.
+            if (tpTimePicker.IsFocused) tpTimePicker.Unfocus();
             isStartDate = true;
             if (sender is StackLayout stackLayout)
             {
@@ -85,6 +88,7 @@ public partial class CreateUniqueBulkPunches
     {
         MainThread.BeginInvokeOnMainThread(() =>
         {
+            if (tpTimePicker.IsFocused) tpTimePicker.Unfocus();
             isStartDate = false;
             if (sender is StackLayout stackLayout)
             {

@@ -175,6 +175,12 @@ namespace DralaVan.Tests.TimeCard
             var phone = Open("BulkPunchMultipleDates");
             var vm = ViewModel<BulkPunchMultipleDatesViewModel>(phone);
             phone.Run("tap Tuesday 12/08/2026");
+            // Opening the end time's dialog and cancelling it leaves the end unset.
+            phone.Run("tap Start time");
+            phone.Run("type 9:00 AM");
+            phone.Run("tap End time");
+            phone.Run("back");
+            Assert.Null(vm.PunchHours.EndDate);
             phone.RunOnUi(() =>
             {
                 vm.UpdateDateAndTime(true, null, new TimeSpan(9, 0, 0));
