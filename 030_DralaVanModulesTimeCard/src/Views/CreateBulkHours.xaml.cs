@@ -26,7 +26,7 @@ public partial class CreateBulkHours : ContentPage
         // A text of exactly "0.00" skips recalculation of the total.
         if (hour is not null && hour.Text.Equals("0.00"))
             return;
-        if (hour is not null && !string.IsNullOrWhiteSpace(hour?.Text))
+        if (hour is not null)
             _vm.CalculateTotalHoursCount();
     }
     
