@@ -41,7 +41,7 @@ namespace DralaVan.Modules.TimeCard.Views {
             };
             datatrigger.Setters.Add(new Setter {
                 Property = CachedImage.SourceProperty,
-                Value = new ImageSourceConverter().ConvertFromInvariantString("checkbox_checked")
+                Value = new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("checkbox_checked")
             });
             svgcachedimage.Triggers.Add(datatrigger);
 
@@ -51,7 +51,7 @@ namespace DralaVan.Modules.TimeCard.Views {
             };
             datatrigger2.Setters.Add(new Setter {
                 Property = CachedImage.SourceProperty,
-                Value = new ImageSourceConverter().ConvertFromInvariantString("checkbox_unchecked")
+                Value = new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("checkbox_unchecked")
             });
             svgcachedimage.Triggers.Add(datatrigger2);
             stacklayout.Children.Add(svgcachedimage);
