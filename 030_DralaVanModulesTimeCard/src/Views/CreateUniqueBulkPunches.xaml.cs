@@ -14,6 +14,7 @@ public partial class CreateUniqueBulkPunches
     PayPeriodHours payPeriodHours = new PayPeriodHours();
 
     bool hasTimeSelection = false;
+    bool isSeedingTime = false;
     /// <summary>
     /// Which field the next picker change applies to: true for punch-in, false for punch-out.
     /// </summary>
@@ -57,7 +58,9 @@ public partial class CreateUniqueBulkPunches
                 {
                     // A row with no start yet seeds the picker with midnight, since
                     // GetValueOrDefault gives DateTime.MinValue.
+                    isSeedingTime = true;
                     tpTimePicker.Time = payPeriodHours.StartDate.GetValueOrDefault().TimeOfDay;
+                    isSeedingTime = false;
                 }
             }
 
@@ -68,7 +71,9 @@ public partial class CreateUniqueBulkPunches
                 if (tpTimePicker.IsFocused) tpTimePicker.Unfocus();
                 if (payPeriodHours != null)
                 {
+                    isSeedingTime = true;
                     tpTimePicker.Time = payPeriodHours.StartDate.GetValueOrDefault().TimeOfDay;
+                    isSeedingTime = false;
                 }
             }
 
@@ -97,7 +102,9 @@ public partial class CreateUniqueBulkPunches
                 if (tpTimePicker.IsFocused) tpTimePicker.Unfocus();
                 if (payPeriodHours != null)
                 {
+                    isSeedingTime = true;
                     tpTimePicker.Time = payPeriodHours.EndDate.GetValueOrDefault().TimeOfDay;
+                    isSeedingTime = false;
                 }
             }
 
@@ -108,7 +115,9 @@ public partial class CreateUniqueBulkPunches
                 if (tpTimePicker.IsFocused) tpTimePicker.Unfocus();
                 if (payPeriodHours != null)
                 {
+                    isSeedingTime = true;
                     tpTimePicker.Time = payPeriodHours.EndDate.GetValueOrDefault().TimeOfDay;
+                    isSeedingTime = false;
                 }
             }
 
@@ -125,7 +134,7 @@ public partial class CreateUniqueBulkPunches
     public void UpdateTime(object sender, System.ComponentModel.PropertyChangedEventArgs args)
     {
         // Other property changes on the picker, such as focus or layout, are ignored.
-        if (args.PropertyName != "Time") return;
+        if (args.PropertyName != "Time" || isSeedingTime) return;
 
         _vm = (CreateUniqueBulkPunchesViewModel)this.BindingContext;
         if (_vm != null)
