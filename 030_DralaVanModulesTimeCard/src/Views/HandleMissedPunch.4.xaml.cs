@@ -41,8 +41,8 @@ public partial class HandleMissedPunch : ContentPage
     
     private async void OnBackClick(object sender, EventArgs e)
     {
-        // NavigationStack includes the current page, so this checks the last entry of the stack.
-        var history = Navigation.NavigationStack.LastOrDefault();
+        // NavigationStack includes the current page, so this checks the entry just below it.
+        var history = Navigation.NavigationStack.SkipLast(1).LastOrDefault();
         if (history != null && (history.GetType() == typeof(EditPunch)))
             await Navigation.PopAsync();
         else
