@@ -1,6 +1,6 @@
 using DralaVan.Modules.TimeCard.ViewModels;
 using Microsoft.Maui.Layouts;
-using static DralaVan.Shared.Models.TimeSheet;
+using DralaVan.Shared.Models.TimeSheet;
 using DralaVan.Shared.Utilities;
 using DralaVan.Modules.TimeCard.Models;
 using Microsoft.Maui.Controls.Xaml;
