@@ -37,7 +37,7 @@ namespace DralaVan.Modules.TimeCard.Views
                 var hoursSubTextLabel = new Label { FontSize = 12 };
                 hoursSubTextLabel.SetBinding(Label.TextProperty, nameof(CurrentTimeCardHoursOneDay.HoursSubText));
 
-                var hoursSubTextDetailLabel = new Label { FontSize = 12 };
+                var hoursSubTextDetailLabel = new Label { FontSize = 12, IsVisible = false };
                 hoursSubTextDetailLabel.SetBinding(Label.TextProperty, nameof(CurrentTimeCardHoursOneDay.HoursSubText));
 
                 var displayHoursLabel = new Label { HorizontalOptions = LayoutOptions.End };
