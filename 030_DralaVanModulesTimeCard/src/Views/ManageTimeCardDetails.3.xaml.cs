@@ -45,7 +45,7 @@ namespace DralaVan.Modules.TimeCard.Views
                     // exception is initially marked approved.
                     ViewModel.ApprovedExceptions = new List<CheckBoxItem<TimeCardExceptionOccurrence>>(ViewModel.Exceptions.ItemsSource
                             .Cast<TimeCardExceptionOccurrence>()
-                            .Select(b => (b, true))
+                            .Select(b => (CheckBoxItem<TimeCardExceptionOccurrence>)(b, true))
                         );
 
                     MakeTitlesUppercase();
