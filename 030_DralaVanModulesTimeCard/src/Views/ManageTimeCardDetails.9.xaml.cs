@@ -26,8 +26,9 @@ public partial class ManageTimeCardDetails : ContentPage
         }
     }
 
-    protected void OnAppearing()
+    protected override void OnAppearing()
     {
+        base.OnAppearing();
         isFirstLoad = true;
         fadeContainer.IsVisible = true;
         fadeContainer.HeightRequest = 150;
