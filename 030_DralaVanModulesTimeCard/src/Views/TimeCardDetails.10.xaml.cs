@@ -15,6 +15,7 @@ public partial class TimeCardDetails : ContentPage
 
     protected override void OnBindingContextChanged()
     {
+        base.OnBindingContextChanged();
         if (BindingContext is ViewModels.TimeCardDetailsViewModel { SelectedTimeCardDetails: not null } viewModel)
         {
             // The date is looked up through the list rather than taken directly, so the filter
@@ -105,15 +106,16 @@ public partial class TimeCardDetails : ContentPage
             _filterView.CanVerify = viewModel.CanVerifyTimeCard;
             _filterView.SecondVerifyButtonText = viewModel.SecondVerifyButtonText;
 
-            // On the first period a right swipe has nothing to animate. Only the fade above
-            // applies.
-            if (currentIndex == 0 && e.Direction is SwipeDirection.Right)
+            // On the first period a right swipe, or on the last period a left swipe, has nothing
+            // to animate. Only the fade above applies.
+            if ((currentIndex == 0 && e.Direction is SwipeDirection.Right) ||
+                (currentIndex == viewModel.TimeDetails.Count - 1 && e.Direction is SwipeDirection.Left))
             {
                 return;
             }
 
-            // Reached only after a swipe that moved to another period or hit the last period on a
-            // left swipe. A right swipe on the first period has already returned. The old card
+            // Reached only after a swipe that moved to another period. Swipes at either end have
+            // already returned. The old card
             // slides right and fades out while the incoming card fades in, all over 400 ms.
             _swipeStack.TranslateTo(_swipeStack.Width, 600, 400);
             _swipeStack.FadeOut(400);
