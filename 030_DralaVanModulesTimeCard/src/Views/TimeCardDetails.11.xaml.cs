@@ -67,7 +67,7 @@ namespace DralaVan.Modules.TimeCard.Views
 			await Navigation.PushAsync(new PunchDetail(punches, PunchType.UnidentifiedOut), true);
 		}
 
-		private void ErrorReport_Clicked(object sender, EventArgs e)
+		private async void ErrorReport_Clicked(object sender, EventArgs e)
 		{
 			var chosenDate = (DateTime)((Button)sender).BindingContext;
 
@@ -82,10 +82,9 @@ namespace DralaVan.Modules.TimeCard.Views
 			};
 
 			var email = EmailBuilder.BuildEmail(Constants.EmailRequestType.TimecardIssue, hashKeysForEmail);
-			// The modal push runs on a thread-pool task and is not awaited, so this handler
-			// returns before the e-mail page opens.
-			Task.Run(() => App.Current.MainPage.Navigation.PushModalAsync(
-				new SendEmail(email.ToList(), Resources.Strings.Resources.TimecardIssueSubjectLine, true)));
+			// The modal push runs on the UI thread and is awaited by this handler.
+			await App.Current.MainPage.Navigation.PushModalAsync(
+				new SendEmail(email.ToList(), Resources.Strings.Resources.TimecardIssueSubjectLine, true));
 		}
 		#endregion
 	}
