@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using DralaVan.Core.BaseClasses;
@@ -40,7 +41,7 @@ public partial class TimeCardDetails : ContentPage
             });
 
             var define =
-            Task.Run(async () =>
+            MainThread.InvokeOnMainThreadAsync(async () =>
             {
                 try
                 {
