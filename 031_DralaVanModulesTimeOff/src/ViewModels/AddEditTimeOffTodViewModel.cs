@@ -258,10 +258,10 @@ public partial class AddEditTimeOffTodViewModel : ViewModelBase
         {
             var currentAccrual = _appUtil.TimeOffAccruals.Balances.FirstOrDefault(b => b.BenefitCode == value);
             AvailableBalance = (double)currentAccrual.AvailableBalance;
-            // The balance is taken against the first day's Hours, not TotalHours, so it can differ
-            // from the value TotalHoursChanged sets. FirstOrDefault returns null for a code not in
+            // The balance is taken against TotalHours, matching the value TotalHoursChanged sets.
+            // FirstOrDefault returns null for a code not in
             // Balances, and the next access then throws.
-            NewBalance = (double)(currentAccrual.AvailableBalance - TimeOffDays[0].Hours);
+            NewBalance = (double)(currentAccrual.AvailableBalance - TotalHours);
         }
     }
 

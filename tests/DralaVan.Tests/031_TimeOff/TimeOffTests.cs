@@ -168,6 +168,8 @@ namespace DralaVan.Tests.TimeOff
             OpenTimeOff();
             _phone.Run("goto AddEditTimeOffTod");
             _phone.Run("type txtTotalHours 6");
+            _phone.Run("pick pkrBenefit SICK");
+            Assert.Equal(16 - 6, ((AddEditTimeOffTodViewModel)_phone.CurrentPage.BindingContext).NewBalance);
             _phone.Run("tap Request Time Off");
 
             var sent = Sent("POST", "/mobiletimeservice/api/v2/absencemanagement/timeOffRequests");
