@@ -646,10 +646,10 @@ public partial class ManageTimeOffViewModel : ViewModelBase
 			// loaded, a local sort is enough.
 			if(_appUtil.HasAccruals && GetNextPage)
             {
-				// LoadOnDemandData pre-increments before building the request, so resetting to 0
-				// makes it ask for page 1 in the newly chosen order.
+				// RefreshTimeOffData starts again from page 1 in the newly chosen order and
+				// replaces the loaded rows.
 				PAGE_NUMBER = 0;
-				LoadOnDemandData();
+				RefreshTimeOffData();
 			}
 			else
             {

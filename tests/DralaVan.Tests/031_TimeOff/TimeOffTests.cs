@@ -210,6 +210,25 @@ namespace DralaVan.Tests.TimeOff
         }
 
         [Fact]
+        public void ManageTimeOff_SortWithMorePagesShowsTheFirstPageOnce() => WithAnswers("FullPage", server =>
+        {
+            _phone.Services.GetRequiredService<IAppUtil>().HasAccruals = true;
+            var vm = _phone.RunOnUi(() => (ManageTimeOffViewModel)new ManageTimeOff().BindingContext);
+            _phone.Ui.Run(async () => { await vm.InitializeData(); return true; }, TimeSpan.FromSeconds(20));
+            Thread.Sleep(500);
+            _phone.Settle();
+            var shown = vm.TimeOffRequests;
+            Assert.Equal(20, shown.Count);
+
+            _phone.RunOnUi(() => vm.SelectedSortOption = "Newest");
+            for (var i = 0; i < 100 && vm.TimeOffRequests == shown; i++)
+                Thread.Sleep(100);
+            _phone.Settle();
+
+            Assert.Equal(20, vm.TimeOffRequests.Count);
+        });
+
+        [Fact]
         public void ManageTimeOff_ApproveThenDenyRemovesEachDecidedRequest()
         {
             // The schedule's service clients are made once, on first use, with the server of the
