@@ -58,7 +58,7 @@ public partial class AddEditTimeOffTod : ContentPage
                 vm.TotalHours = (int)prefilDays.Sum(p => p.Hours);
                 vm.SelectedBenefit = prefilDays.First().Benefit;
                 vm.AvailableBalance = prefilDays.First().AvailableAccrualBalance;
-                vm.NewBalance = vm.AvailableBalance - prefilDays.First().Hours;
+                vm.NewBalance = vm.AvailableBalance - prefilDays.Sum(p => p.Hours);
                 vm.EmployeeNote = prefilDays.First().Note;
                 vm.TimeOffDays = new List<TodTimeOffRequestDay>();
                 foreach (var day in prefilDays)
