@@ -185,8 +185,7 @@ public partial class TimeOffDetail : ContentPage
 		lblSchedule.Triggers.Add(noScheduleTrigger);
 		scheduleHeader.Children.Add(lblSchedule);
 
-		// Starts hidden and nothing here binds or changes its visibility, so it stays hidden
-		// unless set elsewhere.
+		// Starts hidden; its visibility then follows the page-wide fetch-failed flag.
 		var lblScheduleLoadingError = new Label
 		{
 			AutomationId = "lblScheduleLoadingError",
@@ -194,6 +193,9 @@ public partial class TimeOffDetail : ContentPage
 			Style = (Style)FindResource("Body_Regular")
 		};
 		lblScheduleLoadingError.SetValue(Label.TextProperty, Translate("ScheduleLoadingError"));
+		lblScheduleLoadingError.SetBinding(VisualElement.IsVisibleProperty, new Binding(
+			"BindingContext.IsScheduleFetchFailed",
+			source: this));
 		scheduleHeader.Children.Add(lblScheduleLoadingError);
 		gridScheduleInfo.Children.Add(scheduleHeader);
 
