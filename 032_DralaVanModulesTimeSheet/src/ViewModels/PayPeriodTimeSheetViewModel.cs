@@ -211,10 +211,10 @@ public partial class PayPeriodTimeSheetViewModel : ViewModelBase, ITapLock
                             ApprovalVerbiage = summaryResult.ApprovalCheckboxVerbiage;
                             TimeCardApprovals = CurrentPayPeriod ? TimeSheetApprovalSummaryData.CurrenTimeCardApprovals : TimeSheetApprovalSummaryData.PreviousTimeCardApprovals;
 
-                            // Throws if the chosen approval list is null. Any exception in this
+                            // Skipped if the chosen approval list is null. Any exception in this
                             // block goes to the catch below, so HasPayPeriodData and the
                             // no-records flag are then not updated.
-                            TimeCardApprovals.ForEach(e =>
+                            TimeCardApprovals?.ForEach(e =>
                             {
                                 // The approver's name is matched against "FirstName LastName" with
                                 // one space between. On a match the text reads "You" instead of

@@ -127,6 +127,30 @@ namespace DralaVan.Tests.TimeSheet
             }
         }
 
+        // Runs the steps against a stand-in server that answers from the named folder first.
+        private void WithAnswers(string folder, Action<RunningApiServer> steps)
+        {
+            using var server = ApiServerHost.Start(0, null, DataFolder(folder), ApiServerHost.DefaultDataFolder);
+            var config = _phone.Services.GetRequiredService<IAppConfiguration>();
+            var baseUrl = config.BaseUrl;
+            config.BaseUrl = server.BaseUrl;
+            try
+            {
+                steps(server);
+            }
+            finally
+            {
+                config.BaseUrl = baseUrl;
+            }
+        }
+
+        [Fact]
+        public void PayPeriod_WithoutApprovalListsShowsItsDays() => WithAnswers("NoApprovals", server =>
+        {
+            var vm = OpenThisPayPeriod();
+            Assert.True(vm.HasPayPeriodData);
+        });
+
         [Fact]
         public void Details_ShowsTheDayAndPostsChangedHours()
         {
