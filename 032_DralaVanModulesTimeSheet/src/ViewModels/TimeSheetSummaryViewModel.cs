@@ -74,7 +74,13 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
             {
                 RefreshObj.IsNoRecordsTextVisible = true;
                 RefreshObj.DataRefresh = false;
-                await LoadData();
+                try
+                {
+                    await LoadData();
+                }
+                catch (Exception)
+                {
+                }
             });
 
             _timeSheetApi = _mobileAuthHcmClient.CreateService<ITimeSheet>();
@@ -83,7 +89,13 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
 
         public async void OnNavigatedTo()
         {
-            await LoadData();
+            try
+            {
+                await LoadData();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public async Task LoadData()

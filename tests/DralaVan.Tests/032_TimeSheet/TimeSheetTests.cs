@@ -152,6 +152,19 @@ namespace DralaVan.Tests.TimeSheet
         });
 
         [Fact]
+        public void Summary_LoadFailureKeepsTheAppRunning() => WithAnswers("SummaryFails", server =>
+        {
+            var errors = _phone.Ui.Errors.Count;
+            _phone.Run("goto TimeSheetSummary");
+            for (var i = 0; i < 100 && Sent(server, "GET", "/timesheetsummary") == null; i++)
+                Thread.Sleep(100);
+            Thread.Sleep(500);
+            _phone.Settle();
+
+            Assert.Equal(errors, _phone.Ui.Errors.Count);
+        });
+
+        [Fact]
         public void Details_ShowsTheDayAndPostsChangedHours()
         {
             var vm = OpenDec08();
