@@ -23,11 +23,11 @@ public partial class TimeSheetSummary : ContentPage
         _apiService = apiService;
         BindingContext = _viewModel = vm;
     }
-	protected override void OnAppearing()
+	protected override async void OnAppearing()
 	{
         // The timesheet load finishes before the stored colour preferences are read and applied
         // below.
-        _viewModel.LoadTimesheet().Wait();
+        await _viewModel.LoadTimesheet();
 		base.OnAppearing();
 		NavigationPage.SetHasNavigationBar(this, true);
 		// Clears the OverrideBack flag every time this page appears.
