@@ -89,11 +89,7 @@ public partial class MFASelectViewModel : ViewModelBase
 
     private async Task SendCodeMethod()
     {
-        // Text and call are not bound directly; they are recomputed from the per-number flags on
-        // each send, so a number ticked for text or call counts as that option even if the page
-        // property was never set.
-        IsTextChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsTextChecked).FirstOrDefault() != null;
-        IsCallChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsCallChecked).FirstOrDefault() != null;
+        ReadPhoneOptions();
 
         if (!IsGAChecked && !IsTextChecked && !IsCallChecked && !IsEAChecked)
         {
@@ -166,12 +162,22 @@ public partial class MFASelectViewModel : ViewModelBase
         }
     }
 
+    /// <summary>
+    /// Text and call are not bound directly; they are recomputed from the per-number flags
+    /// before a code is sent or entered, so a number ticked for text or call counts as that
+    /// option even if the page property was never set.
+    /// </summary>
+    private void ReadPhoneOptions()
+    {
+        IsTextChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsTextChecked).FirstOrDefault() != null;
+        IsCallChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsCallChecked).FirstOrDefault() != null;
+    }
+
     private async Task AlreadyHaveCodeMethod()
     {
         try
         {
-            IsTextChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsTextChecked).FirstOrDefault() != null;
-            IsCallChecked = MFAResponseData.ErrorDescription.PhoneNumbers?.Where(e => e.IsCallChecked).FirstOrDefault() != null;
+            ReadPhoneOptions();
 
             var passParameters = new Dictionary<string, object>
             {

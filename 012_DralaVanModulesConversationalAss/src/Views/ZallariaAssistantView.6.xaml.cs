@@ -17,9 +17,20 @@ public partial class ZallariaAssistantView : ContentPage
 		// InitializeComponent must run first, because ChipCollectionView and any BindingContext
 		// declared in the layout exist only after it.
 		InitializeComponent();
+        // Any add, remove or reset replaces the whole source, so every chip is rebuilt from the
+        // current list.
+        ShowChips(BindingContext as ZallariaAssistantViewModel);
+        (BindingContext as ZallariaAssistantViewModel).SessionSuggestions.CollectionChanged += delegate
+        {
+            ShowChips(BindingContext as ZallariaAssistantViewModel);
+        };
+    }
+
+    private void ShowChips(ZallariaAssistantViewModel viewModel)
+    {
         // The query is deferred, so chips are built from SessionSuggestions when the collection
         // view enumerates it, not at assignment.
-        ChipCollectionView.ItemsSource = from engagement in (BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions
+        ChipCollectionView.ItemsSource = from engagement in viewModel.SessionSuggestions
                                          select engagement.Description into description
                                          let _ = 0
                                          select new
@@ -30,19 +41,6 @@ public partial class ZallariaAssistantView : ContentPage
                                              IsChecked = ((BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions.Any((SuggestionChip b) => b.Description == description)).GetValueOrDefault(),
                                              Description = description
                                          };
-        (BindingContext as ZallariaAssistantViewModel).SessionSuggestions.CollectionChanged += delegate
-        {
-            // Any add, remove or reset replaces the whole source, so every chip is rebuilt from
-            // the current list.
-            ChipCollectionView.ItemsSource = from engagement in (BindingContext as ZallariaAssistantViewModel).SessionSuggestions
-                                             select engagement.Description into description
-                                             let _ = 0
-                                             select new
-                                             {
-                                                 IsChecked = ((BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions.Any((SuggestionChip b) => b.Description == description)).GetValueOrDefault(),
-                                                 Description = description
-                                             };
-        };
     }
     /// <summary>
     /// this() runs first, so the base constructor body sees the layout's BindingContext rather than
@@ -51,24 +49,10 @@ public partial class ZallariaAssistantView : ContentPage
     public ZallariaAssistantView(ZallariaAssistantViewModel viewModel) : this()
     {
         BindingContext = viewModel;
-        ChipCollectionView.ItemsSource = from engagement in viewModel.SessionSuggestions
-                                         select engagement.Description into description
-                                         let _ = 0
-                                         select new
-                                         {
-                                             IsChecked = ((BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions.Any((SuggestionChip b) => b.Description == description)).GetValueOrDefault(),
-                                             Description = description
-                                         };
+        ShowChips(viewModel);
         viewModel.SessionSuggestions.CollectionChanged += delegate
         {
-            ChipCollectionView.ItemsSource = from engagement in viewModel.SessionSuggestions
-                                             select engagement.Description into description
-                                             let _ = 0
-                                             select new
-                                             {
-                                                 IsChecked = ((BindingContext as ZallariaAssistantViewModel)?.SessionSuggestions.Any((SuggestionChip b) => b.Description == description)).GetValueOrDefault(),
-                                                 Description = description
-                                             };
+            ShowChips(viewModel);
         };
     }
 }

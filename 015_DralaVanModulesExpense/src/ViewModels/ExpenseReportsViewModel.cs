@@ -265,11 +265,6 @@ namespace DralaVan.Modules.Expense.ViewModels
                                 if (report.Status == ExpenseReport.ReportStatus.draft || report.Status == ExpenseReport.ReportStatus.denied || report.Status == ExpenseReport.ReportStatus.withdrawn)
                                 {
                                     ReportsdraftItems.Add(report);
-                                    // The collection is rebuilt from the running list after each
-                                    // added item, so the last assignment holds all drafts. All
-                                    // three lists are assigned again after the loop, even when
-                                    // empty.
-                                    DraftListItems = new ObservableCollection<ExpenseReport>(ReportsdraftItems);
                                 }
                             }
                             else if (stage == ExpenseReport.ReportStage.inApproval || stage == ExpenseReport.ReportStage.historical)
@@ -277,15 +272,14 @@ namespace DralaVan.Modules.Expense.ViewModels
                                 if (report.Status == ExpenseReport.ReportStatus.submitted || report.Status == ExpenseReport.ReportStatus.edited)
                                 {
                                     ReportsSubmittedItems.Add(report);
-                                    SubmittedListItems = new ObservableCollection<ExpenseReport>(ReportsSubmittedItems);
                                 }
                                 else if (report.Status == ExpenseReport.ReportStatus.approved || report.Status == ExpenseReport.ReportStatus.paid || report.Status == ExpenseReport.ReportStatus.exported || report.Status == ExpenseReport.ReportStatus.fullyApproved)
                                 {
                                     ReportsApprovedItems.Add(report);
-                                    ApprovedListItems = new ObservableCollection<ExpenseReport>(ReportsApprovedItems);
                                 }
                             }
                         }
+                        // All three lists are assigned after the loop, even when empty.
                         DraftListItems = new ObservableCollection<ExpenseReport>(ReportsdraftItems);
                         SubmittedListItems = new ObservableCollection<ExpenseReport>(ReportsSubmittedItems);
                         ApprovedListItems = new ObservableCollection<ExpenseReport>(ReportsApprovedItems);

@@ -33,7 +33,6 @@ public partial class NewReceiptViewModel : ViewModelBase
     private readonly IAlertsHelper _alertsHelper;
     private IExpense _expenseService;
     private readonly IToast _toastHelper;
-    private bool _uploadSucceeded;
     [ObservableProperty]
     private ReceiptImage _selectedReceipt;
 
@@ -134,11 +133,10 @@ public partial class NewReceiptViewModel : ViewModelBase
         }      
     }
 
-    private async Task UploadAttachment(ReceiptImage receipt)
+    private async Task<bool> UploadAttachment(ReceiptImage receipt)
     {
         try
         {
-            _uploadSucceeded = false;
             HasReceipts = false;
             var (response, responseModel) = await ReceiptsImageHelper.UploadReceipt(receipt, 0, _expenseClient);
             if (response.IsSuccessStatusCode)
@@ -168,7 +166,7 @@ public partial class NewReceiptViewModel : ViewModelBase
                 MainThread.BeginInvokeOnMainThread(() => receipt.Date = DateTime.UtcNow.ToString("MM/dd/yy"));
                 RefreshObj.IsNoRecordsTextVisible = false;
                 HasReceipts = true;
-                _uploadSucceeded = true;
+                return true;
             }
             else
             {
@@ -188,7 +186,8 @@ public partial class NewReceiptViewModel : ViewModelBase
             // This runs on success, failure and exception alike, so HasReceipts always ends true.
             HasReceipts = true;
         }
-        
+
+        return false;
     }
 
     private async Task<bool> UploadAttachment_Edit()
@@ -282,10 +281,9 @@ public partial class NewReceiptViewModel : ViewModelBase
             }
             else
             {
-                // UploadAttachment returns no status and logs its own exceptions, so its outcome is
-                // read from _uploadSucceeded; the success toast and navigation follow only a success.
-                await UploadAttachment(SelectedReceipt);
-                if (!_uploadSucceeded)
+                // UploadAttachment logs its own exceptions and tells whether the upload succeeded;
+                // the success toast and navigation follow only a success.
+                if (!await UploadAttachment(SelectedReceipt))
                 {
                     return;
                 }

@@ -114,9 +114,7 @@ public partial class ExpenseReports : ContentPage
         _viewModel.IsBusy = true;
         try
         {
-            var cancelTask = CancelSubmitRequest_Tapped();
-            await cancelTask;
-            bool isRequested = cancelTask.IsCompleted;
+            await CancelSubmitRequest_Tapped();
             await bottomSheet.DismissAsync();
         }
         finally
@@ -133,9 +131,7 @@ public partial class ExpenseReports : ContentPage
         _viewModel.IsBusy = true;
         try
         {
-            var deleteTask = DeleteReport_Tapped();
-            await deleteTask;
-            bool delete = deleteTask.IsCompletedSuccessfully;
+            await DeleteReport_Tapped();
             await bottomSheet.DismissAsync();
         }
         finally

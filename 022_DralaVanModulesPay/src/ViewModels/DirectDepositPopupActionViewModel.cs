@@ -172,7 +172,7 @@ public partial class DirectDepositPopupActionViewModel : ViewModelBase, IQueryAt
 
         _activityIndicator.ShowActivityIndicator();
 
-        HttpResponseMessage deactivateOrDeleteResult;
+        HttpResponseMessage deactivateOrDeleteResult = null;
 
         try
         {
@@ -192,17 +192,11 @@ public partial class DirectDepositPopupActionViewModel : ViewModelBase, IQueryAt
         }
         catch (Exception e)
         {
+            // A call that fails is answered below as a status other than success and BadRequest.
             _logger.ReportException(e);
-            _activityIndicator.HideActivityIndicator();
-            await GoBack();
-            await _alertsHelper.DisplayAlertAsync(
-                    TextHelper.GetText("Error"),
-                    TextHelper.GetText("UnknownError"),
-                    TextHelper.GetText("Ok"));
-            return;
         }
 
-        if (deactivateOrDeleteResult.IsSuccessStatusCode)
+        if (deactivateOrDeleteResult?.IsSuccessStatusCode == true)
         {
             // The body is read and discarded on success; only the status code decides the outcome.
             await ServiceHelper<DirectDeposit>.ReadResponse(deactivateOrDeleteResult);
@@ -212,7 +206,7 @@ public partial class DirectDepositPopupActionViewModel : ViewModelBase, IQueryAt
             // reloaded after the request is submitted.
             await Shell.Current.GoToAsync("../../");
         }
-        else if (deactivateOrDeleteResult.StatusCode == System.Net.HttpStatusCode.BadRequest)
+        else if (deactivateOrDeleteResult?.StatusCode == System.Net.HttpStatusCode.BadRequest)
         {
             var response = await ServiceHelper<PayErrorResponse>.ReadResponse(deactivateOrDeleteResult);
             _activityIndicator.HideActivityIndicator();
@@ -248,8 +242,8 @@ public partial class DirectDepositPopupActionViewModel : ViewModelBase, IQueryAt
         }
         else
         {
-            // For statuses other than success and BadRequest the popup closes before the alert,
-            // which is the reverse of the BadRequest branches.
+            // For a failed call and statuses other than success and BadRequest the popup closes
+            // before the alert, which is the reverse of the BadRequest branches.
             _activityIndicator.HideActivityIndicator();
             await GoBack();
             await _alertsHelper.DisplayAlertAsync(

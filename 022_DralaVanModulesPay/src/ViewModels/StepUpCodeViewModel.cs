@@ -108,27 +108,21 @@ namespace DralaVan.Modules.Pay.ViewModels
             // This path builds the service from the HCM auth client. The direct deposit path uses
             // the APIM client, so the two calls go through different clients.
             _service = _mobileAuthHcmClient.CreateService<IPay>();
-            var responseTask = _service.VerifyChallenge(request);
+            HttpResponseMessage response = null;
             try
             {
-                await responseTask;
+                response = await _service.VerifyChallenge(request);
             }
             catch (Exception)
             {
-                _activityIndicator?.HideActivityIndicator();
-                await _alertsHelper.DisplayAlertAsync(
-                    ResourceHelper.GetText("Error"),
-                    TextHelper.GetText("VerifyChallengeError"),
-                    ResourceHelper.GetText("Ok"));
-                return;
+                // A call that fails is answered below as a non-success status is.
             }
-            var response = await responseTask;
 
             // The spinner is hidden before the result is examined, so alerts and navigation are
             // not covered by it.
             _activityIndicator?.HideActivityIndicator();
 
-            if (response.IsSuccessStatusCode)
+            if (response?.IsSuccessStatusCode == true)
             {
                 // The body is a bare integer status code. 1 means verified, 3 means the account is
                 // locked, and 2 or any other value is treated as a failed attempt that may be
@@ -191,8 +185,8 @@ namespace DralaVan.Modules.Pay.ViewModels
             }
             else
             {
-                // A non-success HTTP status shows a generic error and keeps the entered number, so
-                // the user can send it again.
+                // A failed call or a non-success HTTP status shows a generic error and keeps the
+                // entered number, so the user can send it again.
                 await _alertsHelper.DisplayAlertAsync(
                     ResourceHelper.GetText("Error"),
                     TextHelper.GetText("VerifyChallengeError"),
@@ -227,25 +221,19 @@ namespace DralaVan.Modules.Pay.ViewModels
 
             // The direct deposit verification goes through the authenticated APIM client.
             _service = _apimClient.CreateService<IPay>();
-            var responseTask = _service.VerifyChallengeDirectDeposit(request);
+            HttpResponseMessage response = null;
             try
             {
-                await responseTask;
+                response = await _service.VerifyChallengeDirectDeposit(request);
             }
             catch (Exception)
             {
-                _activityIndicator?.HideActivityIndicator();
-                await _alertsHelper.DisplayAlertAsync(
-                    ResourceHelper.GetText("Error"),
-                    TextHelper.GetText("VerifyChallengeError"),
-                    ResourceHelper.GetText("Ok"));
-                return;
+                // A call that fails is answered below as a non-success status is.
             }
-            var response = await responseTask;
 
             _activityIndicator?.HideActivityIndicator();
 
-            if (response.IsSuccessStatusCode)
+            if (response?.IsSuccessStatusCode == true)
             {
                 // This endpoint returns a JSON boolean rather than a status code, so it has no
                 // locked-account outcome. Anything other than true leads to the retry prompt.

@@ -1,4 +1,5 @@
 using System;
+using System.Net.Http;
 using Prism.Commands;
 using Prism.Navigation;
 using Newtonsoft.Json;
@@ -129,21 +130,18 @@ namespace DralaVan.Modules.Pay.ViewModels
 			_activityIndicator?.ShowActivityIndicator();
 			var model = new StepupChallengeModel();
             model.Ssn = Ssn;
-			var verifyTask = Task.Run(() => _service.VerifyChallenge(model));
+			HttpResponseMessage response = null;
 			try
 			{
-				await verifyTask;
+				response = await _service.VerifyChallenge(model);
 			}
 			catch (Exception)
 			{
-				_activityIndicator?.HideActivityIndicator();
-				await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("Error"), TextHelper.GetText("VerifyChallengeError"), ResourceHelper.GetText("Ok"));
-				return;
+				// A call that fails is answered below as a non-success status is.
 			}
-			var response = verifyTask.Result;
 			// The indicator is hidden after the call completes or fails.
 			_activityIndicator?.HideActivityIndicator();
-			if (response.IsSuccessStatusCode)
+			if (response?.IsSuccessStatusCode == true)
             {
 				// The body must be a bare JSON integer. Any other content makes DeserializeObject
 				// throw here.

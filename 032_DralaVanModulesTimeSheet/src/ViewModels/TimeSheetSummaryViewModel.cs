@@ -74,13 +74,7 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
             {
                 RefreshObj.IsNoRecordsTextVisible = true;
                 RefreshObj.DataRefresh = false;
-                try
-                {
-                    await LoadData();
-                }
-                catch (Exception)
-                {
-                }
+                await TryLoadData();
             });
 
             _timeSheetApi = _mobileAuthHcmClient.CreateService<ITimeSheet>();
@@ -88,6 +82,12 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
 
 
         public async void OnNavigatedTo()
+        {
+            await TryLoadData();
+        }
+
+        // A load that fails leaves the summary as it is; nothing escapes to the async void callers.
+        private async Task TryLoadData()
         {
             try
             {

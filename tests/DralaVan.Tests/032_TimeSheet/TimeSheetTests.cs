@@ -104,28 +104,17 @@ namespace DralaVan.Tests.TimeSheet
         }
 
         [Fact]
-        public void PayPeriod_ApprovalRefusedShowsTheError()
+        public void PayPeriod_ApprovalRefusedShowsTheError() => WithAnswers("ApprovalRefused", server =>
         {
-            using var server = ApiServerHost.Start(0, null, DataFolder("ApprovalRefused"), ApiServerHost.DefaultDataFolder);
-            var config = _phone.Services.GetRequiredService<IAppConfiguration>();
-            var baseUrl = config.BaseUrl;
-            config.BaseUrl = server.BaseUrl;
-            try
-            {
-                var vm = OpenThisPayPeriod();
-                _phone.Run("tap Approve");
-                _phone.Run("tap Yes");
-                _phone.Settle();
+            var vm = OpenThisPayPeriod();
+            _phone.Run("tap Approve");
+            _phone.Run("tap Yes");
+            _phone.Settle();
 
-                Assert.Contains("[dialog] Time Sheet Approval Error", _phone.Run("show"));
-                _phone.Run("tap OK");
-                Assert.True(vm.IsTimeSheetApprovalAllowed);
-            }
-            finally
-            {
-                config.BaseUrl = baseUrl;
-            }
-        }
+            Assert.Contains("[dialog] Time Sheet Approval Error", _phone.Run("show"));
+            _phone.Run("tap OK");
+            Assert.True(vm.IsTimeSheetApprovalAllowed);
+        });
 
         // Runs the steps against a stand-in server that answers from the named folder first.
         private void WithAnswers(string folder, Action<RunningApiServer> steps)
