@@ -19,9 +19,12 @@ namespace DralaVan.Tests.Start
     {
         private const string SettingsServer = "http://127.0.0.1:5080";
 
+        /// <summary>A folder the stand-in reads before its sample data, for a test's own answers.</summary>
+        public static readonly string Answers = Directory.CreateTempSubdirectory().FullName;
+
         private static readonly Lazy<(Phone phone, RunningApiServer server)> _app = new(() =>
         {
-            var server = ApiServerHost.Start();
+            var server = ApiServerHost.Start(0, null, Answers, ApiServerHost.DefaultDataFolder);
             var phone = Phone.Start(MauiProgram.CreateMauiApp, services =>
             {
                 // The settings file points at the stand-in's usual port; here it runs on a free one.

@@ -1,6 +1,8 @@
+using ApiServer;
 using DralaVan.Host;
 using DralaVan.Modules.Schedule.ViewModels;
 using DralaVan.Tests.Start;
+using Newtonsoft.Json.Linq;
 
 namespace DralaVan.Tests.Schedule
 {
@@ -43,16 +45,43 @@ namespace DralaVan.Tests.Schedule
         /// <summary>
         /// The Schedule tab on the sample week, on the given tab (0 my schedule, 1 pick up, 2 team).
         /// </summary>
-        private static string OpenScheduleTab(int tab = 0)
+        private static string OpenScheduleTab(int tab = 0, DateTime? week = null)
         {
             Home();
             Phone.Run("goto //MainTabBar/Schedule");
             var vm = Vm<ScheduleViewModel>();
             Phone.Run("tap " + vm.Tabs[tab].Title);
-            OnUi(() => vm.SelectedDate = SampleWeek);
+            OnUi(() => vm.SelectedDate = week ?? SampleWeek);
             // Pulled down, as the user refreshes the list.
             OnUi(() => vm.RefreshPageCommand.Execute(null));
             return Phone.Run("show");
+        }
+
+        /// <summary>
+        /// Runs the steps with the stand-in's sample shifts moved on by whole weeks into a week still
+        /// to come, as a shift is traded, covered or dropped only before it starts. The steps get
+        /// the label of that week's Monday shift.
+        /// </summary>
+        private static void WithUpcomingWeek(Action<string> steps)
+        {
+            var week = SampleWeek.AddDays(7 * ((DateTime.Today - SampleWeek).Days / 7 + 1));
+            const string file = "GET/paycorschedulingwrapper/Schedule/mySchedule.json";
+            var shifts = JArray.Parse(File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, file)));
+            foreach (var shift in shifts)
+                foreach (var key in new[] { "startAt", "endAt" })
+                    shift[key] = ((DateTime)shift[key]).Add(week - SampleWeek);
+            var answer = Path.Combine(TestApp.Answers, file);
+            Directory.CreateDirectory(Path.GetDirectoryName(answer));
+            File.WriteAllText(answer, shifts.ToString());
+            try
+            {
+                OpenScheduleTab(0, week);
+                steps(week.ToString("ddd, MMM d", System.Globalization.CultureInfo.GetCultureInfo("en-US")));
+            }
+            finally
+            {
+                File.Delete(answer);
+            }
         }
 
         [Fact]
@@ -67,10 +96,9 @@ namespace DralaVan.Tests.Schedule
         }
 
         [Fact]
-        public void ShiftDetails_DropRequestIsSentForTheShift()
+        public void ShiftDetails_DropRequestIsSentForTheShift() => WithUpcomingWeek(monday =>
         {
-            OpenScheduleTab();
-            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap " + monday);
             Assert.StartsWith("== ShiftDetailsView", Phone.Run("show"));
 
             Phone.Run("tap Drop shift");
@@ -80,13 +108,12 @@ namespace DralaVan.Tests.Schedule
             var body = Sent("POST", "/paycorschedulingwrapper/requests/drop");
             Assert.Contains("00000000-0000-0000-0000-00000000c001", body);
             Assert.Contains("Sick", body);
-        }
+        });
 
         [Fact]
-        public void ShiftDetails_CoverRequestGoesToTheChosenCoworker()
+        public void ShiftDetails_CoverRequestGoesToTheChosenCoworker() => WithUpcomingWeek(monday =>
         {
-            OpenScheduleTab();
-            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap " + monday);
             Phone.Run("tap Cover shift");
             Phone.Run("tap Sam Worker");
             Phone.Run("tap Next");
@@ -95,13 +122,12 @@ namespace DralaVan.Tests.Schedule
 
             var body = Sent("POST", "/paycorschedulingwrapper/requests/cover");
             Assert.Contains("00000000-0000-0000-0000-000000007002", body);
-        }
+        });
 
         [Fact]
-        public void CoverRequest_WithNoCoworkerChosen_SaysSoAndSendsNothing()
+        public void CoverRequest_WithNoCoworkerChosen_SaysSoAndSendsNothing() => WithUpcomingWeek(monday =>
         {
-            OpenScheduleTab();
-            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap " + monday);
             Phone.Run("tap Cover shift");
             Phone.Run("tap Next");
 
@@ -109,13 +135,12 @@ namespace DralaVan.Tests.Schedule
             Phone.Run("back");
             Assert.Contains("No employee selected", screen);
             Assert.DoesNotContain(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/requests/cover"));
-        }
+        });
 
         [Fact]
-        public void ShiftDetails_TradeRequestOffersTheChosenShift()
+        public void ShiftDetails_TradeRequestOffersTheChosenShift() => WithUpcomingWeek(monday =>
         {
-            OpenScheduleTab();
-            Phone.Run("tap Mon, Dec 14");
+            Phone.Run("tap " + monday);
             Phone.Run("tap Trade shift");
             Assert.Contains("Sam Worker", Phone.Run("show"));
             Sent("GET", "/paycorschedulingwrapper/requests/tradeshifts/period");
@@ -125,7 +150,7 @@ namespace DralaVan.Tests.Schedule
             Phone.Run("tap Send request");
 
             Assert.Contains("00000000-0000-0000-0000-00000000c012", Sent("POST", "/paycorschedulingwrapper/requests/trade"));
-        }
+        });
 
         [Fact]
         public void PickUp_ListsOfferedShiftsAndPicksUpACover()
