@@ -25,7 +25,7 @@ namespace DralaVan.Shared.Behaviors
             // Only one character goes per pass, but setting Text raises TextChanged again, so it
             // repeats until the text fits: MaxLength 5 with pasted "abcdefgh" ends as "abcde".
             // With MaxLength left at 0, every typed character is removed.
-            if (entry.Text.Length > MaxLength)
+            if (entry.Text != null && entry.Text.Length > MaxLength)
             {
                 var text = entry.Text;
                 text = text.Remove(text.Length - 1);
