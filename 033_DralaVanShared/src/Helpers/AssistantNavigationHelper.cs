@@ -45,9 +45,10 @@ public class AssistantNavigationHelper : IAssistantNavigationHelper
         {
             var uri = new Uri(e.ToString());
             var queryStringDict = HttpUtility.ParseQueryString(uri.Query).ToDictionary();
-            // Throws KeyNotFoundException when the link has no "route" parameter; this runs
-            // outside the try, so the exception escapes the async void method.
-            var route = queryStringDict["route"] as string;
+            // Route is null when the link has no "route" parameter; navigation then fails
+            // inside the try below, which shows the alert.
+            queryStringDict.TryGetValue("route", out var routeValue);
+            var route = routeValue as string;
 
             _logger.TrackEvent("ZallariaAssistant - Clicked on Navigation Link", new Dictionary<string, string>
             {
@@ -121,8 +122,10 @@ public class AssistantNavigationHelper : IAssistantNavigationHelper
             _alertsHelper = alertsHelper;
             var uri = new Uri(e.ToString());
             var queryStringDict = HttpUtility.ParseQueryString(uri.Query).ToDictionary();
-            var chunkId = queryStringDict["id"] as string;
-            var partitionNumber = queryStringDict["partitionNumber"] as string;
+            queryStringDict.TryGetValue("id", out var chunkIdValue);
+            queryStringDict.TryGetValue("partitionNumber", out var partitionNumberValue);
+            var chunkId = chunkIdValue as string;
+            var partitionNumber = partitionNumberValue as string;
 
             MainThread.BeginInvokeOnMainThread(async () => //Page has some redraw issues after the rating popup  
             {
