@@ -22,7 +22,7 @@ namespace DralaVan.Shared.Helpers
         private readonly ILogger _logger;
         private readonly IImageResizeHelper _imageResizeHelper;
         /// <summary>
-        /// Stays set between calls: it is reset only when a later sheet choice matches no option.
+        /// Holds the delete choice of the current call only: it is reset at the start of each call.
         /// </summary>
         private bool isConfirmDelete;
 
@@ -47,6 +47,7 @@ namespace DralaVan.Shared.Helpers
             string localFilePath = string.Empty;
             FileResult photo = null;
             FileResult result = null;
+            isConfirmDelete = false;
 
             try
             {
