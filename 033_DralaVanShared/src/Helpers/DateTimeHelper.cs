@@ -326,7 +326,7 @@ namespace DralaVan.Shared.Helpers
                 {
                     timeSpan = string.Format("4w", completeTimeSpentSofar.Days);
                 }
-                else if (completeTimeSpentSofar.TotalDays >= 31)
+                else if (completeTimeSpentSofar.TotalDays > 30)
                 {
                     if (isComment)
                         timeSpan = date.GetValueOrDefault().ToShortDateString();
@@ -435,6 +435,10 @@ namespace DralaVan.Shared.Helpers
         {
             var totalSpan = new TimeSpan(0, 0, 0, 0);
             var shiftDuration = endAt.TimeOfDay - startAt.TimeOfDay;
+            if (shiftDuration < TimeSpan.Zero)
+            {
+                shiftDuration += TimeSpan.FromDays(1);
+            }
             if ((int)shiftDuration.TotalHours < breakRule.MinimumHours)
             {
                 return totalSpan;

@@ -56,6 +56,7 @@ public class SharedRulesTests
         var rule = new BreakRule { MinimumHours = 6, BreakInMinutes = 30 };
         Assert.Equal(TimeSpan.Zero, DateTimeHelper.GetBreaksDurationForBreakRule(rule, new DateTime(2026, 1, 5, 9, 0, 0), new DateTime(2026, 1, 5, 14, 59, 0)));
         Assert.Equal(TimeSpan.FromMinutes(30), DateTimeHelper.GetBreaksDurationForBreakRule(rule, new DateTime(2026, 1, 5, 9, 0, 0), new DateTime(2026, 1, 5, 15, 0, 0)));
+        Assert.Equal(TimeSpan.FromMinutes(30), DateTimeHelper.GetBreaksDurationForBreakRule(rule, new DateTime(2026, 1, 5, 22, 0, 0), new DateTime(2026, 1, 6, 6, 0, 0)));
         Assert.Equal(new DateTime(2026, 1, 4), new DateTime(2026, 1, 7, 13, 0, 0).WeekStartDate(DayOfWeek.Sunday));
         Assert.Equal(new DateTime(1970, 1, 1, 0, 0, 1, DateTimeKind.Utc), DateTimeHelper.FromUnixTime(1000));
         Assert.Equal(("2.67", "0.29"), (new AppUtil().TruncateToTwoDecimals(2.679), new AppUtil().TruncateToTwoDecimals(0.29)));
