@@ -80,11 +80,19 @@ namespace DralaVan.Shared.Helpers
                     return null;
                 }
 
-                using (var newFile = File.Create(filename))
+                try
                 {
-                    //Copying content from source to destination
-                    var data = await response.Content.ReadAsStreamAsync();
-                    await data.CopyToAsync(newFile);
+                    using (var newFile = File.Create(filename))
+                    {
+                        //Copying content from source to destination
+                        var data = await response.Content.ReadAsStreamAsync();
+                        await data.CopyToAsync(newFile);
+                    }
+                }
+                catch
+                {
+                    File.Delete(filename);
+                    throw;
                 }
 
                 return filename;
