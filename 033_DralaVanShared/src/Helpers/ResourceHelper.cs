@@ -58,7 +58,7 @@ namespace DralaVan.Shared.Helpers
         public static System.Reflection.Assembly GetNamespace(IServiceProvider serviceProvider)
         {
             var targetProvider = serviceProvider.GetService(typeof(IProvideValueTarget)) as IProvideValueTarget;
-            var targetObject = targetProvider.GetType().GetProperty("Xamarin.Forms.Xaml.IProvideParentValues.ParentObjects", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var targetObject = targetProvider.GetType().GetProperty("Microsoft.Maui.Controls.Xaml.IProvideParentValues.ParentObjects", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
             if (targetObject != null)
             {
