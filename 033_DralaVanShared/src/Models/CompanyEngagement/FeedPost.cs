@@ -242,7 +242,7 @@ namespace DralaVan.Shared.Models.CompanyEngagement
             {
                 // For type 6 with a group name "Design", this gives " • Design". Every other case
                 // gives an empty string.
-                _formatedGroupName =!string.IsNullOrEmpty(GroupName) && PostTypeId == 6 ? string.Format("{0}" + GroupName, " • ") : string.Empty;
+                _formatedGroupName =!string.IsNullOrEmpty(GroupName) && PostTypeId == 6 ? string.Format("{0}{1}", " • ", GroupName) : string.Empty;
                 return _formatedGroupName;
             }
             set => SetProperty(ref _formatedGroupName, value, nameof(FormatedGroupName));
