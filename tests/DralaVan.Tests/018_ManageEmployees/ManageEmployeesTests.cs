@@ -67,6 +67,30 @@ namespace DralaVan.Tests.ManageEmployees
         }
 
         [Fact]
+        public void TimeCard_PeriodsWithoutHourDetails_OpenWithNoHours()
+        {
+            const string file = "GET/TimePrivate/v2/clients/_/employees/_/EmployeePayPeriodReview.json";
+            var review = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(ApiServer.ApiServerHost.DefaultDataFolder, file)));
+            foreach (var period in new[] { "CurrentEmployeePayPeriod", "PreviousEmployeePayPeriod" })
+                ((Newtonsoft.Json.Linq.JObject)review[period]).Remove("HourDetails");
+            var answer = Path.Combine(TestApp.Answers, file);
+            Directory.CreateDirectory(Path.GetDirectoryName(answer));
+            File.WriteAllText(answer, review.ToString());
+            try
+            {
+                var (phone, vm) = OpenSam();
+                phone.Run("tap Time card");
+
+                Assert.DoesNotContain("32.00 hrs", phone.Run("show"));
+                Assert.False(vm.TimeCard.TimeCardPayPeriodDetails.CurrentPayPeriod.HasAnyHours);
+            }
+            finally
+            {
+                File.Delete(answer);
+            }
+        }
+
+        [Fact]
         public void FailedPayRateAndTimeOffCalls_HidePayRatesAndShowTheRetryView()
         {
             using var server = ApiServer.ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "018_ManageEmployees", "data", "Failing"), ApiServer.ApiServerHost.DefaultDataFolder);

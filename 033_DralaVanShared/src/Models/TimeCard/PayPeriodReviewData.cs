@@ -95,7 +95,7 @@ namespace DralaVan.Shared.Models.TimeCard
         /// This returns the same list instance as MissedPunchDetails.
         /// </summary>
         public List<PunchData> MissedPunches => MissedPunchDetails;
-        public int NumberOfMissedPunches => MissedPunches.Count;
+        public int NumberOfMissedPunches => MissedPunches?.Count ?? 0;
 		public string MissedPunchesDisplay => $"{NumberOfMissedPunches} " +
 											$"{(NumberOfMissedPunches > 1 ? ResourceHelper.GetText("MissedPunchRequests") : ResourceHelper.GetText("MissedPunchRequest"))}";
 
@@ -142,7 +142,7 @@ namespace DralaVan.Shared.Models.TimeCard
             get
             {
                 List<Tuple<string, string, double, string>> eCodes = new List<Tuple<string, string, double, string>>();
-                foreach(var earning in this.HourDetails)
+                foreach(var earning in this.HourDetails ?? new List<DepartmentHourEarning>())
                 {
                     foreach(var eCode in earning.HourEarnings)
                     {
