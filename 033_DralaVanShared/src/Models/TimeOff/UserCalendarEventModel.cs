@@ -211,9 +211,9 @@ namespace DralaVan.Shared.Models.TimeOff
         }
         public bool IsListDateVisible { get; set; }
         /// <summary>
-        /// Abbreviated day name in the captured culture for the list's date column.
+        /// Abbreviated day name in the captured culture, or the current culture if none, for the list's date column.
         /// </summary>
-        public string ListDateDayName => _culture.DateTimeFormat.GetAbbreviatedDayName(CalendarDate.DayOfWeek);
+        public string ListDateDayName => (_culture ?? CultureInfo.CurrentCulture).DateTimeFormat.GetAbbreviatedDayName(CalendarDate.DayOfWeek);
         public int ListDateDayNumber => CalendarDate.Day;
         /// <summary>
         /// Compares dates as short-date strings in the current culture, so only the calendar day of
