@@ -163,12 +163,17 @@ namespace Sdk.Alsato.IO
         }
 
         /// <summary>
-        /// Returns null when the selected tab is a NavigationPage or another container.
+        /// Descends into the selected tab when it is a NavigationPage or another container.
         /// </summary>
         private static ContentPage GetCurrentContentPage(this TabbedPage tabbed)
         {
             // current page could potentially be NavigationPage if a tab goes to another page
-            return tabbed.CurrentPage as ContentPage;
+            if (tabbed.CurrentPage == null)
+            {
+                return null;
+            }
+
+            return GetCurrentContentPage(tabbed.CurrentPage) as ContentPage;
         }
 
         /// <summary>
