@@ -106,6 +106,14 @@ namespace Twilio.Conversations {
             JNIEnv.DeleteLocalRef (__h);
         }
 
+        protected override void Dispose (bool disposing)
+        {
+            if (this.class_ref != IntPtr.Zero)
+                JNIEnv.DeleteGlobalRef (this.class_ref);
+            this.class_ref = IntPtr.Zero;
+            base.Dispose (disposing);
+        }
+
         /// <summary>
         /// Cached per type and built on the first request. The null check takes no lock, so two
         /// threads may each build one delegate; both wrap the same method and the last write stays.
