@@ -80,6 +80,14 @@ namespace Twilio.Conversations {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		/// <summary>
 		/// Kept in a static field so one delegate is created and stays reachable. If it were
 		/// collected, the function pointer made from it would no longer be valid.
