@@ -120,6 +120,14 @@ namespace Twilio.Conversations {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		private static Delegate cb_onSuccess_Ljava_lang_Object_;
 		/// <summary>
 		/// Per instance, because the id comes from this object's class_ref.

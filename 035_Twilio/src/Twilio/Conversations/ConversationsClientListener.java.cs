@@ -96,6 +96,14 @@ namespace Twilio.Conversations
             JNIEnv.DeleteLocalRef (local_ref);
         }
 
+        protected override void Dispose (bool disposing)
+        {
+            if (this.class_ref != IntPtr.Zero)
+                JNIEnv.DeleteGlobalRef (this.class_ref);
+            this.class_ref = IntPtr.Zero;
+            base.Dispose (disposing);
+        }
+
         /// <summary>
         /// Callback for OnAddedToConversationNotification.
         /// </summary>

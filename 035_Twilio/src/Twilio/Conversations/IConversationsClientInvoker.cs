@@ -73,6 +73,14 @@ namespace Twilio.Conversations
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		/// <summary>
 		/// The interface class itself, resolved from _members. It is used only by Validate for the
 		/// instanceof test, so a handle of any implementing class passes.

@@ -82,6 +82,14 @@ namespace Twilio.Conversations
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		/// <summary>
 		/// Method IDs start at zero and are looked up once per instance on first use. Zero is the
 		/// only "not yet resolved" marker.

@@ -105,6 +105,14 @@ namespace Twilio.Conversations
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate? cb_onSuccess;
 #pragma warning disable 0169
 		static Delegate GetOnSuccessHandler ()
