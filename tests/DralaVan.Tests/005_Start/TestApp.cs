@@ -40,6 +40,25 @@ namespace DralaVan.Tests.Start
         public static RunningApiServer Server => _app.Value.server;
 
         /// <summary>
+        /// Runs the steps while the stand-in answers <paramref name="file"/> (a path under its data
+        /// folder) with <paramref name="text"/> instead of its sample data.
+        /// </summary>
+        public static void WithAnswer(string file, string text, Action steps)
+        {
+            var answer = Path.Combine(Answers, file);
+            Directory.CreateDirectory(Path.GetDirectoryName(answer));
+            File.WriteAllText(answer, text);
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                File.Delete(answer);
+            }
+        }
+
+        /// <summary>
         /// The state sign-in leaves (session, credentials, the sample employee's client), with the
         /// app back on the login page and the server's record cleared.
         /// </summary>

@@ -73,21 +73,14 @@ namespace DralaVan.Tests.ManageEmployees
             var review = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(ApiServer.ApiServerHost.DefaultDataFolder, file)));
             foreach (var period in new[] { "CurrentEmployeePayPeriod", "PreviousEmployeePayPeriod" })
                 ((Newtonsoft.Json.Linq.JObject)review[period]).Remove("HourDetails");
-            var answer = Path.Combine(TestApp.Answers, file);
-            Directory.CreateDirectory(Path.GetDirectoryName(answer));
-            File.WriteAllText(answer, review.ToString());
-            try
+            TestApp.WithAnswer(file, review.ToString(), () =>
             {
                 var (phone, vm) = OpenSam();
                 phone.Run("tap Time card");
 
                 Assert.DoesNotContain("32.00 hrs", phone.Run("show"));
                 Assert.False(vm.TimeCard.TimeCardPayPeriodDetails.CurrentPayPeriod.HasAnyHours);
-            }
-            finally
-            {
-                File.Delete(answer);
-            }
+            });
         }
 
         [Fact]

@@ -70,18 +70,11 @@ namespace DralaVan.Tests.Schedule
             foreach (var shift in shifts)
                 foreach (var key in new[] { "startAt", "endAt" })
                     shift[key] = ((DateTime)shift[key]).Add(week - SampleWeek);
-            var answer = Path.Combine(TestApp.Answers, file);
-            Directory.CreateDirectory(Path.GetDirectoryName(answer));
-            File.WriteAllText(answer, shifts.ToString());
-            try
+            TestApp.WithAnswer(file, shifts.ToString(), () =>
             {
                 OpenScheduleTab(0, week);
                 steps(week.ToString("ddd, MMM d", System.Globalization.CultureInfo.GetCultureInfo("en-US")));
-            }
-            finally
-            {
-                File.Delete(answer);
-            }
+            });
         }
 
         [Fact]
