@@ -22,7 +22,7 @@ namespace DralaVan.Modules.Pay.Views
 
 
 		#region DataTemplates
-		private sealed partial class i
+		private sealed partial class ComparisonRowTemplate
 		{
 			/// <summary>
 			/// Builds one comparison row in code: a five-column grid whose first row holds code,

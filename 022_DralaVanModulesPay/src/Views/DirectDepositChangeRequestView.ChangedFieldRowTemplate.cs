@@ -8,7 +8,7 @@ using DralaVan.Modules.Pay.Models;
 
 public partial class DirectDepositChangeRequestView : ContentPage
 {
-    private sealed partial class bs
+    private sealed partial class ChangedFieldRowTemplate
     {
         /// <summary>
         /// Builds one row of the change list: the field name, a gray header naming the current and

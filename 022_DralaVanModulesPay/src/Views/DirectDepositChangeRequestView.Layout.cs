@@ -163,7 +163,7 @@ namespace DralaVan.Modules.Pay.Views
 			}
 			UpdateRequestDeatilsInformationList = informationList;
 			informationList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PendingRequestDetails"));
-			BindableLayout.SetItemTemplate(informationList, new DataTemplate(new bs().LoadDataTemplate));
+			BindableLayout.SetItemTemplate(informationList, new DataTemplate(new ChangedFieldRowTemplate().LoadDataTemplate));
 			detailsPageLayout.Children.Add(informationList);
 
 			mainStackLayout.Children.Add(detailsPageLayout);

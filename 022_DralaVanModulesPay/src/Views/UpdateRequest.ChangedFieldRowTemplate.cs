@@ -8,7 +8,7 @@ namespace DralaVan.Modules.Pay.Views;
 
 partial class UpdateRequest
 {
-    private sealed partial class cr
+    private sealed partial class ChangedFieldRowTemplate
     {
         /// <summary>
         /// Builds one row for a single ChangedField; the bindings resolve against whatever item the

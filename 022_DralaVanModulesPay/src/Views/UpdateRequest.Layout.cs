@@ -117,7 +117,7 @@ public partial class UpdateRequest : ContentPage
         };
         UpdateRequestDeatilsInformationList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PendingRequestDetails"));
         BindableLayout.SetItemTemplate(UpdateRequestDeatilsInformationList,
-            new DataTemplate(new cr().LoadDataTemplate));
+            new DataTemplate(new ChangedFieldRowTemplate().LoadDataTemplate));
 
         var okButton = new Button
         {
