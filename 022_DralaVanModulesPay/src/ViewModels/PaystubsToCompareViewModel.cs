@@ -88,7 +88,7 @@ namespace DralaVan.Modules.Pay.ViewModels
         public void ApplyQueryAttributes(IDictionary<string, object> query)
         {
             // A missing or mistyped "selectedPaystub" leaves the base null.
-            BasePayStubSelected = (query.TryGetValue("selectedPaystub", out var obj) ? obj : null) as PayStubModel;
+            BasePayStubSelected = (query.TryGetValue("selectedPaystub", out var paystub) ? paystub : null) as PayStubModel;
             LoadData();
         }
     }

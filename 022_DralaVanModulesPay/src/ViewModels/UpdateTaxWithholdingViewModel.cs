@@ -52,7 +52,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 		{
 			EmployeeTaxDetail = query.TryGetValue("employeeTaxDetail", out var tax) ? tax as EmployeeTax : null;
 			GlobalTaxWithholdingRecord = query.TryGetValue("globalTaxWithholdingRecord", out var form) ? form as GlobalTaxWithholdingForm : null;
-			var history = query.TryGetValue("employeeTaxHistory", out var h) ? h as EmployeeTaxWithholding : null;
+			var history = query.TryGetValue("employeeTaxHistory", out var taxHistory) ? taxHistory as EmployeeTaxWithholding : null;
 
 			// The form starts from the election in force.
 			EmployeeTaxWithholding = new UpdateEmployeeTaxWithholding

@@ -33,21 +33,21 @@ public partial class AddEditDirectDepositAccountView : ContentPage
     private void RateUnfocused(object sender, FocusEventArgs e)
     {
 
-        var tmpEntry = sender as Entry;
+        var entry = sender as Entry;
 
-        if(tmpEntry is not null)
+        if(entry is not null)
         {
-            if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            if (!string.IsNullOrWhiteSpace(entry?.Text))
             {
                 // Trim removes % only at the ends, then the value shows two decimals: "12.5%"
                 // becomes "12.50%". Parsing follows the current culture.
-                if (decimal.TryParse(tmpEntry.Text.Trim('%'), out var rate))
-                    tmpEntry.Text = $"{rate:#0.00}%";
+                if (decimal.TryParse(entry.Text.Trim('%'), out var rate))
+                    entry.Text = $"{rate:#0.00}%";
             }
             else
             {
                 // decimal.Zero formats as "0", so an empty field shows "0%".
-                tmpEntry.Text = $"{decimal.Zero}%";
+                entry.Text = $"{decimal.Zero}%";
             }
         }
 
@@ -56,14 +56,14 @@ public partial class AddEditDirectDepositAccountView : ContentPage
 
     void Ratefocused(object sender, FocusEventArgs e)
     {
-        var tmpEntry = sender as Entry;
+        var entry = sender as Entry;
 
-        if (tmpEntry is not null)
+        if (entry is not null)
         {
-            if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            if (!string.IsNullOrWhiteSpace(entry?.Text))
             {
                 // Sign removed so the user edits only the number; losing focus adds it back.
-                tmpEntry.Text = $"{tmpEntry.Text.Trim('%')}";
+                entry.Text = $"{entry.Text.Trim('%')}";
             }
            
         }
@@ -74,20 +74,20 @@ public partial class AddEditDirectDepositAccountView : ContentPage
     private void AmountUnfocused(object sender, FocusEventArgs e)
     {
 
-        var tmpEntry = sender as Entry;
+        var entry = sender as Entry;
 
-        if (tmpEntry is not null)
+        if (entry is not null)
         {
-            if (!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            if (!string.IsNullOrWhiteSpace(entry?.Text))
             {
                 // "$7" or "7" becomes "$7.00".
-                if (decimal.TryParse(tmpEntry.Text.Trim('$'), out var amount))
-                    tmpEntry.Text = string.Format("${0:#0.00}", amount);
+                if (decimal.TryParse(entry.Text.Trim('$'), out var amount))
+                    entry.Text = string.Format("${0:#0.00}", amount);
             }
             else
             {
                 // An empty field shows "$0.00".
-                tmpEntry.Text = string.Format("${0:#0.00}",decimal.Zero);
+                entry.Text = string.Format("${0:#0.00}",decimal.Zero);
                 
             }
            
@@ -97,13 +97,13 @@ public partial class AddEditDirectDepositAccountView : ContentPage
 
     void Amountfocused(object sender, FocusEventArgs e)
     {
-        var tmpEntry = sender as Entry;
+        var entry = sender as Entry;
 
-        if (tmpEntry is not null)
+        if (entry is not null)
         {
-            if(!string.IsNullOrWhiteSpace(tmpEntry?.Text))
+            if(!string.IsNullOrWhiteSpace(entry?.Text))
             {
-                tmpEntry.Text = $"{tmpEntry.Text.Trim('$')}";
+                entry.Text = $"{entry.Text.Trim('$')}";
             }
            
         }

@@ -19,20 +19,20 @@ public partial class Pay : ContentPage
     private object LoadDataTemplate()
     {
         TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
-        Label label = new Label();
-        SvgCachedImage svgCachedImage = new SvgCachedImage();
-        StackLayout stackLayout = new StackLayout();
-        BoxView boxView = new BoxView();
-        StackLayout stackLayout2 = new StackLayout();
-        stackLayout2.Padding = new Thickness(0);
-        stackLayout2.AutomationId = "slPaystubListItem";
-        stackLayout2.HorizontalOptions = LayoutOptions.Fill;
-        stackLayout2.Orientation = StackOrientation.Vertical;
-        stackLayout2.Spacing = 0;
-        stackLayout2.VerticalOptions = LayoutOptions.Center;
-        stackLayout.Padding = new Thickness(24, 14);
-        stackLayout.Orientation = StackOrientation.Horizontal;
-        stackLayout.Spacing = 0;
+        Label dateLabel = new Label();
+        SvgCachedImage chevronImage = new SvgCachedImage();
+        StackLayout rowLayout = new StackLayout();
+        BoxView separator = new BoxView();
+        StackLayout itemLayout = new StackLayout();
+        itemLayout.Padding = new Thickness(0);
+        itemLayout.AutomationId = "slPaystubListItem";
+        itemLayout.HorizontalOptions = LayoutOptions.Fill;
+        itemLayout.Orientation = StackOrientation.Vertical;
+        itemLayout.Spacing = 0;
+        itemLayout.VerticalOptions = LayoutOptions.Center;
+        rowLayout.Padding = new Thickness(24, 14);
+        rowLayout.Orientation = StackOrientation.Horizontal;
+        rowLayout.Spacing = 0;
         // The row's binding context is the stub, so the command is bound through the named page
         // view "vwPay" and its BindingContext. If that name is not found, the source is null and
         // tapping does nothing.
@@ -42,24 +42,24 @@ public partial class Pay : ContentPage
         tapGestureRecognizer.NumberOfTapsRequired = 1;
         // The gesture sits on the inner horizontal stack, so taps on the separator line do not
         // navigate.
-        stackLayout.GestureRecognizers.Add(tapGestureRecognizer);
-        label.SetBinding(Element.AutomationIdProperty, new Binding("FormattedDate", stringFormat: "FormattedDate {0}"));
-        label.SetValue(VisualElement.StyleProperty, FindStaticResource("H4"));
-        label.SetBinding(Label.TextProperty, new Binding("FormattedDate"));
-        stackLayout.Children.Add(label);
-        svgCachedImage.SetValue(FFImageLoading.Maui.CachedImage.AspectProperty, Microsoft.Maui.Aspect.AspectFit);
-        svgCachedImage.SetValue(VisualElement.HeightRequestProperty, 15d);
+        rowLayout.GestureRecognizers.Add(tapGestureRecognizer);
+        dateLabel.SetBinding(Element.AutomationIdProperty, new Binding("FormattedDate", stringFormat: "FormattedDate {0}"));
+        dateLabel.SetValue(VisualElement.StyleProperty, FindStaticResource("H4"));
+        dateLabel.SetBinding(Label.TextProperty, new Binding("FormattedDate"));
+        rowLayout.Children.Add(dateLabel);
+        chevronImage.SetValue(FFImageLoading.Maui.CachedImage.AspectProperty, Microsoft.Maui.Aspect.AspectFit);
+        chevronImage.SetValue(VisualElement.HeightRequestProperty, 15d);
         // EndAndExpand takes up the leftover width, which pushes the chevron to the right edge
         // after the date label.
-        svgCachedImage.SetValue(View.HorizontalOptionsProperty, LayoutOptions.EndAndExpand);
-        svgCachedImage.SetValue(FFImageLoading.Maui.CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
-        svgCachedImage.SetValue(View.VerticalOptionsProperty, LayoutOptions.Center);
-        svgCachedImage.SetValue(VisualElement.WidthRequestProperty, 9d);
-        stackLayout.Children.Add(svgCachedImage);
-        stackLayout2.Children.Add(stackLayout);
-        boxView.SetValue(VisualElement.StyleProperty, FindStaticResource("Gray_Separator"));
-        stackLayout2.Children.Add(boxView);
-        return stackLayout2;
+        chevronImage.SetValue(View.HorizontalOptionsProperty, LayoutOptions.EndAndExpand);
+        chevronImage.SetValue(FFImageLoading.Maui.CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
+        chevronImage.SetValue(View.VerticalOptionsProperty, LayoutOptions.Center);
+        chevronImage.SetValue(VisualElement.WidthRequestProperty, 9d);
+        rowLayout.Children.Add(chevronImage);
+        itemLayout.Children.Add(rowLayout);
+        separator.SetValue(VisualElement.StyleProperty, FindStaticResource("Gray_Separator"));
+        itemLayout.Children.Add(separator);
+        return itemLayout;
     }
 
     /// <summary>
