@@ -276,39 +276,38 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 
 			if (BenefitDetailsModel?.BenefitDetailsListItem != null)
 			{
-				foreach (var i in BenefitDetailsModel.BenefitDetailsListItem)
+				foreach (var detailItem in BenefitDetailsModel.BenefitDetailsListItem)
 				{
 					// A provider phone number is moved out of the facts list and shown as a
 					// dialable resource; blank numbers are dropped altogether.
-					if (i.PropertyName == ProviderPhoneNumber)
+					if (detailItem.PropertyName == ProviderPhoneNumber)
 					{
-						if (!string.IsNullOrWhiteSpace(i.PropertyValue))
+						if (!string.IsNullOrWhiteSpace(detailItem.PropertyValue))
 						{
-							resourceList.Add(new BenefitDetailsResourceViewModel(_logger, new Models.BenefitDetailsResource { ResourceName = i.PropertyName, Url = i.PropertyValue, IsResource = false }));
+							resourceList.Add(new BenefitDetailsResourceViewModel(_logger, new Models.BenefitDetailsResource { ResourceName = detailItem.PropertyName, Url = detailItem.PropertyValue, IsResource = false }));
 						}
 					}
 					else
 					{
-						detailsList.Add(new BenefitDetailsListItem { PropertyName = i.PropertyName, PropertyValue = i.PropertyValue, PropertyNote = i.PropertyNote, HasNote = !string.IsNullOrEmpty(i.PropertyNote) });
+						detailsList.Add(new BenefitDetailsListItem { PropertyName = detailItem.PropertyName, PropertyValue = detailItem.PropertyValue, PropertyNote = detailItem.PropertyNote, HasNote = !string.IsNullOrEmpty(detailItem.PropertyNote) });
 					}
 				}
 			}
 			if(BenefitDetailsModel?.Resources != null)
 			{
-				foreach (var r in BenefitDetailsModel.Resources)
+				foreach (var resource in BenefitDetailsModel.Resources)
 				{
 					// Only entries with IsResource false are kept, and those are the only ones the
 					// resource view model will open when tapped.
-					if (!r.IsResource)
+					if (!resource.IsResource)
 					{
-						resourceList.Add(new BenefitDetailsResourceViewModel(_logger, r));
+						resourceList.Add(new BenefitDetailsResourceViewModel(_logger, resource));
 					}
 				}
 			}
 			var model = BenefitDetailsModel;
 			HasBeneficiaries = model != null && model.Beneficiaries?.Count > 0;
-			var val = BenefitDetailsModel;
-			HasDependents = val != null && val.Dependents?.Count > 0;
+			HasDependents = model != null && model.Dependents?.Count > 0;
 			HasResources = resourceList?.Count > 0;
 
 			if (HasDependents)
