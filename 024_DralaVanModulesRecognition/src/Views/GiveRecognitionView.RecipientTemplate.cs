@@ -64,7 +64,7 @@ public partial class GiveRecognitionView : ContentPage
 			Orientation = StackOrientation.Horizontal,
 			Children = { selectedEmployeeNumber },
 		};
-		// The person details show only when IsTeam is false, and the team label (line 95) only
+		// The person details show only when IsTeam is false, and the team details below only
 		// when it is true, so exactly one of them is visible.
 		employeeInfoLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsTeam", converter: (IValueConverter)FindTemplateResource("InverseBoolConverter")));
 

@@ -9,9 +9,9 @@ public partial class RecognitionDetailView : ContentPage
         /// <summary>
         /// Pairs a comment with its show-sender flag; the flag is always true here.
         /// </summary>
-        private static (Models.Comment msg, bool showSenderInfo) _getComment(Models.Comment b)
+        private static (Models.Comment msg, bool showSenderInfo) GetComment(Models.Comment comment)
         {
-            return (b, true);
+            return (comment, true);
         }
     }
 }
