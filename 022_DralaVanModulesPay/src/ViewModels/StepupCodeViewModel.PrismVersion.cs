@@ -161,10 +161,10 @@ namespace DralaVan.Modules.Pay.ViewModels
 						await _navigationService.NavigateAsync(nameof(Views.DocumentPdfView), parameters);
 						break;
 					case 2:
-						var response1 = await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("SSNError"), TextHelper.GetText("UnableToVerify"), ResourceHelper.GetText("Yes"), ResourceHelper.GetText("No"));
+						var retrySsn = await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("SSNError"), TextHelper.GetText("UnableToVerify"), ResourceHelper.GetText("Yes"), ResourceHelper.GetText("No"));
 						// Yes clears the SSN so the user can retry on this page. No leaves the
 						// page.
-						if(response1)
+						if(retrySsn)
                         {
 							Ssn = null;
 							break;
@@ -180,8 +180,8 @@ namespace DralaVan.Modules.Pay.ViewModels
 						break;
 					// Any code other than 1, 2 or 3 is handled like 2.
 					default:
-                        var response2 = await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("SSNError"), TextHelper.GetText("UnableToVerify"), ResourceHelper.GetText("Yes"), ResourceHelper.GetText("No"));
-						if (response2)
+                        var retrySsnAfterOtherResult = await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("SSNError"), TextHelper.GetText("UnableToVerify"), ResourceHelper.GetText("Yes"), ResourceHelper.GetText("No"));
+						if (retrySsnAfterOtherResult)
 						{
 							Ssn = null;
 							break;

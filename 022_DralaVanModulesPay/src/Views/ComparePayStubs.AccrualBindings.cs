@@ -29,7 +29,7 @@ public partial class ComparePayStubs : ContentPage
 	/// A null view model or null data makes the assignment a silent no-op rather than throwing. A
 	/// null collection passed in is stored as given.
 	/// </summary>
-	private static void SetAccrualsDistribution(ComparePayStubsViewModel payStubsCompareViewModel, System.Collections.ObjectModel.ObservableCollection<DralaVan.Modules.Pay.Models.PaystubItemVariance> cgsData) { if (payStubsCompareViewModel?.ComparePayStubsData is not null) payStubsCompareViewModel.ComparePayStubsData.AccrualsDistribution = cgsData; }
+	private static void SetAccrualsDistribution(ComparePayStubsViewModel payStubsCompareViewModel, System.Collections.ObjectModel.ObservableCollection<DralaVan.Modules.Pay.Models.PaystubItemVariance> accrualsDistribution) { if (payStubsCompareViewModel?.ComparePayStubsData is not null) payStubsCompareViewModel.ComparePayStubsData.AccrualsDistribution = accrualsDistribution; }
 	private static object AccrualsDistributionSourceViewModel(ComparePayStubsViewModel payStubsCompareViewModel) => payStubsCompareViewModel;
 	private static object AccrualsDistributionSourceData(ComparePayStubsViewModel payStubsCompareViewModel) => payStubsCompareViewModel.ComparePayStubsData;
 

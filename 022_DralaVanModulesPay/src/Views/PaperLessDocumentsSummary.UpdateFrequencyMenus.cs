@@ -17,28 +17,28 @@ public partial class PaperLessDocumentsSummary : ContentPage
             // Menu entries are built from the enum member names, so each title reads exactly as
             // the member is spelled and every entry is flagged important.
             var frequencyValues = Enum.GetNames(typeof(UpdateFrequency))
-                .Select(b => (b, true)).ToList();
-            saveUpdateFrequency.ActionItems = frequencyValues.Select(b => new CPPActionItemModel()
+                .Select(name => (name, true)).ToList();
+            saveUpdateFrequency.ActionItems = frequencyValues.Select(option => new CPPActionItemModel()
             {
-                Title = b.b,
-                IsImportant = b.Item2,
+                Title = option.name,
+                IsImportant = option.Item2,
                 Action = () =>
                 {
                     // The title came from Enum.GetNames, so parsing it back always succeeds.
-                    Enum.TryParse(b.b, out UpdateFrequency frequency); // Parse the selected string to an enum 
+                    Enum.TryParse(option.name, out UpdateFrequency frequency); // Parse the selected string to an enum 
                     _viewModel._documentSummary.UpdateFrequency = frequency;
                 }
             }).ToList();
 
             var negativePaycheckValues = Enum.GetNames(typeof(NegativeSetting))
-                .Select(b => (b, true)).ToList();
-            saveNegativeSetting.ActionItems = negativePaycheckValues.Select(b => new CPPActionItemModel()
+                .Select(name => (name, true)).ToList();
+            saveNegativeSetting.ActionItems = negativePaycheckValues.Select(option => new CPPActionItemModel()
             {
-                Title = b.b,
-                IsImportant = b.Item2,
+                Title = option.name,
+                IsImportant = option.Item2,
                 Action = () =>
                 {
-                    Enum.TryParse(b.b, out NegativeSetting negativeSetting); // Parse the selected string to an enum 
+                    Enum.TryParse(option.name, out NegativeSetting negativeSetting); // Parse the selected string to an enum 
                     _viewModel._documentSummary.NegativeSetting = negativeSetting;
                 }
             }).ToList();

@@ -33,10 +33,10 @@ public partial class PayDetails : ContentPage
             }
             else
             {
-                var params2 = new Dictionary<string, object> { { "taxTitle", "Other Earnings" }, { "formattedPayData", vm.PaystubDetails.FormattedOtherEarnings } };
+                var navigationParameters = new Dictionary<string, object> { { "taxTitle", "Other Earnings" }, { "formattedPayData", vm.PaystubDetails.FormattedOtherEarnings } };
                 // The returned task is not awaited, so navigation runs after this handler returns
                 // and any failure is not observed here.
-                Shell.Current.GoToAsync(nameof(PayDetailTaxes), params2);
+                Shell.Current.GoToAsync(nameof(PayDetailTaxes), navigationParameters);
             }
         }
     }
@@ -53,8 +53,8 @@ public partial class PayDetails : ContentPage
             }
             else
             {
-                var params2 = new Dictionary<string, object> { { "taxTitle", "Accruals" }, { "formattedPayData", vm.PaystubDetails.FormattedAccruals } };
-                Shell.Current.GoToAsync(nameof(PayDetailTaxes), params2);
+                var navigationParameters = new Dictionary<string, object> { { "taxTitle", "Accruals" }, { "formattedPayData", vm.PaystubDetails.FormattedAccruals } };
+                Shell.Current.GoToAsync(nameof(PayDetailTaxes), navigationParameters);
             }
         }
     }
