@@ -9,8 +9,8 @@ public partial class ScheduleGroupWorksiteShiftDetailsView : ContentPage
     public ScheduleGroupWorksiteShiftDetailsView(
         ScheduleGroupWorksiteShiftDetailsViewModel viewModel)
     {
-        // The map's pin template is built in code (ScheduleGroupWorksiteShiftDetailsView.3) and must
-        // be in the page resources before the markup asks for it.
+        // The map's pin template is built in code (ScheduleGroupWorksiteShiftDetailsView.PinTemplate.cs)
+        // and must be in the page resources before the markup asks for it.
         Resources.Add("ScheduleRoutePinItemTemplate", CreateWorksitePinTemplate());
         InitializeComponent();
         BindingContext = viewModel;
