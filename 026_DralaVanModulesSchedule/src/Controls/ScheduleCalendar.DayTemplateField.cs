@@ -11,7 +11,7 @@ public partial class ScheduleCalendar : ContentView
     /// <summary>
     /// The factory runs once per templated item, so no two appointments share a label or border.
     /// </summary>
-    DataTemplate our_template = new DataTemplate(() =>
+    DataTemplate dayCellTemplate = new DataTemplate(() =>
     {
         Label textLabel = new Label
         {

@@ -7,7 +7,7 @@ namespace DralaVan.Modules.Schedule.Controls;
 
 public partial class ScheduleCalendar
 {
-  private sealed partial class oo
+  private sealed partial class NameScopedDayLoader
   {
     internal object LoadDataTemplate()
     {

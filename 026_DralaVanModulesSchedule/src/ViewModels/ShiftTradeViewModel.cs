@@ -247,21 +247,21 @@ namespace DralaVan.Modules.Schedule.ViewModels
                 // The existing selected instances are kept rather than the freshly built ones, so
                 // later Remove calls still find the same objects.
                 var selectedShiftsList = SelectedShifts.Where(x => intersectSelectedAndAvailableShiftIds.Contains(x.ShiftId)).ToList(); 
-                ObservableCollection<UserCalendarEventModel> temp = new();
+                ObservableCollection<UserCalendarEventModel> shifts = new();
                 foreach (var selectedShift in selectedShiftsList)
                 {
-                    temp.Add(selectedShift);
+                    shifts.Add(selectedShift);
                 }
-                SelectedShifts = temp;
+                SelectedShifts = shifts;
 
                 // Shifts still selected are left out here, so no shift appears in both lists.
                 var availableShiftsListToRemove = availableShiftsList.Where(x => !intersectSelectedAndAvailableShiftIds.Contains(x.ShiftId)).ToList();
-                temp = new();
+                shifts = new();
                 foreach (var availableShiftToRemove in availableShiftsListToRemove)
                 {
-                    temp.Add(availableShiftToRemove);
+                    shifts.Add(availableShiftToRemove);
                 }
-                AvailableShifts = temp;
+                AvailableShifts = shifts;
 
                 IsThereSelectedShifts = SelectedShifts.Count > 0;
                 IsThereAvailableShifts = AvailableShifts.Count > 0;

@@ -57,8 +57,8 @@ namespace DralaVan.Modules.Schedule.Views
 
 		private async Task FillIconsStackWithItems()
 		{
-			var temp = (IconsItemStackViewModel)IconsItemStackHolder.BindingContext;
-			await temp.InitAsync(null);
+			var iconsViewModel = (IconsItemStackViewModel)IconsItemStackHolder.BindingContext;
+			await iconsViewModel.InitAsync(null);
 		}
 
 		private DataTemplate CreateCodeNameItemTemplate()

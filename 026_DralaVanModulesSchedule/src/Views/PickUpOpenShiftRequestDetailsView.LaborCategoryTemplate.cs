@@ -29,24 +29,24 @@ namespace DralaVan.Modules.Schedule.Views
                 header.Padding = new Thickness(0d, 0d, 0d, 12d);
                 // Spans keep code and name in one label, so a missing Name still leaves the " - "
                 // separator visible.
-                var span = new Xamarin.Forms.Span();
-                span.SetBinding(Xamarin.Forms.Span.TextProperty, "Code");
+                var codeSpan = new Xamarin.Forms.Span();
+                codeSpan.SetBinding(Xamarin.Forms.Span.TextProperty, "Code");
                 var separator = new Xamarin.Forms.Span();
                 separator.Text = " - ";
-                var span0 = new Xamarin.Forms.Span();
-                span0.SetBinding(Xamarin.Forms.Span.TextProperty, "Name");
-                var formattedstring = new Xamarin.Forms.FormattedString();
-                formattedstring.Spans.Add(span);
-                formattedstring.Spans.Add(separator);
-                formattedstring.Spans.Add(span0);
-                header.FormattedText = formattedstring;
+                var nameSpan = new Xamarin.Forms.Span();
+                nameSpan.SetBinding(Xamarin.Forms.Span.TextProperty, "Name");
+                var formattedText = new Xamarin.Forms.FormattedString();
+                formattedText.Spans.Add(codeSpan);
+                formattedText.Spans.Add(separator);
+                formattedText.Spans.Add(nameSpan);
+                header.FormattedText = formattedText;
                 layout.Children.Add(header);
 
-                var boxview = new Xamarin.Forms.BoxView();
-                boxview.HeightRequest = 1d;
-                boxview.BackgroundColor = (Color)FindStaticResource("Gray200");
-                boxview.Margin = new Thickness(0d, 0d, 0d, 0d);
-                layout.Children.Add(boxview);
+                var divider = new Xamarin.Forms.BoxView();
+                divider.HeightRequest = 1d;
+                divider.BackgroundColor = (Color)FindStaticResource("Gray200");
+                divider.Margin = new Thickness(0d, 0d, 0d, 0d);
+                layout.Children.Add(divider);
 
                 return layout;
             });

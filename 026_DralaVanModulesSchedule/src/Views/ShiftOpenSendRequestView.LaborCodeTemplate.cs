@@ -12,17 +12,17 @@ public partial class ShiftOpenSendRequestView
         labelCodes.Style = (Style)FindResource("Body_Regular");
         labelCodes.AutomationId = "lblLaborCodes";
 
-        var span = new Span();
+        var codeSpan = new Span();
         // Code and Name bind to each row's item, so each label shows its own row's values.
-        span.SetBinding(Span.TextProperty, new Binding("Code"));
+        codeSpan.SetBinding(Span.TextProperty, new Binding("Code"));
         var separator = new Span { Text = " - " };
-        var span2 = new Span();
-        span2.SetBinding(Span.TextProperty, new Binding("Name"));
+        var nameSpan = new Span();
+        nameSpan.SetBinding(Span.TextProperty, new Binding("Name"));
 
         // Span order sets the display as code, dash, name.
         labelCodes.FormattedText = new FormattedString
         {
-            Spans = { span, separator, span2 }
+            Spans = { codeSpan, separator, nameSpan }
         };
         return labelCodes;
     }

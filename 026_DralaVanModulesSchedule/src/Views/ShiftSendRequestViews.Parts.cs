@@ -50,7 +50,7 @@ public partial class ShiftCoverSendRequestView
 
 public partial class ShiftTradeSendRequestView
 {
-    private sealed partial class dp
+    private sealed partial class ShiftRowTemplate
     {
         internal object[] parentValues;
         internal ShiftTradeSendRequestView root;
@@ -58,7 +58,7 @@ public partial class ShiftTradeSendRequestView
         /// <summary>
         /// One labor code of a selected shift.
         /// </summary>
-        internal sealed class dq
+        internal sealed class LaborCodeRowTemplate
         {
             internal object[] parentValues;
             internal ShiftTradeSendRequestView root;
@@ -75,7 +75,7 @@ public partial class ShiftTradeSendRequestView
         internal object[] parentValues;
         internal ShiftTradeSendRequestView root;
 
-        internal object LoadDataTemplate() => new dp.dq { parentValues = parentValues, root = root }.LoadDataTemplate();
+        internal object LoadDataTemplate() => new ShiftRowTemplate.LaborCodeRowTemplate { parentValues = parentValues, root = root }.LoadDataTemplate();
     }
 
     /// <summary>
@@ -86,6 +86,6 @@ public partial class ShiftTradeSendRequestView
         internal object[] parentValues;
         internal ShiftTradeSendRequestView root;
 
-        internal object LoadDataTemplate() => new dp { parentValues = parentValues, root = root }.LoadDataTemplate();
+        internal object LoadDataTemplate() => new ShiftRowTemplate { parentValues = parentValues, root = root }.LoadDataTemplate();
     }
 }

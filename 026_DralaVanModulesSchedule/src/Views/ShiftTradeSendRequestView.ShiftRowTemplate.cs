@@ -6,7 +6,7 @@ namespace DralaVan.Modules.Schedule.Views;
 
 public partial class ShiftTradeSendRequestView : global::Microsoft.Maui.Controls.ContentPage
 {
-    private sealed partial class dp
+    private sealed partial class ShiftRowTemplate
     {
         /// <summary>
         /// Builds one shift row; called by the DataTemplate each time a row is realized, so every
@@ -120,7 +120,7 @@ public partial class ShiftTradeSendRequestView : global::Microsoft.Maui.Controls
             laborCodesStack.SetBinding(BindableLayout.ItemsSourceProperty, "LaborCodes");
 
             var laborCodeTemplate = new DataTemplate();
-            var laborCodeLoader = new ShiftTradeSendRequestView.dp.dq();
+            var laborCodeLoader = new ShiftTradeSendRequestView.ShiftRowTemplate.LaborCodeRowTemplate();
             // The item loader searches the nearest element first: the new template and this row's
             // containers come before the parents inherited by this loader, so a resource defined
             // closer to the row wins.
