@@ -277,7 +277,7 @@ public partial class AddOrEditAvailabilityView : ContentPage
 
             // The end date is converted with the en-US culture, so the conversion does not depend
             // on the device's regional settings.
-            customAvailabiltyEndDate.Date = Convert.ToDateTime((object)_vm.CustomAvailabiltyEndDate, new System.Globalization.CultureInfo("en-US"));
+            customAvailabiltyEndDate.Date = Convert.ToDateTime(_vm.CustomAvailabiltyEndDate, new System.Globalization.CultureInfo("en-US"));
 
             customAvailabiltyEndDate.Focus();
         });
