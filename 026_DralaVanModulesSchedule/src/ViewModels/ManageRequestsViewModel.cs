@@ -473,11 +473,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
             await _navigationService.GoBackAsync();
         }
 
-        private async Task SwapTabs(object obj)
+        private async Task SwapTabs(object tabName)
         {
             try
             {
-                string tab = (string)obj;
+                string tab = (string)tabName;
                 if (tab == "AllTab")
                 {
                     IsAllTabShowing = true;
@@ -835,7 +835,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
             await _navigationService.NavigateAsync("ManageScheduleRequestsFiltersView", navParams);
         }
 
-        private void ChangeViewMode(object obj)
+        private void ChangeViewMode(object parameter)
         {
             if (_isMonthShowing)
             {
@@ -874,11 +874,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
             }
         }
 
-        private void CalendarSelectionChanged(object obj) { }
+        private void CalendarSelectionChanged(object parameter) { }
 
-        private void DisplayDateChanged(object obj)
+        private void DisplayDateChanged(object args)
         {
-            ValueChangedEventArgs<object> eventArgs = obj as ValueChangedEventArgs<object>;
+            ValueChangedEventArgs<object> eventArgs = args as ValueChangedEventArgs<object>;
             if (eventArgs == null)
             {
                 return;

@@ -244,11 +244,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
 			await _navigationService.GoBackAsync(navigationParams);
 		}
 
-		private void RequestTypeCheckBoxTapped(RequestTypeData obj)
+		private void RequestTypeCheckBoxTapped(RequestTypeData tappedRequestType)
 		{
 			foreach (var item in RequestTypes)
 			{
-				if (obj.ShiftRequestType == item.ShiftRequestType)
+				if (tappedRequestType.ShiftRequestType == item.ShiftRequestType)
 				{
 					item.IsChecked = !item.IsChecked;
 				}
@@ -259,11 +259,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
 			RequestTypes = new ObservableCollection<RequestTypeData>(RequestTypes);
 		}
 
-		private void RequestStatusCheckBoxTapped(RequestStatusData obj)
+		private void RequestStatusCheckBoxTapped(RequestStatusData tappedRequestStatus)
 		{
 			foreach (var item in RequestStatuses)
 			{
-				if (obj.RequestStatus == item.RequestStatus)
+				if (tappedRequestStatus.RequestStatus == item.RequestStatus)
 				{
 					item.IsChecked = !item.IsChecked;
 

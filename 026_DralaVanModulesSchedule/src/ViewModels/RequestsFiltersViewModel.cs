@@ -363,11 +363,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
         /// Every entry whose type matches the tapped one is toggled. The collection is then rebuilt
         /// because toggling IsChecked alone may not refresh the bound list.
         /// </summary>
-        private void RequestTypeCheckBoxTapped(RequestTypeData obj)
+        private void RequestTypeCheckBoxTapped(RequestTypeData tappedRequestType)
         {
             foreach (RequestTypeData requestType in RequestTypes)
             {
-                if (obj.ShiftRequestType == requestType.ShiftRequestType)
+                if (tappedRequestType.ShiftRequestType == requestType.ShiftRequestType)
                 {
                     requestType.IsChecked = !requestType.IsChecked;
                 }
@@ -377,11 +377,11 @@ namespace DralaVan.Modules.Schedule.ViewModels
             RequestTypes = new ObservableCollection<RequestTypeData>(RequestTypes);
         }
 
-        private void RequestStatusCheckBoxTapped(RequestStatusData obj)
+        private void RequestStatusCheckBoxTapped(RequestStatusData tappedRequestStatus)
         {
             foreach (RequestStatusData requestStatus in RequestStatuses)
             {
-                if (obj.RequestStatus == requestStatus.RequestStatus)
+                if (tappedRequestStatus.RequestStatus == requestStatus.RequestStatus)
                 {
                     requestStatus.IsChecked = !requestStatus.IsChecked;
                 }

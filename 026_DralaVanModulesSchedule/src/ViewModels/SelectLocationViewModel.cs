@@ -171,13 +171,13 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
             if (IsSingleSelect)
             {
-                foreach (IdNameModel obj in _locationsOrigin)
+                foreach (IdNameModel location in _locationsOrigin)
                 {
-                    if (obj.IsSelected)
+                    if (location.IsSelected)
                     {
-                        if (obj.Id != selectedLocation.Id)
+                        if (location.Id != selectedLocation.Id)
                         {
-                            obj.IsSelected = false;
+                            location.IsSelected = false;
                         }
                     }
                 }

@@ -167,29 +167,29 @@ namespace DralaVan.Modules.Schedule.ViewModels
         /// In single-select mode a tap clears other ticks, toggles this one and returns
         /// immediately. In multi-select it only toggles.
         /// </summary>
-        private void SelectWorkSite(WorkSiteModel selectedWorkSites)
+        private void SelectWorkSite(WorkSiteModel selectedWorkSite)
         {
             if (IsSingleSelect)
             {
-                foreach (WorkSiteModel obj in _worksitesOrigin)
+                foreach (WorkSiteModel workSite in _worksitesOrigin)
                 {
-                    if (obj.IsSelected)
+                    if (workSite.IsSelected)
                     {
-                        if (obj.Id != selectedWorkSites.Id)
+                        if (workSite.Id != selectedWorkSite.Id)
                         {
-                            obj.IsSelected = false;
+                            workSite.IsSelected = false;
                         }
                     }
                 }
 
                 // Tapping the only ticked item unticks it, so the screen then returns an empty
                 // list.
-                selectedWorkSites.IsSelected = !selectedWorkSites.IsSelected;
+                selectedWorkSite.IsSelected = !selectedWorkSite.IsSelected;
                 CompleteSelection();
             }
             else
             {
-                selectedWorkSites.IsSelected = !selectedWorkSites.IsSelected;
+                selectedWorkSite.IsSelected = !selectedWorkSite.IsSelected;
             }
         }
 
