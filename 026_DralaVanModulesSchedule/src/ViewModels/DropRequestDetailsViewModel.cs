@@ -217,8 +217,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
                 _activityIndicator?.HideActivityIndicator();
                 // On failure the body is read as a ShiftRequestsResponseModel. Each error or
                 // warning in it is logged and shown as its own toast.
-                var response2 = await ServiceHelper<ShiftRequestsResponseModel>.ReadResponse(response);
-                foreach (string errorMessage in response2.Result.ErrorsOrWarnings)
+                var errorResponse = await ServiceHelper<ShiftRequestsResponseModel>.ReadResponse(response);
+                foreach (string errorMessage in errorResponse.Result.ErrorsOrWarnings)
                 {
                     _logger.ReportError(errorMessage);
                     _toastHelper.ShowToast(errorMessage, false, false, false);

@@ -333,11 +333,11 @@ public partial class ManageRequestView : ContentPage
         navigateToMySchedule.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.OpenMyScheduleRequestsCommand", source: this));
         stkNavigateToMyRequests.GestureRecognizers.Add(navigateToMySchedule);
 
-        var lblNavigateToMySchedule2 = new Label();
-        lblNavigateToMySchedule2.Text = Translate("MyScheduleRequests");
-        lblNavigateToMySchedule2.Style = (Style)GetStaticResource("Body_Medium_Blue400");
-        lblNavigateToMySchedule2.HorizontalTextAlignment = TextAlignment.Center;
-        stkNavigateToMyRequests.Children.Add(lblNavigateToMySchedule2);
+        var lblMyScheduleRequests = new Label();
+        lblMyScheduleRequests.Text = Translate("MyScheduleRequests");
+        lblMyScheduleRequests.Style = (Style)GetStaticResource("Body_Medium_Blue400");
+        lblMyScheduleRequests.HorizontalTextAlignment = TextAlignment.Center;
+        stkNavigateToMyRequests.Children.Add(lblMyScheduleRequests);
         stkEmptyPending.Children.Add(stkNavigateToMyRequests);
 
         lsvPendingRequest.EmptyView = stkEmptyPending;
