@@ -15,18 +15,15 @@ namespace DralaVan.Modules.Schedule.Controls
         /// </summary>
         private object LoadDataTemplate()
         {
-            var brd = new Telerik.Maui.Controls.RadBorder();
+            var border = new Telerik.Maui.Controls.RadBorder();
             {
-                RadBorder border = brd;
                 border.HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand;
                 border.VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand;
-                var sl = new Microsoft.Maui.Controls.StackLayout();
+                var stack = new Microsoft.Maui.Controls.StackLayout();
                 {
-                    StackLayout stack = sl;
                     stack.Spacing = 0;
-                    var lbl = new Microsoft.Maui.Controls.Label();
+                    var label = new Microsoft.Maui.Controls.Label();
                     {
-                        Label label = lbl;
                         // Text comes from the cell's own binding context.
                         label.SetBinding(Label.TextProperty, new global::Microsoft.Maui.Controls.Binding("Text"));
                         label.TextColor = Color.FromArgb("#303133");
@@ -35,9 +32,8 @@ namespace DralaVan.Modules.Schedule.Controls
                         label.FontSize = 16;
                     }
 
-                    var av = new Telerik.Maui.Controls.Scheduler.AppointmentView();
+                    var appointment = new Telerik.Maui.Controls.Scheduler.AppointmentView();
                     {
-                        AppointmentView appointment = av;
                         appointment.CornerRadius = 5;
                         appointment.HeightRequest = 5;
                         appointment.WidthRequest = 5;
@@ -47,14 +43,14 @@ namespace DralaVan.Modules.Schedule.Controls
                     }
 
                     // Add order sets the layout, with the label above and the dot below it.
-                    stack.Add(lbl);
-                    stack.Add(av);
+                    stack.Add(label);
+                    stack.Add(appointment);
                 }
 
-                border.Content = sl;
+                border.Content = stack;
             }
 
-            return brd;
+            return border;
         }
 
     }
