@@ -332,8 +332,7 @@ public partial class AddOrEditAvailabilityViewModel : ViewModelBase
             var response = await ScheduleManager.GetTalvivanService().GetAvailabilityById(id);
             if (response.IsSuccessStatusCode)
             {
-                var serviceResponse = await ServiceHelper<AvailabilityModel>.ReadResponse(response);
-                return serviceResponse;
+                return await ServiceHelper<AvailabilityModel>.ReadResponse(response);
             }
 
             return new AvailabilityModel();
