@@ -2,7 +2,7 @@ namespace DralaVan.Modules.GroupPunch.Views;
 
 /// <summary>
 /// The named elements and template-loader fields that the code-built InitializeComponent
-/// (ViewPunchDetails.xaml.cs) assigns and the ctor in ViewPunchDetails.6 reads.
+/// (ViewPunchDetails.xaml.cs) assigns and the ctor in ViewPunchDetails.ViewModelConstructor reads.
 /// </summary>
 public partial class ViewPunchDetails
 {
@@ -10,7 +10,7 @@ public partial class ViewPunchDetails
 	private Label lblActivity, lblActivityext, lblDepartment, lblDepartmentText;
 	private ListView lvEmployees;
 
-	// .6 counts the words of a notes and a reason editor that the code-built page does not lay out.
+	// ViewModelConstructor counts the words of a notes and a reason editor that the code-built page does not lay out.
 	private readonly Editor NotesEntry = new(), ReasonEntry = new();
 	private readonly Label NotesCount = new(), ReasonCount = new();
 
