@@ -12,15 +12,15 @@ public partial class SubmitGroupPunch : ContentView
     {
         var laborCodesLayout = new StackLayout { Spacing = 10 };
         laborCodesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "LaborCodes");
-        BindableLayout.SetItemTemplate(laborCodesLayout, new DataTemplate(new br { root = this }.LoadDataTemplate));
+        BindableLayout.SetItemTemplate(laborCodesLayout, new DataTemplate(new LaborCodeTemplate { root = this }.LoadDataTemplate));
         Content = laborCodesLayout;
     }
 
-    private sealed partial class br
+    private sealed partial class LaborCodeTemplate
     {
         internal SubmitGroupPunch root;
 
-        public br() { }
+        public LaborCodeTemplate() { }
 
         internal object LoadDataTemplate()
         {

@@ -25,7 +25,7 @@ namespace DralaVan.Modules.GroupPunch.Views
 					Spacing = 0d
 				};
 
-				var stackLayout1 = new StackLayout
+				var employeeRow = new StackLayout
 				{
 					Padding = new Thickness(24d, 16d),
 					HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -60,9 +60,9 @@ namespace DralaVan.Modules.GroupPunch.Views
 				circleTransformation.BorderHexColor = "#DFE1E5";
 				circleTransformation.BorderSize = 15d;
 				profileImage.Transformations.Add(circleTransformation);
-				stackLayout1.Children.Add(profileImage);
+				employeeRow.Children.Add(profileImage);
 
-				var stackLayout2 = new StackLayout
+				var nameAndNumber = new StackLayout
 				{
 					HorizontalOptions = LayoutOptions.StartAndExpand,
 					Orientation = StackOrientation.Vertical,
@@ -76,7 +76,7 @@ namespace DralaVan.Modules.GroupPunch.Views
 				lblName.Style = (Style)Application.Current.Resources["H4"];
 				lblName.SetBinding(Label.TextProperty, new Binding("EmployeeName"));
 				lblName.VerticalOptions = LayoutOptions.FillAndExpand;
-				stackLayout2.Children.Add(lblName);
+				nameAndNumber.Children.Add(lblName);
 
 				var lblEmpid = new Label();
 				lblEmpid.StyleId = "lblEmpid";
@@ -86,10 +86,10 @@ namespace DralaVan.Modules.GroupPunch.Views
 				lblEmpid.Style = (Style)Application.Current.Resources["Body_Regular"];
 				lblEmpid.SetBinding(Label.TextProperty, new Binding("EmployeeNumber"));
 				lblEmpid.VerticalOptions = LayoutOptions.FillAndExpand;
-				stackLayout2.Children.Add(lblEmpid);
+				nameAndNumber.Children.Add(lblEmpid);
 
-				stackLayout1.Children.Add(stackLayout2);
-				stackLayout.Children.Add(stackLayout1);
+				employeeRow.Children.Add(nameAndNumber);
+				stackLayout.Children.Add(employeeRow);
 
 				var separatorView = new ContentView
 				{

@@ -14,7 +14,7 @@ public partial class ViewPunchDetails
 	private readonly Editor NotesEntry = new(), ReasonEntry = new();
 	private readonly Label NotesCount = new(), ReasonCount = new();
 
-	private sealed partial class bt
+	private sealed partial class LaborCodeTemplate
 	{
 		internal object[] parentValues;
 		internal ViewPunchDetails root;

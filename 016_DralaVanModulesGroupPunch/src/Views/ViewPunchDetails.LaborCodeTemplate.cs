@@ -3,7 +3,7 @@ namespace DralaVan.Modules.GroupPunch.Views
 {
 	public partial class ViewPunchDetails : global::Microsoft.Maui.Controls.ContentPage
 	{
-		private sealed partial class bt
+		private sealed partial class LaborCodeTemplate
 		{
 			internal object LoadDataTemplate()
 			{

@@ -157,7 +157,7 @@ public partial class ViewPunchDetails
 		var laborCodesLayout = new StackLayout();
 		laborCodesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "SelectedPunch.LaborCodes");
 		var laborCodesTemplate = new DataTemplate();
-		var laborCodesTemplateLoader = new bt
+		var laborCodesTemplateLoader = new LaborCodeTemplate
 		{
 			parentValues = new object[] { laborCodesTemplate, laborCodesLayout, recentPunchDetails, contentGrid, pageLayout, this },
 			root = this
