@@ -10,7 +10,7 @@ namespace DralaVan.Modules.LearningManagementSystem.Views;
 
 public partial class AssignedCourses : ContentPage
 {
-	private sealed partial class bc
+	private sealed partial class CourseRowTemplate
 	{
 		internal object LoadDataTemplate()
 		{
