@@ -14,19 +14,19 @@ public partial class AddExpenseItem
     /// <summary>
     /// Holds 45 until the receipt picker first reports its bounds.
     /// </summary>
-    double revPx= 45;
+    double receiptPickerHeight= 45;
 
-    private void CEHR(object sender, BoundsChangedEventArgs e)
+    private void OnReceiptPickerBoundsChanged(object sender, BoundsChangedEventArgs e)
     {
         // Refreshed on every bounds change.
-        revPx = ExpenseReceiptPicker.Bounds.Height;
+        receiptPickerHeight = ExpenseReceiptPicker.Bounds.Height;
     }
-    private async void RBC(object? sender, EventArgs e)
+    private async void OnSendClicked(object? sender, EventArgs e)
     {
         var viewModel = BindingContext as AddExpenseItemViewModel;
         await viewModel?.ExecuteSendCommand();
     }
-    private void ORTB(object sender, EventArgs e)
+    private void OnBackTapped(object sender, EventArgs e)
     {
         // The back command runs only while ViewModel is the page's binding context; otherwise the
         // back control does nothing.

@@ -17,7 +17,7 @@ using static Telerik.Maui.Controls.RadBorder;
 /// </summary>
 public partial class ExpenseDetailReport : ContentPage
 {
-    private sealed partial class bw
+    private sealed partial class CompiledExpenseItemTemplate
     {
         /// <summary>
         /// Builds one warning row. Both icons share cell 0,0 and bind to IsBlockingViolation with

@@ -14,7 +14,7 @@ namespace DralaVan.Modules.Expense.Views
 {
 	public partial class ExpenseReports : ContentPage
 	{
-		private sealed partial class cb
+		private sealed partial class DraftReportTemplate
 		{
 			/// <summary>
 			/// Builds one report row in code. Every style, converter and color is looked up by key,

@@ -9,7 +9,7 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ExpenseReports : ContentPage
 {
-    private sealed partial class cc
+    private sealed partial class SubmittedReportTemplate
     {
 		/// <summary>
 		/// Builds one expense-report row, wiring bindings, styles and the tap command. Each call

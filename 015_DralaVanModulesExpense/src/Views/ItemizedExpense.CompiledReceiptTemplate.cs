@@ -11,7 +11,7 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ItemizedExpense
 {
-    private sealed partial class ch
+    private sealed partial class ReceiptRowTemplate
     {
         /// <summary>
         /// Builds one receipt row for the list's item template; each call returns a new, unshared

@@ -7,64 +7,64 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ItemizedExpense : ContentPage
 {
-	private sealed partial class cg
+	private sealed partial class ViolationRowTemplate
 	{
 		internal object LoadDataTemplate()
 		{
-			var parentgrid0 = new Grid();
-			parentgrid0.HorizontalOptions = LayoutOptions.FillAndExpand;
-			parentgrid0.VerticalOptions = LayoutOptions.Start;
+			var rowGrid = new Grid();
+			rowGrid.HorizontalOptions = LayoutOptions.FillAndExpand;
+			rowGrid.VerticalOptions = LayoutOptions.Start;
 			// Only blocking rows stay enabled; advisory rows render disabled.
-			parentgrid0.SetBinding(VisualElement.IsEnabledProperty, new Binding(nameof(WarningViolationMessage.IsBlockingViolation)));
-			parentgrid0.Padding = new Thickness(3);
-			parentgrid0.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+			rowGrid.SetBinding(VisualElement.IsEnabledProperty, new Binding(nameof(WarningViolationMessage.IsBlockingViolation)));
+			rowGrid.Padding = new Thickness(3);
+			rowGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 			// The icon column sizes to its 16-unit image, and the star column gives the label the
 			// remaining width.
-			parentgrid0.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
-			parentgrid0.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
+			rowGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+			rowGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
 
-			var buildertarget0 = new SvgCachedImage();
-			Grid.SetRow(buildertarget0, 0);
-			Grid.SetColumn(buildertarget0, 0);
-			buildertarget0.AutomationId = "svgWarning";
-			buildertarget0.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(WarningViolationMessage.IsBlockingViolation))
+			var warningIcon = new SvgCachedImage();
+			Grid.SetRow(warningIcon, 0);
+			Grid.SetColumn(warningIcon, 0);
+			warningIcon.AutomationId = "svgWarning";
+			warningIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(WarningViolationMessage.IsBlockingViolation))
 			{
 				Converter = (IValueConverter)FindResource("InverseBoolConverter")
 			});
-			buildertarget0.WidthRequest = 16;
-			buildertarget0.HeightRequest = 16;
-			buildertarget0.VerticalOptions = LayoutOptions.Start;
-			buildertarget0.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("warning_yellow"));
-			buildertarget0.Margin = new Thickness(3);
-			parentgrid0.Children.Add(buildertarget0);
+			warningIcon.WidthRequest = 16;
+			warningIcon.HeightRequest = 16;
+			warningIcon.VerticalOptions = LayoutOptions.Start;
+			warningIcon.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("warning_yellow"));
+			warningIcon.Margin = new Thickness(3);
+			rowGrid.Children.Add(warningIcon);
 
 			// Both icons share cell 0,0 and bind to the same flag, one through
 			// InverseBoolConverter, so exactly one of them shows per row.
-			var buildertarget1 = new SvgCachedImage();
-			Grid.SetRow(buildertarget1, 0);
-			Grid.SetColumn(buildertarget1, 0);
-			buildertarget1.AutomationId = "svgWarning";
-			buildertarget1.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(WarningViolationMessage.IsBlockingViolation)));
-			buildertarget1.WidthRequest = 16;
-			buildertarget1.HeightRequest = 16;
-			buildertarget1.VerticalOptions = LayoutOptions.Start;
-			buildertarget1.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("exclamation_red"));
-			buildertarget1.Margin = new Thickness(3);
-			parentgrid0.Children.Add(buildertarget1);
+			var blockingIcon = new SvgCachedImage();
+			Grid.SetRow(blockingIcon, 0);
+			Grid.SetColumn(blockingIcon, 0);
+			blockingIcon.AutomationId = "svgWarning";
+			blockingIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(WarningViolationMessage.IsBlockingViolation)));
+			blockingIcon.WidthRequest = 16;
+			blockingIcon.HeightRequest = 16;
+			blockingIcon.VerticalOptions = LayoutOptions.Start;
+			blockingIcon.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("exclamation_red"));
+			blockingIcon.Margin = new Thickness(3);
+			rowGrid.Children.Add(blockingIcon);
 
-			var buildertarget2 = new Label();
-			Grid.SetRow(buildertarget2, 0);
-			Grid.SetColumn(buildertarget2, 1);
-			buildertarget2.AutomationId = "lblWarning";
+			var messageLabel = new Label();
+			Grid.SetRow(messageLabel, 0);
+			Grid.SetColumn(messageLabel, 1);
+			messageLabel.AutomationId = "lblWarning";
 			// Long messages wrap to at most 10 lines.
-			buildertarget2.MaxLines = 10;
-			buildertarget2.SetBinding(Label.TextProperty, new Binding(nameof(WarningViolationMessage.Message)));
-			buildertarget2.Style = (Style)FindResource("Body_Regular");
-			buildertarget2.VerticalOptions = LayoutOptions.FillAndExpand;
-			buildertarget2.HorizontalOptions = LayoutOptions.FillAndExpand;
-			parentgrid0.Children.Add(buildertarget2);
+			messageLabel.MaxLines = 10;
+			messageLabel.SetBinding(Label.TextProperty, new Binding(nameof(WarningViolationMessage.Message)));
+			messageLabel.Style = (Style)FindResource("Body_Regular");
+			messageLabel.VerticalOptions = LayoutOptions.FillAndExpand;
+			messageLabel.HorizontalOptions = LayoutOptions.FillAndExpand;
+			rowGrid.Children.Add(messageLabel);
 
-			return parentgrid0;
+			return rowGrid;
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ public partial class ReceiptPreview : ContentPage
     /// Kept as a field so the PDF viewer outlives construction; its source binds to FileUrl and it
     /// shows only when IsPdf is true.
     /// </summary>
-    private Telerik.Maui.Controls.RadPdfViewer pdfViewer1;
+    private Telerik.Maui.Controls.RadPdfViewer pdfViewer;
 
     public ReceiptPreview()
     {
@@ -100,16 +100,16 @@ public partial class ReceiptPreview : ContentPage
         imageLayout.SetBinding(VisualElement.IsVisibleProperty, "IsPdf", converter: (IValueConverter)Application.Current.Resources["InverseBoolConverter"]);
         previewLayout.Children.Add(imageLayout);
 
-        pdfViewer1 = new Telerik.Maui.Controls.RadPdfViewer()
+        pdfViewer = new Telerik.Maui.Controls.RadPdfViewer()
         {
             HorizontalOptions = LayoutOptions.FillAndExpand,
             VerticalOptions = LayoutOptions.FillAndExpand
         };
 
-        pdfViewer1.SetBinding(Telerik.Maui.Controls.RadPdfViewer.SourceProperty, "FileUrl");
-        pdfViewer1.SetBinding(VisualElement.IsVisibleProperty, "IsPdf");
+        pdfViewer.SetBinding(Telerik.Maui.Controls.RadPdfViewer.SourceProperty, "FileUrl");
+        pdfViewer.SetBinding(VisualElement.IsVisibleProperty, "IsPdf");
 
-        previewLayout.Children.Add(pdfViewer1);
+        previewLayout.Children.Add(pdfViewer);
         rootLayout.Children.Add(previewLayout);
         #endregion
 

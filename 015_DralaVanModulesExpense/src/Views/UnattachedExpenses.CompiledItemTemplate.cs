@@ -8,7 +8,7 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class UnattachedExpenses : ContentPage
 {
-    private sealed partial class co
+    private sealed partial class ExpenseCardTemplate
     {
         /// <summary>
         /// Builds one card for an expense list item. Every binding path here resolves against the
