@@ -405,34 +405,34 @@ namespace DralaVan.Modules.Expense.ViewModels
                 {
                     foreach (var item in dashboardItems.Items)
                     {
-                        var obj = new ExpenseMenuItemModel();
-                        obj.IsVisible = true;
-                        obj.ShowBadgeCount = false;
+                        var menuItem = new ExpenseMenuItemModel();
+                        menuItem.IsVisible = true;
+                        menuItem.ShowBadgeCount = false;
 
                         switch (item.Name)
                         {
                             case "tasks":
-                                obj.DisplayName = TextHelper.GetText("ApproverTasks");
-                                obj.Description = TextHelper.GetText("ApproverTasksDescription");
+                                menuItem.DisplayName = TextHelper.GetText("ApproverTasks");
+                                menuItem.Description = TextHelper.GetText("ApproverTasksDescription");
                                 // Picks the singular text for exactly one, so 1 gives "1 " +
                                 // ApprovalRequired and 3 gives "3 " + ApprovalsRequired.
-                                obj.BadgeCountText = item.Count == 1 ? item.Count + " " + TextHelper.GetText("ApprovalRequired") : item.Count + " " + TextHelper.GetText("ApprovalsRequired");
-                                obj.ExpenseMenuFeature = ExpenseMenu.ApproverExpenses;
+                                menuItem.BadgeCountText = item.Count == 1 ? item.Count + " " + TextHelper.GetText("ApprovalRequired") : item.Count + " " + TextHelper.GetText("ApprovalsRequired");
+                                menuItem.ExpenseMenuFeature = ExpenseMenu.ApproverExpenses;
                                 break;
                             case "reports":
-                                obj.DisplayName = TextHelper.GetText("ExpenseReports");
-                                obj.Description = TextHelper.GetText("ExpenseReportsDescription");
-                                obj.ExpenseMenuFeature = ExpenseMenu.ExpenseReports;
+                                menuItem.DisplayName = TextHelper.GetText("ExpenseReports");
+                                menuItem.Description = TextHelper.GetText("ExpenseReportsDescription");
+                                menuItem.ExpenseMenuFeature = ExpenseMenu.ExpenseReports;
                                 break;
                             case "expenses":
-                                obj.DisplayName = TextHelper.GetText("UnattachedExpenses");
-                                obj.Description = TextHelper.GetText("UnattachedExpensesDescription");
-                                obj.ExpenseMenuFeature = ExpenseMenu.UnattachedExpenses;
+                                menuItem.DisplayName = TextHelper.GetText("UnattachedExpenses");
+                                menuItem.Description = TextHelper.GetText("UnattachedExpensesDescription");
+                                menuItem.ExpenseMenuFeature = ExpenseMenu.UnattachedExpenses;
                                 break;
                             case "receipts":                                
-                                obj.DisplayName = TextHelper.GetText("MyReceipts");
-                                obj.Description = TextHelper.GetText("MyReceiptsDescription");
-                                obj.ExpenseMenuFeature = ExpenseMenu.MyReceipts;
+                                menuItem.DisplayName = TextHelper.GetText("MyReceipts");
+                                menuItem.Description = TextHelper.GetText("MyReceiptsDescription");
+                                menuItem.ExpenseMenuFeature = ExpenseMenu.MyReceipts;
                                 break;
                             // Names outside the four cases still get an entry, with only IsVisible
                             // and ShowBadgeCount set.
@@ -447,12 +447,12 @@ namespace DralaVan.Modules.Expense.ViewModels
                             if (_appUtil.AuthorizedAccess.HasApproveExpenseReports || _appUtil.AuthorizedAccess.HasManageClientExpenseAccount ||
                                 _appUtil.AuthorizedAccess.HasManageClientExpenseUsers)
                             {
-                                model.Add(obj);
+                                model.Add(menuItem);
                             }
                         }
                         else
                         {
-                            model.Add(obj);
+                            model.Add(menuItem);
                         }
                     }
                 }

@@ -117,7 +117,7 @@ namespace DralaVan.Modules.Expense.ViewModels
         /// Moves the current expense item into the chosen report and then navigates back to a
         /// screen that depends on where this page was opened from.
         /// </summary>
-        private async void MoveExpense(ExpenseReport obj)
+        private async void MoveExpense(ExpenseReport targetReport)
         {
             try
             {
@@ -127,7 +127,7 @@ namespace DralaVan.Modules.Expense.ViewModels
 
                 if (isUserAgreedToMove)
                 {
-                    HttpResponseMessage moveResponse = await _expenseService.MoveExpeseItem(obj.ReportId, _expenseId, _appUtil.SelectedClient.ClientId);
+                    HttpResponseMessage moveResponse = await _expenseService.MoveExpeseItem(targetReport.ReportId, _expenseId, _appUtil.SelectedClient.ClientId);
                     if (moveResponse.IsSuccessStatusCode)
                     {
 
@@ -162,7 +162,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                     {
                         // The alert shows the server's response body under the report id, followed
                         // by a failure toast.
-                        await Application.Current.MainPage.DisplayAlert(obj.ReportId.ToString(), moveResponse.Content.ReadAsStringAsync().Result, "Ok");
+                        await Application.Current.MainPage.DisplayAlert(targetReport.ReportId.ToString(), moveResponse.Content.ReadAsStringAsync().Result, "Ok");
                         _toastHelper.ShowToast(TextHelper.GetText("MoveFailed"), false, true, false);
                     }
                 }
