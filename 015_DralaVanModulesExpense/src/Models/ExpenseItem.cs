@@ -88,7 +88,7 @@ namespace DralaVan.Modules.Expense.Models
                         PolicyViolationColour = ResourceHelper.GetColor("Yellow300");
                         break;
                     default:
-                        PolicyViolationColour = Color.FromArgb("#ffffffff");
+                        PolicyViolationColour = Colors.White;
                         break;
                 }
 

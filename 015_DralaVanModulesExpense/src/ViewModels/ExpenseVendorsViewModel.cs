@@ -98,7 +98,7 @@ public partial class ExpenseVendorsViewModel : ViewModelBase
 
             // Text shorter than TRIGGER_COUNT (2) restores the full list and resets the
             // no-exact-match state instead of filtering.
-            if (string.IsNullOrEmpty(SearchText) || SearchText?.Length < 2)
+            if (string.IsNullOrEmpty(SearchText) || SearchText?.Length < TRIGGER_COUNT)
             {
                 IsSearchResultsVisible = false;
                 SearchResults = new ObservableCollection<string>(_vendorList);
