@@ -48,8 +48,8 @@ namespace DralaVan.Modules.Expense.Helpers
                 var results = await FetchLocationQueryAsync(address).ConfigureAwait(false);
                 if (!string.IsNullOrEmpty(results))
                 {
-                    var kk = JsonConvert.DeserializeObject<GeocodingResponse>(results);
-                    return kk.GetTopLocation();
+                    var geocodingResponse = JsonConvert.DeserializeObject<GeocodingResponse>(results);
+                    return geocodingResponse.GetTopLocation();
                 }
             }
             catch (Exception ex)

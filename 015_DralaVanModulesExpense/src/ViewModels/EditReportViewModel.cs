@@ -103,15 +103,14 @@ namespace DralaVan.Modules.Expense.ViewModels
                         SelectedReport.Title = ReportTitle.Value;
                         SelectedReport.Description = Description;
                         // The selected client's id goes with the report on the save request.
-                        var res = await _expenseService.SaveExpenseReport(_appUtil.SelectedClient.ClientId, SelectedReport);
+                        var saveResponse = await _expenseService.SaveExpenseReport(_appUtil.SelectedClient.ClientId, SelectedReport);
                         // Any status other than OK leaves the user on this screen with the edited
                         // values still in the form.
-                        if (res.StatusCode == HttpStatusCode.OK)
+                        if (saveResponse.StatusCode == HttpStatusCode.OK)
                         {
                             // "UpdateReport" carries an empty value and is read by its key. Title
                             // and Description carry the saved text back to the previous page.
-                            var p = new NavigationParameters { { "UpdateReport", string.Empty }, { "Title", ReportTitle.Value }, { "Description", Description } };
-                            var navparams = p;
+                            var navparams = new NavigationParameters { { "UpdateReport", string.Empty }, { "Title", ReportTitle.Value }, { "Description", Description } };
                             // The flag is set before navigating back so that it is already set
                             // when the previous page appears.
                             _appUtil.ShouldRefreshExpenseReports = true;

@@ -102,7 +102,7 @@ public partial class NewReceiptViewModel : ViewModelBase
             if (_appUtil.NewReceiptNavData is Dictionary<string, object> parameters)
             {
                 this.IsEditReceipt = (bool)parameters["IsEditReceipt"];
-                this.SelectedReceipt = parameters.TryGetValue("SelectedReceipt", out var temp) ? temp as ReceiptImage : null;
+                this.SelectedReceipt = parameters.TryGetValue("SelectedReceipt", out var selectedReceipt) ? selectedReceipt as ReceiptImage : null;
             }
 
             this.ShowError = false;
@@ -146,8 +146,8 @@ public partial class NewReceiptViewModel : ViewModelBase
                 // response body.
                 if (receipt.ReceiptImageId <= 0)
                 {
-                    var temp = await ServiceHelper<ReceiptImage>.ReadResponse(response);
-                    receipt.ReceiptImageId = temp.ReceiptImageId;
+                    var uploadedReceipt = await ServiceHelper<ReceiptImage>.ReadResponse(response);
+                    receipt.ReceiptImageId = uploadedReceipt.ReceiptImageId;
                 }
 
                 // EndsWith is case-sensitive, so only a lowercase "pdf" ending marks the receipt
@@ -200,8 +200,8 @@ public partial class NewReceiptViewModel : ViewModelBase
                 SelectedReceipt.ReceiptImageId = responseModel.ReceiptImageId;
                 if (SelectedReceipt.ReceiptImageId <= 0)
                 {
-                    var temp = await ServiceHelper<ReceiptImage>.ReadResponse(response);
-                    SelectedReceipt.ReceiptImageId = temp.ReceiptImageId;
+                    var uploadedReceipt = await ServiceHelper<ReceiptImage>.ReadResponse(response);
+                    SelectedReceipt.ReceiptImageId = uploadedReceipt.ReceiptImageId;
                 }
 
                 SelectedReceipt.OriginalName = Name;

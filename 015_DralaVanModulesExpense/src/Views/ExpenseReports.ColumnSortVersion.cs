@@ -17,42 +17,42 @@ namespace DralaVan.Modules.Expense.Views
 			// The cast yields null for a sender that is not a Button, and the next line would then
 			// throw.
 			var btn = sender as Button;
-			var c = btn.AutomationId; // Filter column
+			var column = btn.AutomationId; // Filter column
 			// First throws if no column's "{Column}Image" name matches the AutomationId, so each
 			// sort button's AutomationId must follow that pattern.
-			var s = ColumnSortFilterOrderButton.Columns.First(col => $"{col.Column}Image" == c).Sorted;
+			var sortOrder = ColumnSortFilterOrderButton.Columns.First(col => $"{col.Column}Image" == column).Sorted;
 
-			switch (c)
+			switch (column)
 			{
 				case "ReportIdImage":
 					// Any state other than Ascending sorts descending. Each branch builds a new
 					// list and assigns it rather than sorting in place.
-					ExpenseReportsList = s == SortFilterOrder.Ascending
+					ExpenseReportsList = sortOrder == SortFilterOrder.Ascending
 						? ExpenseReportsList.OrderBy(a => a.ReportId).ToList()
 						: ExpenseReportsList.OrderByDescending(a => a.ReportId).ToList();
 					break;
 				case "TitleImage":
-					ExpenseReportsList = s == SortFilterOrder.Ascending
+					ExpenseReportsList = sortOrder == SortFilterOrder.Ascending
 						? ExpenseReportsList.OrderBy(a => a.Title).ToList()
 						: ExpenseReportsList.OrderByDescending(a => a.Title).ToList();
 					break;
 				case "ReportStartDateImage":
-					ExpenseReportsList = s == SortFilterOrder.Ascending
+					ExpenseReportsList = sortOrder == SortFilterOrder.Ascending
 						? ExpenseReportsList.OrderBy(a => a.ReportstartDate).ToList()
 						: ExpenseReportsList.OrderByDescending(a => a.ReportstartDate).ToList();
 					break;
 				case "ReportEndDateImage":
-					ExpenseReportsList = s == SortFilterOrder.Ascending
+					ExpenseReportsList = sortOrder == SortFilterOrder.Ascending
 						? ExpenseReportsList.OrderBy(a => a.ReportEndDate).ToList()
 						: ExpenseReportsList.OrderByDescending(a => a.ReportEndDate).ToList();
 					break;
 				case "TotalImage":
-					ExpenseReportsList = s == SortFilterOrder.Ascending
+					ExpenseReportsList = sortOrder == SortFilterOrder.Ascending
 						? ExpenseReportsList.OrderBy(a => a.Total).ToList()
 						: ExpenseReportsList.OrderByDescending(a => a.Total).ToList();
 					break;
 				case "CurrencyImage":
-					ExpenseReportsList = s == SortFilterOrder.Ascending
+					ExpenseReportsList = sortOrder == SortFilterOrder.Ascending
 						? ExpenseReportsList.OrderBy(a => a.Currency).ToList()
 						: ExpenseReportsList.OrderByDescending(a => a.Currency).ToList();
 					break;
