@@ -161,17 +161,16 @@ public partial class EmployeesViewModel : ViewModelBase, ITapLock, IQueryAttribu
             // text work. For example, "sm" matches "John Smith" and "12" matches employee number
             // 3120.
             SearchEmployeeList = new ObservableCollection<Employee>(LstEmployees);
-            var tempList = new List<Employee>();
-            foreach (var emp in SearchEmployeeList)
+            var matchingEmployees = new List<Employee>();
+            foreach (var employee in SearchEmployeeList)
             {
                 // Both sides are lowercased, so the match ignores case.
-                if (emp.FullName.ToLower().Contains(searchText.ToLower()) || emp.EmployeeNumber.ToString().ToLower().Contains(searchText.ToLower()))
+                if (employee.FullName.ToLower().Contains(searchText.ToLower()) || employee.EmployeeNumber.ToString().ToLower().Contains(searchText.ToLower()))
                 {
-                    tempList.Add(emp);
+                    matchingEmployees.Add(employee);
                 }
             }
-            _ = tempList?.Count;
-            SearchEmployeeList = tempList.Count > 0 ? new ObservableCollection<Employee>(tempList) : new ObservableCollection<Employee>();
+            SearchEmployeeList = matchingEmployees.Count > 0 ? new ObservableCollection<Employee>(matchingEmployees) : new ObservableCollection<Employee>();
             EmployeesCount = String.Format(Helpers.TextHelper.GetText("EmployeesCount"), SearchEmployeeList?.Count);
         }
         catch (Exception ex)
