@@ -31,10 +31,10 @@ namespace DralaVan.Modules.Expense.Models
             public double DistanceTo(Location targetLocation, UnitOfLength unitOfLength)
             {
                 double theta = Coordinates.Longitude - targetLocation.Coordinates.Longitude;
-                double d1 = Coordinates.Latitude;
-                double d2 = targetLocation.Coordinates.Latitude;
+                double originLatitude = Coordinates.Latitude;
+                double targetLatitude = targetLocation.Coordinates.Latitude;
     
-                double dist = Math.Sin(deg2rad(d1)) * Math.Sin(deg2rad(d2)) + Math.Cos(deg2rad(d1)) * Math.Cos(deg2rad(d2)) * Math.Cos(deg2rad(theta));
+                double dist = Math.Sin(deg2rad(originLatitude)) * Math.Sin(deg2rad(targetLatitude)) + Math.Cos(deg2rad(originLatitude)) * Math.Cos(deg2rad(targetLatitude)) * Math.Cos(deg2rad(theta));
                 // Rounding can push the cosine slightly above 1 or below -1 for identical or
                 // antipodal points. Math.Acos would then return NaN, so the value is clamped
                 // first.

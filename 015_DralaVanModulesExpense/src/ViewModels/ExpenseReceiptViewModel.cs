@@ -245,8 +245,8 @@ namespace DralaVan.Modules.Expense.ViewModels
                 {
                     // A value that is not a ReceiptImage becomes null, which leaves all display
                     // state unchanged.
-                    SelectedReceipt = query.TryGetValue("SelectedReceipt", out var temp)
-                        ? temp as ReceiptImage
+                    SelectedReceipt = query.TryGetValue("SelectedReceipt", out var receiptValue)
+                        ? receiptValue as ReceiptImage
                         : null;
                     if (SelectedReceipt != null)
                     {
@@ -306,8 +306,8 @@ namespace DralaVan.Modules.Expense.ViewModels
             
             if (query.ContainsKey("MyReceipt"))
             {
-                SelectedReceipt = query.TryGetValue("MyReceipt", out var temp)
-                    ? temp as ReceiptImage
+                SelectedReceipt = query.TryGetValue("MyReceipt", out var receiptValue)
+                    ? receiptValue as ReceiptImage
                     : null;
                 if (SelectedReceipt != null)
                 {
@@ -342,8 +342,8 @@ namespace DralaVan.Modules.Expense.ViewModels
             }
             if (query.ContainsKey("FromExpense"))
             {
-                SelectedReceipt = query.TryGetValue("FromExpense", out var temp)
-                   ? temp as ReceiptImage
+                SelectedReceipt = query.TryGetValue("FromExpense", out var receiptValue)
+                   ? receiptValue as ReceiptImage
                    : null;
                 if (SelectedReceipt != null)
                 {
@@ -385,8 +385,8 @@ namespace DralaVan.Modules.Expense.ViewModels
             }
             if (query.ContainsKey("FromSaveReceipt"))
             {
-                SelectedReceipt = query.TryGetValue("FromSaveReceipt", out var temp)
-                  ? temp as ReceiptImage
+                SelectedReceipt = query.TryGetValue("FromSaveReceipt", out var receiptValue)
+                  ? receiptValue as ReceiptImage
                   : null;
                 if (SelectedReceipt != null)
                 {
@@ -421,8 +421,8 @@ namespace DralaVan.Modules.Expense.ViewModels
             }
             if (query.ContainsKey("FromEditReceipt"))
             {
-                SelectedReceipt = query.TryGetValue("FromEditReceipt", out var temp)
-                  ? temp as ReceiptImage
+                SelectedReceipt = query.TryGetValue("FromEditReceipt", out var receiptValue)
+                  ? receiptValue as ReceiptImage
                   : null;
                 if (SelectedReceipt != null)
                 {
@@ -442,8 +442,8 @@ namespace DralaVan.Modules.Expense.ViewModels
             // sits outside any try.
             if ((query.TryGetValue("RefreshData", out var value) ? (bool)value : false) && query.ContainsKey("FromEditReceipt"))
             {
-                SelectedReceipt = query.TryGetValue("FromEditReceipt", out var temp)
-                  ? temp as ReceiptImage
+                SelectedReceipt = query.TryGetValue("FromEditReceipt", out var receiptValue)
+                  ? receiptValue as ReceiptImage
                   : null;
                 if (SelectedReceipt != null)
                 {

@@ -99,11 +99,11 @@ namespace DralaVan.Modules.Expense.ViewModels
 					LocationModel? fromLocationInfo;
 					Location currentPosition;
 
-					var arr = query["requestId"];
+					var requestIdValue = query["requestId"];
 
 					// Anything other than StartLocation, including a value of another type, is
 					// treated as EndLocation.
-					if (arr is ExpenseMileageEntryViewModel.LocationEndPoint && (ExpenseMileageEntryViewModel.LocationEndPoint)arr == ExpenseMileageEntryViewModel.LocationEndPoint.StartLocation)
+					if (requestIdValue is ExpenseMileageEntryViewModel.LocationEndPoint && (ExpenseMileageEntryViewModel.LocationEndPoint)requestIdValue == ExpenseMileageEntryViewModel.LocationEndPoint.StartLocation)
 						requestId = ExpenseMileageEntryViewModel.LocationEndPoint.StartLocation;
 					else
 						requestId = ExpenseMileageEntryViewModel.LocationEndPoint.EndLocation;
@@ -152,16 +152,16 @@ namespace DralaVan.Modules.Expense.ViewModels
 					{
 						// An empty search matches every recent place, because Contains("") is
 						// true.
-						foreach (var p in Places.Where(p => p.Name.ToLower().Contains(addressSearch) || p.Address.ToLower().Contains(addressSearch)).Take(8))
+						foreach (var place in Places.Where(p => p.Name.ToLower().Contains(addressSearch) || p.Address.ToLower().Contains(addressSearch)).Take(8))
 						{
 							_suggestions.Add(new Prediction()
 							{
-								Name = p.Name,
-								Description = p.Address,
-								Latitude = p.Latitude,
-								Longitude = p.Longitude,
-								Count = p.TimesUsed,
-								LastUsed = p.LastUsed
+								Name = place.Name,
+								Description = place.Address,
+								Latitude = place.Latitude,
+								Longitude = place.Longitude,
+								Count = place.TimesUsed,
+								LastUsed = place.LastUsed
 							});
 						}
 					}
@@ -170,16 +170,16 @@ namespace DralaVan.Modules.Expense.ViewModels
 				{
 					if (Places != null && Places.Count > 0)
 					{
-						foreach (var p in Places.Where(p => p.Name.ToLower().Contains(addressSearch) || p.Address.ToLower().Contains(addressSearch)).Take(5))
+						foreach (var place in Places.Where(p => p.Name.ToLower().Contains(addressSearch) || p.Address.ToLower().Contains(addressSearch)).Take(5))
 						{
 							_suggestions.Add(new Prediction()
 							{
-								Name = p.Name,
-								Description = p.Address,
-								Latitude = p.Latitude,
-								Longitude = p.Longitude,
-								Count = p.TimesUsed,
-								LastUsed = p.LastUsed
+								Name = place.Name,
+								Description = place.Address,
+								Latitude = place.Latitude,
+								Longitude = place.Longitude,
+								Count = place.TimesUsed,
+								LastUsed = place.LastUsed
 							});
 						}
 					}
@@ -192,11 +192,11 @@ namespace DralaVan.Modules.Expense.ViewModels
 							return;
 						if (autoCompletePredictions != null)
 						{
-							foreach (var p in autoCompletePredictions)
+							foreach (var prediction in autoCompletePredictions)
 							{
 								// Marks these results apart from the recent places.
-								p.Source = SourceType.Autocomplete;
-								_suggestions.Add(p);
+								prediction.Source = SourceType.Autocomplete;
+								_suggestions.Add(prediction);
 							}
 						}
 					}
@@ -237,8 +237,8 @@ namespace DralaVan.Modules.Expense.ViewModels
 					return;
 				if (prediction != null)
 				{
-					var test = "StreetAddress:" + prediction.StreetAddress + "Name:" + prediction.Name + "Locality:" + prediction.Locality + "Longitude:" + prediction.Longitude.ToString() + "Latitude:" + prediction.Latitude.ToString();
-					_logger.ReportException(new Exception(test));
+					var predictionDetails = "StreetAddress:" + prediction.StreetAddress + "Name:" + prediction.Name + "Locality:" + prediction.Locality + "Longitude:" + prediction.Longitude.ToString() + "Latitude:" + prediction.Latitude.ToString();
+					_logger.ReportException(new Exception(predictionDetails));
 					var key = "";
 					// The key names the endpoint this screen was opened for, so the entry screen
 					// fills the matching start or end field.

@@ -263,12 +263,12 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
             if (IsGalleryImage)
             {
                 var imagePicker = new ImagePickerHelper();
-                var resutl = await imagePicker.GalleryPicker();
-                if (resutl != null)
+                var pickedFile = await imagePicker.GalleryPicker();
+                if (pickedFile != null)
                 {
                     // The name is "receipt", then a 17-digit UTC timestamp in the invariant
                     // culture, then .pdf or .jpg depending on the picked file's suffix.
-                    var imageDetails = new ReceiptImage { IsNew = true, AlbumPath = resutl.FullPath, Date = DateTime.UtcNow.ToString("MM/dd/yy"), Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (resutl.FullPath.EndsWith("pdf", StringComparison.OrdinalIgnoreCase) ? ".pdf" : ".jpg"), Bytes = imagePicker.SetReceiptBytesFromPath(true, resutl) };
+                    var imageDetails = new ReceiptImage { IsNew = true, AlbumPath = pickedFile.FullPath, Date = DateTime.UtcNow.ToString("MM/dd/yy"), Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (pickedFile.FullPath.EndsWith("pdf", StringComparison.OrdinalIgnoreCase) ? ".pdf" : ".jpg"), Bytes = imagePicker.SetReceiptBytesFromPath(true, pickedFile) };
                     SelectedReceipt = imageDetails;
                 }
             }
@@ -283,10 +283,10 @@ public partial class ReceiptPreviewViewModel : ViewModelBase, IQueryAttributable
                 else
                 {
                     var imagePicker = new ImagePickerHelper();
-                    var resutl = await imagePicker.CameraPicker();
-                    if (resutl != null)
+                    var pickedFile = await imagePicker.CameraPicker();
+                    if (pickedFile != null)
                     {
-                        var imageDetails = new ReceiptImage { IsNew = true, AlbumPath = resutl.FullPath, Date = DateTime.UtcNow.ToString("MM/dd/yy"), Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + ".jpg", Bytes = imagePicker.SetReceiptBytesFromPath(false, resutl) };
+                        var imageDetails = new ReceiptImage { IsNew = true, AlbumPath = pickedFile.FullPath, Date = DateTime.UtcNow.ToString("MM/dd/yy"), Name = "receipt" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + ".jpg", Bytes = imagePicker.SetReceiptBytesFromPath(false, pickedFile) };
                         SelectedReceipt = imageDetails;
                     }
                 }
