@@ -6,11 +6,11 @@ namespace DralaVan.Modules.Expense.Views;
 
 public partial class ReceiptPreview : ContentPage
 {
-    public ReceiptPreview(ReceiptPreviewViewModel _vm)
+    public ReceiptPreview(ReceiptPreviewViewModel viewModel)
 	{
         // InitializeComponent must run first so XAML bindings exist before BindingContext is set.
         InitializeComponent();
 
-        BindingContext = _vm;
+        BindingContext = viewModel;
     }
 }
