@@ -1,7 +1,0 @@
-using Microsoft.Maui.Controls;
-
-namespace DralaVan.Modules.TimeOff.Views;
-
-public partial class ManageTimeOffDetail : ContentPage
-{
-}
