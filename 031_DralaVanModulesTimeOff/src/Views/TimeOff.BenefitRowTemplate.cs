@@ -39,22 +39,22 @@ public partial class TimeOff : ContentPage
             usedHoursColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding("UsedHoursColumnWidth", source: timeOffView));
             grid.ColumnDefinitions.Add(usedHoursColumn);
 
-            Label label = new()
+            Label benefitNameLabel = new()
             {
                 Margin = new Thickness(0.0, 24.0, 0.0, 0.0),
                 HorizontalTextAlignment = TextAlignment.Center,
                 LineBreakMode = LineBreakMode.TailTruncation
             };
-            Grid.SetRow(label, 0);
-            Grid.SetColumn(label, 0);
-            label.SetBinding(Element.AutomationIdProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription), stringFormat: "BenefitDescription {0}"));
-            AutomationProperties.SetIsInAccessibleTree(label, true);
-            label.SetValue(VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
-            label.SetBinding(Label.TextProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription)));
-            label.VerticalTextAlignment = TextAlignment.Center;
+            Grid.SetRow(benefitNameLabel, 0);
+            Grid.SetColumn(benefitNameLabel, 0);
+            benefitNameLabel.SetBinding(Element.AutomationIdProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription), stringFormat: "BenefitDescription {0}"));
+            AutomationProperties.SetIsInAccessibleTree(benefitNameLabel, true);
+            benefitNameLabel.SetValue(VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
+            benefitNameLabel.SetBinding(Label.TextProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription)));
+            benefitNameLabel.VerticalTextAlignment = TextAlignment.Center;
             // Runs only when the view reports ShowUsedHours as false, i.e. when the used-hours
             // column is hidden. The 24-unit top margin then shrinks to 15.
-            label.Triggers.Add(new DataTrigger(typeof(Label))
+            benefitNameLabel.Triggers.Add(new DataTrigger(typeof(Label))
             {
                 Binding = new Binding("ShowUsedHours", source: timeOffView),
                 Value = "False",
@@ -67,25 +67,25 @@ public partial class TimeOff : ContentPage
                     }
                 }
             });
-            grid.Children.Add(label);
+            grid.Children.Add(benefitNameLabel);
 
-            Label label2 = new()
+            Label balanceLabel = new()
             {
                 Margin = new Thickness(0.0, 0.0, 0.0, 0.0),
                 HorizontalTextAlignment = TextAlignment.Center
             };
-            Grid.SetRow(label2, 1);
-            Grid.SetRowSpan(label2, 1);
-            Grid.SetColumn(label2, 0);
+            Grid.SetRow(balanceLabel, 1);
+            Grid.SetRowSpan(balanceLabel, 1);
+            Grid.SetColumn(balanceLabel, 0);
             // The AutomationId is formatted from BenefitDescription, not from the balance, so each
             // row's test id stays tied to its benefit name, e.g. "BenefitBalance Vacation".
-            label2.SetBinding(Element.AutomationIdProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription), stringFormat: "BenefitBalance {0}"));
-            AutomationProperties.SetIsInAccessibleTree(label2, true);
-            label2.SetValue(VisualElement.StyleProperty, FindStaticResource("H1"));
+            balanceLabel.SetBinding(Element.AutomationIdProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription), stringFormat: "BenefitBalance {0}"));
+            AutomationProperties.SetIsInAccessibleTree(balanceLabel, true);
+            balanceLabel.SetValue(VisualElement.StyleProperty, FindStaticResource("H1"));
             // The large H1 text is the available balance taken from the item's AvailableTitleText.
-            label2.SetBinding(Label.TextProperty, new Binding(nameof(TimeOffAccrualDetails.AvailableTitleText)));
-            label2.VerticalTextAlignment = TextAlignment.Center;
-            label2.Triggers.Add(new DataTrigger(typeof(Label))
+            balanceLabel.SetBinding(Label.TextProperty, new Binding(nameof(TimeOffAccrualDetails.AvailableTitleText)));
+            balanceLabel.VerticalTextAlignment = TextAlignment.Center;
+            balanceLabel.Triggers.Add(new DataTrigger(typeof(Label))
             {
                 Binding = new Binding("ShowUsedHours", source: timeOffView),
                 Value = "False",
@@ -98,25 +98,25 @@ public partial class TimeOff : ContentPage
                     }
                 }
             });
-            grid.Children.Add(label2);
+            grid.Children.Add(balanceLabel);
 
-            Label label3 = new()
+            Label availableCaptionLabel = new()
             {
                 Margin = new Thickness(0.0, 0.0, 0.0, 0.0),
                 AutomationId = "lblAvailableOrUsedHours",
                 HorizontalTextAlignment = TextAlignment.Center
             };
-            Grid.SetRow(label3, 2);
-            Grid.SetColumn(label3, 0);
-            AutomationProperties.SetIsInAccessibleTree(label3, true);
-            label3.SetValue(VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
+            Grid.SetRow(availableCaptionLabel, 2);
+            Grid.SetColumn(availableCaptionLabel, 0);
+            AutomationProperties.SetIsInAccessibleTree(availableCaptionLabel, true);
+            availableCaptionLabel.SetValue(VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
             // The caption is a fixed translated resource. Being set once, it does not follow the
             // bound item.
-            label3.SetValue(Label.TextProperty, ((IMarkupExtension)new TranslateResourceExtension { Text = "lblAvailable" }).ProvideValue(null));
-            label3.VerticalTextAlignment = TextAlignment.Center;
+            availableCaptionLabel.SetValue(Label.TextProperty, ((IMarkupExtension)new TranslateResourceExtension { Text = "lblAvailable" }).ProvideValue(null));
+            availableCaptionLabel.VerticalTextAlignment = TextAlignment.Center;
             // Without the used-hours column, the caption gets a 15-unit bottom margin. This
             // matches the reduced 15-unit top margin on the name.
-            label3.Triggers.Add(new DataTrigger(typeof(Label))
+            availableCaptionLabel.Triggers.Add(new DataTrigger(typeof(Label))
             {
                 Binding = new Binding("ShowUsedHours", source: timeOffView),
                 Value = "False",
@@ -129,45 +129,45 @@ public partial class TimeOff : ContentPage
                     }
                 }
             });
-            grid.Children.Add(label3);
+            grid.Children.Add(availableCaptionLabel);
 
             // The used-hours block sits in column 1 of the balance row, so it lines up with the
             // balance rather than with the name.
-            StackLayout element = new()
+            StackLayout usedHoursLayout = new()
             {
                 Margin = new Thickness(0.0, 0.0, 24.0, 0.0),
                 AutomationId = "lblUsedTitleText",
                 HorizontalOptions = LayoutOptions.CenterAndExpand
             };
-            Grid.SetRow(element, 1);
-            Grid.SetColumn(element, 1);
-            AutomationProperties.SetIsInAccessibleTree(element, true);
+            Grid.SetRow(usedHoursLayout, 1);
+            Grid.SetColumn(usedHoursLayout, 1);
+            AutomationProperties.SetIsInAccessibleTree(usedHoursLayout, true);
             // Hiding this block relies on visibility alone. Column 1 keeps whatever width
             // UsedHoursColumnWidth supplies.
-            element.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowUsedHours", source: timeOffView));
-            element.Orientation = StackOrientation.Vertical;
-            element.Spacing = 5.0;
-            element.VerticalOptions = LayoutOptions.Center;
+            usedHoursLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowUsedHours", source: timeOffView));
+            usedHoursLayout.Orientation = StackOrientation.Vertical;
+            usedHoursLayout.Spacing = 5.0;
+            usedHoursLayout.VerticalOptions = LayoutOptions.Center;
 
-            Label label5 = new();
-            label5.SetBinding(Element.AutomationIdProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription), stringFormat: "UsedHours {0}"));
-            label5.SetValue(VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
-            label5.SetBinding(Label.TextProperty, new Binding(nameof(TimeOffAccrualDetails.UsedTitleTextFormatted)));
-            label5.VerticalTextAlignment = TextAlignment.Center;
-            element.Children.Add(label5);
-            grid.Children.Add(element);
+            Label usedHoursLabel = new();
+            usedHoursLabel.SetBinding(Element.AutomationIdProperty, new Binding(nameof(TimeOffAccrualDetails.BenefitDescription), stringFormat: "UsedHours {0}"));
+            usedHoursLabel.SetValue(VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
+            usedHoursLabel.SetBinding(Label.TextProperty, new Binding(nameof(TimeOffAccrualDetails.UsedTitleTextFormatted)));
+            usedHoursLabel.VerticalTextAlignment = TextAlignment.Center;
+            usedHoursLayout.Children.Add(usedHoursLabel);
+            grid.Children.Add(usedHoursLayout);
 
-            BoxView element3 = new()
+            BoxView separator = new()
             {
                 Margin = new Thickness(0.0, 24.0, -0.0, 0.0)
             };
             // The separator spans both columns, so the line runs under the used-hours column too
             // when it is shown.
-            Grid.SetRow(element3, 3);
-            Grid.SetColumn(element3, 0);
-            Grid.SetColumnSpan(element3, 2);
-            element3.SetValue(VisualElement.StyleProperty, FindStaticResource("Gray_Separator"));
-            grid.Children.Add(element3);
+            Grid.SetRow(separator, 3);
+            Grid.SetColumn(separator, 0);
+            Grid.SetColumnSpan(separator, 2);
+            separator.SetValue(VisualElement.StyleProperty, FindStaticResource("Gray_Separator"));
+            grid.Children.Add(separator);
             return grid;
         }
 
