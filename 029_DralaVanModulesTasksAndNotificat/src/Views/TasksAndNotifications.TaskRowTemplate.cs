@@ -16,14 +16,14 @@ public partial class TasksAndNotifications : ContentPage
     private object LoadDataTemplate()
     {
         ViewCell viewCell = new ViewCell();
-        Grid grid2 = new Grid();
+        Grid grid = new Grid();
         TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
-        StackLayout stackLayout1 = new StackLayout();
-        Label label2 = new Label();
-        Label label = new Label();
-        Label label1 = new Label();
+        StackLayout textLayout = new StackLayout();
+        Label taskTypeLabel = new Label();
+        Label descriptionLabel = new Label();
+        Label dueDateLabel = new Label();
         SvgCachedImage imgChevronTasks = new SvgCachedImage();
-        BoxView boxView = new BoxView();
+        BoxView divider = new BoxView();
 
         // Each cell needs its own name scope, or registering "imgChevronTasks" once per row would
         // clash.
@@ -35,65 +35,65 @@ public partial class TasksAndNotifications : ContentPage
 
         // The text column takes the remaining width and the chevron gets a fixed 20 units at the
         // right edge.
-        grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
-        grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(20.0, GridUnitType.Absolute) });
-        grid2.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(20.0, GridUnitType.Absolute) });
+        grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
         // The second row is the 2-unit divider drawn by the BoxView below.
-        grid2.RowDefinitions.Add(new RowDefinition { Height = new GridLength(2.0, GridUnitType.Absolute) });
+        grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(2.0, GridUnitType.Absolute) });
 
         // The row's binding context is the task item, so the command comes from the page's view
         // model via vwTasksAndNotifications; the tapped item itself is passed as the parameter.
         tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.TaskDetailsCommand", source: vwTasksAndNotifications));
         tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
         tapGestureRecognizer.NumberOfTapsRequired = 1;
-        grid2.GestureRecognizers.Add(tapGestureRecognizer);
+        grid.GestureRecognizers.Add(tapGestureRecognizer);
 
-        Grid.SetRow(stackLayout1, 0);
-        Grid.SetColumn(stackLayout1, 0);
-        stackLayout1.Margin = new Thickness(19.0, 0.0, 0.0, 0.0);
-        stackLayout1.Orientation = StackOrientation.Vertical;
+        Grid.SetRow(textLayout, 0);
+        Grid.SetColumn(textLayout, 0);
+        textLayout.Margin = new Thickness(19.0, 0.0, 0.0, 0.0);
+        textLayout.Orientation = StackOrientation.Vertical;
 
-        label2.Margin = new Thickness(0.0, 10.0, 0.0, 0.0);
+        taskTypeLabel.Margin = new Thickness(0.0, 10.0, 0.0, 0.0);
         // Gives each row a distinct automation id, e.g. "TaskType Training" for a TaskTypeDisplay
         // of "Training".
-        label2.SetBinding(Element.AutomationIdProperty, new Binding("TaskTypeDisplay", stringFormat: "TaskType {0}"));
-        label2.SetValue(VisualElement.StyleProperty, FindTemplateResource("Body_Regular"));
-        label2.SetBinding(Label.TextProperty, new Binding("TaskTypeDisplay"));
-        stackLayout1.Children.Add(label2);
+        taskTypeLabel.SetBinding(Element.AutomationIdProperty, new Binding("TaskTypeDisplay", stringFormat: "TaskType {0}"));
+        taskTypeLabel.SetValue(VisualElement.StyleProperty, FindTemplateResource("Body_Regular"));
+        taskTypeLabel.SetBinding(Label.TextProperty, new Binding("TaskTypeDisplay"));
+        textLayout.Children.Add(taskTypeLabel);
 
-        label.Margin = new Thickness(0.0, 5.0, 0.0, 0.0);
-        label.AutomationId = "TaskDescription";
-        label.SetValue(VisualElement.StyleProperty, FindTemplateResource("H4"));
-        label.SetBinding(Label.TextProperty, new Binding("TaskDescription"));
-        stackLayout1.Children.Add(label);
+        descriptionLabel.Margin = new Thickness(0.0, 5.0, 0.0, 0.0);
+        descriptionLabel.AutomationId = "TaskDescription";
+        descriptionLabel.SetValue(VisualElement.StyleProperty, FindTemplateResource("H4"));
+        descriptionLabel.SetBinding(Label.TextProperty, new Binding("TaskDescription"));
+        textLayout.Children.Add(descriptionLabel);
 
-        label1.Margin = new Thickness(0.0, 0.0, 0.0, 10.0);
-        label1.AutomationId = "DueDateDisplay";
-        label1.SetValue(VisualElement.StyleProperty, FindTemplateResource("Body_Regular"));
-        label1.SetBinding(Label.TextProperty, new Binding("DueDateDisplay"));
+        dueDateLabel.Margin = new Thickness(0.0, 0.0, 0.0, 10.0);
+        dueDateLabel.AutomationId = "DueDateDisplay";
+        dueDateLabel.SetValue(VisualElement.StyleProperty, FindTemplateResource("Body_Regular"));
+        dueDateLabel.SetBinding(Label.TextProperty, new Binding("DueDateDisplay"));
 
         // TaskDueState is matched as text against these three values; any other value leaves the
         // label's default colour from Body_Regular.
-        DataTrigger dataTrigger1 = new DataTrigger(typeof (Label));
-        dataTrigger1.Binding = new Binding("TaskDueState");
-        dataTrigger1.Value = "DueTodayOrPastDue";
-        dataTrigger1.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = FindTemplateResource("error-default") });
-        label1.Triggers.Add(dataTrigger1);
+        DataTrigger dueTodayOrPastDueTrigger = new DataTrigger(typeof (Label));
+        dueTodayOrPastDueTrigger.Binding = new Binding("TaskDueState");
+        dueTodayOrPastDueTrigger.Value = "DueTodayOrPastDue";
+        dueTodayOrPastDueTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = FindTemplateResource("error-default") });
+        dueDateLabel.Triggers.Add(dueTodayOrPastDueTrigger);
 
-        DataTrigger dataTrigger2 = new DataTrigger(typeof (Label));
-        dataTrigger2.Binding = new Binding("TaskDueState");
-        dataTrigger2.Value = "DueIn10DaysOrLess";
-        dataTrigger2.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = FindTemplateResource("warning-default") });
-        label1.Triggers.Add(dataTrigger2);
+        DataTrigger dueIn10DaysOrLessTrigger = new DataTrigger(typeof (Label));
+        dueIn10DaysOrLessTrigger.Binding = new Binding("TaskDueState");
+        dueIn10DaysOrLessTrigger.Value = "DueIn10DaysOrLess";
+        dueIn10DaysOrLessTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = FindTemplateResource("warning-default") });
+        dueDateLabel.Triggers.Add(dueIn10DaysOrLessTrigger);
 
-        DataTrigger dataTrigger3 = new DataTrigger(typeof (Label));
-        dataTrigger3.Binding = new Binding("TaskDueState");
-        dataTrigger3.Value = "DueDateGreaterThan10Days";
-        dataTrigger3.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = FindTemplateResource("fg-muted") });
-        label1.Triggers.Add(dataTrigger3);
+        DataTrigger dueLaterTrigger = new DataTrigger(typeof (Label));
+        dueLaterTrigger.Binding = new Binding("TaskDueState");
+        dueLaterTrigger.Value = "DueDateGreaterThan10Days";
+        dueLaterTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = FindTemplateResource("fg-muted") });
+        dueDateLabel.Triggers.Add(dueLaterTrigger);
 
-        stackLayout1.Children.Add(label1);
-        grid2.Children.Add(stackLayout1);
+        textLayout.Children.Add(dueDateLabel);
+        grid.Children.Add(textLayout);
 
         Grid.SetRow(imgChevronTasks, 0);
         Grid.SetColumn(imgChevronTasks, 1);
@@ -106,15 +106,15 @@ public partial class TasksAndNotifications : ContentPage
         imgChevronTasks.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
         imgChevronTasks.VerticalOptions = LayoutOptions.CenterAndExpand;
         imgChevronTasks.WidthRequest = 9.0;
-        grid2.Children.Add(imgChevronTasks);
+        grid.Children.Add(imgChevronTasks);
 
-        Grid.SetRow(boxView, 1);
+        Grid.SetRow(divider, 1);
         // Spans both columns so the divider runs the full row width.
-        Grid.SetColumnSpan(boxView, 2);
-        boxView.SetValue(BoxView.ColorProperty, FindTemplateResource("Gray100"));
-        grid2.Children.Add(boxView);
+        Grid.SetColumnSpan(divider, 2);
+        divider.SetValue(BoxView.ColorProperty, FindTemplateResource("Gray100"));
+        grid.Children.Add(divider);
 
-        viewCell.View = grid2;
+        viewCell.View = grid;
         return viewCell;
     }
 
