@@ -7,7 +7,7 @@ using DralaVan.Modules.TimeOff.Extensions;
 
 public partial class TimeOffDetailTod : ContentPage
 {
-    private sealed partial class cp
+    private sealed partial class CommentItemTemplate
     {
         internal object LoadDataTemplate()
         {

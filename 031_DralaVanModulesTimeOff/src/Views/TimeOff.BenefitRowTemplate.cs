@@ -7,7 +7,7 @@ namespace DralaVan.Modules.TimeOff.Views;
 
 public partial class TimeOff : ContentPage
 {
-    private sealed partial class ch
+    private sealed partial class BenefitRowTemplate
     {
         internal object LoadDataTemplate()
         {

@@ -15,10 +15,10 @@ public partial class TimeOff
     {
         var pageScope = new NameScope();
         ((INameScope)pageScope).RegisterName("vwTimeOff", this);
-        return new ch { _scope0 = pageScope, parentValues = new object[] { this } }.LoadDataTemplate();
+        return new BenefitRowTemplate { _scope0 = pageScope, parentValues = new object[] { this } }.LoadDataTemplate();
     }
 
-    private sealed partial class ch
+    private sealed partial class BenefitRowTemplate
     {
         // The page scopes and parents the benefit row template looks through.
         internal INameScope _scope0, _scope7, _scope20, _scope53, _scope113, _scope117, _scope127;

@@ -5,9 +5,9 @@ namespace DralaVan.Modules.TimeOff.Views;
 
 public partial class TimeOffDetail : ContentPage
 {
-	private sealed partial class ck
+	private sealed partial class ScheduleTemplates
 	{
-		internal sealed partial class cl
+		internal sealed partial class ScheduleItemTemplate
 		{
 			internal object LoadDataTemplate()
 			{

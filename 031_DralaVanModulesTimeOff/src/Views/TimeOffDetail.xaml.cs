@@ -211,7 +211,7 @@ public partial class TimeOffDetail : ContentPage
 		schedulesList.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasScheduleOnDay"));
 		// Each shift entry is built by CreateScheduleItem when the bound Schedules collection is
 		// laid out.
-		BindableLayout.SetItemTemplate(schedulesList, new DataTemplate(new ck.cl().LoadDataTemplate));
+		BindableLayout.SetItemTemplate(schedulesList, new DataTemplate(new ScheduleTemplates.ScheduleItemTemplate().LoadDataTemplate));
 		gridScheduleInfo.Children.Add(schedulesList);
 		dayItem.Children.Add(gridScheduleInfo);
 

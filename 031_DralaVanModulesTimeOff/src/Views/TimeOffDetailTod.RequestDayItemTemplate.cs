@@ -8,7 +8,7 @@ namespace DralaVan.Modules.TimeOff.Views;
 
 public partial class TimeOffDetailTod : ContentPage
 {
-    private sealed partial class co
+    private sealed partial class RequestDayItemTemplate
     {
         /// <summary>
         /// Builds the visual for one requested day; each call returns a new layout tree, so every
