@@ -7,7 +7,7 @@ using DralaVan.Modules.TasksAndNotifications.Extensions;
 
 namespace DralaVan.Modules.TasksAndNotifications.Views {
     public partial class ProcessFlow : ContentPage {
-        private sealed partial class bf {
+        private sealed partial class FeedStepRowTemplate {
             internal object LoadDataTemplate () {
                 var verticalStack = new StackLayout ();
                 // Each template instance gets its own name scope, so names inside one feed entry

@@ -9,13 +9,13 @@ public partial class ProcessFlow : ContentPage
     public ProcessFlow(ProcessFlowViewModel processFlowViewModel)
     {
         InitializeComponent();
-        // Each pending change is a `be` row (field name, old value, new value), each feed step a `bf` row.
-        BindableLayout.SetItemTemplate(PendingChanges, new DataTemplate(new be().LoadDataTemplate));
-        BindableLayout.SetItemTemplate(FeedList, new DataTemplate(new bf { _scope0 = NameScope.GetNameScope(this) }.LoadDataTemplate));
+        // Each pending change is a PendingChangeRowTemplate row (field name, old value, new value), each feed step a FeedStepRowTemplate row.
+        BindableLayout.SetItemTemplate(PendingChanges, new DataTemplate(new PendingChangeRowTemplate().LoadDataTemplate));
+        BindableLayout.SetItemTemplate(FeedList, new DataTemplate(new FeedStepRowTemplate { _scope0 = NameScope.GetNameScope(this) }.LoadDataTemplate));
         BindingContext = processFlowViewModel;
     }
 
-    private sealed partial class bf
+    private sealed partial class FeedStepRowTemplate
     {
         // The generated row looked resources up through its parents and names through the page's
         // scopes; here the page's own name scope holds vwProcessFlow.

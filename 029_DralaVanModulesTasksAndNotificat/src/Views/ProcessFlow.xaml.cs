@@ -10,7 +10,7 @@ namespace DralaVan.Modules.TasksAndNotifications.Views;
 
 public partial class ProcessFlow : ContentPage
 {
-	private sealed partial class be
+	private sealed partial class PendingChangeRowTemplate
 	{
 		internal object LoadDataTemplate()
 		{

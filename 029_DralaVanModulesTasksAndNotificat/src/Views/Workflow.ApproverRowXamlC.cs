@@ -11,7 +11,7 @@ namespace DralaVan.Modules.TasksAndNotifications.Views
 	///</summary>
 	public partial class Workflow : global::Microsoft.Maui.Controls.ContentPage
 	{
-		private sealed partial class bj
+		private sealed partial class ApproverRowTemplate
 		{
 			/// <summary>
 			/// Builds one approver row for the workflow steps. The binding context is expected to
@@ -270,7 +270,7 @@ namespace DralaVan.Modules.TasksAndNotifications.Views
 				fullNameResolver.Add("sharedmodels", "clr-namespace:DralaVan.Shared.Models;assembly=DralaVan.Shared");
 				fullNameResolver.Add("taskenums", "clr-namespace:DralaVan.Modules.TasksAndNotifications.Enums");
 				fullNameResolver.Add("vm", "clr-namespace:DralaVan.Modules.TasksAndNotifications.ViewModels;assembly=DralaVan.Modules.TasksAndNotifications");
-				fullNameServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(fullNameResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.bj).Assembly));
+				fullNameServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(fullNameResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.ApproverRowTemplate).Assembly));
 				fullNameServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider), new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(284, 61)));
 				var fullNameStyleValue = fullNameStyle.ProvideValue(fullNameServiceProvider);
 				fullNameLabel.SetValue(global::Microsoft.Maui.Controls.VisualElement.StyleProperty, fullNameStyleValue);
@@ -317,7 +317,7 @@ namespace DralaVan.Modules.TasksAndNotifications.Views
 				roleNameResolver.Add("sharedmodels", "clr-namespace:DralaVan.Shared.Models;assembly=DralaVan.Shared");
 				roleNameResolver.Add("taskenums", "clr-namespace:DralaVan.Modules.TasksAndNotifications.Enums");
 				roleNameResolver.Add("vm", "clr-namespace:DralaVan.Modules.TasksAndNotifications.ViewModels;assembly=DralaVan.Modules.TasksAndNotifications");
-				roleNameServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(roleNameResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.bj).Assembly));
+				roleNameServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(roleNameResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.ApproverRowTemplate).Assembly));
 				roleNameServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider), new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(288, 61)));
 				var roleNameStyleValue = roleNameStyle.ProvideValue(roleNameServiceProvider);
 				roleNameLabel.SetValue(global::Microsoft.Maui.Controls.VisualElement.StyleProperty, roleNameStyleValue);
@@ -367,7 +367,7 @@ namespace DralaVan.Modules.TasksAndNotifications.Views
 				dateResolver.Add("sharedmodels", "clr-namespace:DralaVan.Shared.Models;assembly=DralaVan.Shared");
 				dateResolver.Add("taskenums", "clr-namespace:DralaVan.Modules.TasksAndNotifications.Enums");
 				dateResolver.Add("vm", "clr-namespace:DralaVan.Modules.TasksAndNotifications.ViewModels;assembly=DralaVan.Modules.TasksAndNotifications");
-				dateServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(dateResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.bj).Assembly));
+				dateServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(dateResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.ApproverRowTemplate).Assembly));
 				dateServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider), new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(293, 57)));
 				var dateStyleValue = dateStyle.ProvideValue(dateServiceProvider);
 				dateLabel.SetValue(global::Microsoft.Maui.Controls.VisualElement.StyleProperty, dateStyleValue);
@@ -429,7 +429,7 @@ namespace DralaVan.Modules.TasksAndNotifications.Views
 				waitingResolver.Add("sharedmodels", "clr-namespace:DralaVan.Shared.Models;assembly=DralaVan.Shared");
 				waitingResolver.Add("taskenums", "clr-namespace:DralaVan.Modules.TasksAndNotifications.Enums");
 				waitingResolver.Add("vm", "clr-namespace:DralaVan.Modules.TasksAndNotifications.ViewModels;assembly=DralaVan.Modules.TasksAndNotifications");
-				waitingServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(waitingResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.bj).Assembly));
+				waitingServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(waitingResolver, typeof(global::DralaVan.Modules.TasksAndNotifications.Views.Workflow.ApproverRowTemplate).Assembly));
 				waitingServiceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider), new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(307, 57)));
 				var waitingStyleValue = waitingStyle.ProvideValue(waitingServiceProvider);
 				waitingLabel.SetValue(global::Microsoft.Maui.Controls.VisualElement.StyleProperty, waitingStyleValue);
