@@ -7,7 +7,7 @@ namespace DralaVan.Modules.TimeSheet.Views;
 
 public partial class PayPeriodTimeSheet
 {
-    private sealed partial class bl
+    private sealed partial class ApprovalRowTemplate
     {
         internal object LoadDataTemplate()
         {

@@ -19,7 +19,7 @@ namespace DralaVan.Modules.TimeSheet.Views
 		{
 			InitializeComponent();
 			lstTimeCardDays.ItemTemplate = new DataTemplate(CreateTimeCardDayView);
-			lstApprovals.ItemTemplate = new DataTemplate(new bl().LoadDataTemplate);
+			lstApprovals.ItemTemplate = new DataTemplate(new ApprovalRowTemplate().LoadDataTemplate);
 			BindingContext = _viewModel = viewModel;
 		}
 

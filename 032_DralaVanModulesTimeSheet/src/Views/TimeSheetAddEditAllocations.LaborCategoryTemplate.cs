@@ -10,7 +10,7 @@ namespace DralaVan.Modules.TimeSheet.Views;
 /// </summary>
 public partial class TimeSheetAddEditAllocations : ContentPage
 {
-    private sealed partial class bm
+    private sealed partial class LaborCategoryRowTemplate
     {
         internal INameScope _scope0;
 
