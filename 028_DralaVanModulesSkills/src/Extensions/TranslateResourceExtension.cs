@@ -23,8 +23,6 @@ public class TranslateResourceExtension : IMarkupExtension
 
         // Only this module's resources are searched. An unknown key yields null, not "Not
         // Defined".
-        var translation = Lang.ResourceManager.GetString(Text, CultureInfo.DefaultThreadCurrentUICulture);
-
-        return translation;
+        return Lang.ResourceManager.GetString(Text, CultureInfo.DefaultThreadCurrentUICulture);
     }
 }
