@@ -243,7 +243,7 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
                     // and the current allocations are passed.
                     if (string.IsNullOrEmpty(_selectedGroupId))
                     {
-                        var param1 = new Dictionary<string, object>
+                        var addModeParameters = new Dictionary<string, object>
                             {
                                 {"isAddMode", true},
                                 {"selectedGroupId", string.Empty },
@@ -251,7 +251,7 @@ namespace DralaVan.Modules.TimeSheet.ViewModels
                                 {"timeSheetCurrentAllocations", TimeSheetDailyAllocations }
                             };
 
-                        await Shell.Current.GoToAsync("TimeSheetAddEditAllocations", param1);
+                        await Shell.Current.GoToAsync("TimeSheetAddEditAllocations", addModeParameters);
                         return;
                     }
 

@@ -12,7 +12,7 @@ public partial class TimeSheetAddEditAllocations : ContentPage
 {
     private sealed partial class LaborCategoryRowTemplate
     {
-        internal INameScope _scope0;
+        internal INameScope pageScope;
 
         /// <summary>
         /// Builds one labor category row: a header with a required marker and the category name,
@@ -90,7 +90,7 @@ public partial class TimeSheetAddEditAllocations : ContentPage
             var openLookupTap = new TapGestureRecognizer();
             openLookupTap.SetBinding(
                 TapGestureRecognizer.CommandProperty,
-                new Binding("BindingContext.OpenItemLookupViewCommand", source: ((INameScope)_scope0).FindByName("vwTimeSheetAddAllocation")));
+                new Binding("BindingContext.OpenItemLookupViewCommand", source: pageScope.FindByName("vwTimeSheetAddAllocation")));
             // Passes the row's own binding context, the category entry, so the lookup knows which
             // category's code is being picked.
             openLookupTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");

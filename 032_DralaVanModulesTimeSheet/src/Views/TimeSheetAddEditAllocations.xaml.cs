@@ -256,7 +256,7 @@ public partial class TimeSheetAddEditAllocations : ContentPage
 		Content = rootLayout;
 	}
 
-	private object LoadLaborCategoryItem() => new LaborCategoryRowTemplate { _scope0 = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) }.LoadDataTemplate();
+	private object LoadLaborCategoryItem() => new LaborCategoryRowTemplate { pageScope = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) }.LoadDataTemplate();
 
 	private object? GetStaticResource(string key)
 	{
