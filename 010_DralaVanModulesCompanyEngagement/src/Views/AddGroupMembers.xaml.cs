@@ -10,7 +10,7 @@ namespace DralaVan.Modules.CompanyEngagement.Views;
 public partial class AddGroupMembers : ContentPage
 {
     AddGroupMembersViewModel _vm;
-    // The page is built in code by AddGroupMembers() (.2).
+    // The page is built in code by AddGroupMembers() (AddGroupMembers.PageLayout.cs).
     public AddGroupMembers(AddGroupMembersViewModel vm) : this()
     {
         BindingContext = vm;

@@ -2,7 +2,7 @@ using DralaVan.Modules.CompanyEngagement.ViewModels;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;
 
-// The Engage tab's constructor and load, which the fragments (.xaml.cs, .2, .3) lack.
+// The Engage tab's constructor and load, which the fragments (.xaml.cs, EmptyTemplateClass, CyclicBirthdayMapper) lack.
 public partial class CompanyEngagement
 {
     readonly CompanyEngagementViewModel _vm;

@@ -1,6 +1,6 @@
 namespace DralaVan.Modules.CompanyEngagement.Views;
 
-// The month header and the row loader that UpcomingCelebrations.xaml.cs names; the row is .2's CelebrationItemTemplate.
+// The month header and the row loader that UpcomingCelebrations.xaml.cs names; the row is UpcomingCelebrations.CelebrationItemTemplate.cs's CelebrationItemTemplate.
 public partial class UpcomingCelebrations
 {
     private sealed class GroupHeaderTemplateLoader
