@@ -3,8 +3,8 @@ using Microsoft.Maui.Controls.Internals;
 namespace DralaVan.Modules.OneOnOnes.Views;
 
 /// <summary>
-/// The named elements InitializeComponent (EditAgendaMultiChoice.2) assigns, and what the option
-/// row template (bu, EditAgendaMultiChoice.4) reads from the view that builds it.
+/// The named elements InitializeComponent (EditAgendaMultiChoice.InitializeComponent.cs) assigns, and what the option
+/// row template (bu, EditAgendaMultiChoice.OptionRowTemplate.cs) reads from the view that builds it.
 /// </summary>
 public partial class EditAgendaMultiChoice
 {

@@ -2,8 +2,8 @@ namespace DralaVan.Modules.OneOnOnes.Views;
 
 /// <summary>
 /// The named elements InitializeComponent (EditAgendaView.xaml.cs) assigns, and the text topic's
-/// template (a title and description, locked once published) beside the range (EditAgendaView.4)
-/// and multiple-choice (EditAgendaView.5) ones.
+/// template (a title and description, locked once published) beside the range (EditAgendaView.RangeItemTemplate.cs)
+/// and multiple-choice (EditAgendaView.PublishedQuestionTemplate.cs) ones.
 /// </summary>
 public partial class EditAgendaView
 {
