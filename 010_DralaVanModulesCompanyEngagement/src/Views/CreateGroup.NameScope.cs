@@ -3,7 +3,7 @@ using Microsoft.Maui.Controls.Internals;
 namespace DralaVan.Modules.CompanyEngagement.Views;
 
 // CreateGroup has no XAML: its InitializeComponent only names the page vwCreateGroup, which the
-// permission rows (`bx`) look up for the view model's PermissionSwitchCommand.
+// permission rows (`PermissionRowTemplate`) look up for the view model's PermissionSwitchCommand.
 public partial class CreateGroup
 {
     private void InitializeComponent()
@@ -13,8 +13,8 @@ public partial class CreateGroup
         ((INameScope)nameScope).RegisterName("vwCreateGroup", this);
     }
 
-    private sealed partial class bx
+    private sealed partial class PermissionRowTemplate
     {
-        internal INameScope _scope0;
+        internal INameScope pageNameScope;
     }
 }

@@ -6,7 +6,7 @@ namespace DralaVan.Modules.CompanyEngagement.Views;
 
 public partial class CreateGroup : ContentPage
 {
-    private sealed partial class bx
+    private sealed partial class PermissionRowTemplate
     {
         internal object LoadDataTemplate()
         {
@@ -22,7 +22,7 @@ public partial class CreateGroup : ContentPage
             // The row's BindingContext is the permission item, so the command is looked up on the
             // BindingContext of the element named "vwCreateGroup" instead.
             permissionSwitch.SetBinding(CustomSwitch.CommandProperty,
-                new Binding("BindingContext.PermissionSwitchCommand", source: _scope0.FindByName("vwCreateGroup")));
+                new Binding("BindingContext.PermissionSwitchCommand", source: pageNameScope.FindByName("vwCreateGroup")));
             // Passes the row's own item, so the command knows which permission was flipped.
             permissionSwitch.SetBinding(CustomSwitch.CommandParameterProperty, new Binding("."));
             // IsToggled binds two-way by default, so flipping also writes back to IsAllowed.

@@ -127,7 +127,7 @@ public partial class CreateGroup : ContentPage
         secondMembershipTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(CreateGroupViewModel.MembershipRadioBtnCommand));
         secondMembershipOption.GestureRecognizers.Add(secondMembershipTap);
 
-        var permissionList = new CollectionView { ItemTemplate = new DataTemplate(new bx { _scope0 = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) }.LoadDataTemplate) };
+        var permissionList = new CollectionView { ItemTemplate = new DataTemplate(new PermissionRowTemplate { pageNameScope = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) }.LoadDataTemplate) };
         permissionList.SetBinding(ItemsView.ItemsSourceProperty, nameof(CreateGroupViewModel.PermissionList));
 
         var form = new VerticalStackLayout

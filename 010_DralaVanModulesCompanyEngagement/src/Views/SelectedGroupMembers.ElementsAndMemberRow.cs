@@ -3,7 +3,7 @@ using SharedControls = DralaVan.Shared.Controls;
 
 namespace DralaVan.Modules.CompanyEngagement.Views;
 
-// The constructor, the named elements and the member row (`cl`) that SelectedGroupMembers.xaml.cs's
+// The constructor, the named elements and the member row (`MemberRowTemplate`) that SelectedGroupMembers.xaml.cs's
 // InitializeComponent uses.
 public partial class SelectedGroupMembers : ContentPage
 {
@@ -20,7 +20,7 @@ public partial class SelectedGroupMembers : ContentPage
     }
 
     /// <summary>A picked member's name and job title; tapping the row takes the member off the selection.</summary>
-    private sealed class cl
+    private sealed class MemberRowTemplate
     {
         internal SelectedGroupMembers root;
 

@@ -239,7 +239,7 @@ public partial class SelectedGroupMembers : ContentPage
             nameof(SelectedGroupMembersViewModel.HasNoSearchResults),
             converter: (IValueConverter)FindResource("InverseBoolConverter")));
         lvGroupMembers.SetBinding(ItemsView.ItemsSourceProperty, nameof(SelectedGroupMembersViewModel.GroupMembers));
-        lvGroupMembers.ItemTemplate = new DataTemplate(new cl { root = this }.LoadDataTemplate);
+        lvGroupMembers.ItemTemplate = new DataTemplate(new MemberRowTemplate { root = this }.LoadDataTemplate);
         contentLayout.Children.Add(lvGroupMembers);
 
         var noResultsLabel = new Label
