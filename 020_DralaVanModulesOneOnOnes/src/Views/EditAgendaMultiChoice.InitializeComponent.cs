@@ -76,7 +76,7 @@ namespace DralaVan.Modules.OneOnOnes.Views
             Grid.SetRow(optionsList, 0);
             optionsList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("OptionsList"));
             optionsList.Margin = new Thickness(0, -10, 0, 0);
-            BindableLayout.SetItemTemplate(optionsList, new DataTemplate(new bu { root = this, parentValues = new object[] { this }, _scope0 = nameScope }.LoadDataTemplate));
+            BindableLayout.SetItemTemplate(optionsList, new DataTemplate(new OptionRowTemplate { root = this, parentValues = new object[] { this }, _scope0 = nameScope }.LoadDataTemplate));
             optionsGrid.Children.Add(optionsList);
 
             Grid.SetRow(errorLabel, 1);

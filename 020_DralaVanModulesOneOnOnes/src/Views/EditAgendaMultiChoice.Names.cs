@@ -4,7 +4,7 @@ namespace DralaVan.Modules.OneOnOnes.Views;
 
 /// <summary>
 /// The named elements InitializeComponent (EditAgendaMultiChoice.InitializeComponent.cs) assigns, and what the option
-/// row template (bu, EditAgendaMultiChoice.OptionRowTemplate.cs) reads from the view that builds it.
+/// row template (OptionRowTemplate, EditAgendaMultiChoice.OptionRowTemplate.cs) reads from the view that builds it.
 /// </summary>
 public partial class EditAgendaMultiChoice
 {
@@ -14,7 +14,7 @@ public partial class EditAgendaMultiChoice
     private Switch AllowMultiSelectionSwitch;
     private Label lblAllowMultipleAnswers;
 
-    private sealed partial class bu
+    private sealed partial class OptionRowTemplate
     {
         internal EditAgendaMultiChoice root;
         internal object[] parentValues;

@@ -12,7 +12,7 @@ namespace DralaVan.Modules.OneOnOnes.Views;
 
 public partial class EditAgendaMultiChoice : ContentView
 {
-    private sealed partial class bu
+    private sealed partial class OptionRowTemplate
     {
         /// <summary>
         /// Builds one option row: a radio button or an unchecked-checkbox icon in column 0, the
