@@ -9,7 +9,7 @@ namespace DralaVan.Modules.Paths.Views;
 [XamlFilePath("Views/MyPaths.xaml")]
 public partial class MyPaths : ContentPage
 {
-    private sealed partial class bd
+    private sealed partial class CompletedPathTemplate
     {
         internal object LoadDataTemplate()
         {

@@ -7,7 +7,7 @@ namespace DralaVan.Modules.Paths.Views;
 
 public partial class MyPaths : ContentPage
 {
-	private sealed partial class bc
+	private sealed partial class InProgressPathTemplate
 	{
 		/// <summary>
 		/// Builds the view tree for one list row. Each call returns a fresh root StackLayout.

@@ -4,13 +4,13 @@ namespace DralaVan.Modules.Paths.Views;
 
 /// <summary>
 /// Joins the item templates the page builds (Create*Template) to the methods that build them, and
-/// gives the nested template builders (bc, bd) the page they look resources and names up in.
+/// gives the nested template builders (InProgressPathTemplate, CompletedPathTemplate) the page they look resources and names up in.
 /// </summary>
 public partial class MyPaths
 {
-    private object CreateInProgressPathTemplate() => new bc(this).LoadDataTemplate();
+    private object CreateInProgressPathTemplate() => new InProgressPathTemplate(this).LoadDataTemplate();
 
-    private object CreateCompletedPathTemplate() => new bd(this).LoadDataTemplate();
+    private object CreateCompletedPathTemplate() => new CompletedPathTemplate(this).LoadDataTemplate();
 
     private object CreateManagerNonToolkitTemplate() => LoadCollectionTemplate();
 
@@ -23,25 +23,25 @@ public partial class MyPaths
     {
     }
 
-    private sealed partial class bc
+    private sealed partial class InProgressPathTemplate
     {
         private readonly object[] parentValues;
         private readonly ContentView contentArea;
 
-        public bc(MyPaths page)
+        public InProgressPathTemplate(MyPaths page)
         {
             parentValues = new object[] { page };
             contentArea = page.ContentAreaCurrent;
         }
     }
 
-    private sealed partial class bd
+    private sealed partial class CompletedPathTemplate
     {
         private readonly object[] parentValues;
         private readonly INameScope _scope183, _scope180, _scope179, _scope174, _scope169, _scope25, _scope9;
         private readonly INameScope _scope0 = new NameScope();
 
-        public bd(MyPaths page)
+        public CompletedPathTemplate(MyPaths page)
         {
             parentValues = new object[] { page };
             _scope0.RegisterName("ContentAreaCompleted", page.ContentAreaCompleted);
