@@ -593,19 +593,19 @@ namespace DralaVan.Modules.Settings.ViewModels
                 // model's default unless set below.
                 var switches = new SchedulingNotificationPreferencesModel();
 
-                var flag1 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.RequestsSection];
-                var flag2 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ManageRequests];
-                var flag3 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.OpenShiftRequest];
-                var flag4 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.TradeRequestManager];
-                var flag5 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.CoverRequestManager];
-                var flag6 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.DropRequestManager];
-                var flag7 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.OpenShiftRequestManager];
+                var requestsSection = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.RequestsSection];
+                var manageRequests = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ManageRequests];
+                var openShiftRequest = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.OpenShiftRequest];
+                var tradeRequestManager = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.TradeRequestManager];
+                var coverRequestManager = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.CoverRequestManager];
+                var dropRequestManager = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.DropRequestManager];
+                var openShiftRequestManager = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.OpenShiftRequestManager];
                 // This is false when UserSettings is null.
-                var flag8 = _appUtil.UserSettings?.PerformPlan is PerformPlan.Advanced;
-                var flag9 = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ShiftAcknowledgment] &&
+                var hasAdvancedPerformPlan = _appUtil.UserSettings?.PerformPlan is PerformPlan.Advanced;
+                var shiftAcknowledgmentNotifications = _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ShiftAcknowledgment] &&
                             _appUtil.FeatureFlagDictionary[FeatureFlagTypes.ShiftAcknowledgmentNotifications];
 
-                if (flag1 && _appUtil.FeatureFlagDictionary[FeatureFlagTypes.TradeRequest])
+                if (requestsSection && _appUtil.FeatureFlagDictionary[FeatureFlagTypes.TradeRequest])
                 {
                     switches.WhenAskedToTradeShift = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Trade Requested").AllowNotification;
                     switches.TradeAcceptedByCoWorker = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Trade Accepted").AllowNotification;
@@ -618,21 +618,21 @@ namespace DralaVan.Modules.Settings.ViewModels
                     switches.TradeRequestApproved= true;
                 }
 
-                if (flag1 && _appUtil.FeatureFlagDictionary[FeatureFlagTypes.CoverRequest])
+                if (requestsSection && _appUtil.FeatureFlagDictionary[FeatureFlagTypes.CoverRequest])
                 {
                     switches.WhenAskedToCoverShift = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Cover Requested").AllowNotification;
                 }
                 else
                     switches.WhenAskedToCoverShift = true;
 
-                if (flag1 && _appUtil.FeatureFlagDictionary[FeatureFlagTypes.DropRequest])
+                if (requestsSection && _appUtil.FeatureFlagDictionary[FeatureFlagTypes.DropRequest])
                 {
                     switches.DropRequestApproved = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Drop Approved").AllowNotification;
                 }
                 else
                     switches.DropRequestApproved = true;
 
-                if (flag1 && flag3)
+                if (requestsSection && openShiftRequest)
                 {
                     var notify = _currentSettings.Notifications.FirstOrDefault(x => x.MessageKey == "Open Shift Available");
                     switches.OpenShiftAvailable = notify != null && notify.AllowNotification;
@@ -647,12 +647,12 @@ namespace DralaVan.Modules.Settings.ViewModels
 
                 // Without the Performance plan, OpenShiftAvailable is always sent as false,
                 // whatever was read above.
-                if (!flag8)
+                if (!hasAdvancedPerformPlan)
                 {
                     switches.OpenShiftAvailable = false;
                 }
 
-                if (flag9 && _appUtil.UserSettings.EnableShiftAcknowledgement)
+                if (shiftAcknowledgmentNotifications && _appUtil.UserSettings.EnableShiftAcknowledgement)
                 {
                     var notifyAckStartingWithinSetting = _currentSettings.Notifications
                         .FirstOrDefault(x => x.MessageKey == "Unacknowledged Shifts Starting Within");
@@ -698,28 +698,28 @@ namespace DralaVan.Modules.Settings.ViewModels
                         break;
                 }
 
-                if (flag2 && flag5)
+                if (manageRequests && coverRequestManager)
                 {
                     switches.PendingCoverApproval = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Cover Approval").AllowNotification;
                 }
                 else
                     switches.PendingCoverApproval = true;
 
-                if (flag2 && flag6)
+                if (manageRequests && dropRequestManager)
                 {
                     switches.PendingDropApproval = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Drop Approval").AllowNotification;
                 }
                 else
                     switches.PendingDropApproval = true;
 
-                if (flag2 && flag4)
+                if (manageRequests && tradeRequestManager)
                 {
                     switches.PendingTradeApproval = _currentSettings.Notifications.First(x => x.MessageKey == "Shift Trade Approval").AllowNotification;
                 }
                 else
                     switches.PendingTradeApproval = true;
 
-                if (flag2 && flag7)
+                if (manageRequests && openShiftRequestManager)
                 {
                     switches.PendingPickupApproval = _currentSettings.Notifications.First(x => x.MessageKey == "Open Shift Approval").AllowNotification;
                 }
