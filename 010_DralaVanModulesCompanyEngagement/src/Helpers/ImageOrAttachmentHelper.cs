@@ -90,9 +90,7 @@ public class ImageOrAttachmentHelper : IImageOrAttachmentHelper
                 if (res.IsSuccessStatusCode)
                 {
 
-                    var imageResponse = JsonConvert.DeserializeObject<AttachmentResponse>(await res.Content.ReadAsStringAsync());
-
-                    return imageResponse;
+                    return JsonConvert.DeserializeObject<AttachmentResponse>(await res.Content.ReadAsStringAsync());
 
                 }
                 else

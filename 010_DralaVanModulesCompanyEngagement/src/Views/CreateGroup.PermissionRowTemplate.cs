@@ -38,7 +38,7 @@ public partial class CreateGroup : ContentPage
             };
             permissionLabel.SetBinding(Microsoft.Maui.Controls.Label.TextProperty, new Binding("Name"));
 
-            var Baseline = new StackLayout
+            var permissionRow = new StackLayout
             {
                 AutomationId = "PermissionSwitch",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -46,9 +46,9 @@ public partial class CreateGroup : ContentPage
                 Spacing = 5,
                 VerticalOptions = LayoutOptions.FillAndExpand,
             };
-            Baseline.Children.Add(permissionSwitch);
-            Baseline.Children.Add(permissionLabel);
-            return Baseline;
+            permissionRow.Children.Add(permissionSwitch);
+            permissionRow.Children.Add(permissionLabel);
+            return permissionRow;
         }
     }
 }
