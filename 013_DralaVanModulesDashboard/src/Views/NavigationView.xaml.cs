@@ -10,7 +10,7 @@ public partial class NavigationView : ContentPage
 	public NavigationView(NavigationViewModel vm)
 	{
 		InitializeComponent();
-		// The menu's row and group header templates (.5, .4)
+		// The menu's row and group header templates (MenuItemTemplate, GroupHeaderTemplate)
 		cvMenuItems.ItemTemplate = new DataTemplate(() => new co().LoadDataTemplate());
 		cvMenuItems.GroupHeaderTemplate = CreateGroupHeaderTemplate();
 		BindingContext = vm;

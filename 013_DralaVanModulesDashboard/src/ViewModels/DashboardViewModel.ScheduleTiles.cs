@@ -447,7 +447,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     /// </summary>
     /// <param name="dayOfWeek"></param>
     /// <returns></returns>
-    // From DashboardViewModel.7 (another version, left out): the open shift count that
+    // From DashboardViewModel.MopupsVersion.cs (another version, left out): the open shift count that
     // GetOpenShiftTile shows.
     private async Task<int?> GetOpenShiftsCount(string startAt, string endAt)
     {
