@@ -5,7 +5,7 @@ public partial class PendingChanges
     /// <summary>The page itself under its x:Name, for the feed rows' bindings to the page's context.</summary>
     private PendingChanges vwPendingChanges;
 
-    /// <summary>Builds a change row (PendingChanges.3's LoadDataTemplate) for the PendingData list.</summary>
+    /// <summary>Builds a change row (PendingChanges.ChangeRowTemplate's LoadDataTemplate) for the PendingData list.</summary>
     private sealed class PendingDataItemTemplate
     {
         internal PendingChanges root;
