@@ -94,17 +94,17 @@ namespace DralaVan.Modules.ManageEmployees.ViewModels
                 else
                 {                    
                     //Calculate change
-                    var val = CalculatePercentageChange(previousRate, item.rate ?? 0);
+                    var percentageChange = CalculatePercentageChange(previousRate, item.rate ?? 0);
                     // Any change above 1000 percent is shown as a fixed ">1000%" label so that a
                     // very low earlier rate does not produce a huge figure; for example 0.50 to
                     // 10.00 gives 1900 percent.
-                    if (val > 1000)
+                    if (percentageChange > 1000)
                     {
                         item.ratePercentagechange = ">1000%";
                     }
                     else
                     {
-                        item.ratePercentagechange = $"{val:0.00}" + " %";
+                        item.ratePercentagechange = $"{percentageChange:0.00}" + " %";
                     }
                     previousRate = item.rate ?? 0;
                 }

@@ -20,38 +20,38 @@ public partial class ManageEmployeeTimeOff : global::Microsoft.Maui.Controls.Con
 	/// </summary>
 	private object LoadTimeOffRequestTemplate()
 	{
-		RowDefinition rowDefinition = new RowDefinition();
-		RowDefinition rowDefinition2 = new RowDefinition();
-		RowDefinition rowDefinition3 = new RowDefinition();
-		ColumnDefinition columnDefinition = new ColumnDefinition();
-		ColumnDefinition columnDefinition2 = new ColumnDefinition();
-		ColumnDefinition columnDefinition3 = new ColumnDefinition();
+		RowDefinition hoursRow = new RowDefinition();
+		RowDefinition dateRow = new RowDefinition();
+		RowDefinition separatorRow = new RowDefinition();
+		ColumnDefinition hoursColumn = new ColumnDefinition();
+		ColumnDefinition benefitColumn = new ColumnDefinition();
+		ColumnDefinition chevronColumn = new ColumnDefinition();
 		TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
-		Label label = new Label();
-		Label label2 = new Label();
-		SvgCachedImage svgCachedImage = new SvgCachedImage();
-		Label label3 = new Label();
-		BoxView boxView = new BoxView();
+		Label hoursTakenLabel = new Label();
+		Label benefitCodeLabel = new Label();
+		SvgCachedImage chevronImage = new SvgCachedImage();
+		Label timeOffDateLabel = new Label();
+		BoxView separator = new BoxView();
 		Grid grid = new Grid();
 		grid.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(0.0));
 		grid.SetValue(Grid.ColumnSpacingProperty, 0.0);
 		grid.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.FillAndExpand);
 		grid.SetValue(Grid.RowSpacingProperty, 0.0);
 		grid.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.FillAndExpand);
-		rowDefinition.SetValue(RowDefinition.HeightProperty, GridLength.Auto);
-		grid.RowDefinitions.Add(rowDefinition);
-		rowDefinition2.SetValue(RowDefinition.HeightProperty, GridLength.Auto);
-		grid.RowDefinitions.Add(rowDefinition2);
-		rowDefinition3.SetValue(RowDefinition.HeightProperty, GridLength.Auto);
-		grid.RowDefinitions.Add(rowDefinition3);
-		columnDefinition.SetValue(ColumnDefinition.WidthProperty, GridLength.Auto);
-		grid.ColumnDefinitions.Add(columnDefinition);
-		columnDefinition2.SetValue(ColumnDefinition.WidthProperty, GridLength.Star);
-		grid.ColumnDefinitions.Add(columnDefinition2);
+		hoursRow.SetValue(RowDefinition.HeightProperty, GridLength.Auto);
+		grid.RowDefinitions.Add(hoursRow);
+		dateRow.SetValue(RowDefinition.HeightProperty, GridLength.Auto);
+		grid.RowDefinitions.Add(dateRow);
+		separatorRow.SetValue(RowDefinition.HeightProperty, GridLength.Auto);
+		grid.RowDefinitions.Add(separatorRow);
+		hoursColumn.SetValue(ColumnDefinition.WidthProperty, GridLength.Auto);
+		grid.ColumnDefinitions.Add(hoursColumn);
+		benefitColumn.SetValue(ColumnDefinition.WidthProperty, GridLength.Star);
+		grid.ColumnDefinitions.Add(benefitColumn);
 		// The fixed 50-wide column holds the chevron: 9 wide plus 10 left and 24 right margin is
 		// 43, leaving slack inside the 50.
-		columnDefinition3.SetValue(ColumnDefinition.WidthProperty, new GridLength(50.0));
-		grid.ColumnDefinitions.Add(columnDefinition3);
+		chevronColumn.SetValue(ColumnDefinition.WidthProperty, new GridLength(50.0));
+		grid.ColumnDefinitions.Add(chevronColumn);
 		// The item's own BindingContext has no ShowDetailsCommand, so the command is bound through
 		// the vwManageEmployeeTimeOff element to reach the view's BindingContext instead.
 		tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.ShowDetailsCommand", source: vwManageEmployeeTimeOff));
@@ -62,58 +62,58 @@ public partial class ManageEmployeeTimeOff : global::Microsoft.Maui.Controls.Con
 		// The recognizer sits on the whole grid, so a tap anywhere on the row, including labels,
 		// chevron and separator, opens the details.
 		grid.GestureRecognizers.Add(tapGestureRecognizer);
-		label.SetValue(Grid.RowProperty, 0);
-		label.SetValue(Grid.ColumnProperty, 0);
+		hoursTakenLabel.SetValue(Grid.RowProperty, 0);
+		hoursTakenLabel.SetValue(Grid.ColumnProperty, 0);
 		// The 24 left margin matches the date label below so both lines start at the same x.
-		label.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(24.0, 10.0, 0.0, 0.0));
-		label.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.Start);
-		label.SetValue(Label.HorizontalTextAlignmentProperty, TextAlignment.Start);
-		label.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
-		label.SetBinding(Label.TextProperty, new Binding("HoursTakenFormatted"));
-		label.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
-		grid.Add(label);
-		label2.SetValue(Grid.RowProperty, 0);
-		label2.SetValue(Grid.ColumnProperty, 1);
-		label2.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(0.0, 10.0, 0.0, 0.0));
-		label2.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.StartAndExpand);
-		label2.SetValue(Label.HorizontalTextAlignmentProperty, TextAlignment.Start);
-		label2.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
-		label2.SetBinding(Label.TextProperty, new Binding("BenefitCode"));
-		label2.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
-		grid.Add(label2);
-		svgCachedImage.SetValue(Grid.RowProperty, 0);
+		hoursTakenLabel.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(24.0, 10.0, 0.0, 0.0));
+		hoursTakenLabel.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.Start);
+		hoursTakenLabel.SetValue(Label.HorizontalTextAlignmentProperty, TextAlignment.Start);
+		hoursTakenLabel.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
+		hoursTakenLabel.SetBinding(Label.TextProperty, new Binding("HoursTakenFormatted"));
+		hoursTakenLabel.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
+		grid.Add(hoursTakenLabel);
+		benefitCodeLabel.SetValue(Grid.RowProperty, 0);
+		benefitCodeLabel.SetValue(Grid.ColumnProperty, 1);
+		benefitCodeLabel.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(0.0, 10.0, 0.0, 0.0));
+		benefitCodeLabel.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.StartAndExpand);
+		benefitCodeLabel.SetValue(Label.HorizontalTextAlignmentProperty, TextAlignment.Start);
+		benefitCodeLabel.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Body_Regular"));
+		benefitCodeLabel.SetBinding(Label.TextProperty, new Binding("BenefitCode"));
+		benefitCodeLabel.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
+		grid.Add(benefitCodeLabel);
+		chevronImage.SetValue(Grid.RowProperty, 0);
 		// Spanning rows 0 and 1 keeps the chevron vertically centred across both the hours/code
 		// line and the date line.
-		svgCachedImage.SetValue(Grid.RowSpanProperty, 2);
-		svgCachedImage.SetValue(Grid.ColumnProperty, 2);
-		svgCachedImage.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(10.0, 0.0, 24.0, 0.0));
-		svgCachedImage.SetValue(Microsoft.Maui.Controls.VisualElement.HeightRequestProperty, 15.0);
-		svgCachedImage.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.End);
-		svgCachedImage.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
-		svgCachedImage.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
-		svgCachedImage.SetValue(Microsoft.Maui.Controls.VisualElement.WidthRequestProperty, 9.0);
-		grid.Add(svgCachedImage);
-		label3.SetValue(Grid.RowProperty, 1);
-		label3.SetValue(Grid.ColumnProperty, 0);
+		chevronImage.SetValue(Grid.RowSpanProperty, 2);
+		chevronImage.SetValue(Grid.ColumnProperty, 2);
+		chevronImage.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(10.0, 0.0, 24.0, 0.0));
+		chevronImage.SetValue(Microsoft.Maui.Controls.VisualElement.HeightRequestProperty, 15.0);
+		chevronImage.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.End);
+		chevronImage.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
+		chevronImage.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
+		chevronImage.SetValue(Microsoft.Maui.Controls.VisualElement.WidthRequestProperty, 9.0);
+		grid.Add(chevronImage);
+		timeOffDateLabel.SetValue(Grid.RowProperty, 1);
+		timeOffDateLabel.SetValue(Grid.ColumnProperty, 0);
 		// Spans the hours and code columns but stops short of the chevron column, so a long date
 		// cannot run under the chevron.
-		label3.SetValue(Grid.ColumnSpanProperty, 2);
-		label3.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(24.0, 0.0, 5.0, 12.0));
-		label3.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.Start);
-		label3.SetValue(Label.HorizontalTextAlignmentProperty, TextAlignment.Start);
-		label3.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("H4"));
-		label3.SetBinding(Label.TextProperty, new Binding("TimeOffDateFormatted"));
-		label3.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
-		grid.Add(label3);
-		boxView.SetValue(Grid.RowProperty, 2);
-		boxView.SetValue(Grid.ColumnProperty, 0);
+		timeOffDateLabel.SetValue(Grid.ColumnSpanProperty, 2);
+		timeOffDateLabel.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(24.0, 0.0, 5.0, 12.0));
+		timeOffDateLabel.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.Start);
+		timeOffDateLabel.SetValue(Label.HorizontalTextAlignmentProperty, TextAlignment.Start);
+		timeOffDateLabel.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("H4"));
+		timeOffDateLabel.SetBinding(Label.TextProperty, new Binding("TimeOffDateFormatted"));
+		timeOffDateLabel.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, LayoutOptions.CenterAndExpand);
+		grid.Add(timeOffDateLabel);
+		separator.SetValue(Grid.RowProperty, 2);
+		separator.SetValue(Grid.ColumnProperty, 0);
 		// The separator spans all three columns so the line runs the full row width, including the
 		// chevron column.
-		boxView.SetValue(Grid.ColumnSpanProperty, 3);
-		boxView.SetValue(Microsoft.Maui.Controls.VisualElement.HeightRequestProperty, 1.0);
-		boxView.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.FillAndExpand);
-		boxView.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Gray_Separator"));
-		grid.Add(boxView);
+		separator.SetValue(Grid.ColumnSpanProperty, 3);
+		separator.SetValue(Microsoft.Maui.Controls.VisualElement.HeightRequestProperty, 1.0);
+		separator.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, LayoutOptions.FillAndExpand);
+		separator.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Gray_Separator"));
+		grid.Add(separator);
 		return grid;
 	}
 

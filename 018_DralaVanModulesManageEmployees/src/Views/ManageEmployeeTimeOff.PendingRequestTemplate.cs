@@ -16,18 +16,18 @@ public partial class ManageEmployeeTimeOff : ContentView
 		/// </summary>
 		internal object LoadDataTemplate()
 		{
-			RowDefinition rowDefinition = new RowDefinition { Height = GridLength.Auto };
-			RowDefinition rowDefinition2 = new RowDefinition { Height = GridLength.Auto };
-			RowDefinition rowDefinition3 = new RowDefinition { Height = GridLength.Auto };
-			RowDefinition rowDefinition4 = new RowDefinition { Height = GridLength.Auto };
-			RowDefinition rowDefinition5 = new RowDefinition { Height = GridLength.Auto };
-			ColumnDefinition columnDefinition = new ColumnDefinition { Width = GridLength.Auto };
-			ColumnDefinition columnDefinition2 = new ColumnDefinition { Width = GridLength.Star };
+			RowDefinition submittedRow = new RowDefinition { Height = GridLength.Auto };
+			RowDefinition hoursRow = new RowDefinition { Height = GridLength.Auto };
+			RowDefinition dateRow = new RowDefinition { Height = GridLength.Auto };
+			RowDefinition statusRow = new RowDefinition { Height = GridLength.Auto };
+			RowDefinition separatorRow = new RowDefinition { Height = GridLength.Auto };
+			ColumnDefinition hoursColumn = new ColumnDefinition { Width = GridLength.Auto };
+			ColumnDefinition benefitColumn = new ColumnDefinition { Width = GridLength.Star };
 			// Third column is fixed at 50 so the chevron keeps a constant slot while the star
 			// column absorbs the remaining width.
-			ColumnDefinition columnDefinition3 = new ColumnDefinition { Width = new GridLength(50d) };
+			ColumnDefinition chevronColumn = new ColumnDefinition { Width = new GridLength(50d) };
 
-			Grid grid4 = new Grid
+			Grid requestGrid = new Grid
 			{
 				Margin = new Thickness(0d),
 				ColumnSpacing = 0d,
@@ -35,14 +35,14 @@ public partial class ManageEmployeeTimeOff : ContentView
 				RowSpacing = 0d,
 				VerticalOptions = LayoutOptions.FillAndExpand
 			};
-			grid4.RowDefinitions.Add(rowDefinition);
-			grid4.RowDefinitions.Add(rowDefinition2);
-			grid4.RowDefinitions.Add(rowDefinition3);
-			grid4.RowDefinitions.Add(rowDefinition4);
-			grid4.RowDefinitions.Add(rowDefinition5);
-			grid4.ColumnDefinitions.Add(columnDefinition);
-			grid4.ColumnDefinitions.Add(columnDefinition2);
-			grid4.ColumnDefinitions.Add(columnDefinition3);
+			requestGrid.RowDefinitions.Add(submittedRow);
+			requestGrid.RowDefinitions.Add(hoursRow);
+			requestGrid.RowDefinitions.Add(dateRow);
+			requestGrid.RowDefinitions.Add(statusRow);
+			requestGrid.RowDefinitions.Add(separatorRow);
+			requestGrid.ColumnDefinitions.Add(hoursColumn);
+			requestGrid.ColumnDefinitions.Add(benefitColumn);
+			requestGrid.ColumnDefinitions.Add(chevronColumn);
 
 			TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer { NumberOfTapsRequired = 1 };
 			// The row's BindingContext is the request item, so the command is looked up on the
@@ -55,23 +55,23 @@ public partial class ManageEmployeeTimeOff : ContentView
 			// tapped request itself.
 			tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
 			// Attached to the Grid so a tap anywhere in the row triggers the command.
-			grid4.GestureRecognizers.Add(tapGestureRecognizer);
+			requestGrid.GestureRecognizers.Add(tapGestureRecognizer);
 
-			Label label = new Label
+			Label whenSubmittedLabel = new Label
 			{
 				Margin = new Thickness(24d, 12d, 0d, 0d),
 				HorizontalOptions = LayoutOptions.Start,
 				HorizontalTextAlignment = TextAlignment.Start,
 				VerticalOptions = LayoutOptions.CenterAndExpand
 			};
-			Grid.SetRow(label, 0);
-			Grid.SetColumn(label, 0);
-			Grid.SetColumnSpan(label, 2);
-			label.SetDynamicResource(VisualElement.StyleProperty, "Body_Regular");
-			label.SetBinding(Label.TextProperty, new Binding("WhenSubmitted"));
-			grid4.Children.Add(label);
+			Grid.SetRow(whenSubmittedLabel, 0);
+			Grid.SetColumn(whenSubmittedLabel, 0);
+			Grid.SetColumnSpan(whenSubmittedLabel, 2);
+			whenSubmittedLabel.SetDynamicResource(VisualElement.StyleProperty, "Body_Regular");
+			whenSubmittedLabel.SetBinding(Label.TextProperty, new Binding("WhenSubmitted"));
+			requestGrid.Children.Add(whenSubmittedLabel);
 
-			SvgCachedImage item = new SvgCachedImage
+			SvgCachedImage chevronImage = new SvgCachedImage
 			{
 				Margin = new Thickness(24d, 0d),
 				HeightRequest = 15d,
@@ -79,30 +79,30 @@ public partial class ManageEmployeeTimeOff : ContentView
 				VerticalOptions = LayoutOptions.CenterAndExpand,
 				WidthRequest = 9d
 			};
-			Grid.SetRow(item, 0);
+			Grid.SetRow(chevronImage, 0);
 			// Spans rows 0 to 3, so the chevron is centered against the text rows but not the
 			// divider row.
-			Grid.SetRowSpan(item, 4);
+			Grid.SetRowSpan(chevronImage, 4);
 			// Column index 3 is one past the three defined columns; a Grid clamps it to the last
 			// column, so the chevron lands in the 50-wide column.
-			Grid.SetColumn(item, 3);
-			item.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
-			grid4.Children.Add(item);
+			Grid.SetColumn(chevronImage, 3);
+			chevronImage.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
+			requestGrid.Children.Add(chevronImage);
 
-			Label label2 = new Label
+			Label hoursTakenLabel = new Label
 			{
 				Margin = new Thickness(24d, 0d, 0d, 0d),
 				HorizontalOptions = LayoutOptions.Start,
 				HorizontalTextAlignment = TextAlignment.Start,
 				VerticalOptions = LayoutOptions.CenterAndExpand
 			};
-			Grid.SetRow(label2, 1);
-			Grid.SetColumn(label2, 0);
-			label2.SetDynamicResource(VisualElement.StyleProperty, "H4");
-			label2.SetBinding(Label.TextProperty, new Binding("HoursTakenFormatted"));
-			grid4.Children.Add(label2);
+			Grid.SetRow(hoursTakenLabel, 1);
+			Grid.SetColumn(hoursTakenLabel, 0);
+			hoursTakenLabel.SetDynamicResource(VisualElement.StyleProperty, "H4");
+			hoursTakenLabel.SetBinding(Label.TextProperty, new Binding("HoursTakenFormatted"));
+			requestGrid.Children.Add(hoursTakenLabel);
 
-			Label label3 = new Label
+			Label benefitCodeLabel = new Label
 			{
 				HorizontalOptions = LayoutOptions.StartAndExpand,
 				HorizontalTextAlignment = TextAlignment.Start,
@@ -110,49 +110,49 @@ public partial class ManageEmployeeTimeOff : ContentView
 			};
 			// Sits beside the hours in the star column, so the two read as one line, such as hours
 			// followed by the benefit code.
-			Grid.SetRow(label3, 1);
-			Grid.SetColumn(label3, 1);
-			label3.SetDynamicResource(VisualElement.StyleProperty, "H4");
-			label3.SetBinding(Label.TextProperty, new Binding("BenefitCode"));
-			grid4.Children.Add(label3);
+			Grid.SetRow(benefitCodeLabel, 1);
+			Grid.SetColumn(benefitCodeLabel, 1);
+			benefitCodeLabel.SetDynamicResource(VisualElement.StyleProperty, "H4");
+			benefitCodeLabel.SetBinding(Label.TextProperty, new Binding("BenefitCode"));
+			requestGrid.Children.Add(benefitCodeLabel);
 
-			Label label4 = new Label
+			Label timeOffDateLabel = new Label
 			{
 				Margin = new Thickness(24d, 0d, 0d, 0d),
 				HorizontalOptions = LayoutOptions.Start,
 				HorizontalTextAlignment = TextAlignment.Start,
 				VerticalOptions = LayoutOptions.CenterAndExpand
 			};
-			Grid.SetRow(label4, 2);
-			Grid.SetColumn(label4, 0);
-			Grid.SetColumnSpan(label4, 2);
-			label4.SetDynamicResource(VisualElement.StyleProperty, "Body_Regular");
-			label4.SetBinding(Label.TextProperty, new Binding("TimeOffDateFormatted"));
-			grid4.Children.Add(label4);
+			Grid.SetRow(timeOffDateLabel, 2);
+			Grid.SetColumn(timeOffDateLabel, 0);
+			Grid.SetColumnSpan(timeOffDateLabel, 2);
+			timeOffDateLabel.SetDynamicResource(VisualElement.StyleProperty, "Body_Regular");
+			timeOffDateLabel.SetBinding(Label.TextProperty, new Binding("TimeOffDateFormatted"));
+			requestGrid.Children.Add(timeOffDateLabel);
 
-			StackLayout stackLayout = new StackLayout
+			StackLayout statusLayout = new StackLayout
 			{
 				Margin = new Thickness(24d, 0d, 10d, 12d),
 				Orientation = StackOrientation.Horizontal,
 				Spacing = 10d
 			};
-			Grid.SetRow(stackLayout, 3);
-			Grid.SetColumn(stackLayout, 0);
+			Grid.SetRow(statusLayout, 3);
+			Grid.SetColumn(statusLayout, 0);
 			// Span of 4 exceeds the three columns and is clamped, so the status line spans the
 			// full row width.
-			Grid.SetColumnSpan(stackLayout, 4);
+			Grid.SetColumnSpan(statusLayout, 4);
 
-			SvgCachedImage item2 = new SvgCachedImage
+			SvgCachedImage ellipsisImage = new SvgCachedImage
 			{
 				HeightRequest = 15d,
 				HorizontalOptions = LayoutOptions.Start,
 				VerticalOptions = LayoutOptions.CenterAndExpand,
 				WidthRequest = 20d
 			};
-			item2.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("ellipsis_gray"));
-			stackLayout.Children.Add(item2);
+			ellipsisImage.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("ellipsis_gray"));
+			statusLayout.Children.Add(ellipsisImage);
 
-			Label item3 = new Label
+			Label statusLabel = new Label
 			{
 				HorizontalOptions = LayoutOptions.Start,
 				HorizontalTextAlignment = TextAlignment.Start,
@@ -160,27 +160,27 @@ public partial class ManageEmployeeTimeOff : ContentView
 			};
 			// These Grid attached values have no effect here because the label's parent is the
 			// StackLayout, not a Grid.
-			Grid.SetRow(item3, 0);
-			Grid.SetColumn(item3, 0);
-			Grid.SetColumnSpan(item3, 2);
-			item3.SetDynamicResource(VisualElement.StyleProperty, "Body_Regular");
-			item3.SetBinding(Label.TextProperty, new Binding("StatusFormatted"));
-			stackLayout.Children.Add(item3);
-			grid4.Children.Add(stackLayout);
+			Grid.SetRow(statusLabel, 0);
+			Grid.SetColumn(statusLabel, 0);
+			Grid.SetColumnSpan(statusLabel, 2);
+			statusLabel.SetDynamicResource(VisualElement.StyleProperty, "Body_Regular");
+			statusLabel.SetBinding(Label.TextProperty, new Binding("StatusFormatted"));
+			statusLayout.Children.Add(statusLabel);
+			requestGrid.Children.Add(statusLayout);
 
-			BoxView item4 = new BoxView
+			BoxView separator = new BoxView
 			{
 				HeightRequest = 1d,
 				HorizontalOptions = LayoutOptions.FillAndExpand
 			};
 			// Row 4 is the last Auto row; HeightRequest of 1 keeps the divider one unit tall.
-			Grid.SetRow(item4, 4);
-			Grid.SetColumn(item4, 0);
-			Grid.SetColumnSpan(item4, 4);
-			item4.SetDynamicResource(VisualElement.StyleProperty, "Gray_Separator");
-			grid4.Children.Add(item4);
+			Grid.SetRow(separator, 4);
+			Grid.SetColumn(separator, 0);
+			Grid.SetColumnSpan(separator, 4);
+			separator.SetDynamicResource(VisualElement.StyleProperty, "Gray_Separator");
+			requestGrid.Children.Add(separator);
 
-			return grid4;
+			return requestGrid;
 		}
 	}
 }
