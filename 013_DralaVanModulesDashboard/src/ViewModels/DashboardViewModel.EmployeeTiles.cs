@@ -421,12 +421,12 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         {
             var dataList = new List<TimeOffAccrualDetailsDisplay>();
 
-            foreach (var obj in data.Balances)
+            foreach (var balance in data.Balances)
             {
                 dataList.Add(new TimeOffAccrualDetailsDisplay
                 {
-                    AvailableHours = $"{obj.AvailableBalance:0.00} {TextHelper.GetText("hrsAvailable")}",
-                    Benefit = obj.BenefitDescription + ":"
+                    AvailableHours = $"{balance.AvailableBalance:0.00} {TextHelper.GetText("hrsAvailable")}",
+                    Benefit = balance.BenefitDescription + ":"
                 });
             }
 

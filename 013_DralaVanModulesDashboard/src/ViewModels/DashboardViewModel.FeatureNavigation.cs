@@ -335,14 +335,14 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                 case AppFeature.ApprovePayPeriods:
                 case AppFeature.ManageEmployees:
                 {
-                    var param0 = new Dictionary<string, object>
+                    var navigationParameters = new Dictionary<string, object>
                     {
                         {"AppFeature", data.AppFeature.ToString()}
                     };
                     // LoadedFeature is set before navigating; the page also receives the feature
                     // name as a string parameter.
                     _appUtil.LoadedFeature = data.AppFeature;
-                    await Shell.Current.GoToAsync("ManagerDashboard", param0);
+                    await Shell.Current.GoToAsync("ManagerDashboard", navigationParameters);
                     break;
                 }
                 case AppFeature.TimeSheet:
@@ -409,14 +409,14 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     break;
                 case AppFeature.OpenShifts:
                 {
-                    var param1 = new Dictionary<string, object>
+                    var navigationParameters = new Dictionary<string, object>
                     {
                         {"showOpenShiftTabOnStartup", true},
                         {"isNewNavigationMode", true}
                     };
                     // Open shifts and manage schedule share this page and differ only in whether
                     // the open shift tab shows at startup.
-                    await Shell.Current.GoToAsync("ManageScheduleView", param1);
+                    await Shell.Current.GoToAsync("ManageScheduleView", navigationParameters);
                 }
                     break;
                 case AppFeature.ManageSchedule:
@@ -428,23 +428,23 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                         OnSelectScheduleRequestsActionLink.Execute(data);
                         break;
                     }
-                    var param1 = new Dictionary<string, object>
+                    var navigationParameters = new Dictionary<string, object>
                     {
                         {"showOpenShiftTabOnStartup", false},
                         {"isNewNavigationMode", true}
                     };
-                    await Shell.Current.GoToAsync("ManageScheduleView", param1);
+                    await Shell.Current.GoToAsync("ManageScheduleView", navigationParameters);
                     break;
                 }
                 case AppFeature.ManageScheduleRequests:
                 {
                     // The tile's Description is passed as the widget path.
-                    var param1 = new Dictionary<string, object>
+                    var navigationParameters = new Dictionary<string, object>
                     {
                         {"WidgetPath", data.Description},
                         {"IsNewNavigationMode", true}
                     };
-                    await Shell.Current.GoToAsync("ManageRequestView", param1);
+                    await Shell.Current.GoToAsync("ManageRequestView", navigationParameters);
                     break;
                 }
                 case AppFeature.TalentDevelopment:
@@ -900,11 +900,11 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                             await Shell.Current.GoToAsync("RequestsView");
                             break;
                         case AppFeature.ManageSchedule:
-                            var param1 = new Dictionary<string, object>
+                            var navigationParameters = new Dictionary<string, object>
                             {
                                 {"IsNewNavigationMode", true}
                             };
-                            await Shell.Current.GoToAsync("ManageRequestView", param1);
+                            await Shell.Current.GoToAsync("ManageRequestView", navigationParameters);
                             break;
                     }
                 });
@@ -918,20 +918,20 @@ namespace DralaVan.Modules.Dashboard.ViewModels
         {
             get
             {
-                return new Command<object>(async (obj) =>
+                return new Command<object>(async (selectedShift) =>
                 {
-                    if (obj == null)
+                    if (selectedShift == null)
                     {
                         return;
                     }
 
                     try
                     {
-                        // The cast throws if obj is not NextShiftDetails; that lands in the catch
+                        // The cast throws if selectedShift is not NextShiftDetails; that lands in the catch
                         // and is only logged.
                         if (ScheduleManager.HasZallariaScheduling())
                         {
-                            var shiftDetails = (NextShiftDetails)obj;
+                            var shiftDetails = (NextShiftDetails)selectedShift;
                             var distance = ScheduleHelper.GetShiftDistanceFormatted(
                                 _appUtil.UserSettings.CalculateDistance,
                                 shiftDetails.ShiftDistance,

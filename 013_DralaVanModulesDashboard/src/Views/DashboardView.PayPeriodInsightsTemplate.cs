@@ -8,7 +8,7 @@ namespace DralaVan.Modules.Dashboard.Views
 {
     public partial class DashboardView : ContentPage
     {
-        private sealed partial class bu
+        private sealed partial class PayPeriodInsightsTemplate
         {
             internal object LoadDataTemplate()
             {

@@ -15,11 +15,11 @@ namespace DralaVan.Modules.Dashboard.Views
             return new DataTemplate(() =>
             {
                 StackLayout section = new StackLayout();
-                NameScope s = new NameScope();
+                NameScope nameScope = new NameScope();
 
                 // Each item gets its own name scope, so the label registered below under a fixed
                 // name cannot clash with the label of another tile made from this template.
-                NameScope.SetNameScope(section, s);
+                NameScope.SetNameScope(section, nameScope);
 
                 TapGestureRecognizer contentGridTap = new TapGestureRecognizer
                 {
@@ -134,7 +134,7 @@ namespace DralaVan.Modules.Dashboard.Views
                     VerticalOptions = LayoutOptions.CenterAndExpand,
                     VerticalTextAlignment = TextAlignment.Center
                 };
-                ((INameScope)s).RegisterName("lblAScheduleRequestsActionLink", lblAScheduleRequestsActionLink);
+                ((INameScope)nameScope).RegisterName("lblAScheduleRequestsActionLink", lblAScheduleRequestsActionLink);
                 lblAScheduleRequestsActionLink.SetBinding(Element.AutomationIdProperty, new Binding("ScheduleRequestsActionLink", stringFormat: "slDone_lblScheduleRequestsActionLink_{0}"));
                 lblAScheduleRequestsActionLink.SetBinding(Label.TextProperty, new Binding("ScheduleRequestsActionLink"));
                 Grid.SetRow(lblAScheduleRequestsActionLink, 0);

@@ -7,7 +7,7 @@ using DralaVan.Modules.Dashboard.Controls;
 
 public partial class DashboardView : ContentPage
 {
-    private sealed partial class bt
+    private sealed partial class SubtileWithLabelTemplate
     {
         internal object LoadDataTemplate()
         {

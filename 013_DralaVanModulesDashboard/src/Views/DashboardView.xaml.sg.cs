@@ -8,7 +8,7 @@ namespace DralaVan.Modules.Dashboard.Views {
 
     public partial class DashboardView : ContentPage {
 
-        private sealed partial class bx {
+        private sealed partial class TileHeaderTemplate {
 
             internal object LoadDataTemplate() {
                 var tile = new Grid {

@@ -12,7 +12,7 @@ namespace DralaVan.Modules.Dashboard.Views;
 
 public partial class NavigationView : ContentPage
 {
-    private sealed partial class co
+    private sealed partial class MenuItemTemplate
     {
         private object[] parentValues;
 
@@ -32,13 +32,13 @@ public partial class NavigationView : ContentPage
                 gridItem.StyleId = "gridItem";
             }
 
-            Label label = new Label();
-            SvgCachedImage svgCachedImage = new SvgCachedImage();
-            BoxView boxView = new BoxView();
-            ((INameScope)nameScope).RegisterName("menuPartition", boxView);
-            if (boxView.StyleId == null)
+            Label titleLabel = new Label();
+            SvgCachedImage chevronImage = new SvgCachedImage();
+            BoxView menuPartition = new BoxView();
+            ((INameScope)nameScope).RegisterName("menuPartition", menuPartition);
+            if (menuPartition.StyleId == null)
             {
-                boxView.StyleId = "menuPartition";
+                menuPartition.StyleId = "menuPartition";
             }
 
             // Every automation id comes from Title, so two entries with the same title get the
@@ -49,56 +49,56 @@ public partial class NavigationView : ContentPage
             // Row 0 is the fixed 2-unit divider strip and row 1 holds the content, so the label
             // and chevron both go in row 1.
             gridItem.RowDefinitions.Add(new RowDefinition { Height = new GridLength(2.0) });
-            RowDefinition rowDefinition2 = new RowDefinition();
-            rowDefinition2.SetBinding(RowDefinition.HeightProperty, new Binding(nameof(MenuItemModel.GridRowHeight)));
-            gridItem.RowDefinitions.Add(rowDefinition2);
+            RowDefinition contentRow = new RowDefinition();
+            contentRow.SetBinding(RowDefinition.HeightProperty, new Binding(nameof(MenuItemModel.GridRowHeight)));
+            gridItem.RowDefinitions.Add(contentRow);
 
-            ColumnDefinition columnDefinition = new ColumnDefinition();
-            columnDefinition.SetBinding(ColumnDefinition.WidthProperty, new Binding(nameof(MenuItemModel.PreImageColumnWidth)));
-            gridItem.ColumnDefinitions.Add(columnDefinition);
-            ColumnDefinition columnDefinition2 = new ColumnDefinition();
-            columnDefinition2.SetBinding(ColumnDefinition.WidthProperty, new Binding(nameof(MenuItemModel.ImageColumnWidth)));
-            gridItem.ColumnDefinitions.Add(columnDefinition2);
-            ColumnDefinition columnDefinition3 = new ColumnDefinition();
-            columnDefinition3.SetBinding(ColumnDefinition.WidthProperty, new Binding(nameof(MenuItemModel.SpacerColumnWidth)));
-            gridItem.ColumnDefinitions.Add(columnDefinition3);
+            ColumnDefinition preImageColumn = new ColumnDefinition();
+            preImageColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding(nameof(MenuItemModel.PreImageColumnWidth)));
+            gridItem.ColumnDefinitions.Add(preImageColumn);
+            ColumnDefinition imageColumn = new ColumnDefinition();
+            imageColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding(nameof(MenuItemModel.ImageColumnWidth)));
+            gridItem.ColumnDefinitions.Add(imageColumn);
+            ColumnDefinition spacerColumn = new ColumnDefinition();
+            spacerColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding(nameof(MenuItemModel.SpacerColumnWidth)));
+            gridItem.ColumnDefinitions.Add(spacerColumn);
             // The title column takes whatever width is left after the three bound columns and the
             // fixed 24 and 16, so it shrinks as the bound widths grow.
             gridItem.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
             gridItem.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(24.0) });
             gridItem.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(16.0) });
 
-            Grid.SetRow(label, 1);
-            Grid.SetColumn(label, 3);
-            label.Margin = new Thickness(0.0);
-            label.SetBinding(Element.AutomationIdProperty, new Binding(nameof(MenuItemModel.Title), stringFormat: "gridItem_Title_{0}"));
+            Grid.SetRow(titleLabel, 1);
+            Grid.SetColumn(titleLabel, 3);
+            titleLabel.Margin = new Thickness(0.0);
+            titleLabel.SetBinding(Element.AutomationIdProperty, new Binding(nameof(MenuItemModel.Title), stringFormat: "gridItem_Title_{0}"));
             // The style is read once while the row is built, so later changes to the "H4" resource
             // do not reach rows that already exist.
-            label.Style = (Style)FindStaticResource("H4", label, gridItem);
-            label.SetBinding(Label.TextProperty, new Binding(nameof(MenuItemModel.Title)));
-            label.VerticalOptions = LayoutOptions.Center;
-            label.VerticalTextAlignment = TextAlignment.Center;
-            gridItem.Children.Add(label);
+            titleLabel.Style = (Style)FindStaticResource("H4", titleLabel, gridItem);
+            titleLabel.SetBinding(Label.TextProperty, new Binding(nameof(MenuItemModel.Title)));
+            titleLabel.VerticalOptions = LayoutOptions.Center;
+            titleLabel.VerticalTextAlignment = TextAlignment.Center;
+            gridItem.Children.Add(titleLabel);
 
-            Grid.SetRow(svgCachedImage, 1);
-            Grid.SetColumn(svgCachedImage, 4);
-            svgCachedImage.SetBinding(Element.AutomationIdProperty, new Binding(nameof(MenuItemModel.Title), stringFormat: "gridItem_imgChevron_{0}"));
-            svgCachedImage.HeightRequest = 15.0;
-            svgCachedImage.HorizontalOptions = LayoutOptions.End;
+            Grid.SetRow(chevronImage, 1);
+            Grid.SetColumn(chevronImage, 4);
+            chevronImage.SetBinding(Element.AutomationIdProperty, new Binding(nameof(MenuItemModel.Title), stringFormat: "gridItem_imgChevron_{0}"));
+            chevronImage.HeightRequest = 15.0;
+            chevronImage.HorizontalOptions = LayoutOptions.End;
             // The chevron stays in the layout when hidden; column 4 still reserves its 24 units.
-            svgCachedImage.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(MenuItemModel.HasRightChevron)));
-            svgCachedImage.SetValue(CachedImage.SourceProperty, new ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
-            svgCachedImage.VerticalOptions = LayoutOptions.Center;
-            svgCachedImage.WidthRequest = 9.0;
-            gridItem.Children.Add(svgCachedImage);
+            chevronImage.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(MenuItemModel.HasRightChevron)));
+            chevronImage.SetValue(CachedImage.SourceProperty, new ImageSourceConverter().ConvertFromInvariantString("chevron_right"));
+            chevronImage.VerticalOptions = LayoutOptions.Center;
+            chevronImage.WidthRequest = 9.0;
+            gridItem.Children.Add(chevronImage);
 
-            Grid.SetRow(boxView, 0);
-            Grid.SetColumn(boxView, 0);
+            Grid.SetRow(menuPartition, 0);
+            Grid.SetColumn(menuPartition, 0);
             // Spans all six columns so the divider runs the full row width, including the
             // bound-width columns and the fixed 24 and 16 columns.
-            Grid.SetColumnSpan(boxView, 6);
-            boxView.SetValue(VisualElement.BackgroundColorProperty, FindStaticResource("Gray100", boxView, gridItem));
-            gridItem.Children.Add(boxView);
+            Grid.SetColumnSpan(menuPartition, 6);
+            menuPartition.SetValue(VisualElement.BackgroundColorProperty, FindStaticResource("Gray100", menuPartition, gridItem));
+            gridItem.Children.Add(menuPartition);
 
             return gridItem;
         }

@@ -11,7 +11,7 @@ public partial class NavigationView : ContentPage
 	{
 		InitializeComponent();
 		// The menu's row and group header templates (MenuItemTemplate, GroupHeaderTemplate)
-		cvMenuItems.ItemTemplate = new DataTemplate(() => new co().LoadDataTemplate());
+		cvMenuItems.ItemTemplate = new DataTemplate(() => new MenuItemTemplate().LoadDataTemplate());
 		cvMenuItems.GroupHeaderTemplate = CreateGroupHeaderTemplate();
 		BindingContext = vm;
 		_vm = vm;
