@@ -587,9 +587,9 @@ namespace DralaVan.Modules.Dashboard.ViewModels
             {
                 // Passing through null makes the bound value change twice, so the picture reloads
                 // even though the URL is the same.
-                var temp = ProfilePictureUrl;
+                var pictureUrl = ProfilePictureUrl;
                 ProfilePictureUrl = null;
-                ProfilePictureUrl = temp;
+                ProfilePictureUrl = pictureUrl;
                 // Cleared so later calls do not reload again until the flag is set once more.
                 _appUtil.ProfilePictureUpdated = false;
             }

@@ -185,13 +185,13 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
                     var shiftDuration = ScheduleManager.GetShiftDurationRounded(totalHours);
 
-                    var BreakRuleFormated = new List<BreakRuleFormated>();
+                    var formattedBreakRules = new List<BreakRuleFormated>();
 
                     if(upcomingShift.BreakRules != null)
                     {
                         foreach(var breakRule in upcomingShift.BreakRules)
                         {
-                            BreakRuleFormated.Add(new BreakRuleFormated()
+                            formattedBreakRules.Add(new BreakRuleFormated()
                             {
                                 BreakStartAt = upcomingShift.StartAt.AddHours(breakRule.MinimumHours).ToString("hh:mm tt"),
                                 BreakEndAt = upcomingShift.StartAt.AddHours(breakRule.MinimumHours).AddMinutes(breakRule.BreakInMinutes).ToString("hh:mm tt"),
@@ -204,7 +204,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     {
                         if (!string.IsNullOrEmpty(upcomingShift.Break1Start))
                         {
-                            BreakRuleFormated.Add(new BreakRuleFormated()
+                            formattedBreakRules.Add(new BreakRuleFormated()
                             {
                                 BreakStartAt = DateTime.Parse(upcomingShift.Break1Start).ToString("hh:mm tt"),
                                 BreakEndAt = DateTime.Parse(upcomingShift.Break1End).ToString("hh:mm tt"),
@@ -213,7 +213,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         }
                         if (!string.IsNullOrEmpty(upcomingShift.Break2Start))
                         {
-                            BreakRuleFormated.Add(new BreakRuleFormated()
+                            formattedBreakRules.Add(new BreakRuleFormated()
                             {
                                 BreakStartAt = DateTime.Parse(upcomingShift.Break2Start).ToString("hh:mm tt"),
                                 BreakEndAt = DateTime.Parse(upcomingShift.Break2End).ToString("hh:mm tt"),
@@ -260,7 +260,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         ShiftDistance = upcomingShift.Distance,
                         WorkSiteAddrLine1 = upcomingShift.WorkSiteAddrLine1,
                         WorkSiteAddrLine2 = upcomingShift.WorkSiteAddrLine2,
-                        BreakRules = BreakRuleFormated,
+                        BreakRules = formattedBreakRules,
                         EmployeeId = upcomingShift.EmployeeId,
                         PositionId = upcomingShift.PositionId,
                         Id = upcomingShift.Id,

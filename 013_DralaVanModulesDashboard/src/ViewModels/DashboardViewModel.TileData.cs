@@ -240,16 +240,16 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     }
 
                     // Next shift(s) Tile
-                    var todayPlus15 = DateTime.Now.AddMinutes(-15).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
+                    var fifteenMinutesAgo = DateTime.Now.AddMinutes(-15).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
                     // The window starts 15 minutes before now, so a shift that has just begun
                     // still shows, and it ends at midnight seven days from today.
-                    var VeekFromNow = DateTime.Today.AddDays(7).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
+                    var weekFromNow = DateTime.Today.AddDays(7).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
 
                     // Without schedule access the tile falls back to the user's calendar events.
                     if (ScheduleManager.CanLoadSchedule())
                     {
                         ScheduleManager.GetNextShiftsDataService()
-                            .GetNextShiftsData(ScheduleManager.GetSelectedClientId(), todayPlus15, VeekFromNow).Subscribe(new NextShiftsDataLoader(this));
+                            .GetNextShiftsData(ScheduleManager.GetSelectedClientId(), fifteenMinutesAgo, weekFromNow).Subscribe(new NextShiftsDataLoader(this));
                     }
                     else
                     {

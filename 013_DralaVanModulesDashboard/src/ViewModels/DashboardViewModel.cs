@@ -337,12 +337,12 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
         // A tile refreshes from the server when ShouldRefreshTile is set; otherwise it may refresh
         // from app data. ReloadTile calls run one after another, awaited in list order.
-        foreach (var vF in _appUtil.Features)
+        foreach (var feature in _appUtil.Features)
         {
-            if (vF.ShouldRefreshTile)
-                await ReloadTile(vF);
-            else if (vF.ShouldRefreshTileFromAppData)
-                ReloadTileFromAppData(vF);
+            if (feature.ShouldRefreshTile)
+                await ReloadTile(feature);
+            else if (feature.ShouldRefreshTileFromAppData)
+                ReloadTileFromAppData(feature);
         }
     }
     
