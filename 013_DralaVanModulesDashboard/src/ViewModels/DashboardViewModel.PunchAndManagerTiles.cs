@@ -186,12 +186,12 @@ namespace DralaVan.Modules.Dashboard.ViewModels
 
                 // The cooldown applies only while a stored location exists. A punch 45 seconds ago
                 // leaves 15 seconds, so the button re-enables after about 15 ticks.
-                if (totalSecs < 60 && _appUtil.StoredLocation != null)
+                if (totalSecs < PunchInterval && _appUtil.StoredLocation != null)
                 {
                     //disable button
                     tile.PunchButtonText = TextHelper.GetText("PunchSubmitted");
                     tile.IsPunchEnabled = false;
-                    var timerDuration = 60 - totalSecs;
+                    var timerDuration = PunchInterval - totalSecs;
                     // The timer runs on the UI dispatcher, so the tile properties can be set from
                     // the Tick handler.
                     var timer = Application.Current.Dispatcher.CreateTimer();

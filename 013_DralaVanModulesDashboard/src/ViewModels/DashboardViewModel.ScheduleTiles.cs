@@ -57,7 +57,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             // Only a shift that started at most 15 minutes ago, or starts later, and starts before
             // midnight seven days from today counts. The loop keeps the first match in list order,
             // so the earliest shift is chosen only if events arrive sorted by start time.
-            if (totalMinutesDifference > -15 && startDateTime < dayAfterNextWeek)
+            if (totalMinutesDifference > -ongoingShiftsAllowedDiff && startDateTime < dayAfterNextWeek)
             {
                 nextUserCalendarEvent = item;
                 break;
@@ -313,7 +313,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         // A start between 15 minutes ago and now, e.g. -10 minutes, reads as ongoing. This matches
         // the 15-minute grace used when picking the next shift. Any later start, or exactly now (0
         // minutes), reads as the next shift.
-        return totalMinutes < 0 && totalMinutes >= -15 ? TextHelper.GetText("OngoingShift") : TextHelper.GetText("NextShift");
+        return totalMinutes < 0 && totalMinutes >= -ongoingShiftsAllowedDiff ? TextHelper.GetText("OngoingShift") : TextHelper.GetText("NextShift");
     }
 
     /// <summary>

@@ -240,7 +240,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     }
 
                     // Next shift(s) Tile
-                    var fifteenMinutesAgo = DateTime.Now.AddMinutes(-15).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
+                    var fifteenMinutesAgo = DateTime.Now.AddMinutes(-ongoingShiftsAllowedDiff).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
                     // The window starts 15 minutes before now, so a shift that has just begun
                     // still shows, and it ends at midnight seven days from today.
                     var weekFromNow = DateTime.Today.AddDays(7).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
