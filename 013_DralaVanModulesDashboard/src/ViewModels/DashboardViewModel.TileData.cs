@@ -132,7 +132,6 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     break;
                 case AppFeature.PayCard:
                     // PayCardWallet Tile
-                    var datamodel = new QuaviVoRequestModel();
                     var reqModel = new QuaviVoRequestModel
                     {
                         ZallariaUserId = _appUtil.UserInfo.UserId,
@@ -148,11 +147,9 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         }
                     };
 
-                    datamodel = reqModel;
-
                     _mobileAuthHcmClient
                         .CreateService<IWalletService>()
-                        .GetQuaviVoInformation(datamodel)
+                        .GetQuaviVoInformation(reqModel)
                         .Subscribe(new PayCardLoader(this, _logger, _walletHelper));
                     break;
                 case AppFeature.RecruitingSettings:
