@@ -10,8 +10,8 @@ public partial class NavigationView : ContentPage
 	public NavigationView(NavigationViewModel vm)
 	{
 		InitializeComponent();
-		// The menu's row and group header templates (.5, .4)
-		cvMenuItems.ItemTemplate = new DataTemplate(() => new co().LoadDataTemplate());
+		// The menu's row and group header templates (MenuItemTemplate, GroupHeaderTemplate)
+		cvMenuItems.ItemTemplate = new DataTemplate(() => new MenuItemTemplate().LoadDataTemplate());
 		cvMenuItems.GroupHeaderTemplate = CreateGroupHeaderTemplate();
 		BindingContext = vm;
 		_vm = vm;

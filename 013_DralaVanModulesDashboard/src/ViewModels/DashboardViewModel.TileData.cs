@@ -132,7 +132,6 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     break;
                 case AppFeature.PayCard:
                     // PayCardWallet Tile
-                    var datamodel = new QuaviVoRequestModel();
                     var reqModel = new QuaviVoRequestModel
                     {
                         ZallariaUserId = _appUtil.UserInfo.UserId,
@@ -148,11 +147,9 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         }
                     };
 
-                    datamodel = reqModel;
-
                     _mobileAuthHcmClient
                         .CreateService<IWalletService>()
-                        .GetQuaviVoInformation(datamodel)
+                        .GetQuaviVoInformation(reqModel)
                         .Subscribe(new PayCardLoader(this, _logger, _walletHelper));
                     break;
                 case AppFeature.RecruitingSettings:
@@ -240,16 +237,16 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     }
 
                     // Next shift(s) Tile
-                    var todayPlus15 = DateTime.Now.AddMinutes(-15).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
+                    var fifteenMinutesAgo = DateTime.Now.AddMinutes(-ongoingShiftsAllowedDiff).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
                     // The window starts 15 minutes before now, so a shift that has just begun
                     // still shows, and it ends at midnight seven days from today.
-                    var VeekFromNow = DateTime.Today.AddDays(7).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
+                    var weekFromNow = DateTime.Today.AddDays(7).ToString("yyyy-MM-ddTHH:mm:ss", _culture);
 
                     // Without schedule access the tile falls back to the user's calendar events.
                     if (ScheduleManager.CanLoadSchedule())
                     {
                         ScheduleManager.GetNextShiftsDataService()
-                            .GetNextShiftsData(ScheduleManager.GetSelectedClientId(), todayPlus15, VeekFromNow).Subscribe(new NextShiftsDataLoader(this));
+                            .GetNextShiftsData(ScheduleManager.GetSelectedClientId(), fifteenMinutesAgo, weekFromNow).Subscribe(new NextShiftsDataLoader(this));
                     }
                     else
                     {

@@ -57,7 +57,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
             // Only a shift that started at most 15 minutes ago, or starts later, and starts before
             // midnight seven days from today counts. The loop keeps the first match in list order,
             // so the earliest shift is chosen only if events arrive sorted by start time.
-            if (totalMinutesDifference > -15 && startDateTime < dayAfterNextWeek)
+            if (totalMinutesDifference > -ongoingShiftsAllowedDiff && startDateTime < dayAfterNextWeek)
             {
                 nextUserCalendarEvent = item;
                 break;
@@ -185,13 +185,13 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
 
                     var shiftDuration = ScheduleManager.GetShiftDurationRounded(totalHours);
 
-                    var BreakRuleFormated = new List<BreakRuleFormated>();
+                    var formattedBreakRules = new List<BreakRuleFormated>();
 
                     if(upcomingShift.BreakRules != null)
                     {
                         foreach(var breakRule in upcomingShift.BreakRules)
                         {
-                            BreakRuleFormated.Add(new BreakRuleFormated()
+                            formattedBreakRules.Add(new BreakRuleFormated()
                             {
                                 BreakStartAt = upcomingShift.StartAt.AddHours(breakRule.MinimumHours).ToString("hh:mm tt"),
                                 BreakEndAt = upcomingShift.StartAt.AddHours(breakRule.MinimumHours).AddMinutes(breakRule.BreakInMinutes).ToString("hh:mm tt"),
@@ -204,7 +204,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                     {
                         if (!string.IsNullOrEmpty(upcomingShift.Break1Start))
                         {
-                            BreakRuleFormated.Add(new BreakRuleFormated()
+                            formattedBreakRules.Add(new BreakRuleFormated()
                             {
                                 BreakStartAt = DateTime.Parse(upcomingShift.Break1Start).ToString("hh:mm tt"),
                                 BreakEndAt = DateTime.Parse(upcomingShift.Break1End).ToString("hh:mm tt"),
@@ -213,7 +213,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         }
                         if (!string.IsNullOrEmpty(upcomingShift.Break2Start))
                         {
-                            BreakRuleFormated.Add(new BreakRuleFormated()
+                            formattedBreakRules.Add(new BreakRuleFormated()
                             {
                                 BreakStartAt = DateTime.Parse(upcomingShift.Break2Start).ToString("hh:mm tt"),
                                 BreakEndAt = DateTime.Parse(upcomingShift.Break2End).ToString("hh:mm tt"),
@@ -260,7 +260,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                         ShiftDistance = upcomingShift.Distance,
                         WorkSiteAddrLine1 = upcomingShift.WorkSiteAddrLine1,
                         WorkSiteAddrLine2 = upcomingShift.WorkSiteAddrLine2,
-                        BreakRules = BreakRuleFormated,
+                        BreakRules = formattedBreakRules,
                         EmployeeId = upcomingShift.EmployeeId,
                         PositionId = upcomingShift.PositionId,
                         Id = upcomingShift.Id,
@@ -313,7 +313,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
         // A start between 15 minutes ago and now, e.g. -10 minutes, reads as ongoing. This matches
         // the 15-minute grace used when picking the next shift. Any later start, or exactly now (0
         // minutes), reads as the next shift.
-        return totalMinutes < 0 && totalMinutes >= -15 ? TextHelper.GetText("OngoingShift") : TextHelper.GetText("NextShift");
+        return totalMinutes < 0 && totalMinutes >= -ongoingShiftsAllowedDiff ? TextHelper.GetText("OngoingShift") : TextHelper.GetText("NextShift");
     }
 
     /// <summary>
@@ -447,7 +447,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
     /// </summary>
     /// <param name="dayOfWeek"></param>
     /// <returns></returns>
-    // From DashboardViewModel.7 (another version, left out): the open shift count that
+    // From DashboardViewModel.MopupsVersion.cs (another version, left out): the open shift count that
     // GetOpenShiftTile shows.
     private async Task<int?> GetOpenShiftsCount(string startAt, string endAt)
     {
