@@ -4,13 +4,13 @@ namespace DralaVan.Modules.TimeCard.Views;
 
 public partial class PunchPayItemAttestation
 {
-    // The named elements the code-built InitializeComponent (.2) keeps.
+    // The named elements the code-built InitializeComponent (.CodeBuiltPage) keeps.
     private PunchPayItemAttestation vwPunchPayItemAttestation;
     private StackLayout stkAttestationQuesions;
     private StackLayout slCheck;
 
     /// <summary>
-    /// The row of one pay item question (.2's list template): its text and the amount entry, whose
+    /// The row of one pay item question (.CodeBuiltPage's list template): its text and the amount entry, whose
     /// changes and leaving the page's handlers format and check.
     /// </summary>
     private sealed class QuestionTemplateLoader
