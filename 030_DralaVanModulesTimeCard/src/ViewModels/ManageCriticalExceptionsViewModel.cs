@@ -74,14 +74,14 @@ namespace DralaVan.Modules.TimeCard.ViewModels
             {
                 // Each read of this property builds a new command. A null selection, such as
                 // clearing the selected item, is ignored.
-                return new Command<object>((obj) =>
+                return new Command<object>((selectedItem) =>
                 {
-                    if (obj == null)
+                    if (selectedItem == null)
                     {
                         return;
                     }
 
-                    var timeInsightsEmployee = ((TimeInsightsEmployees)obj);
+                    var timeInsightsEmployee = ((TimeInsightsEmployees)selectedItem);
                     GoToTimeCardDetails(timeInsightsEmployee);
                 });
             }

@@ -72,13 +72,13 @@ namespace DralaVan.Modules.TimeCard.ViewModels
             // Each read builds a new Command.
             get {
                 return new Command<object>(
-                    obj =>
+                    selectedItem =>
                     {
                         // A null selection, such as the one raised when the selection is cleared,
                         // is ignored.
-                        if (obj == null) return;
+                        if (selectedItem == null) return;
 
-                        var employee = (TimeInsightsEmployees)obj;
+                        var employee = (TimeInsightsEmployees)selectedItem;
 
                         GoToTimeCardDetails(employee);
                     });
@@ -149,20 +149,20 @@ namespace DralaVan.Modules.TimeCard.ViewModels
                 // This stays false unless at least one period request returns OK.
                 HasData = false;
 
-                var managers = new List<string>();
+                var filteredClientIds = new List<string>();
                 List<int> clientList = [];
 
-                // When "ClientId" is missing, TryGetValue sets managers to null. When
-                // MyTeamFilters is null, managers stays empty. In both cases the null-safe Count
+                // When "ClientId" is missing, TryGetValue sets filteredClientIds to null. When
+                // MyTeamFilters is null, filteredClientIds stays empty. In both cases the null-safe Count
                 // check below falls back to all clients.
-                _appUtil.MyTeamFilters?.TryGetValue("ClientId", out managers);
-                if (managers?.Count > 0)
+                _appUtil.MyTeamFilters?.TryGetValue("ClientId", out filteredClientIds);
+                if (filteredClientIds?.Count > 0)
                 {
-                    foreach (var m in managers)
+                    foreach (var clientId in filteredClientIds)
                     {
                         // A non-numeric id throws FormatException here, which the general catch
                         // reports.
-                        clientList.Add(Convert.ToInt32(m));
+                        clientList.Add(Convert.ToInt32(clientId));
                     }
                 }
                 else

@@ -102,12 +102,12 @@ public partial class ManageNonCriticalExceptionsViewModel : ViewModelBase
     public Command<object> SelectedNonCriticalException
     {
         // Each read of this property builds a new command.
-        get => new Command<object>(obj =>
+        get => new Command<object>(selectedItem =>
         {
-            if (obj != null)
+            if (selectedItem != null)
             {
                 // Any non-null item must be a TimeInsightsEmployees, or the cast throws.
-                var employee = (TimeInsightsEmployees)obj;
+                var employee = (TimeInsightsEmployees)selectedItem;
                 GoToTimeCardDetails(employee);
             }
         });

@@ -47,14 +47,14 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         /// A null argument is ignored. Anything that is not a TimeInsightsEmployees throws at the
         /// cast.
         /// </summary>
-        public Command<object> SelectedPunchLocationRestriction => new Command<object>((obj) =>
+        public Command<object> SelectedPunchLocationRestriction => new Command<object>((selectedItem) =>
         {
-            if (obj == null)
+            if (selectedItem == null)
             {
                 return;
             }
 
-            var employee = (TimeInsightsEmployees)obj;
+            var employee = (TimeInsightsEmployees)selectedItem;
 
             GoToTimeCardDetails(employee);
         });

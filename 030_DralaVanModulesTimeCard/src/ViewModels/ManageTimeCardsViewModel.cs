@@ -55,12 +55,12 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         /// The getter builds a new command on each access. Null parameters, such as a cleared
         /// selection, are ignored.
         /// </summary>
-        public Command<object> SelectedTimeCardApproval => new Command<object>((obj) => {
-            if (obj == null)
+        public Command<object> SelectedTimeCardApproval => new Command<object>((selectedItem) => {
+            if (selectedItem == null)
             {
                 return;
             }
-            var employee = (EmployeePayPeriodReview)obj;
+            var employee = (EmployeePayPeriodReview)selectedItem;
 
             GoToTimeCardDetails(employee);
         });
