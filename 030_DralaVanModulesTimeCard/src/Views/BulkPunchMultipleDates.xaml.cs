@@ -58,14 +58,14 @@ public partial class BulkPunchMultipleDates : ContentPage
 
             // Set before the picker opens, because UpdateTime reads this flag and payPeriodHours.
             isStartDate = true;
-            StackLayout vsender = sender as StackLayout;
-            Frame fsander = sender as Frame;
+            StackLayout stackLayoutSender = sender as StackLayout;
+            Frame frameSender = sender as Frame;
 
             // A sender that is neither a StackLayout nor a Frame leaves payPeriodHours as it was.
-            if (vsender is not null)
+            if (stackLayoutSender is not null)
             {
                 payPeriodHours = new PayPeriodHours();
-                payPeriodHours = vsender.BindingContext as PayPeriodHours;
+                payPeriodHours = stackLayoutSender.BindingContext as PayPeriodHours;
 
                 if (tpTimePicker.IsFocused)
                 {
@@ -83,10 +83,10 @@ public partial class BulkPunchMultipleDates : ContentPage
                 }
             }
 
-            if (fsander is not null)
+            if (frameSender is not null)
             {
                 payPeriodHours = new PayPeriodHours();
-                payPeriodHours = fsander.BindingContext as PayPeriodHours;
+                payPeriodHours = frameSender.BindingContext as PayPeriodHours;
 
                 if (tpTimePicker.IsFocused)
                 {
@@ -126,13 +126,13 @@ public partial class BulkPunchMultipleDates : ContentPage
             }
 
             isStartDate = false;
-            StackLayout vsender = sender as StackLayout;
-            Frame fsander = sender as Frame;
+            StackLayout stackLayoutSender = sender as StackLayout;
+            Frame frameSender = sender as Frame;
 
-            if (vsender is not null)
+            if (stackLayoutSender is not null)
             {
                 payPeriodHours = new PayPeriodHours();
-                payPeriodHours = vsender.BindingContext as PayPeriodHours;
+                payPeriodHours = stackLayoutSender.BindingContext as PayPeriodHours;
 
                 if (tpTimePicker.IsFocused)
                 {
@@ -147,10 +147,10 @@ public partial class BulkPunchMultipleDates : ContentPage
                 }
             }
 
-            if (fsander is not null)
+            if (frameSender is not null)
             {
                 payPeriodHours = new PayPeriodHours();
-                payPeriodHours = fsander.BindingContext as PayPeriodHours;
+                payPeriodHours = frameSender.BindingContext as PayPeriodHours;
 
                 if (tpTimePicker.IsFocused)
                 {

@@ -20,49 +20,49 @@ public partial class TimeCardDetails : ContentPage
         // The whole row is hidden unless the punch's ValidInPunch is true.
         result.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(TimeCardDetails_Punch.ValidInPunch)));
 
-        StackLayout parent0 = new StackLayout();
-        parent0.Padding = new Thickness(5, 0, 5, 0);
-        parent0.SetValue(VisualElement.BackgroundColorProperty, LookupStaticResource("Gray100"));
-        parent0.Orientation = StackOrientation.Horizontal;
-        parent0.Spacing = 5d;
+        StackLayout stackLayout = new StackLayout();
+        stackLayout.Padding = new Thickness(5, 0, 5, 0);
+        stackLayout.SetValue(VisualElement.BackgroundColorProperty, LookupStaticResource("Gray100"));
+        stackLayout.Orientation = StackOrientation.Horizontal;
+        stackLayout.Spacing = 5d;
 
-        TapGestureRecognizer w2 = new TapGestureRecognizer();
+        TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
         // The command lives on the page-level view model, so it binds through
         // vwTimeCardDailyDetails rather than the row's own punch context.
-        w2.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.EditInPunchCommand", source: vwTimeCardDailyDetails));
+        tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.EditInPunchCommand", source: vwTimeCardDailyDetails));
         // Passes the row's punch itself to the edit command.
-        w2.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-        w2.NumberOfTapsRequired = 1;
-        parent0.GestureRecognizers.Add(w2);
+        tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+        tapGestureRecognizer.NumberOfTapsRequired = 1;
+        stackLayout.GestureRecognizers.Add(tapGestureRecognizer);
 
-        SvgCachedImage w3 = new SvgCachedImage();
-        w3.Margin = new Thickness(5, 16, 5, 16);
-        w3.HeightRequest = 10d;
-        w3.HorizontalOptions = LayoutOptions.Start;
-        w3.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("punch_in"));
-        w3.VerticalOptions = LayoutOptions.CenterAndExpand;
-        w3.WidthRequest = 10d;
-        parent0.Children.Add(w3);
+        SvgCachedImage punchInImage = new SvgCachedImage();
+        punchInImage.Margin = new Thickness(5, 16, 5, 16);
+        punchInImage.HeightRequest = 10d;
+        punchInImage.HorizontalOptions = LayoutOptions.Start;
+        punchInImage.SetValue(CachedImage.SourceProperty, new FFImageLoading.Maui.ImageSourceConverter().ConvertFromInvariantString("punch_in"));
+        punchInImage.VerticalOptions = LayoutOptions.CenterAndExpand;
+        punchInImage.WidthRequest = 10d;
+        stackLayout.Children.Add(punchInImage);
 
-        Label w4 = new Label();
-        w4.Margin = new Thickness(0, 2, 0, 0);
-        w4.HorizontalOptions = LayoutOptions.StartAndExpand;
-        w4.SetValue(VisualElement.StyleProperty, LookupStaticResource("Body_Regular"));
+        Label inLabel = new Label();
+        inLabel.Margin = new Thickness(0, 2, 0, 0);
+        inLabel.HorizontalOptions = LayoutOptions.StartAndExpand;
+        inLabel.SetValue(VisualElement.StyleProperty, LookupStaticResource("Body_Regular"));
         // Resolves the translated text once at build time, so the label does not follow a later
         // language change.
-        w4.SetValue(Label.TextProperty, ((IMarkupExtension)new TranslateResourceExtension { Text = "IN" }).ProvideValue(null));
-        w4.VerticalOptions = LayoutOptions.CenterAndExpand;
-        parent0.Children.Add(w4);
+        inLabel.SetValue(Label.TextProperty, ((IMarkupExtension)new TranslateResourceExtension { Text = "IN" }).ProvideValue(null));
+        inLabel.VerticalOptions = LayoutOptions.CenterAndExpand;
+        stackLayout.Children.Add(inLabel);
 
-        Label w5 = new Label();
-        w5.Margin = new Thickness(0, 2, 5, 0);
-        w5.HorizontalOptions = LayoutOptions.End;
-        w5.SetValue(VisualElement.StyleProperty, LookupStaticResource("Body_Regular"));
-        w5.SetBinding(Label.TextProperty, new Binding(nameof(TimeCardDetails_Punch.InTime)));
-        w5.VerticalOptions = LayoutOptions.CenterAndExpand;
-        parent0.Children.Add(w5);
+        Label inTimeLabel = new Label();
+        inTimeLabel.Margin = new Thickness(0, 2, 5, 0);
+        inTimeLabel.HorizontalOptions = LayoutOptions.End;
+        inTimeLabel.SetValue(VisualElement.StyleProperty, LookupStaticResource("Body_Regular"));
+        inTimeLabel.SetBinding(Label.TextProperty, new Binding(nameof(TimeCardDetails_Punch.InTime)));
+        inTimeLabel.VerticalOptions = LayoutOptions.CenterAndExpand;
+        stackLayout.Children.Add(inTimeLabel);
 
-        result.SetValue(ContentView.ContentProperty, parent0);
+        result.SetValue(ContentView.ContentProperty, stackLayout);
         return result;
     }
 
