@@ -185,7 +185,7 @@ public class PunchHelper : IPunchHelper
                     // Quick punches, with Status "Auto", and transfers get the generic message.
                     // Other punches append the status, for example "... IN". This assumes Status
                     // is not null.
-                    _toastHelper.ShowToast(punchToMake.Status != "Auto" && !punchToMake.IsTransfer ? TextHelper.GetText("SuccessfullyPunchedMessage") + " " + punchToMake.Status.ToUpper(): TextHelper.GetText("PunchSuccess"), true);
+                    _toastHelper.ShowToast(punchToMake.Status != PunchStatusType.Auto && !punchToMake.IsTransfer ? TextHelper.GetText("SuccessfullyPunchedMessage") + " " + punchToMake.Status.ToUpper(): TextHelper.GetText("PunchSuccess"), true);
                 }
             }
 
@@ -307,8 +307,8 @@ public class PunchHelper : IPunchHelper
             EmployeeUid = _appUtil.SelectedClient.EmployeeUid.Value,
             ClientId = _appUtil.SelectedClient.ClientId,
             ActualDateTime = DateTimeHelper.GetCurrentDateTime(),
-            Activity = "Work",
-            Status = "Auto",
+            Activity = PunchActivityTypes.Work,
+            Status = PunchStatusType.Auto,
             IsTransfer = false,
             MealAttestation = mealAttestationAnswers
         };
@@ -330,7 +330,7 @@ public class PunchHelper : IPunchHelper
         
         // A transfer is sent as an "In" punch with IsTransfer set. The server does not receive
         // "Transfer" as a status.
-        var isTransferPunch = selectedPunchStatusType.Name == "Transfer";
+        var isTransferPunch = selectedPunchStatusType.Name == PunchStatusType.Transfer;
 
         _punchToSubmit = new Punch
         {
@@ -338,9 +338,9 @@ public class PunchHelper : IPunchHelper
             ClientId = _appUtil.SelectedClient.ClientId,
             ActualDateTime = DateTimeHelper.GetCurrentDateTime(),
             Activity = selectedActivityType,
-            Status = isTransferPunch ? "In" : selectedPunchStatusType.Name,
+            Status = isTransferPunch ? PunchStatusType.In : selectedPunchStatusType.Name,
             IsTransfer = isTransferPunch,
-            DepartmentId = selectedDepartmentIndex != 0 ? (long?)selectedDepartment.Uid : null,
+            DepartmentId = selectedDepartmentIndex != 0 ? selectedDepartment.Uid : null,
             Note = note,
             LaborAssociations = laborAssociations,
             MealAttestation = mealAttestationAnswers,
