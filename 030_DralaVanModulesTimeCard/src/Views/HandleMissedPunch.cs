@@ -2,7 +2,7 @@ namespace DralaVan.Modules.TimeCard.Views
 {
     public partial class HandleMissedPunch : global::Microsoft.Maui.Controls.ContentPage
     {
-        private sealed partial class cn
+        private sealed partial class OutPunchTemplateLoader
         {
             internal object LoadDataTemplate()
             {

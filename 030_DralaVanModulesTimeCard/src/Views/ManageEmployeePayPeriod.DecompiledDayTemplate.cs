@@ -8,7 +8,7 @@ namespace DralaVan.Modules.TimeCard.Views;
 
 public partial class ManageEmployeePayPeriod : ContentPage
 {
-    private sealed partial class cs
+    private sealed partial class DayTemplateLoader
     {
         /// <summary>
         /// Builds one row of the timecard list; each call returns a new view tree. Resource and

@@ -18,17 +18,16 @@ namespace DralaVan.Modules.TimeCard.Views;
 
 public partial class ManageTimeCardDetails : ContentPage
 {
-    private sealed partial class dd
+    private sealed partial class PunchTimesBindings
     {
         /// <summary>
         /// Reads ValidOutPunch with a flag saying whether a value was read. A null punch gives
         /// (false, false), so the second item, not the first, tells a real false apart from a
         /// missing punch.
         /// </summary>
-        private static (bool, bool) byo(PunchTimes b)
+        private static (bool, bool) GetValidOutPunch(PunchTimes punch)
         {
-            PunchTimes punch = b;
-            if (b != null)
+            if (punch != null)
             {
                 return (punch.ValidOutPunch, item2: true);
             }
@@ -39,37 +38,35 @@ public partial class ManageTimeCardDetails : ContentPage
         /// <summary>
         /// Writes ValidOutPunch only when the punch exists; a null punch silently drops the value.
         /// </summary>
-        private static void byp(PunchTimes b, bool c)
+        private static void SetValidOutPunch(PunchTimes punch, bool value)
         {
-            PunchTimes punch = b;
-            if (b != null)
+            if (punch != null)
             {
-                punch.ValidOutPunch = c;
+                punch.ValidOutPunch = value;
                 return;
             }
         }
 
-        private static object byq(PunchTimes b)
+        private static object GetValidOutPunchSource(PunchTimes punch)
         {
-            return b;
+            return punch;
         }
 
         /// <summary>
         /// Always flags success, even for a null punch, so callers must check the first item
         /// themselves.
         /// </summary>
-        private static (PunchTimes, bool) byr(PunchTimes b)
+        private static (PunchTimes, bool) GetPunch(PunchTimes punch)
         {
-            return (b, item2: true);
+            return (punch, item2: true);
         }
 
         /// <summary>
-        /// Same contract as byo for OutTime: a null punch gives (null, false).
+        /// Same contract as GetValidOutPunch for OutTime: a null punch gives (null, false).
         /// </summary>
-        private static (string, bool) bys(PunchTimes b)
+        private static (string, bool) GetOutTime(PunchTimes punch)
         {
-            PunchTimes punch = b;
-            if (b != null)
+            if (punch != null)
             {
                 return (punch.OutTime, item2: true);
             }
@@ -80,19 +77,18 @@ public partial class ManageTimeCardDetails : ContentPage
         /// <summary>
         /// Null punch drops the assigned OutTime without error.
         /// </summary>
-        private static void byt(PunchTimes b, string c)
+        private static void SetOutTime(PunchTimes punch, string value)
         {
-            PunchTimes punch = b;
-            if (b != null)
+            if (punch != null)
             {
-                punch.OutTime = c;
+                punch.OutTime = value;
                 return;
             }
         }
 
-        private static object byu(PunchTimes b)
+        private static object GetOutTimeSource(PunchTimes punch)
         {
-            return b;
+            return punch;
         }
     }
 }
