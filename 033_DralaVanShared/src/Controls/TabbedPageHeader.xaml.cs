@@ -143,12 +143,10 @@ public partial class TabbedPageHeader : ContentView
         {
             try
             {
-                var i = (string)GetValue(PageTitleProperty);
                 return (string)GetValue(PageTitleProperty);
             }
             catch (Exception ex)
             {
-                string erre = ex.ToString();
                 return "";
             }
         }

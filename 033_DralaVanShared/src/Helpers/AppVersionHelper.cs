@@ -11,20 +11,19 @@ namespace DralaVan.Shared.Helpers
                 appVersion = appVersion.Split('_')[0];
 
 
-            int one = 0, two = 0, three = 0;
+            int major = 0, minor = 0, patch = 0;
             var split = appVersion.Split('.');
 
             if (split.Length >= 1)
-                int.TryParse(split[0], out one);
+                int.TryParse(split[0], out major);
 
             if (split.Length >= 2)
-                int.TryParse(split[1], out two);
+                int.TryParse(split[1], out minor);
 
             if (split.Length >= 3)
-                int.TryParse(split[2], out three);
+                int.TryParse(split[2], out patch);
 
-            var combinedVersionNumber = (one * 10000) + (two * 100) + three;
-            return combinedVersionNumber;
+            return (major * 10000) + (minor * 100) + patch;
         }
     }
 }

@@ -129,7 +129,7 @@ namespace DralaVan.Shared.Helpers
 
                         if (galleryResult == PermissionStatus.Granted)
                         {
-                            var ps = await _permissionsHelper.CheckPhotoPermissions();
+                            await _permissionsHelper.CheckPhotoPermissions();
                             photo = await MediaPicker.PickPhotoAsync();
                             localFilePath = string.Empty;
                             // Unlike capture, a FileResult is only built when a photo was picked.

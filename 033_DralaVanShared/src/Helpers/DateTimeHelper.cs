@@ -103,8 +103,7 @@ namespace DralaVan.Shared.Helpers
                 else
                 {
                     var firstPart = split[0];
-                    var returnStr = ResourceHelper.GetText(humanizedString.Replace(firstPart, "").Replace(" ", "").Trim()).FormatWith(firstPart == "one" ? ResourceHelper.GetText("one") : firstPart);
-                    return returnStr;
+                    return ResourceHelper.GetText(humanizedString.Replace(firstPart, "").Replace(" ", "").Trim()).FormatWith(firstPart == "one" ? ResourceHelper.GetText("one") : firstPart);
                 }
             }
             catch (Exception ex)

@@ -82,13 +82,13 @@ namespace DralaVan.Shared.Helpers
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     //update new registartion id and device token
-                    var res = await response.Content.ReadAsStringAsync();
-                    var json = JsonConvert.DeserializeObject<string>(res);
-                    _appSettings.DeviceRegistrationId = json;
+                    var content = await response.Content.ReadAsStringAsync();
+                    var registrationId = JsonConvert.DeserializeObject<string>(content);
+                    _appSettings.DeviceRegistrationId = registrationId;
                     _appSettings.DeviceToken = deviceToken;
                     _appSettings.DeviceUserId = _appUtil.UserInfo.UserId;
                     _logger.TrackEvent("Registered for push notifications");
-                    return json;
+                    return registrationId;
                 }
                 else
                 {

@@ -253,12 +253,12 @@ public static class ScheduleManager
     /// </summary>
     public static Dictionary<string, bool> SetDefaultFeatureFlagValues(bool type = false)
     {
-        var fTypes = new FeatureFlagTypes();
-        var pInfo = fTypes.GetType().GetProperties();
+        var featureFlagTypes = new FeatureFlagTypes();
+        var properties = featureFlagTypes.GetType().GetProperties();
         var featureFlagDictionary = new Dictionary<string, bool>();
-        foreach (var p in pInfo)
+        foreach (var property in properties)
         {
-            var key = (string)p.GetValue(fTypes, null);
+            var key = (string)property.GetValue(featureFlagTypes, null);
             featureFlagDictionary.Add(key, type);
         }
         return featureFlagDictionary;
@@ -323,8 +323,8 @@ public static class ScheduleManager
     public static void SendMessage<TMessage>(string messageContent)
         where TMessage : ValueChangedMessage<string>
     {
-        var m = (TMessage)Activator.CreateInstance(typeof(TMessage), messageContent);
-        WeakReferenceMessenger.Default.Send(m);
+        var message = (TMessage)Activator.CreateInstance(typeof(TMessage), messageContent);
+        WeakReferenceMessenger.Default.Send(message);
     }
 
     /// <summary>

@@ -40,15 +40,15 @@ namespace DralaVan.Shared.Models.TimeCard
         {
             get
             {
-                var retVal = RestrictionReason;
-                if (!string.IsNullOrEmpty(retVal))
+                var reason = RestrictionReason;
+                if (!string.IsNullOrEmpty(reason))
                 {
                     if (PunchDateTime.HasValue)
-                        retVal = retVal.Replace("##punchDateTime##", PunchDateTime.Value.ToLocalTime().ToString("h:mm tt"));
+                        reason = reason.Replace("##punchDateTime##", PunchDateTime.Value.ToLocalTime().ToString("h:mm tt"));
                     if (PunchLiftDateTime.HasValue)
-                        retVal = retVal.Replace("##punchLiftDateTime##", PunchLiftDateTime.Value.ToLocalTime().ToString("h:mm tt"));
+                        reason = reason.Replace("##punchLiftDateTime##", PunchLiftDateTime.Value.ToLocalTime().ToString("h:mm tt"));
                 }
-                return retVal;
+                return reason;
             }
         }
     }
