@@ -41,9 +41,9 @@ namespace DralaVan.Shared.Helpers
                     RecognitionAuthToken recognitionAuthToken =
                         await ServiceHelper<RecognitionAuthToken>.ReadResponse(response);
 
-                    string convertString = JsonConvert.SerializeObject(recognitionAuthToken);
+                    string tokenJson = JsonConvert.SerializeObject(recognitionAuthToken);
 
-                    await Microsoft.Maui.Storage.SecureStorage.SetAsync("RecognitionToken", convertString);
+                    await Microsoft.Maui.Storage.SecureStorage.SetAsync("RecognitionToken", tokenJson);
                     // The session is marked valid only after the token has been stored, so a
                     // storage failure leaves it unset.
                     _appUtil.IsValidRecognitionSession = true;

@@ -81,13 +81,13 @@ namespace DralaVan.Shared.Logging
 				//app center
 				var authorizedAccess = _util.AuthorizedAccess;
 				var permissions = new Dictionary<string, object>();
-				foreach (var pInfo in authorizedAccess.GetType().GetProperties())
+				foreach (var property in authorizedAccess.GetType().GetProperties())
 				{
-					var isSet = (bool)pInfo.GetValue(authorizedAccess, null);
+					var isSet = (bool)property.GetValue(authorizedAccess, null);
 					if (isSet)
-						Analytics.TrackEvent(pInfo.Name, AppendUserData(null));
+						Analytics.TrackEvent(property.Name, AppendUserData(null));
 
-					permissions.Add(pInfo.Name, isSet);
+					permissions.Add(property.Name, isSet);
 				}
 				//pendo
 				var authResult = _util.AuthResult;

@@ -83,7 +83,7 @@ namespace DralaVan.Shared.Models.TimeCard
                 SetProperty(ref _payItems, value);
                 // Needs at least one item with a non-blank EarningCodeUid; an empty or null list
                 // gives false.
-                HasAnyPayItems = _payItems != null ? _payItems.Count > 0 && !_payItems.All(obj => string.IsNullOrWhiteSpace(obj.EarningCodeUid)) : false;
+                HasAnyPayItems = _payItems != null ? _payItems.Count > 0 && !_payItems.All(payItem => string.IsNullOrWhiteSpace(payItem.EarningCodeUid)) : false;
             }
         }
 
