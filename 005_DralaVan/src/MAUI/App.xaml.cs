@@ -28,27 +28,27 @@ public partial class App : global::Microsoft.Maui.Controls.Application
     private readonly IAppConfiguration _appConfig;
     private readonly INetworkHelper _networkHelper;
 
-    public static global::DralaVan.Shared.Data.LocalDb Database
+    public static LocalDb Database
     {
         get
         {
-            if (global::DralaVan.MAUI.App.database == null)
+            if (database == null)
             {
                 // Created lazily on first access with no locking, so concurrent first calls could
                 // each construct one.
-                global::DralaVan.MAUI.App.database = new LocalDb(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DralaVan.db3"));
+                database = new LocalDb(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DralaVan.db3"));
             }
-            return global::DralaVan.MAUI.App.database;
+            return database;
         }
     }
 
     public App()
     {
         InitializeComponent();
-        _appSettings = ServiceProviderServiceExtensions.GetService<IAppSettings>(ResolveServiceHelper.Services);
-        _appUtil = ServiceProviderServiceExtensions.GetService<IAppUtil>(ResolveServiceHelper.Services);
-        _appConfig = ServiceProviderServiceExtensions.GetService<IAppConfiguration>(ResolveServiceHelper.Services);
-        _networkHelper = ServiceProviderServiceExtensions.GetService<INetworkHelper>(ResolveServiceHelper.Services);
+        _appSettings = ResolveServiceHelper.Services.GetService<IAppSettings>();
+        _appUtil = ResolveServiceHelper.Services.GetService<IAppUtil>();
+        _appConfig = ResolveServiceHelper.Services.GetService<IAppConfiguration>();
+        _networkHelper = ResolveServiceHelper.Services.GetService<INetworkHelper>();
 
         // Started before any other work so crashes during the rest of startup are reported.
         AppCenter.Start($"android={_appConfig.AppKey_Android};" + $"ios={_appConfig.AppKey_iOS};", typeof(Analytics), typeof(Crashes));
