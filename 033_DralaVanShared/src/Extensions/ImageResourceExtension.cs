@@ -18,8 +18,7 @@ namespace DralaVan.Shared.Extensions
             }
 
             System.Reflection.Assembly assembly = GetType().GetTypeInfo().Assembly;
-            EmbeddedResourceImageSource imageSource = new EmbeddedResourceImageSource(assembly.GetName().Name + ".Resources." + Source, assembly);
-            return imageSource;
+            return new EmbeddedResourceImageSource(assembly.GetName().Name + ".Resources." + Source, assembly);
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ namespace DralaVan.Shared.Extensions
             }
 
             System.Reflection.Assembly assembly = GetType().GetTypeInfo().Assembly;
-            EmbeddedResourceImageSource imageSource = new EmbeddedResourceImageSource(assembly.GetName().Name + ".Resources." + name, assembly);
-            return imageSource;
+            return new EmbeddedResourceImageSource(assembly.GetName().Name + ".Resources." + name, assembly);
         }
     }
 }

@@ -18,9 +18,7 @@ namespace DralaVan.Shared.Extensions
 
             var cultureInfo = CultureInfo.DefaultThreadCurrentUICulture;
 
-            var translatedText = Lang.ResourceManager.GetString(Text, cultureInfo);
-
-            return translatedText;
+            return Lang.ResourceManager.GetString(Text, cultureInfo);
         }
     }
 }

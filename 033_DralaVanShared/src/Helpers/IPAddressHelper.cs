@@ -42,8 +42,7 @@ namespace DralaVan.Shared.Helpers
                         {
                             // Takes the first link address, which may be IPv6 on cellular
                             // networks.
-                            var address = linkProperties.LinkAddresses.FirstOrDefault()?.Address.HostAddress;
-                            return address;
+                            return linkProperties.LinkAddresses.FirstOrDefault()?.Address.HostAddress;
                         }
                     }
                     return "0.0.0.0";

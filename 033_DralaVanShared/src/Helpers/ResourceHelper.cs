@@ -19,8 +19,7 @@ namespace DralaVan.Shared.Helpers
                 return null;
             }
 
-            string result = Lang.ResourceManager.GetString(key, System.Globalization.CultureInfo.DefaultThreadCurrentUICulture);
-            return result;
+            return Lang.ResourceManager.GetString(key, System.Globalization.CultureInfo.DefaultThreadCurrentUICulture);
         }
 
         /// <summary>
@@ -83,8 +82,7 @@ namespace DralaVan.Shared.Helpers
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             // The resource id is "<assembly name>.Resources.<name>", resolved in the executing
             // assembly.
-            EmbeddedResourceImageSource imageSource = new EmbeddedResourceImageSource(assembly.GetName().Name + ".Resources." + name, assembly);
-            return imageSource;
+            return new EmbeddedResourceImageSource(assembly.GetName().Name + ".Resources." + name, assembly);
         }
 
         /// <summary>

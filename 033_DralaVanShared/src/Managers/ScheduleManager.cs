@@ -394,8 +394,7 @@ public static class ScheduleManager
 
         var weekStart = new DateTime(date.Date.Year, date.Date.Month, date.Date.Day, 0, 0, 0);
         var weekEnd = weekStart.AddDays(7).AddSeconds(-1);
-        var startEnd = new DateTime[2] { weekStart, weekEnd };
-        return startEnd;
+        return new DateTime[2] { weekStart, weekEnd };
     }
 
     /// <summary>
