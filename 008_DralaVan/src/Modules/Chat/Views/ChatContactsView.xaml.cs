@@ -54,7 +54,7 @@ public partial class ChatContactsView : ContentPage
         if (sender is StackLayout closeButton)
         {
             // The tapped close button is bound to its token's contact. A binding context that is
-            // not a ContactModel reaches line 60 as null.
+            // not a ContactModel reaches selectedContact.IsSelected below as null.
             var selectedContact = closeButton.BindingContext as ContactModel;
             UpdateSelectedChatContacts(selectedContact);
             // The token item and the matching ChatContacts entry are unselected separately,
