@@ -1,6 +1,6 @@
 // Stand-in for the analytics plugin's shared core: the service every platform implements
-// (034's LorbeVex.AlsatoAndroidService) and the effect base whose Control/Container are the
-// Android views (034's AlsatoPlatformEffectAndroid). Written from those two callers.
+// (Sdk.Alsato.IO's LorbeVex.AlsatoAndroidService) and the effect base whose Control/Container are the
+// Android views (Sdk.Alsato.IO's AlsatoPlatformEffectAndroid). Written from those two callers.
 using System.Collections.Generic;
 using Microsoft.Maui.Controls;
 

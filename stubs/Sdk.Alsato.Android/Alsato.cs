@@ -1,4 +1,4 @@
-// Stand-in for the analytics SDK's Android binding: only the members 034 calls. No native SDK
+// Stand-in for the analytics SDK's Android binding: only the members Sdk.Alsato.IO calls. No native SDK
 // exists here, so every call does nothing and the ids read back null.
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Kotlin.StdLib: kotlin.jvm.functions.Function1, the block type that 035's
+// Stand-in for Xamarin.Kotlin.StdLib: kotlin.jvm.functions.Function1, the block type that Twilio.Conversations.Droid's
 // MessageBuilder extension methods take. No Kotlin runtime exists here.
 using Android.Runtime;
 
