@@ -16,10 +16,10 @@ namespace DralaVan.Droid.Renderers
         /// </summary>
         public static int _webViewHeight;
         /// <summary>
-        /// Static and overwritten on each element change, so the shared client resizes whichever
-        /// element attached last.
+        /// Overwritten on each element change, so this renderer's client resizes its current
+        /// element.
         /// </summary>
-        private static AutoHeightWebView _xwebView;
+        private AutoHeightWebView _xwebView;
         private Android.Webkit.WebView _webView;
 
         public AutoHeightWebViewRenderer(Context context) : base(context)
@@ -40,20 +40,27 @@ namespace DralaVan.Droid.Renderers
             // one.
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new ExtendedWebViewClient());
+                _webView.SetWebViewClient(new ExtendedWebViewClient(this));
             }
         }
 
         class ExtendedWebViewClient : WebViewClient
         {
             private Android.Webkit.WebView _webView;
+            private readonly AutoHeightWebViewRenderer _renderer;
+
+            public ExtendedWebViewClient(AutoHeightWebViewRenderer renderer)
+            {
+                _renderer = renderer;
+            }
 
             public override async void OnPageFinished(Android.Webkit.WebView view, string url)
             {
                 var src = new UrlWebViewSource { Url = url };
                 try
                 {
-                    if (_xwebView != null)
+                    var xwebView = _renderer._xwebView;
+                    if (xwebView != null)
                     {
                         // ContentHeight can still be 0 when the page finishes. Poll every 100 ms
                         // up to 10 times (about one second), then use whatever height is reported.
@@ -61,7 +68,7 @@ namespace DralaVan.Droid.Renderers
                         while (view.ContentHeight == 0 && retryCounter-- > 0)
                             await Task.Delay(100);
 
-                        _xwebView.HeightRequest = view.ContentHeight;
+                        xwebView.HeightRequest = view.ContentHeight;
                     }
                     base.OnPageFinished(view, url);
                 }

@@ -13,12 +13,11 @@ namespace DralaVan.MAUI.Platforms.Android.Renderers
     public class AutoHeightWebViewRenderer : WebViewRenderer
     {
         /// <summary>
-        /// Static fields are shared by all instances, so with several AutoHeightWebViews the last
-        /// attached element receives the height of every page.
+        /// Static, so every instance shares it.
         /// </summary>
         public static int _webViewHeight;
 
-        private static DralaVan.Shared.Controls.AutoHeightWebView? _xwebView;
+        private DralaVan.Shared.Controls.AutoHeightWebView? _xwebView;
 
         AWebView? _webView;
 
@@ -42,13 +41,19 @@ namespace DralaVan.MAUI.Platforms.Android.Renderers
             // The client is attached only on first attach, not when an element is swapped.
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new ExtendedWebViewClient());
+                _webView.SetWebViewClient(new ExtendedWebViewClient(this));
             }
         }
 
         private class ExtendedWebViewClient : global::Android.Webkit.WebViewClient
         {
             AWebView? _webView;
+            readonly AutoHeightWebViewRenderer _renderer;
+
+            public ExtendedWebViewClient(AutoHeightWebViewRenderer renderer)
+            {
+                _renderer = renderer;
+            }
 
             public override async void OnPageFinished(AWebView view, string url)
             {
@@ -56,7 +61,8 @@ namespace DralaVan.MAUI.Platforms.Android.Renderers
 
                 try
                 {
-                    if (_xwebView != null)
+                    var xwebView = _renderer._xwebView;
+                    if (xwebView != null)
                     {
                         // ContentHeight can still be 0 when the page finishes; polling 10 times at
                         // 100 ms waits at most about one second before using whatever value is
@@ -66,7 +72,7 @@ namespace DralaVan.MAUI.Platforms.Android.Renderers
                         {
                             await System.Threading.Tasks.Task.Delay(100);
                         }
-                        _xwebView.HeightRequest = view.ContentHeight;
+                        xwebView.HeightRequest = view.ContentHeight;
                     }
 
                     base.OnPageFinished(view, url);
