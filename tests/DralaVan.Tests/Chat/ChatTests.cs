@@ -1,6 +1,7 @@
 using ApiServer;
 using DralaVan.Droid.Listeners;
 using DralaVan.Host;
+using DralaVan.Modules.Chat.Droid.Implementations;
 using DralaVan.Modules.Chat.ViewModels;
 using DralaVan.Modules.Chat.Views;
 using DralaVan.Shared.Enums;
@@ -8,8 +9,10 @@ using DralaVan.Shared.Helpers;
 using DralaVan.Shared.Logging;
 using DralaVan.Shared.Models;
 using DralaVan.Shared.Models.Chat;
+using DralaVan.Shared.Utilities;
 using DralaVan.Tests.Start;
 using Microsoft.Extensions.DependencyInjection;
+using System.Reflection;
 
 namespace DralaVan.Tests.Chat
 {
@@ -203,6 +206,50 @@ namespace DralaVan.Tests.Chat
 
             Assert.True(vm.Items.Last().IsErrorText);
             Assert.False(vm.Items[3].IsErrorText);
+        }
+
+        [Fact]
+        public void TheUnreadCountTheChatClientGives_IsTheChannelsUnreadCount_NotItsMessageCount()
+        {
+            SignedInWithChats();
+            var helper = ActivatorUtilities.CreateInstance<TwilioChatHelper>(Phone.Services);
+            typeof(TwilioChatHelper).GetField("_chatClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(helper, ChatClientStandIn.Holding("CH1", 3));
+            var channel = Phone.Services.GetRequiredService<IAppUtil>().ChatData.Channels.First(c => c.Sid == "CH1");
+            var total = channel.MessagesCount;
+
+            Assert.Equal(3, Phone.RunOnUi(() => helper.GetUnreadMessagesCountAsync("CH1").Result));
+            Assert.Equal((3, total), (channel.UnreadMessagesCount, channel.MessagesCount));
+        }
+
+        /// <summary>A chat client holding one conversation, which reports its unread count (and the conversation itself).</summary>
+        public class ChatClientStandIn : DispatchProxy
+        {
+            private string _sid;
+            private long _unread;
+            private Twilio.Conversations.IConversation _conversation;
+
+            public static Twilio.Conversations.IConversationsClient Holding(string sid, long unread)
+            {
+                var conversation = Create<Twilio.Conversations.IConversation, ChatClientStandIn>();
+                (((ChatClientStandIn)(object)conversation)._sid, ((ChatClientStandIn)(object)conversation)._unread) = (sid, unread);
+                var client = Create<Twilio.Conversations.IConversationsClient, ChatClientStandIn>();
+                ((ChatClientStandIn)(object)client)._conversation = conversation;
+                return client;
+            }
+
+            protected override object Invoke(MethodInfo method, object[] args) => method.Name switch
+            {
+                "get_MyConversations" => new List<Twilio.Conversations.IConversation> { _conversation },
+                "get_Sid" => _sid,
+                "GetUnreadMessagesCount" => Answer((Twilio.Conversations.ICallbackListener)args[0], new Java.Lang.Long(_unread)),
+                _ => throw new NotSupportedException(method.Name)
+            };
+
+            private static object Answer(Twilio.Conversations.ICallbackListener listener, Java.Lang.Object result)
+            {
+                listener.OnSuccess(result);
+                return null;
+            }
         }
 
         [Fact]

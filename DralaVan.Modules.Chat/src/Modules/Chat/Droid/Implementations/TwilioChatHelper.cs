@@ -337,7 +337,7 @@ namespace DralaVan.Modules.Chat.Droid.Implementations
         {
             var channel = _chatClient?.MyConversations.First(c => c.Sid == channelSid);
             var count = (int)await channel.GetUnreadMessagesCountAsync();
-            _chatDataHelper.UpdateChannelMessagesCount(channelSid, count);
+            _chatDataHelper.UpdateChannelUnreadMessagesCount(channelSid, count);
             return count;
         }
 
