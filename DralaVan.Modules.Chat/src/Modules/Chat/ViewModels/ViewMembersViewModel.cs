@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -105,8 +106,8 @@ namespace DralaVan.Modules.Chat.ViewModels
         }
 
         /// <summary>
-        /// async void: exceptions from the service call are not observed by the caller, and
-        /// navigation does not wait for contacts to load.
+        /// async void: navigation does not wait for contacts to load; a failing service call is
+        /// reported and leaves CurrentContacts unchanged.
         /// </summary>
         public override async void OnNavigatedTo(INavigationParameters parameters)
         {
@@ -124,12 +125,19 @@ namespace DralaVan.Modules.Chat.ViewModels
             {
                 return;
             }
-            var response = await _mobileChatService.GetUserData(currentMembers);
-
-            // Any status other than OK leaves CurrentContacts unchanged, with nothing logged.
-            if (response.StatusCode.Equals(HttpStatusCode.OK))
+            try
             {
-                CurrentContacts = JsonConvert.DeserializeObject<List<ContactModel>>(await response.Content.ReadAsStringAsync());
+                var response = await _mobileChatService.GetUserData(currentMembers);
+
+                // Any status other than OK leaves CurrentContacts unchanged, with nothing logged.
+                if (response.StatusCode.Equals(HttpStatusCode.OK))
+                {
+                    CurrentContacts = JsonConvert.DeserializeObject<List<ContactModel>>(await response.Content.ReadAsStringAsync());
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger.ReportException(ex);
             }
         }
 
