@@ -281,8 +281,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 _appUtil.PaycardLinkGeneratedTime = DateTime.UtcNow;
                 _appUtil.HasPaycardApiError = false;
 
-                // A null status sends the tile to its error state. The lines after this block then
-                // set IsError back to false and IsDone to true on that same tile.
+                // A null status sends the tile to its error state and leaves it there.
                 if (data.PayCardWalletStatus is not null)
                 {
                     tile.Title = TextHelper.GetText("PayCard");
@@ -302,6 +301,7 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 {
                     // status is null in the response json 
                     HandleError(AppFeature.PayCard, new Exception("PayCardWalletStatus is returned as null from the API"));
+                    return;
                 }
 
                 tile.IsLoading = false;

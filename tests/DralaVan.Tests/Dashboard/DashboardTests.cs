@@ -87,6 +87,19 @@ namespace DralaVan.Tests.Dashboard
         }
 
         [Fact]
+        public void PayCardTile_WithoutAWalletStatus_ShowsItsError()
+        {
+            TestApp.WithAnswer("POST/mobileinfrastructureservice/api/v4/GetQuaviVoRedirectInformation.json",
+                "{\"status\":\"Enrolled\",\"balance\":215.40,\"payCardWalletStatus\":null,\"payCardWalletBalance\":84.25}", () =>
+            {
+                var vm = SignIn();
+                WaitFor(() => Tile(vm, AppFeature.PayCard) is { IsLoading: false });
+                Assert.True(Tile(vm, AppFeature.PayCard).IsError);
+                Assert.False(Tile(vm, AppFeature.PayCard).IsDone);
+            });
+        }
+
+        [Fact]
         public void Menu_ListsTheUsersMenuFeatures_AndAnEntryOpensItsScreen()
         {
             SignIn();
