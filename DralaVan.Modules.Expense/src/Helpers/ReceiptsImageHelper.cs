@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -146,9 +147,9 @@ namespace DralaVan.Modules.Expense.Helpers
         }
 
         /// <summary>
-        /// Never throws. On missing bytes or any failure it returns an empty HttpResponseMessage,
-        /// which has status 200 OK by default, so callers cannot tell it apart from a real success
-        /// by status alone.
+        /// Never throws. On missing bytes it returns an empty HttpResponseMessage, which has status
+        /// 200 OK by default; when the upload itself fails it returns 500 Internal Server Error, so
+        /// callers see the failure by status.
         /// </summary>
         public static async Task<(HttpResponseMessage response, ReceiptImage receiptimage)> UploadReceipt(ReceiptImage receipt, int expenseId, IAuthenticatedApimClient expenseClient)
         {
@@ -190,7 +191,7 @@ namespace DralaVan.Modules.Expense.Helpers
                 ResolveServiceHelper.GetService<ILogger>().ReportException(e);
             }
 
-            return (new HttpResponseMessage(), receipt);
+            return (new HttpResponseMessage(HttpStatusCode.InternalServerError), receipt);
         }
     }
 }

@@ -403,6 +403,27 @@ namespace DralaVan.Tests.Expense
         }
 
         [Fact]
+        public void AddReceipt_ThatCannotReachTheServer_IsNotReportedSaved()
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Add receipt");
+            phone.Run("tap Camera");
+            var config = phone.Services.GetRequiredService<IAppConfiguration>();
+            var apimUrl = config.ApimUrl;
+            // Nothing listens there: the upload fails without an answer.
+            config.ApimUrl = "http://127.0.0.1:1";
+            try
+            {
+                phone.Run("tap Save receipt");
+                var preview = phone.Run("show");
+                Assert.Contains("[toast] error: Upload failed", preview);
+                Assert.DoesNotContain("saved", preview);
+                Assert.Equal("ReceiptPreview", phone.CurrentPage.GetType().Name);
+            }
+            finally { config.ApimUrl = apimUrl; }
+        }
+
+        [Fact]
         public void MyReceipt_IsAttachedToTheChosenUnattachedExpense()
         {
             var phone = OpenExpenses();
