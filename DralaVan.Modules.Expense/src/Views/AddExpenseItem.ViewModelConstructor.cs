@@ -8,9 +8,9 @@ public partial class AddExpenseItem : ContentPage
 {
 	public AddExpenseItem(AddExpenseItemViewModel vm)
     {
-        // Visual state is chosen from the theme before InitializeComponent builds the page.
-        VisualStateManager.GoToState(this, ThemeService.DarkTheme ? "DarkTheme" : "LightTheme");
         InitializeComponent();
+        // Visual state is chosen from the theme once InitializeComponent has built the page's state groups.
+        VisualStateManager.GoToState(this, ThemeService.DarkTheme ? "DarkTheme" : "LightTheme");
         BindingContext = vm;
 	}
     
