@@ -58,6 +58,11 @@ public partial class ManageEmployeeTimeOff : ContentView
             };
 
             var tapGesture = new TapGestureRecognizer();
+            // The row's BindingContext is the request, so the command is looked up on the enclosing
+            // ManageEmployeeTimeOff's BindingContext.
+            tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(
+                "BindingContext.ShowDetailsCommand",
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(ManageEmployeeTimeOff))));
             // The "." path binds the whole row item, so a tap hands the tapped
             // ManageTimeOffRequest itself as the command parameter.
             tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
