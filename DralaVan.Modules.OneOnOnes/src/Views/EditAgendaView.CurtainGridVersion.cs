@@ -15,7 +15,7 @@ public partial class EditAgendaView : ContentPage
 
         // The view model receives this page's navigation and its curtain grid, so it is built
         // after InitializeComponent has created the grid.
-        this.BindingContext = new EditAgendaViewModel(
+        this.BindingContext = _vm = new EditAgendaViewModel(
             agendaItemId, oneOnOneId, this.Navigation, () => App.IsDarkTheme, this.curtainGrid);
     }
 

@@ -17,7 +17,7 @@ public partial class EditAgendaView : ContentPage
         InitializeComponent();
 
         // The view model may be null, so BindingContext can be null too.
-        _viewModel = ShellInstance.Instance.DependencyResolver<EditAgendaViewModel>();
+        _vm = _viewModel = ShellInstance.Instance.DependencyResolver<EditAgendaViewModel>();
         BindingContext = _viewModel;
     }
 

@@ -17,7 +17,7 @@ public partial class EditAgendaView : ContentPage
         // Scrolls to the newest question or note; expects the list to be non-empty when invoked.
         vm.QuestionAndNotesListScrollAction = _ =>
         {
-            var lastItem = ((EditAgendaViewModel)BindingContext).OneOnOneQuestionAndNotesList.Last();
+            var lastItem = vm.OneOnOneQuestionAndNotesList.Last();
             QuestionsListView.ScrollTo(
                 item: lastItem,
                 group: null,

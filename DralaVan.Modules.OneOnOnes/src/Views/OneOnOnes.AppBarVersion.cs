@@ -17,7 +17,7 @@ public partial class OneOnOnes : ContentPage
     {
         // Must run before bAppBar and btnRetry are used, since they stay null until then.
         InitializeComponent();
-        _viewModel = new OneOnOnesViewModel(arg);
+        _vm = _viewModel = new OneOnOnesViewModel(arg);
         Loaded += bAppBar.Loaded;
 
         BindingContext = _viewModel;
@@ -27,7 +27,7 @@ public partial class OneOnOnes : ContentPage
 
     protected override bool OnBackButtonPressed()
     {
-        _viewModel?.GoBackCommand.Execute(null);
+        _vm?.GoBackCommand.Execute(null);
         // Returning true stops Android's default back navigation, so leaving the page happens only
         // through GoBackCommand.
         return true;
