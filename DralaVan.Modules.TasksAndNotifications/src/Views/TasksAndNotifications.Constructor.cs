@@ -4,9 +4,8 @@ namespace DralaVan.Modules.TasksAndNotifications.Views;
 
 public partial class TasksAndNotifications : ContentPage
 {
-    public TasksAndNotifications(TasksAndNotificationsViewModel viewModel)
+    public TasksAndNotifications(TasksAndNotificationsViewModel viewModel) : this()
     {
-        InitializeComponent();
         // The task rows are built by LoadDataTemplate (the XAML row binds another version's task model).
         lvTasks.ItemTemplate = new DataTemplate(LoadDataTemplate);
         BindingContext = viewModel;

@@ -1,7 +1,10 @@
 using System.Runtime.CompilerServices;
 using ApiServer;
+using CommunityToolkit.Mvvm.Messaging;
 using DralaVan.Shared.Config;
 using DralaVan.Host;
+using DralaVan.Modules.TasksAndNotifications.Messages;
+using NavigationType = DralaVan.Modules.TasksAndNotifications.Messages.NavigationType;
 using DralaVan.Modules.TasksAndNotifications.ViewModels;
 using DralaVan.Modules.TasksAndNotifications.Views;
 using DralaVan.Shared.Utilities;
@@ -58,6 +61,24 @@ namespace DralaVan.Tests.TasksAndNotifications
             Phone.RunOnUi(() => vm.LoadNextTasksPage()).Wait();
             Assert.Single(TestApp.Server.Requests, r => r.Path.EndsWith("/tasksList") && r.Query == "page=2");
             Assert.Equal(7, vm.TasksList.Count);
+        }
+
+        [Fact]
+        public void NavigationRequest_OpensTheTaskOrTheNotification()
+        {
+            Open();
+            var vm = Phone.RunOnUi(() => (TasksAndNotificationsViewModel)Phone.CurrentPage.BindingContext);
+            void Request(NavigationType type, Guid id)
+            {
+                Phone.RunOnUi(() => WeakReferenceMessenger.Default.Send(new NavigationRequested(new NavigationInfo { NavigationType = type, Id = id })));
+                Phone.Settle();
+            }
+
+            Request(NavigationType.GoToTask, vm.TasksList.Single(t => t.TaskDescription == "Review the employee handbook").Id);
+            Assert.IsType<NoDetails>(Phone.CurrentPage);
+            Phone.Run("back");
+            Request(NavigationType.GoToNotification, vm.NotificationsList[0].Id);
+            Assert.IsType<NotificationDetails>(Phone.CurrentPage);
         }
 
         [Fact]
