@@ -207,23 +207,22 @@ namespace DralaVan.Modules.Pay.Views
                 }
 
 
-                // Unsigned forms only re-run validation and stop there. The credit subtotal is
-                // recalculated and shown only when a signature is present.
-                if (string.IsNullOrEmpty(UpdateTaxWithholdingViewModel.EmployeeTaxHistory.EmployeeSignature))
+                // Signed forms keep the parsed value but skip validation and the subtotal. Unsigned
+                // forms re-run validation, then the credit subtotal is recalculated and shown.
+                if (!string.IsNullOrEmpty(UpdateTaxWithholdingViewModel.EmployeeTaxHistory.EmployeeSignature))
                 {
-                    if (UpdateTaxWithholdingViewModel.EmployeeTaxHistory.QualifiedDependentCredit.HasValue)
-                    {
-                        UpdateTaxWithholdingViewModel.OLDIsQualifiedCreditErrorAndText.Deconstruct(out var hasError,
-                            out _);
-
-                        QualifiedDependentsCreditField.ValidationState =
-                            hasError ? ValidationState.Error : ValidationState.Valid;
-                    }
-
                     return;
                 }
 
-                
+                if (UpdateTaxWithholdingViewModel.EmployeeTaxHistory.QualifiedDependentCredit.HasValue)
+                {
+                    UpdateTaxWithholdingViewModel.OLDIsQualifiedCreditErrorAndText.Deconstruct(out var hasError,
+                        out _);
+
+                    QualifiedDependentsCreditField.ValidationState =
+                        hasError ? ValidationState.Error : ValidationState.Valid;
+                }
+
                 UpdateTaxWithholdingViewModel.ReloadSubTotal();
 
                 SubTotalOfCredits.Text =
