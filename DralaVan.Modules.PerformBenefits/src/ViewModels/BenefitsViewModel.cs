@@ -254,8 +254,8 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
                 TotalDeductionAmount = string.Format("${0:n2}", summary.EmployeeTotalCurrentDeductionAmount);
             }
 
-            // ShowAsterisk holds whatever the last non-waived benefit of the last built list set,
-            // so the marker reflects only that final item, not any percentage plan in the list.
+            // ShowAsterisk is set when any non-waived benefit of the last built list is a
+            // percentage plan.
             if (ShowAsterisk)
             {
                 // For example a total of 1234.5 shows as "$1,234.50*".
@@ -267,6 +267,7 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
         {
             var finalBenefitList = new List<BenefitsModel>();
             var waivedBenefitsList = new List<BenefitsModel>();
+            ShowAsterisk = false;
             foreach(BenefitsModel benefit in benefits)
             {
                 if (benefit != null)
@@ -284,7 +285,6 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
                         }
                         else
                         {
-                            ShowAsterisk = false;
                             // A missing deduction amount shows as " ($0.00)".
                             benefit.FormattedEmployeeDeductionAmount = string.Format(" (${0:n2})", benefit.EmployeeDeductionAmount.GetValueOrDefault());
                         }

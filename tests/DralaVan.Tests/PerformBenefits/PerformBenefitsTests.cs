@@ -69,6 +69,30 @@ namespace DralaVan.Tests.PerformBenefits
         }
 
         [Fact]
+        public void APercentagePlanListedBeforeAFlatOne_MarksTheTotalAndShowsTheWarning()
+        {
+            TestApp.SignedIn();
+            using var server = ApiServerHost.Start(0, null, DataFolder("PercentagePlan"), ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var baseUrl = config.BaseUrl;
+            config.BaseUrl = server.BaseUrl;
+            try
+            {
+                Phone.Run("goto PerformBenefits");
+                var vm = ViewModel<BenefitsViewModel>();
+                WaitFor(() => vm.HasBenefits);
+                var screen = Phone.Run("show");
+                Assert.Contains("(5%)", screen);
+                Assert.Contains("$125.50*", screen);
+                Assert.Contains("Percentages may not add up to 100%.", screen);
+            }
+            finally
+            {
+                config.BaseUrl = baseUrl;
+            }
+        }
+
+        [Fact]
         public void ABenefit_OpensItsDetailsWithDependentsAndBeneficiaries_AWaivedOneNothing()
         {
             OpenFromHome();
