@@ -180,9 +180,12 @@ namespace DralaVan.Modules.Schedule.ViewModels
             if (RequestDetails == null)
                 return;
 
-            // The duration comes from the cover period. The day name and date below come from the
-            // shift start.
-            ShiftDuration = ScheduleHelper.GetShiftDurationFormatted(_requestDetails.CoverRequestStartAt, _requestDetails.CoverRequestEndAt);
+            // The duration comes from the cover period; the list model's mapping above sets only the
+            // shift's start and end, so that path takes those. The day name and date below come
+            // from the shift start.
+            ShiftDuration = ShiftRequestDetails != null
+                ? ScheduleHelper.GetShiftDurationFormatted(_requestDetails.ShiftStartAt, _requestDetails.ShiftEndAt)
+                : ScheduleHelper.GetShiftDurationFormatted(_requestDetails.CoverRequestStartAt, _requestDetails.CoverRequestEndAt);
             // "ddd" gives the culture's short day name, upper-cased. For example, "Mon" becomes
             // "MON". The date is the unpadded day of the month, such as "5".
             ShiftDayName = _requestDetails.ShiftStartAt.ToString("ddd").ToUpper();
