@@ -397,8 +397,10 @@ namespace DralaVan.Modules.Settings.ViewModels
                         if (!updated)
                         {
                             // This undoes the notification-service change when the scheduling sync
-                            // reports failure.
+                            // reports failure, and puts the record and the switch back with it.
                             await UpdateNotificationPreferencesByMessageName(!newRecord.AllowNotification, currentRecord.MessageKey, true);
+                            currentRecord.AllowNotification = !newRecord.AllowNotification;
+                            newRecord.AllowNotification = currentRecord.AllowNotification;
                         }
                     }
                 }

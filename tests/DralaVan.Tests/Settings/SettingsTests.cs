@@ -103,6 +103,28 @@ namespace DralaVan.Tests.Settings
         }
 
         [Fact]
+        public void NotificationSettings_ScheduleSwitch_WhenTheSchedulingSyncFails_ShowsTheServersValueAgain()
+        {
+            const string sync = "POST/paycorschedulingwrapper/employees/performnotificationpreferences";
+            TestApp.WithAnswer(sync + ".status", "500", () => TestApp.WithAnswer(sync + ".json", "{}", () =>
+            {
+                var vm = Open<NotificationSettingsViewModel>("NotificationSettings");
+                AuthFlow.WaitFor("Schedule published");
+
+                // The fourth switch is Schedule published's.
+                AuthFlow.Run("tap PrefSwitch #4");
+                WaitForRequest("POST", "performnotificationpreferences");
+                for (var i = 0; i < 100 && TestApp.Server.Requests.Count(r => r.Path.EndsWith("UpdateNotificationPreferencesByMessageName")) < 2; i++)
+                    Thread.Sleep(50);
+                Phone.Settle();
+
+                Assert.Contains("turnNotificationOn=True", Sent("POST", "UpdateNotificationPreferencesByMessageName").Query);
+                Assert.Contains("Schedule published\n[switch on]", Phone.Run("show"));
+                Assert.True(vm.PreferencesDisplay[2].Items[0].AllowNotification);
+            }));
+        }
+
+        [Fact]
         public void ChangePassword_OpensTheWebPageWithTheSessionToken()
         {
             var vm = Open<ChangePasswordViewModel>("Settings", "Change password");
