@@ -27,9 +27,12 @@ namespace DralaVan.Modules.TimeOff.Views
             pageLayout.SetBinding(VisualElement.IsVisibleProperty, nameof(ManageTimeOffDetailViewModel.HasManageTimeOffDetailsData));
 
             var refreshView = new RefreshView();
-            // Only the command parameter is bound here; no command is set on the RefreshView in
-            // this method, so pulling to refresh runs nothing unless a command is assigned
-            // elsewhere.
+            // Pulling to refresh loads the details again, then puts the refresh spinner away.
+            refreshView.Command = new AsyncRelayCommand(async () =>
+            {
+                await ((ManageTimeOffDetailViewModel)BindingContext).LoadDetailsAsync();
+                refreshView.IsRefreshing = false;
+            });
             refreshView.SetBinding(RefreshView.CommandParameterProperty, nameof(ManageTimeOffDetailViewModel.RefreshObj));
 
             var detailsLayout = new VerticalStackLayout();

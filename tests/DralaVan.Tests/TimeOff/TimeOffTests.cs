@@ -284,5 +284,24 @@ namespace DralaVan.Tests.TimeOff
 
             Assert.Contains("Your time off request has been denied.", Sent("PATCH", "/updatemanagetimeoffrequeststatus")?.Body);
         }
+
+        [Fact]
+        public void ManageTimeOffDetail_PullToRefreshLoadsTheDetailsAgainAndStops()
+        {
+            _phone.RunOnUi(() => { Shell.Current.GoToAsync("ManageTimeOffDetail", new Dictionary<string, object>
+            {
+                { "TimeOffRequest", new DralaVan.Shared.Models.TimeOff.ManageTimeOffRequest { TimeOffRequestId = Guid.NewGuid(), StatusCode = "Pending", FirstName = "Sam" } }
+            }); return 0; });
+            ShowWhen("Deny");
+            TestApp.Server.ClearRequests();
+
+            _phone.Run("refresh");
+            for (var i = 0; i < 100 && Sent("POST", "/getmanagetimeOffRequestdetails") == null; i++)
+                Thread.Sleep(100);
+            ShowWhen("Deny");
+
+            Assert.NotNull(Sent("POST", "/getmanagetimeOffRequestdetails"));
+            Assert.False(_phone.RunOnUi(() => ((IVisualTreeElement)_phone.CurrentPage).GetVisualTreeDescendants().OfType<RefreshView>().Single().IsRefreshing));
+        }
     }
 }
