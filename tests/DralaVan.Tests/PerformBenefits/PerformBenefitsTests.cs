@@ -23,6 +23,17 @@ namespace DralaVan.Tests.PerformBenefits
 
         private static string DataFolder(string name, [CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data", name);
 
+        /// <summary>Points the app's BaseUrl at a second stand-in that lays the named folder over the sample data.</summary>
+        private static void WithServer(string folder, Action steps)
+        {
+            using var server = ApiServerHost.Start(0, null, DataFolder(folder), ApiServerHost.DefaultDataFolder);
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var baseUrl = config.BaseUrl;
+            config.BaseUrl = server.BaseUrl;
+            try { steps(); }
+            finally { config.BaseUrl = baseUrl; }
+        }
+
         private static T ViewModel<T>() => Phone.RunOnUi(() => (T)Phone.CurrentPage.BindingContext);
 
         /// <summary>Signs in as the sample employee and taps Home's My Benefits tile of AppFeature.PerformBenefits.</summary>
@@ -72,11 +83,7 @@ namespace DralaVan.Tests.PerformBenefits
         public void APercentagePlanListedBeforeAFlatOne_MarksTheTotalAndShowsTheWarning()
         {
             TestApp.SignedIn();
-            using var server = ApiServerHost.Start(0, null, DataFolder("PercentagePlan"), ApiServerHost.DefaultDataFolder);
-            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
-            var baseUrl = config.BaseUrl;
-            config.BaseUrl = server.BaseUrl;
-            try
+            WithServer("PercentagePlan", () =>
             {
                 Phone.Run("goto PerformBenefits");
                 var vm = ViewModel<BenefitsViewModel>();
@@ -85,11 +92,7 @@ namespace DralaVan.Tests.PerformBenefits
                 Assert.Contains("(5%)", screen);
                 Assert.Contains("$125.50*", screen);
                 Assert.Contains("Percentages may not add up to 100%.", screen);
-            }
-            finally
-            {
-                config.BaseUrl = baseUrl;
-            }
+            });
         }
 
         [Fact]
@@ -118,12 +121,8 @@ namespace DralaVan.Tests.PerformBenefits
         public void FailedLoad_ShowsTheRetry_WhichLoadsTheBenefits()
         {
             TestApp.SignedIn();
-            using var failing = ApiServerHost.Start(0, null, DataFolder("LoadFails"), ApiServerHost.DefaultDataFolder);
-            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
-            var baseUrl = config.BaseUrl;
-            config.BaseUrl = failing.BaseUrl;
-            BenefitsViewModel vm;
-            try
+            BenefitsViewModel vm = null;
+            WithServer("LoadFails", () =>
             {
                 Phone.Run("goto PerformBenefits");
                 vm = ViewModel<BenefitsViewModel>();
@@ -131,11 +130,7 @@ namespace DralaVan.Tests.PerformBenefits
                 var screen = Phone.Run("show");
                 Assert.Contains("We couldn't load your benefits. Please try again.", screen);
                 Assert.Contains("[button] Retry", screen);
-            }
-            finally
-            {
-                config.BaseUrl = baseUrl;
-            }
+            });
 
             Phone.Run("tap Retry");
             WaitFor(() => vm.HasBenefits);

@@ -271,14 +271,20 @@ namespace DralaVan.Tests.TimeOff
             Assert.Contains("7a0e4b20-0000-4000-8000-000000000003", sent[1]);
         }
 
-        [Fact]
-        public void ManageTimeOff_DenyWithoutNoteSendsTheDefaultResponse()
+        /// <summary>Opens the manager's details of a pending request and waits for its Deny button.</summary>
+        private void OpenPendingRequestDetail()
         {
             _phone.RunOnUi(() => { Shell.Current.GoToAsync("ManageTimeOffDetail", new Dictionary<string, object>
             {
                 { "TimeOffRequest", new DralaVan.Shared.Models.TimeOff.ManageTimeOffRequest { TimeOffRequestId = Guid.NewGuid(), StatusCode = "Pending", FirstName = "Sam" } }
             }); return 0; });
             ShowWhen("Deny");
+        }
+
+        [Fact]
+        public void ManageTimeOff_DenyWithoutNoteSendsTheDefaultResponse()
+        {
+            OpenPendingRequestDetail();
             _phone.Run("tap Deny");
             _phone.Run("tap OK");
 
@@ -288,11 +294,7 @@ namespace DralaVan.Tests.TimeOff
         [Fact]
         public void ManageTimeOffDetail_PullToRefreshLoadsTheDetailsAgainAndStops()
         {
-            _phone.RunOnUi(() => { Shell.Current.GoToAsync("ManageTimeOffDetail", new Dictionary<string, object>
-            {
-                { "TimeOffRequest", new DralaVan.Shared.Models.TimeOff.ManageTimeOffRequest { TimeOffRequestId = Guid.NewGuid(), StatusCode = "Pending", FirstName = "Sam" } }
-            }); return 0; });
-            ShowWhen("Deny");
+            OpenPendingRequestDetail();
             TestApp.Server.ClearRequests();
 
             _phone.Run("refresh");
