@@ -295,9 +295,12 @@ namespace DralaVan.Tests.TimeOff
         public void ManageTimeOffDetail_PullToRefreshLoadsTheDetailsAgainAndStops()
         {
             OpenPendingRequestDetail();
+            // The pulled list shows once the first details load has ended.
+            for (var i = 0; i < 100 && !_phone.RunOnUi(() => ((ManageTimeOffDetailViewModel)_phone.CurrentPage.BindingContext).HasManageTimeOffDetailsData); i++)
+                Thread.Sleep(100);
             TestApp.Server.ClearRequests();
 
-            _phone.Run("refresh");
+            Assert.Equal("", _phone.Run("refresh"));
             for (var i = 0; i < 100 && Sent("POST", "/getmanagetimeOffRequestdetails") == null; i++)
                 Thread.Sleep(100);
             ShowWhen("Deny");
