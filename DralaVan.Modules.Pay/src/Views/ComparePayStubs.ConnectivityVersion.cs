@@ -49,6 +49,8 @@ public partial class ComparePayStubs : ContentPage
 
 			var varianceIcon = new Image();
 			varianceIcon.SetBinding(VisualElement.IsVisibleProperty, nameof(PaystubItemVariance.ShowVarianceIcon));
+			varianceIcon.Triggers.Add(CreateVarianceArrowTrigger(true, "arrow_up_right_regular.svg"));
+			varianceIcon.Triggers.Add(CreateVarianceArrowTrigger(false, "arrow_down_right_regular.svg"));
 			grid.Add(varianceIcon, 2, 0);
 
 			var toLabel = new Label();

@@ -1,5 +1,6 @@
 using Microsoft.Maui.Controls;
 using DralaVan.Modules.Pay.Models;
+using DralaVan.Shared.Extensions;
 
 namespace DralaVan.Modules.Pay.Views;
 
@@ -34,8 +35,11 @@ public partial class ComparePayStubs : ContentPage
                 new Binding($"{nameof(PaystubItemVariance.FromPaystub)}.{nameof(Paystub.ValueToDisplay)}"));
 
             var varianceIcon = new Image();
-            // Binds visibility only, so the marker shows just for rows whose amount changed.
+            // The marker shows just for rows whose amount changed: an up arrow for a rise, a down
+            // arrow for a fall.
             varianceIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(PaystubItemVariance.ShowVarianceIcon)));
+            varianceIcon.Triggers.Add(CreateVarianceArrowTrigger(true, "arrow_up_right_regular.svg"));
+            varianceIcon.Triggers.Add(CreateVarianceArrowTrigger(false, "arrow_down_right_regular.svg"));
 
             var toValueLabel = new Label();
             toValueLabel.SetBinding(Label.TextProperty,
@@ -48,5 +52,15 @@ public partial class ComparePayStubs : ContentPage
 
             return grid;
         });
+    }
+
+    /// <summary>
+    /// Sets the marker to the given arrow while the row's IsPositiveVariance equals isPositive.
+    /// </summary>
+    private static DataTrigger CreateVarianceArrowTrigger(bool isPositive, string arrow)
+    {
+        var trigger = new DataTrigger(typeof(Image)) { Binding = new Binding(nameof(PaystubItemVariance.IsPositiveVariance)), Value = isPositive };
+        trigger.Setters.Add(new Setter { Property = Image.SourceProperty, Value = new ImageResourceExtension { Source = arrow }.ProvideValue(null) });
+        return trigger;
     }
 }

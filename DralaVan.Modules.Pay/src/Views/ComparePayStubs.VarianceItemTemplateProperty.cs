@@ -32,6 +32,8 @@ public partial class ComparePayStubs : ContentPage
 
         var varianceIcon = new Image();
         varianceIcon.SetBinding(VisualElement.IsVisibleProperty, "ShowVarianceIcon");
+        varianceIcon.Triggers.Add(CreateVarianceArrowTrigger(true, "arrow_up_right_regular.svg"));
+        varianceIcon.Triggers.Add(CreateVarianceArrowTrigger(false, "arrow_down_right_regular.svg"));
         grid.Add(varianceIcon, 2);
 
         var toValueLabel = new Label();

@@ -44,6 +44,12 @@ namespace DralaVan.Tests.Pay
             var overtime = data.AccrualsDistribution.Single(x => x.Code == "Overtime");
             Assert.True(overtime.ShowVarianceIcon && overtime.IsPositiveVariance);
             Assert.False(data.AccrualsDistribution.Single(x => x.Code == "Regular").ShowVarianceIcon);
+            // a row's marker is an up arrow for a rise and a down arrow for a fall
+            var markers = phone.RunOnUi(() => ((IVisualTreeElement)phone.CurrentPage).GetVisualTreeDescendants().OfType<Image>()
+                .Where(i => i.BindingContext is PaystubItemVariance)
+                .ToDictionary(i => ((PaystubItemVariance)i.BindingContext).Code, i => (i.Source as FFImageLoading.Maui.EmbeddedResourceImageSource)?.ResourceName));
+            Assert.EndsWith("arrow_up_right_regular.svg", markers["Overtime"]);
+            Assert.EndsWith("arrow_down_right_regular.svg", markers["Federal Income Tax"]);
             // the earlier stub is the "from" one whichever was picked first
             Assert.Single(PaySession.Sent("GET", "/fromPaystub/3f0c1a52-0d7e-4d43-9d5a-000000000102/toPaystub/3f0c1a52-0d7e-4d43-9d5a-000000000103"));
         }
