@@ -263,7 +263,7 @@ public partial class PaperLessDocumentsSummaryViewModel : ViewModelBase, ITapLoc
         }
     }
 
-    private async Task LoadData()
+    internal async Task LoadData()
     {
         try
         {

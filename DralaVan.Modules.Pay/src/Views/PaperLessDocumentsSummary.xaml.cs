@@ -33,6 +33,12 @@ public partial class PaperLessDocumentsSummary : ContentPage
 		tabBar.SetBinding(VisualElement.IsVisibleProperty, nameof(PaperLessDocumentsSummaryViewModel.HasPaperlessDocuments));
 
 		var refreshView = new RefreshView();
+		// Pulling to refresh loads the options again, then puts the refresh spinner away.
+		refreshView.Command = new Command(async () =>
+		{
+			await ((PaperLessDocumentsSummaryViewModel)BindingContext).LoadData();
+			refreshView.IsRefreshing = false;
+		});
 		refreshView.SetBinding(VisualElement.IsVisibleProperty, nameof(PaperLessDocumentsSummaryViewModel.HasPaperlessDocuments));
 		refreshView.SetBinding(RefreshView.CommandParameterProperty, nameof(PaperLessDocumentsSummaryViewModel.RefreshObj));
 

@@ -1,5 +1,6 @@
 using DralaVan.Modules.Pay.Models;
 using DralaVan.Modules.Pay.ViewModels;
+using DralaVan.Tests.Start;
 
 namespace DralaVan.Tests.Pay
 {
@@ -66,12 +67,19 @@ namespace DralaVan.Tests.Pay
             Assert.Equal("10/30/2026", Assert.Single(vm.PaystubListItems).FormattedDate);
         }
 
-        [Fact]
-        public void Paperless_SigningAConsentSendsItWithTheSignature()
+        /// <summary>Opens the paperless options from the Pay page, once their list shows.</summary>
+        private static DralaVan.Host.Phone OpenPaperless()
         {
             var phone = PaySession.OpenPay();
             phone.Run("tap Paperless options");
             Assert.Contains("1095-C", phone.Run("show"));
+            return phone;
+        }
+
+        [Fact]
+        public void Paperless_SigningAConsentSendsItWithTheSignature()
+        {
+            var phone = OpenPaperless();
 
             phone.Run("tap 1095-C");
             // The signature is the server's (its entry is read-only and takes no typing).
@@ -83,6 +91,22 @@ namespace DralaVan.Tests.Pay
             Assert.Contains("\"consentId\":2", sent.Body);
             Assert.Contains("\"hasConsented\":true", sent.Body);
             Assert.Contains("\"signature\":\"Dana Demo\"", sent.Body);
+        }
+
+        [Fact]
+        public void Paperless_PullToRefreshLoadsTheOptionsAgainAndStops()
+        {
+            var phone = OpenPaperless();
+            TestApp.Server.ClearRequests();
+
+            Assert.Equal("", phone.Run("refresh"));
+            var refreshView = phone.RunOnUi(() => ((IVisualTreeElement)phone.CurrentPage).GetVisualTreeDescendants().OfType<RefreshView>().Single());
+            for (var i = 0; i < 100 && phone.RunOnUi(() => refreshView.IsRefreshing); i++)
+                Thread.Sleep(100);
+
+            Assert.False(phone.RunOnUi(() => refreshView.IsRefreshing));
+            Assert.Single(PaySession.Sent("GET", "/paperlessoptions"));
+            Assert.Contains("1095-C", phone.Run("show"));
         }
 
         [Fact]
