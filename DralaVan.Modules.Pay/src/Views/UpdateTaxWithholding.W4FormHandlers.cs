@@ -62,18 +62,18 @@ namespace DralaVan.Modules.Pay.Views
 
             if (sender is Entry entry)
             {
-                // The value is cut at the first '.', so "2000.50" is stored as 2000. double.Parse
-                // throws on empty or non-numeric text.
-                if (entry.Text.Contains("."))
+                // The value is cut at the first '.', so "2000.50" is stored as 2000. TryParse
+                // leaves 0 when the text is empty or does not parse, so such text is stored as 0.
+                if (entry.Text?.Contains(".") == true)
                 {
                     var splitCurrency = entry.Text.Split('.');
-                    UpdateTaxWithholdingViewModel.GlobalTaxWithholdingRecord.OtherDependentCredit =
-                        double.Parse(splitCurrency[0]);
+                    _ = double.TryParse(splitCurrency[0], out var parsedValue);
+                    UpdateTaxWithholdingViewModel.GlobalTaxWithholdingRecord.OtherDependentCredit = parsedValue;
                 }
                 else
                 {
-                    UpdateTaxWithholdingViewModel.GlobalTaxWithholdingRecord.OtherDependentCredit =
-                        double.Parse(entry.Text);
+                    _ = double.TryParse(entry.Text, out var parsedValue);
+                    UpdateTaxWithholdingViewModel.GlobalTaxWithholdingRecord.OtherDependentCredit = parsedValue;
                 }
 
                 // Signed forms keep the parsed value but skip validation.
@@ -162,13 +162,13 @@ namespace DralaVan.Modules.Pay.Views
 
             if (sender is Entry entry)
             {
-                if (entry.Text.Contains('.'))
+                if (entry.Text?.Contains('.') == true)
                 {
                     var splitCurrency = entry.Text.Split('.');
                     // Only the whole-number part before the first '.' is checked and stored, so
                     // cents are dropped. For example, "1500.75" checks as 1500 and saves 1500.
                     // TryParse leaves 0 when the text does not parse, so bad text passes the max
-                    // check.
+                    // check and is stored as 0.
                     _ = double.TryParse(splitCurrency[0], out var parsedValue);
                     // The limit is the hard-coded 999999999999. The MaximumValue read from the
                     // form's field list below only feeds the error message, not this comparison.
@@ -185,7 +185,7 @@ namespace DralaVan.Modules.Pay.Views
                     }
 
                     UpdateTaxWithholdingViewModel.EmployeeTaxHistory.QualifiedDependentCredit =
-                        decimal.Parse(splitCurrency[0]);
+                        (decimal)parsedValue;
                 }
                 else
                 {
@@ -203,7 +203,7 @@ namespace DralaVan.Modules.Pay.Views
                     }
 
                     UpdateTaxWithholdingViewModel.EmployeeTaxHistory.QualifiedDependentCredit =
-                        decimal.Parse(entry.Text);
+                        (decimal)parsedValue;
                 }
 
 
@@ -445,15 +445,14 @@ namespace DralaVan.Modules.Pay.Views
         {
             if (sender is Entry entry)
             {
-                // Empty text is flagged and not stored, so the old value stays. Non-numeric text
-                // makes int.Parse throw.
-                if (string.IsNullOrEmpty(entry.Text))
+                // Empty or non-numeric text is flagged and not stored, so the old value stays.
+                if (string.IsNullOrEmpty(entry.Text) || !int.TryParse(entry.Text, out var allowances))
                 {
                     ExemptionAllowanceField.ValidationState = ValidationState.Error;
                     return;
                 }
 
-                UpdateTaxWithholdingViewModel.GlobalTaxWithholdingRecord.NumberOfAllowances = int.Parse(entry.Text);
+                UpdateTaxWithholdingViewModel.GlobalTaxWithholdingRecord.NumberOfAllowances = allowances;
             }
         }
 
@@ -461,15 +460,14 @@ namespace DralaVan.Modules.Pay.Views
         {
             if (sender is Entry entry)
             {
-                if (string.IsNullOrEmpty(entry.Text))
+                // Empty or non-numeric text is flagged and not stored, so the old value stays.
+                if (string.IsNullOrEmpty(entry.Text) || !decimal.TryParse(entry.Text, out var amount))
                 {
                     AdditionalTaxField.ValidationState = ValidationState.Error;
                     return;
                 }
 
-                // decimal.Parse throws on text that is not a number.
-                UpdateTaxWithholdingViewModel.EmployeeTaxHistory.AdditionalWithholdingAmount =
-                    decimal.Parse(entry.Text);
+                UpdateTaxWithholdingViewModel.EmployeeTaxHistory.AdditionalWithholdingAmount = amount;
             }
         }
 
