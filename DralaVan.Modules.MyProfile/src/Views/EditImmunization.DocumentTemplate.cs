@@ -26,6 +26,7 @@ public partial class EditImmunization : ContentPage
 			// The "." path passes the whole ImmunizationDocument as the command parameter, so a
 			// tap identifies the document itself rather than one of its properties.
 			selectGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+			selectGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(EditImmunizationViewModel.RemoveDocumentCommand), source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(EditImmunizationViewModel))));
 			container.GestureRecognizers.Add(selectGesture);
 
 			var preview = new Image();
@@ -41,6 +42,7 @@ public partial class EditImmunization : ContentPage
 			container.Children.Add(fileNameLabel);
 
 			var documentGesture = new TapGestureRecognizer();
+			documentGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(EditImmunizationViewModel.RemoveDocumentCommand), source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(EditImmunizationViewModel))));
 			documentGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
 			fileNameLabel.GestureRecognizers.Add(documentGesture);
 

@@ -195,10 +195,13 @@ namespace DralaVan.Tests.MyProfile
             screen = Tap("COVID-19 Vaccine");
             Assert.Contains("[picker] Manufacturer: Moderna", screen);
             Assert.Contains("vaccination-card.png", screen);
+            // A tap on a document's name takes it off the record.
+            Assert.DoesNotContain("vaccination-card.png", Tap("vaccination-card.png"));
             Tap("Save changes");
             var update = Sent("PUT", "/mobilehrservice/api/v2/immunization/update").Body;
             Assert.Contains("55555555-0000-0000-0000-000000000001", update);
             Assert.Contains("\"firstImmunizationDate\":\"04/02/2021\"", update);
+            Assert.Contains("\"deletedImages\":[\"66666666-0000-0000-0000-000000000001\"]", update);
 
             Tap("Add immunization or test");
             var vm = ViewModel<EditImmunizationViewModel>();
