@@ -139,12 +139,13 @@ namespace DralaVan.Modules.MyProfile.ViewModels
                 _activityIndicator?.ShowActivityIndicator();
                 await ValidatePersonalModel(EmployeePersonalModel);
                 // The success and failure paths inside ValidatePersonalModel already hide the
-                // indicator. This call covers the validation-error return and the exceptions that
-                // method swallows.
+                // indicator. This call covers the validation-error return; the exceptions that
+                // method logs come on to the catches below.
                 _activityIndicator?.HideActivityIndicator();
             }
             catch (AppNetworkError)
             {
+                _activityIndicator?.HideActivityIndicator();
                 await _alertsHelper.DisplayAlertAsync(ResourceHelper.GetText("ConnectionFailed"), ResourceHelper.GetText("NoConnection"), ResourceHelper.GetText("Ok"));
             }
             catch (Exception ex)
@@ -192,7 +193,7 @@ namespace DralaVan.Modules.MyProfile.ViewModels
                     return;
                 }
                 // new Guid throws FormatException on a null or malformed tenant or person id. That
-                // is caught below, logged, and the user sees no alert.
+                // is caught below, logged, and passed on to SaveChanges, which shows the alert.
                 var updatePersonalInfoResponse = await _employeeProfileApi.UpdatePersonInfo(new Guid(_appUtil.TenantId), new Guid(PersonId), _personName);
                 // Only 200 counts as success. Any other status, including other 2xx codes, shows
                 // the generic error.
@@ -217,7 +218,7 @@ namespace DralaVan.Modules.MyProfile.ViewModels
             catch (NullReferenceException ex)
             {
                 _logger.ReportException(ex);
-                return;
+                throw;
             }
             catch (Exception ex)
             {
@@ -225,6 +226,7 @@ namespace DralaVan.Modules.MyProfile.ViewModels
                 // no stale state remains.
                 ResetValidations();
                 _logger.ReportException(ex);
+                throw;
             }
         }
 

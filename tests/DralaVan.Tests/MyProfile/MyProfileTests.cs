@@ -247,6 +247,20 @@ namespace DralaVan.Tests.MyProfile
         });
 
         [Fact]
+        public void EditPersonalInfo_ServerUnreachable_ShowsTheConnectionAlert() => WithServer("refused-save", server =>
+        {
+            OpenProfile("Edit");
+            // The stand-in stops once the form is open, so the save cannot reach it.
+            server.Dispose();
+            Phone.Run("type FirstNameEntry Dani");
+
+            var screen = Tap("Save changes");
+            Assert.Contains("[dialog] Connection failed", screen);
+            Assert.DoesNotContain("[busy]", screen);
+            Tap("OK");
+        });
+
+        [Fact]
         public void EmergencyContactSave_Refused_ShowsTheErrorAndStaysOnTheForm() => WithServer("refused-save", server =>
         {
             OpenProfile("Emergency contacts", "Add emergency contact");
