@@ -94,7 +94,7 @@ public partial class ImmunizationRecords : ContentPage
             using var cachedStream = await ImageService.Instance.LoadUrl(immunizationDoc.FileUrl).AsPNGStreamAsync();
             // This is the cached file's path when the stream is a FileStream, and null otherwise.
             // The stream is disposed when the method returns.
-            immunizationDoc.FileName = (cachedStream as FileStream)?.Name;
+            ImmunizationImage.File = (cachedStream as FileStream)?.Name;
         }
 
         var imageParameters = new Dictionary<string, object>
