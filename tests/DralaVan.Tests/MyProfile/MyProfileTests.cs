@@ -195,10 +195,13 @@ namespace DralaVan.Tests.MyProfile
             screen = Tap("COVID-19 Vaccine");
             Assert.Contains("[picker] Manufacturer: Moderna", screen);
             Assert.Contains("vaccination-card.png", screen);
+            // A tap on a document's name takes it off the record.
+            Assert.DoesNotContain("vaccination-card.png", Tap("vaccination-card.png"));
             Tap("Save changes");
             var update = Sent("PUT", "/mobilehrservice/api/v2/immunization/update").Body;
             Assert.Contains("55555555-0000-0000-0000-000000000001", update);
             Assert.Contains("\"firstImmunizationDate\":\"04/02/2021\"", update);
+            Assert.Contains("\"deletedImages\":[\"66666666-0000-0000-0000-000000000001\"]", update);
 
             Tap("Add immunization or test");
             var vm = ViewModel<EditImmunizationViewModel>();
@@ -241,6 +244,20 @@ namespace DralaVan.Tests.MyProfile
             Assert.False(ViewModel<MyProfileViewModel>().HasMyData);
             Assert.DoesNotContain("Dana Demo", screen);
             Assert.DoesNotContain("Emergency contacts", screen);
+        });
+
+        [Fact]
+        public void EditPersonalInfo_ServerUnreachable_ShowsTheConnectionAlert() => WithServer("refused-save", server =>
+        {
+            OpenProfile("Edit");
+            // The stand-in stops once the form is open, so the save cannot reach it.
+            server.Dispose();
+            Phone.Run("type FirstNameEntry Dani");
+
+            var screen = Tap("Save changes");
+            Assert.Contains("[dialog] Connection failed", screen);
+            Assert.DoesNotContain("[busy]", screen);
+            Tap("OK");
         });
 
         [Fact]
