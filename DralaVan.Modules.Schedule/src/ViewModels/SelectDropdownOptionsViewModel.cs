@@ -78,8 +78,7 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
                 {
                     list.Add(item);
                 }
-                // The collection is replaced on the UI thread, and earlier picks are reapplied
-                // because newly added items start unmarked.
+                // The collection is replaced on the UI thread, and earlier picks are reapplied.
                 Application.Current.Dispatcher.Dispatch(() =>
                 {
                     DropdownItems = new ObservableCollection<DropdownModel>(list);
@@ -117,8 +116,8 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
     }
 
     /// <summary>
-    /// Copies the picked state of earlier selections onto matching shown items, by Name when
-    /// SelectByName is set and by Id otherwise. Selections not currently shown are left alone.
+    /// Copies the picked state of earlier selections onto matching options, by Name when
+    /// SelectByName is set and by Id otherwise, shown or not, so that Back and Apply hand them back.
     /// </summary>
     private void CheckSelectedItems()
     {
@@ -127,11 +126,11 @@ public partial class SelectDropdownOptionsViewModel : ViewModelBase, DralaVan.Sh
             DropdownModel item = null;
             if (SelectByName)
             {
-                item = DropdownItems.FirstOrDefault(x => x.Name == selectedItem.Name);
+                item = OriginList.FirstOrDefault(x => x.Name == selectedItem.Name);
             }
             else
             {
-                item = DropdownItems.FirstOrDefault(x => x.Id == selectedItem.Id);
+                item = OriginList.FirstOrDefault(x => x.Id == selectedItem.Id);
             }
 
             if (item != null)

@@ -212,17 +212,28 @@ namespace DralaVan.Tests.Schedule
         }
 
         [Fact]
-        public void ManageScheduleFilters_EmployeesPickedBeforeASearchStayPicked()
+        public void ManageScheduleFilters_EmployeesPickedBeforeASearchOrPastTheFirstPageStayPicked()
         {
-            OpenScheduleTab();
-            Phone.Run("tap Tap here to manage the schedule.");
-            Phone.Run("tap iconFilter");
-            Phone.Run("tap 0 selected #1");
-            Phone.Run("tap Dana Demo");
-            Phone.Run("search Search... Sam");
-            Phone.Run("tap Sam Worker");
-            Phone.Run("tap Apply");
-            Phone.Run("tap Apply");
+            // Twenty more employees between Dana and Sam put Sam past the picker's first page.
+            const string file = "GET/paycorschedulingwrapper/Schedule/filters/expanded.json";
+            var filters = JObject.Parse(File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, file)));
+            for (var i = 0; i < 20; i++)
+                ((JArray)filters["employeesFilterItems"]).Insert(1, new JObject { ["id"] = $"00000000-0000-0000-0000-0000000071{i:00}", ["name"] = $"Employee {i:00}" });
+            TestApp.WithAnswer(file, filters.ToString(), () =>
+            {
+                OpenScheduleTab();
+                Phone.Run("tap Tap here to manage the schedule.");
+                Phone.Run("tap iconFilter");
+                Phone.Run("tap 0 selected #1");
+                Phone.Run("tap Dana Demo");
+                Phone.Run("search Search... Sam");
+                Phone.Run("tap Sam Worker");
+                Phone.Run("tap Apply");
+                // Opened again, the picker shows its first page, without Sam.
+                Phone.Run("tap 2 selected #1");
+                Phone.Run("tap Apply");
+                Phone.Run("tap Apply");
+            });
 
             var query = Uri.UnescapeDataString(TestApp.Server.Requests.Last(r => r.Path.EndsWith("/Schedule/week/employees")).Query);
             Assert.Contains("00000000-0000-0000-0000-000000007001", query);
