@@ -258,8 +258,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                             var stage = GetStageFromStatus(report.Status);
 
                             // Reports go to a tab by stage first, then by status. A fullyReviewed
-                            // report is inApproval but matches neither status check below, so it
-                            // appears in no tab.
+                            // report is still inApproval, not approved, so it goes with the submitted.
                             if (stage == ExpenseReport.ReportStage.inProgress)
                             {
                                 if (report.Status == ExpenseReport.ReportStatus.draft || report.Status == ExpenseReport.ReportStatus.denied || report.Status == ExpenseReport.ReportStatus.withdrawn)
@@ -269,7 +268,7 @@ namespace DralaVan.Modules.Expense.ViewModels
                             }
                             else if (stage == ExpenseReport.ReportStage.inApproval || stage == ExpenseReport.ReportStage.historical)
                             {
-                                if (report.Status == ExpenseReport.ReportStatus.submitted || report.Status == ExpenseReport.ReportStatus.edited)
+                                if (report.Status == ExpenseReport.ReportStatus.submitted || report.Status == ExpenseReport.ReportStatus.edited || report.Status == ExpenseReport.ReportStatus.fullyReviewed)
                                 {
                                     ReportsSubmittedItems.Add(report);
                                 }

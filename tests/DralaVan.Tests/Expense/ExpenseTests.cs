@@ -118,6 +118,15 @@ namespace DralaVan.Tests.Expense
             Assert.Equal("ExpenseReports", phone.CurrentPage.GetType().Name);
         }
 
+        /// <summary>
+        /// The sample reports answer, with the reports of one status given another.
+        /// </summary>
+        private static (string file, string text) ReportsWithStatus(string status, string newStatus)
+        {
+            const string reports = "GET/expensemanagementmobile/api/v1.4/reports.json";
+            return (reports, File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, reports)).Replace($"\"status\":\"{status}\"", $"\"status\":\"{newStatus}\""));
+        }
+
         [Fact]
         public void Reports_OnReturn_ListOnlyWhatTheServerNowHolds()
         {
@@ -125,15 +134,23 @@ namespace DralaVan.Tests.Expense
             phone.Run("tap Expense reports");
             phone.Run("tap Client visit Chicago");
             // Meanwhile the draft was submitted: the server holds no draft any more.
-            const string reports = "GET/expensemanagementmobile/api/v1.4/reports.json";
             WithAnswers(_ =>
             {
                 phone.Run("back");
                 Assert.DoesNotContain("Client visit Chicago", phone.Run("show"));
                 phone.Run("tap Submitted");
                 Assert.Contains("Client visit Chicago", phone.Run("show"));
-            }, (reports, File.ReadAllText(Path.Combine(ApiServerHost.DefaultDataFolder, reports)).Replace("\"status\":\"draft\"", "\"status\":\"submitted\"")));
+            }, ReportsWithStatus("draft", "submitted"));
         }
+
+        [Fact]
+        public void Reports_AFullyReviewedOneIsListedAsSubmitted() => WithAnswers(_ =>
+        {
+            var phone = OpenExpenses();
+            phone.Run("tap Expense reports");
+            phone.Run("tap Submitted");
+            Assert.Contains("Office supplies", phone.Run("show"));
+        }, ReportsWithStatus("submitted", "fullyReviewed"));
 
         [Fact]
         public void CreateReport_NeedsAName_ThenSavesIt()
