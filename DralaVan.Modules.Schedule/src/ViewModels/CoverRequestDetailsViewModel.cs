@@ -152,9 +152,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
             if (ShiftRequestDetails != null)
             {
-                // This maps the list model onto the type that the page binds to.
-                // CandidatePerformEmployeeId must have a value, because .Value throws when it is
-                // null.
+                // This maps the list model onto the type that the page binds to. A request with
+                // no candidate yet maps to an empty CandidatePerformEmployeeId.
                 RequestDetails = new ShiftReplaceRequest
                 {
                     Id = (int)ShiftRequestDetails.Id,
@@ -168,7 +167,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
                     TimeStamp = ShiftRequestDetails.RequestedAt,
                     SubmitNote = ShiftRequestDetails.Reason,
                     CandidateFullName = ShiftRequestDetails.CandidateName,
-                    CandidatePerformEmployeeId = ShiftRequestDetails.CandidatePerformEmployeeId.Value,
+                    CandidatePerformEmployeeId = ShiftRequestDetails.CandidatePerformEmployeeId.GetValueOrDefault(),
                     LaborCodes = ShiftRequestDetails.LaborCodes,
                     ActivityTypeName = ShiftRequestDetails.ActivityTypeName,
                     ActivityTypeColor = ShiftRequestDetails.ActivityTypeColor ?? ""

@@ -154,8 +154,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
             if (ShiftRequestDetails != null)
             {
                 // This maps the list model onto the bound type, keeping the trading position note.
-                // CandidatePerformEmployeeId must have a value, because .Value throws when it is
-                // null.
+                // A request with no candidate yet maps to an empty CandidatePerformEmployeeId.
                 RequestDetails = new ShiftReplaceRequest
                 {
                     Id = (int)ShiftRequestDetails.Id,
@@ -169,7 +168,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
                     TimeStamp = ShiftRequestDetails.RequestedAt,
                     SubmitNote = ShiftRequestDetails.Reason,
                     CandidateFullName = ShiftRequestDetails.CandidateName,
-                    CandidatePerformEmployeeId = ShiftRequestDetails.CandidatePerformEmployeeId.Value,
+                    CandidatePerformEmployeeId = ShiftRequestDetails.CandidatePerformEmployeeId.GetValueOrDefault(),
                     TradingPositionNote = ShiftRequestDetails.TradingPositionNote,
                     LaborCodes = ShiftRequestDetails.LaborCodes,
                     ActivityTypeName = ShiftRequestDetails.ActivityTypeName,
