@@ -323,6 +323,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         private MonthlyInfoModel _allRequestsMonthlyModelInfo;
 
+        private int _allRequestsLoad;
+
         private List<LaborCategoryModel> _laborCategoriesList;
 
         public List<LaborCategoryModel> LaborCategoriesList
@@ -562,6 +564,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
         public async Task GetAllRequests()
         {
             IsLoading = true;
+            // Only the latest of overlapping reloads (quick date changes) fills the list.
+            var load = ++_allRequestsLoad;
             RequestsAllRequestModel.Page = 1;
             if (_allRequests != null && _allRequests.Count > 0)
             {
@@ -592,6 +596,8 @@ namespace DralaVan.Modules.Schedule.ViewModels
                 if (response.IsSuccessStatusCode)
                 {
                     var responseContent = await ServiceHelper<ManageRequestsResponseModel>.ReadResponse(response);
+                    if (load != _allRequestsLoad)
+                        return;
                     this.AllRequestsPaging = responseContent.Meta.Paging;
                     // Incremental loading starts switched off for the All tab. LoadMoreAllRequests
                     // is the only place that sets it to 5.
@@ -876,7 +882,7 @@ namespace DralaVan.Modules.Schedule.ViewModels
 
         private void CalendarSelectionChanged(object parameter) { }
 
-        private void DisplayDateChanged(object args)
+        private async void DisplayDateChanged(object args)
         {
             ValueChangedEventArgs<object> eventArgs = args as ValueChangedEventArgs<object>;
             if (eventArgs == null)
@@ -935,13 +941,12 @@ namespace DralaVan.Modules.Schedule.ViewModels
             }
 
             // Reloads happen only in week view and only after OnNavigatedTo has created the
-            // request model. The fetch calls are not awaited, so IsLoading is reset before they
-            // finish and each fetch clears its own flag later.
+            // request model. The fetches are awaited, one after the other, as on refresh.
             if (ViewMode == CalendarViewMode.Week && RequestsAllRequestModel != null)
             {
                 IsLoading = true;
-                GetAllRequests();
-                GetAllRequestsMonthInfo();
+                await GetAllRequests();
+                await GetAllRequestsMonthInfo();
                 IsLoading = false;
             }
         }
