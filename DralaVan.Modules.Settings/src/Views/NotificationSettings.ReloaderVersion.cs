@@ -19,7 +19,7 @@ public partial class NotificationSettings
 
             await BindingContext.Operation(async () =>
             {
-                if (BindingContext is not NotificationSettingsViewModel viewModel)
+                if (BindingContext is not NotificationsSettingsViewModel viewModel)
                 {
                     return;
                 }
@@ -44,7 +44,7 @@ public partial class NotificationSettings
         finally
         {
             // Runs even after an exception so the page never stays stuck busy.
-            if (BindingContext is NotificationSettingsViewModel viewModel)
+            if (BindingContext is NotificationsSettingsViewModel viewModel)
             {
                 viewModel.IsBusy = false;
             }
