@@ -49,12 +49,14 @@ public partial class DashboardViewModel : ViewModelBase, ITapLock
                 tile.IsError = true;
                 tile.IsDone = false;
 
-                // These dashboard-wide flags are cleared whatever feature failed, so an error on
-                // any tile also hides the time-off balance rows and resets the next-shift flag.
-                HasTORBalancesData = false;
+                // The dashboard-wide flags belong to one tile each, so only that tile's error
+                // clears them.
+                if (feature == AppFeature.TimeOff)
+                    HasTORBalancesData = false;
                 tile.PunchButtonText = null;
                 tile.ActionLink1 = null;
-                IsNextShiftDetailsEmpty = false;
+                if (feature == AppFeature.Schedule)
+                    IsNextShiftDetailsEmpty = false;
 
                 if (feature == AppFeature.TimeCard)
                 {

@@ -937,12 +937,14 @@ namespace DralaVan.Modules.Dashboard.ViewModels
                     tile.IsError = true;
                     tile.IsDone = false;
 
-                    HasTORBalancesData = false;
+                    if (feature == AppFeature.TORBalances)
+                        HasTORBalancesData = false;
 
                     tile.PunchButtonText = null;
                     tile.ActionLink1 = null;
 
-                    IsNextShiftDetailsEmpty = false;
+                    if (feature == AppFeature.Schedule)
+                        IsNextShiftDetailsEmpty = false;
 
                     if (feature == AppFeature.MyTime)
                     {

@@ -58,9 +58,11 @@ namespace DralaVan.Tests.Dashboard
         }
 
         [Fact]
-        public void FailedTile_ShowsItsError_AndReloadsWhenTapped()
+        public void FailedTile_ShowsItsError_LeavesTheOtherTilesFlags_AndReloadsWhenTapped()
         {
             var vm = SignIn();
+            WaitFor(() => vm.HasTORBalancesData);
+            var nextShiftEmpty = vm.IsNextShiftDetailsEmpty;
             using var failing = ApiServer.ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "Dashboard", "data", "Failing"), ApiServer.ApiServerHost.DefaultDataFolder);
             var config = _phone.Services.GetRequiredService<IAppConfiguration>();
             var baseUrl = config.BaseUrl;
@@ -72,6 +74,9 @@ namespace DralaVan.Tests.Dashboard
                 WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsError);
                 Assert.True(Tile(vm, AppFeature.CompanyNews).IsError);
                 Assert.Contains("Retry", _phone.Run("show"));
+                // The Time Off and Schedule tiles' flags stay as their tiles loaded them.
+                Assert.True(vm.HasTORBalancesData);
+                Assert.Equal(nextShiftEmpty, vm.IsNextShiftDetailsEmpty);
             }
             finally
             {
