@@ -89,6 +89,7 @@ namespace DralaVan.Shared.Controls
 				if (slActionAdditional.GestureRecognizers.Count > 0)
 				{
 					slActionAdditional.GestureRecognizers.Clear();
+					userActionAdditional.GestureRecognizers.Clear();
 				}
 					
 			}

@@ -56,6 +56,7 @@ public partial class TabbedPageHeader : ContentView
             if (slActionAdditional.GestureRecognizers.Count > 0)
             {
                 slActionAdditional.GestureRecognizers.Clear();
+                userActionAdditional.GestureRecognizers.Clear();
             }
         }
 
