@@ -10,9 +10,8 @@ namespace DralaVan.Modules.TimeCard.Views;
 
 public partial class CreateBulkHours : ContentPage
 {
-    public CreateBulkHours()
+    public CreateBulkHours() : this(DralaVan.Shared.Helpers.ResolveServiceHelper.GetService<CreateBulkHoursViewModel>())
     {
-        InitializeComponent();
     }
 
     /// <summary>

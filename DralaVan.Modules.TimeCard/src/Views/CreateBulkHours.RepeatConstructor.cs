@@ -3,11 +3,9 @@ namespace DralaVan.Modules.TimeCard.Views;
 public partial class CreateBulkHours : ContentPage
 	{
 		/// <summary>
-		/// Page has no parameterless setup beyond XAML; binding context comes elsewhere.
+		/// Page built with the view model the app registers, as the view-model constructor builds it.
 		/// </summary>
-		public CreateBulkHours()
+		public CreateBulkHours() : this(DralaVan.Shared.Helpers.ResolveServiceHelper.GetService<DralaVan.Modules.TimeCard.ViewModels.CreateBulkHoursViewModel>())
 		{
-			// Must run first so XAML-named controls exist before use.
-			InitializeComponent();
 		}
 	}
