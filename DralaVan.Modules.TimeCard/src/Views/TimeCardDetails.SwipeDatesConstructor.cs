@@ -156,7 +156,8 @@ public partial class TimeCardDetails : ContentPage
             int indexToFind = viewModel.TimeDetails.IndexOf(viewModel.SelectedTimeCardDetails);
 
 
-            var valueChange = MacroHelper.SliderValue(e.NewValue, viewModel.TimeDetails[1].Date);
+            // TimeDetails[1] is read only when there are at least two periods; with one, the slider rests at 0.
+            var valueChange = viewModel.TimeDetails.Count > 1 ? MacroHelper.SliderValue(e.NewValue, viewModel.TimeDetails[1].Date) : 0;
 
             var primary = indexToFind + valueChange;
 
