@@ -11,9 +11,13 @@ namespace DralaVan.Modules.CompanyEngagement.Views.Controls;
 public partial class CommentControl : ContentView
 {
 	/// <summary>
-	/// A plain auto-property; it does not read or write CommentObjectProperty.
+	/// Reads and writes CommentObjectProperty, so a bound comment is what code sees.
 	/// </summary>
-	public PostComment CommentObject { get; set; }
+	public PostComment CommentObject
+	{
+		get => (PostComment)GetValue(CommentObjectProperty);
+		set => SetValue(CommentObjectProperty, value);
+	}
 	
 	#region bindable Properties
 
