@@ -9,4 +9,6 @@ public class RangeQuestionAndNotes : QuestionAndNotes
     public string StartText { get; set; }
     public int End { get; set; }
     public string EndText { get; set; }
+    /// <summary>Whether the edit screen last found this topic's range invalid.</summary>
+    public bool HasRangeError { get; set; }
 }

@@ -80,13 +80,14 @@ public partial class EditAgendaRange : ContentView
                     {
                         EndRangeInputFrame.BorderColor = errorColor;
                         StartRangeInputFrame.BorderColor = errorColor;
-                        parentPageViewModel.ErrorsExist = true;
+                        rangeQuestionAndNotes.HasRangeError = parentPageViewModel.ErrorsExist = true;
                         return;
                     }
 
                     StartRangeInputFrame.BorderColor = grayColor;
                     EndRangeInputFrame.BorderColor = grayColor;
-                    parentPageViewModel.ErrorsExist = false;
+                    rangeQuestionAndNotes.HasRangeError = false;
+                    parentPageViewModel.ErrorsExist = parentPageViewModel.OneOnOneQuestionAndNotesList.OfType<RangeQuestionAndNotes>().Any(q => q.HasRangeError);
                 }
             }
         }

@@ -47,6 +47,22 @@ namespace DralaVan.Tests.OneOnOnes
 
         private static OneOnOneDetailsViewModel Details => (OneOnOneDetailsViewModel)Phone.CurrentPage.BindingContext;
 
+        /// <summary>Opens the agenda editor of the sample 1-on-1.</summary>
+        private static EditAgendaViewModel OpenEditAgenda()
+        {
+            Open("Weekly check-in");
+            Tap(Details.ActionMainCommand);
+            Loaded();
+            Assert.IsType<EditAgendaView>(Phone.CurrentPage);
+            return (EditAgendaViewModel)Phone.CurrentPage.BindingContext;
+        }
+
+        private static void AddTopic(string type)
+        {
+            Phone.Run("tap Add new topic");
+            Phone.Run("tap " + type);
+        }
+
         [Fact]
         public void List_ShowsTheOtherParticipantOfEachOneOnOne()
         {
@@ -181,15 +197,10 @@ namespace DralaVan.Tests.OneOnOnes
         [Fact]
         public void EditAgenda_NewTopicIsPublished()
         {
-            Open("Weekly check-in");
+            var edit = OpenEditAgenda();
 
-            Tap(Details.ActionMainCommand);
-            Loaded();
-            Assert.IsType<EditAgendaView>(Phone.CurrentPage);
             Assert.Contains("How did your week go?", Phone.Run("show"));
-            Phone.Run("tap Add new topic");
-            Phone.Run("tap Text");
-            var edit = (EditAgendaViewModel)Phone.CurrentPage.BindingContext;
+            AddTopic("Text");
             Phone.RunOnUi(() => edit.OneOnOneQuestionAndNotesList.Last().Title = "Next steps");
             Phone.Run("tap Publish edits");
             Loaded();
@@ -198,6 +209,21 @@ namespace DralaVan.Tests.OneOnOnes
             Assert.Contains("\"pk\":801,\"type\":\"text\",\"title\":\"How did your week go?\"", body);
             Assert.Contains("\"pk\":null,\"type\":\"text\",\"title\":\"Next steps\"", body);
             Assert.IsType<OneOnOneDetailsView>(Phone.CurrentPage);
+        }
+
+        [Fact]
+        public void EditAgenda_AnInvalidRange_StillStopsPublishingWhenAnotherRangeIsMadeValid()
+        {
+            var edit = OpenEditAgenda();
+            AddTopic("Range");
+            AddTopic("Range");
+
+            // The saved range topic is the first; an end below the start is invalid.
+            Phone.Run("type EndRange #2 0");
+            Phone.Run("type EndRange #3 7");
+
+            Assert.Contains("The value must be greater than 1", Phone.Run("show"));
+            Assert.False(edit.UserHasMadeChangesAndCanPublish);
         }
 
         [Fact]
