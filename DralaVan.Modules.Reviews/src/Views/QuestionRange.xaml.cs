@@ -35,7 +35,7 @@ public partial class QuestionRange : ContentView
         if (qAndA != null && qAndA.Question is RangeQuestionType)
         {
             var numberField = sender as Shared.Controls.CustomEditor;
-            if (numberField != null && numberField.Text != null)
+            if (numberField != null && e.PropertyName == Editor.TextProperty.PropertyName && numberField.Text != null)
             {
                 var parent = Parent;
                 if (parent == null)

@@ -169,8 +169,8 @@ public partial class QuestionRating : ContentView
         };
         editor.SetValue(VisualElement.StyleProperty, GetResource("Body_Regular"));
         editor.SetBinding(Editor.TextProperty, commentPath);
-        // This hooks PropertyChanged, so the handler runs on every property change of the editor,
-        // not only on Text, and it sends an answer each time.
+        // This hooks PropertyChanged, so the handler runs on every property change of the editor;
+        // it sends an answer only when Text changed.
         editor.PropertyChanged += RatingQuestion_OnTextChanged;
         return editor;
     }

@@ -79,8 +79,9 @@ public partial class QuestionRating : ContentView {
         if (currentQuestion != null)
         {
             var textBox = sender as DralaVan.Shared.Controls.CustomEditor;
-            // A null Text is ignored, but an empty string is still recorded as the comment.
-            if (textBox != null && textBox.Text != null) {
+            // Only a change of Text counts. A null Text is ignored, but an empty string is still
+            // recorded as the comment.
+            if (textBox != null && e.PropertyName == Editor.TextProperty.PropertyName && textBox.Text != null) {
                 Element nextParent = Parent;
                 if(nextParent == null) return;
                 while (((BindableObject)nextParent).BindingContext is not ViewModels.ReviewDetailsViewModel)

@@ -22,7 +22,7 @@ public partial class QuestionText : ContentView
         if (qAndA is not null)
         {
             CustomEditor editor = sender as CustomEditor;
-            if (editor is not null && editor.Text is not null)
+            if (editor is not null && e.PropertyName == Editor.TextProperty.PropertyName && editor.Text is not null)
             {
                 Element parent = this.Parent;
                 if (parent is null)

@@ -112,6 +112,18 @@ namespace DralaVan.Tests.Reviews
         }
 
         [Fact]
+        public void OpeningAndFocusingAComment_KeepsNoAnswerToSave()
+        {
+            Open("Employee reflection", "2026 Mid-year review");
+            var comment = Find<Editor>(e => e.AutomationId == "CommentInput" && e.Text == "Helped the new hires.");
+
+            Phone.RunOnUi(() => comment.Focus());
+            Phone.Settle();
+
+            Assert.Empty(Details.AnswerData);
+        }
+
+        [Fact]
         public void YesNoAnswer_ShowsTheQuestionsOwnTextsAndSendsTheTappedOne()
         {
             // Question 102 answers "Met them" / "Not yet" rather than Yes / No.
