@@ -15,32 +15,26 @@ namespace DralaVan.Tests.CompanyDirectory
             TestApp.SignedIn();
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         [Fact]
         public void Directory_ListsAndSearches_ThenProfileCallsAndMails()
         {
             _phone.Run("goto CompanyDirectory");
             var vm = (CompanyDirectoryViewModel)_phone.CurrentPage.BindingContext;
-            WaitFor(() => vm.HasCompanyDirectoryData);
+            TestApp.WaitFor(() => vm.HasCompanyDirectoryData);
             _phone.Settle();
             Assert.Equal(new[] { "Dana Demo", "Sam Worker" }, vm.DirectoryListItems.Select(e => e.FullName));
             Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/directory/companies/100/employees") && r.Query.Contains("pageNumber=1"));
 
             _phone.Run("tap Search");
             _phone.Run("type Search directory sam");
-            WaitFor(() => vm.IsSearchResultsVisible);
+            TestApp.WaitFor(() => vm.IsSearchResultsVisible);
             Assert.Equal("Sam Worker", Assert.Single(vm.SearchResults).FullName);
             Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/employees/search") && r.Query.Contains("searchTerm=sam"));
 
             _phone.RunOnUi(() => { vm.ViewDirectoryListDetails.Execute(vm.SearchResults[0]); return 0; });
             _phone.Settle();
             var profile = (EmployeeProfileViewModel)_phone.CurrentPage.BindingContext;
-            WaitFor(() => profile.HasEmployeeData);
+            TestApp.WaitFor(() => profile.HasEmployeeData);
             _phone.Settle();
             Assert.Equal("WH - Warehouse", profile.Department);
             Assert.Equal("555-987-6543 Ext 42", profile.WorkPhoneDisplay);

@@ -15,18 +15,12 @@ namespace DralaVan.Tests.CompanyNews
             TestApp.SignedIn();
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         [Fact]
         public void News_ListsAndRefreshes_ThenOpensAnArticle()
         {
             _phone.Run("goto CompanyNews");
             var vm = (CompanyNewsViewModel)_phone.CurrentPage.BindingContext;
-            WaitFor(() => vm.HasData);
+            TestApp.WaitFor(() => vm.HasData);
             _phone.Settle();
             Assert.Equal(new[] { "Holiday schedule", "New parking rules" }, vm.Articles.Select(a => a.Title));
             Assert.Contains("New parking rules", _phone.Run("show"));
@@ -36,7 +30,7 @@ namespace DralaVan.Tests.CompanyNews
 
             _phone.Run("tap Holiday schedule");
             var details = (ArticleDetailsViewModel)_phone.CurrentPage.BindingContext;
-            WaitFor(() => details.Article?.Body?.Contains("January") == true);
+            TestApp.WaitFor(() => details.Article?.Body?.Contains("January") == true);
             Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/articledetails/33333333-0000-0000-0000-000000000001"));
             Assert.Contains("Dec 1, 2026", _phone.Run("show"));
         }

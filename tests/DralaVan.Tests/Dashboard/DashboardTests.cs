@@ -18,12 +18,6 @@ namespace DralaVan.Tests.Dashboard
     {
         private readonly Host.Phone _phone = TestApp.Phone;
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         private FeatureDataModel Tile(DashboardViewModel vm, AppFeature feature) =>
             _phone.RunOnUi(() => vm.Tiles?.FirstOrDefault(t => t.AppFeature == feature));
 
@@ -36,7 +30,7 @@ namespace DralaVan.Tests.Dashboard
             _phone.Run("type Password secret");
             _phone.Settle();
             var vm = _phone.RunOnUi(() => (DashboardViewModel)_phone.CurrentPage.BindingContext);
-            WaitFor(() => Tile(vm, AppFeature.TasksAndNotifications)?.IsDone == true);
+            TestApp.WaitFor(() => Tile(vm, AppFeature.TasksAndNotifications)?.IsDone == true);
             _phone.Settle();
             return vm;
         }
@@ -61,7 +55,7 @@ namespace DralaVan.Tests.Dashboard
         public void FailedTile_ShowsItsError_LeavesTheOtherTilesFlags_AndReloadsWhenTapped()
         {
             var vm = SignIn();
-            WaitFor(() => vm.HasTORBalancesData);
+            TestApp.WaitFor(() => vm.HasTORBalancesData);
             var nextShiftEmpty = vm.IsNextShiftDetailsEmpty;
             using var failing = ApiServer.ApiServerHost.Start(0, null, Path.Combine(AppContext.BaseDirectory, "Dashboard", "data", "Failing"), ApiServer.ApiServerHost.DefaultDataFolder);
             var config = _phone.Services.GetRequiredService<IAppConfiguration>();
@@ -71,7 +65,7 @@ namespace DralaVan.Tests.Dashboard
             {
                 var news = Tile(vm, AppFeature.CompanyNews);
                 _phone.RunOnUi(() => vm.ReloadTile(news)).Wait();
-                WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsError);
+                TestApp.WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsError);
                 Assert.True(Tile(vm, AppFeature.CompanyNews).IsError);
                 Assert.Contains("Retry", _phone.Run("show"));
                 // The Time Off and Schedule tiles' flags stay as their tiles loaded them.
@@ -85,7 +79,7 @@ namespace DralaVan.Tests.Dashboard
 
             TestApp.Server.ClearRequests();
             _phone.Run("tap Company News");
-            WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsDone);
+            TestApp.WaitFor(() => Tile(vm, AppFeature.CompanyNews).IsDone);
             Assert.Equal("2 Articles", Tile(vm, AppFeature.CompanyNews).DataRow1);
             Assert.Contains(TestApp.Server.Requests, r => r.Path.EndsWith("/articlelist"));
             Assert.Equal("DashboardView", _phone.CurrentPage.GetType().Name);
@@ -98,7 +92,7 @@ namespace DralaVan.Tests.Dashboard
                 "{\"status\":\"Enrolled\",\"balance\":215.40,\"payCardWalletStatus\":null,\"payCardWalletBalance\":84.25}", () =>
             {
                 var vm = SignIn();
-                WaitFor(() => Tile(vm, AppFeature.PayCard) is { IsLoading: false });
+                TestApp.WaitFor(() => Tile(vm, AppFeature.PayCard) is { IsLoading: false });
                 Assert.True(Tile(vm, AppFeature.PayCard).IsError);
                 Assert.False(Tile(vm, AppFeature.PayCard).IsDone);
             });
@@ -163,7 +157,7 @@ namespace DralaVan.Tests.Dashboard
             _phone.Run("tap Settings");
             _phone.Run("tap Customize the dashboard");
             var customization = _phone.RunOnUi(() => (CustomizationViewModel)_phone.CurrentPage.BindingContext);
-            WaitFor(() => customization.Features.Count > 0);
+            TestApp.WaitFor(() => customization.Features.Count > 0);
             Assert.Equal("Time Card", customization.Features[0].Title);
             var db = _phone.Services.GetRequiredService<IFeatureDb>();
             var appUtil = _phone.Services.GetRequiredService<IAppUtil>();
@@ -180,7 +174,7 @@ namespace DralaVan.Tests.Dashboard
                 _phone.Run("tap Save");
                 // Home builds its tiles again, from the saved order.
                 int At(AppFeature feature) => _phone.RunOnUi(() => vm.Tiles?.ToList().FindIndex(t => t.AppFeature == feature) ?? -1);
-                WaitFor(() => At(AppFeature.TimeSheet) is >= 0 and var sheet && sheet < At(AppFeature.TimeCard));
+                TestApp.WaitFor(() => At(AppFeature.TimeSheet) is >= 0 and var sheet && sheet < At(AppFeature.TimeCard));
                 _phone.Settle();
 
                 var home = _phone.Run("show");
@@ -200,7 +194,7 @@ namespace DralaVan.Tests.Dashboard
             var home = SignIn();
             // A pull-to-refresh loads the schedule request tiles again, without a second Schedule Requests tile.
             _phone.Run("refresh");
-            WaitFor(() => !_phone.RunOnUi(() => home.IsRefreshing));
+            TestApp.WaitFor(() => !_phone.RunOnUi(() => home.IsRefreshing));
             Assert.Single(_phone.RunOnUi(() => home.Tiles.Where(t => t.Title == "Schedule Requests").ToList()));
 
             _phone.Run("tap Time Off Requests");
@@ -275,12 +269,12 @@ namespace DralaVan.Tests.Dashboard
             try
             {
                 var vm = SignIn();
-                WaitFor(() => Tile(vm, AppFeature.SyncOfflinePunches)?.IsDone == true);
+                TestApp.WaitFor(() => Tile(vm, AppFeature.SyncOfflinePunches)?.IsDone == true);
                 Assert.Contains("Sync Offline Punches\n[link] 2 unsynced punches", _phone.Run("show"));
                 TestApp.Server.ClearRequests();
 
                 _phone.Run("tap Sync Offline Punches");
-                WaitFor(() => _phone.Toasts.Contains("Offline punches synced successfully"));
+                TestApp.WaitFor(() => _phone.Toasts.Contains("Offline punches synced successfully"));
 
                 var sent = Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch");
                 Assert.All(punches, p => Assert.Contains(p.DateTime, sent.Body));
@@ -296,7 +290,7 @@ namespace DralaVan.Tests.Dashboard
                 punchDb.SavePunchAsync(later).Wait();
                 punches.Add(later);
                 _phone.Run("tap Sync Offline Punches");
-                WaitFor(() => TestApp.Server.Requests.Any(r => r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch"));
+                TestApp.WaitFor(() => TestApp.Server.Requests.Any(r => r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch"));
                 Assert.Contains(later.DateTime, Assert.Single(TestApp.Server.Requests, r => r.Path == "/mobiletimepunchservice/api/v1/time/submitofflinepunch").Body);
             }
             finally
@@ -329,7 +323,7 @@ namespace DralaVan.Tests.Dashboard
             appUtil.MessageType = "Company News";
 
             _phone.RunOnUi(() => WeakReferenceMessenger.Default.Send(new NotificationMessages(AppFeature.CompanyNews)));
-            WaitFor(() => _phone.CurrentPage.GetType().Name == "CompanyNews");
+            TestApp.WaitFor(() => _phone.CurrentPage.GetType().Name == "CompanyNews");
 
             Assert.Equal("CompanyNews", _phone.CurrentPage.GetType().Name);
             Assert.Null(appUtil.MessageType);

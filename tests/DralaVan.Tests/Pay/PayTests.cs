@@ -101,8 +101,7 @@ namespace DralaVan.Tests.Pay
 
             Assert.Equal("", phone.Run("refresh"));
             var refreshView = phone.RunOnUi(() => ((IVisualTreeElement)phone.CurrentPage).GetVisualTreeDescendants().OfType<RefreshView>().Single());
-            for (var i = 0; i < 100 && phone.RunOnUi(() => refreshView.IsRefreshing); i++)
-                Thread.Sleep(100);
+            TestApp.WaitFor(() => !phone.RunOnUi(() => refreshView.IsRefreshing));
 
             Assert.False(phone.RunOnUi(() => refreshView.IsRefreshing));
             Assert.Single(PaySession.Sent("GET", "/paperlessoptions"));

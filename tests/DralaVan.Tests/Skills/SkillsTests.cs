@@ -23,25 +23,19 @@ namespace DralaVan.Tests.Skills
             TestApp.Server.ClearRequests();
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         [Fact]
         public void Skills_ListedEditedAddedAndSaved()
         {
             _phone.Run("goto Skills");
             var skills = (SkillsViewModel)_phone.CurrentPage.BindingContext;
-            WaitFor(() => skills.PersonSkills?.Count > 0);
+            TestApp.WaitFor(() => skills.PersonSkills?.Count > 0);
             _phone.Settle();
             Assert.Contains("Payroll Processing", _phone.Run("show"));
             Assert.True(skills.IsWorkflowEnabled);
             Assert.Equal(Guid.Parse("3f2b8c1e-5d4a-4e7b-9c21-7a6d0e4f1b22"), skills.SkillsWorkflowInstanceUid);
 
             skills.EditSkillsTappedCommand.Execute(null);
-            WaitFor(() => _phone.CurrentPage.BindingContext is EditSkillsViewModel);
+            TestApp.WaitFor(() => _phone.CurrentPage.BindingContext is EditSkillsViewModel);
             _phone.Settle();
             var edit = (EditSkillsViewModel)_phone.CurrentPage.BindingContext;
             Assert.Equal(2, edit.PersonSkills.Count);
@@ -52,18 +46,18 @@ namespace DralaVan.Tests.Skills
             edit.DeleteSkillsTappedCommand.Execute(null);
             Assert.True(edit.IsSaveEnabled);
             edit.AddSkillsTappedCommand.Execute(null);
-            WaitFor(() => _phone.CurrentPage.BindingContext is AddSkillsViewModel a && a.RelatedSkills.Count > 0);
+            TestApp.WaitFor(() => _phone.CurrentPage.BindingContext is AddSkillsViewModel a && a.RelatedSkills.Count > 0);
             _phone.Settle();
             var add = (AddSkillsViewModel)_phone.CurrentPage.BindingContext;
             Assert.Equal(new[] { "Tax Compliance", "Spreadsheets" }, add.RelatedSkills.Select(s => s.Name));
             add.CheckBoxTappedCommand.Execute(add.RelatedSkills[0]);
             add.AddTappedCommand.Execute(null);
-            WaitFor(() => _phone.CurrentPage.BindingContext is EditSkillsViewModel);
+            TestApp.WaitFor(() => _phone.CurrentPage.BindingContext is EditSkillsViewModel);
             _phone.Settle();
             Assert.Equal(new[] { "Payroll Processing", "Tax Compliance" }, edit.PersonSkills.Select(s => s.Name));
 
             edit.SaveSkillsTappedCommand.Execute(null);
-            WaitFor(() => _phone.CurrentPage.BindingContext is SkillsViewModel);
+            TestApp.WaitFor(() => _phone.CurrentPage.BindingContext is SkillsViewModel);
             _phone.Settle();
             var sent = TestApp.Server.Requests.Single(r => r.Method == "POST" && r.Path.EndsWith("/company/100/person/7001/skills"));
             Assert.Contains("\"id\":\"103\"", sent.Body.Replace(" ", ""));

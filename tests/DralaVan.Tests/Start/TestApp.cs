@@ -39,6 +39,13 @@ namespace DralaVan.Tests.Start
         public static Phone Phone => _app.Value.phone;
         public static RunningApiServer Server => _app.Value.server;
 
+        /// <summary>Polls <paramref name="done"/> every 100 ms, for up to ten seconds.</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            for (var i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(100);
+        }
+
         /// <summary>
         /// Runs the steps while the stand-in answers <paramref name="file"/> (a path under its data
         /// folder) with <paramref name="text"/> instead of its sample data.

@@ -296,13 +296,11 @@ namespace DralaVan.Tests.TimeOff
         {
             OpenPendingRequestDetail();
             // The pulled list shows once the first details load has ended.
-            for (var i = 0; i < 100 && !_phone.RunOnUi(() => ((ManageTimeOffDetailViewModel)_phone.CurrentPage.BindingContext).HasManageTimeOffDetailsData); i++)
-                Thread.Sleep(100);
+            TestApp.WaitFor(() => _phone.RunOnUi(() => ((ManageTimeOffDetailViewModel)_phone.CurrentPage.BindingContext).HasManageTimeOffDetailsData));
             TestApp.Server.ClearRequests();
 
             Assert.Equal("", _phone.Run("refresh"));
-            for (var i = 0; i < 100 && Sent("POST", "/getmanagetimeOffRequestdetails") == null; i++)
-                Thread.Sleep(100);
+            TestApp.WaitFor(() => Sent("POST", "/getmanagetimeOffRequestdetails") != null);
             ShowWhen("Deny");
 
             Assert.NotNull(Sent("POST", "/getmanagetimeOffRequestdetails"));
