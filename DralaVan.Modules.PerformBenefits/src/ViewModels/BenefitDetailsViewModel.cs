@@ -13,6 +13,7 @@ using DralaVan.Shared.Logging;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using DralaVan.Shared.ServiceClients;
+using DralaVan.Shared;
 using Refit;
 
 namespace DralaVan.Modules.PerformBenefits.ViewModels
@@ -227,8 +228,8 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 			if (!parameters.TryGetValue("selectedBenefit", out var selectedBenefit))
 				return;
 			_selectedBenefit = selectedBenefit as BenefitsModel;
-			// Not awaited: ApplyQueryAttributes is synchronous, so an exception from the load is not
-			// observed here.
+			// Not awaited: ApplyQueryAttributes is synchronous; LoadDetails itself shows the retry
+			// when the server cannot be reached.
 			LoadDetails();
 		}
 
@@ -237,7 +238,18 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 			HasBenefitDetails = false;
 			// EmployeeUid.Value throws if no employee is selected, and _selectedBenefit must be
 			// non-null, so the page cannot load without the navigation parameter.
-			var response = await _mobileAuthHcmClient.CreateService<IBenefits>().GetBenefitDetails(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value, _selectedBenefit.BenefitElectionID);
+			HttpResponseMessage response;
+			try
+			{
+				response = await _mobileAuthHcmClient.CreateService<IBenefits>().GetBenefitDetails(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value, _selectedBenefit.BenefitElectionID);
+			}
+			catch (AppNetworkError)
+			{
+				// An unreachable server gets the retry of a failed answer; the error has reported itself.
+				RefreshObj.DataRefresh = true;
+				RefreshObj.IsNoRecordsTextVisible = false;
+				return;
+			}
 			if(response.StatusCode == HttpStatusCode.OK)
 			{
 				BenefitDetailsModel = await ServiceHelper<BenefitDetailsDisplayModel>.ReadResponse(response);

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DralaVan.Modules.PerformBenefits.Helpers;
 using DralaVan.Modules.PerformBenefits.Models;
+using DralaVan.Shared;
 using DralaVan.Shared.Helpers;
 using DralaVan.Shared.ServiceClients;
 using DralaVan.Shared.Utilities;
@@ -184,7 +185,18 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
         {
             HasBenefits = false;
             // EmployeeUid must have a value here; .Value throws when no employee is selected.
-            var benefitsReponse = await _mobileAuthHcmClient.CreateService<IBenefits>().GetBenefits(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value);
+            HttpResponseMessage benefitsReponse;
+            try
+            {
+                benefitsReponse = await _mobileAuthHcmClient.CreateService<IBenefits>().GetBenefits(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value);
+            }
+            catch (AppNetworkError)
+            {
+                // An unreachable server gets the retry of a failed answer; the error has reported itself.
+                RefreshObj.DataRefresh = true;
+                RefreshObj.IsNoRecordsTextVisible = false;
+                return;
+            }
             if (benefitsReponse.StatusCode == HttpStatusCode.OK)
             {
                 var summary = await ServiceHelper<BenefitsSummary>.ReadResponse(benefitsReponse);

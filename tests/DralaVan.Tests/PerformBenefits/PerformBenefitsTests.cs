@@ -24,13 +24,13 @@ namespace DralaVan.Tests.PerformBenefits
         private static string DataFolder(string name, [CallerFilePath] string file = null) => Path.Combine(Path.GetDirectoryName(file), "data", name);
 
         /// <summary>Points the app's BaseUrl at a second stand-in that lays the named folder over the sample data.</summary>
-        private static void WithServer(string folder, Action steps)
+        private static void WithServer(string folder, Action<RunningApiServer> steps)
         {
             using var server = ApiServerHost.Start(0, null, DataFolder(folder), ApiServerHost.DefaultDataFolder);
             var config = Phone.Services.GetRequiredService<IAppConfiguration>();
             var baseUrl = config.BaseUrl;
             config.BaseUrl = server.BaseUrl;
-            try { steps(); }
+            try { steps(server); }
             finally { config.BaseUrl = baseUrl; }
         }
 
@@ -83,7 +83,7 @@ namespace DralaVan.Tests.PerformBenefits
         public void APercentagePlanListedBeforeAFlatOne_MarksTheTotalAndShowsTheWarning()
         {
             TestApp.SignedIn();
-            WithServer("PercentagePlan", () =>
+            WithServer("PercentagePlan", _ =>
             {
                 Phone.Run("goto PerformBenefits");
                 var vm = ViewModel<BenefitsViewModel>();
@@ -122,7 +122,7 @@ namespace DralaVan.Tests.PerformBenefits
         {
             TestApp.SignedIn();
             BenefitsViewModel vm = null;
-            WithServer("LoadFails", () =>
+            WithServer("LoadFails", _ =>
             {
                 Phone.Run("goto PerformBenefits");
                 vm = ViewModel<BenefitsViewModel>();
@@ -136,6 +136,31 @@ namespace DralaVan.Tests.PerformBenefits
             WaitFor(() => vm.HasBenefits);
             Assert.Contains("Gold PPO Medical", Phone.Run("show"));
             Assert.DoesNotContain("[button] Retry", Phone.Run("show"));
+        }
+
+        /// <summary>Takes the step with the app's server stopped and checks that the page offers Retry.</summary>
+        private static void RetryWithTheServerStopped(string step) => WithServer("LoadFails", server =>
+        {
+            server.Dispose();
+            Phone.Run(step);
+            TestApp.WaitFor(() => Phone.Run("show").Contains("[button] Retry"));
+            Assert.Contains("[button] Retry", Phone.Run("show"));
+        });
+
+        [Fact]
+        public void ServerUnreachable_TheListAndABenefitsDetailsShowTheRetry_WhichLoadsThemOnceItIsBack()
+        {
+            TestApp.SignedIn();
+            RetryWithTheServerStopped("goto PerformBenefits");
+            Phone.Run("tap Retry");
+            var vm = ViewModel<BenefitsViewModel>();
+            WaitFor(() => vm.HasBenefits);
+
+            RetryWithTheServerStopped("tap Basic Life");
+            Phone.Run("tap Retry");
+            var details = ViewModel<BenefitDetailsViewModel>();
+            WaitFor(() => details.HasBenefitDetails);
+            Assert.Contains("Coverage Amount", Phone.Run("show"));
         }
     }
 }
