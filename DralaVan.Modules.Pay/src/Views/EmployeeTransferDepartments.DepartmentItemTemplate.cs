@@ -92,7 +92,7 @@ public partial class EmployeeTransferDepartments : ContentPage
         // Calls the markup extension directly with no service provider, so the caption text is
         // resolved once, when the template is built, and does not update if the language changes
         // while the page is open.
-        return ((IMarkupExtension)new TranslateResourceExtension { Text = key }).ProvideValue(null);
+        return ((IMarkupExtension)new DralaVan.Modules.Pay.Extensions.TranslateResourceExtension { Text = key }).ProvideValue(null);
     }
 
     /// <summary>

@@ -223,7 +223,9 @@ namespace DralaVan.Tests.Pay
             Assert.Contains("03/01/2026 (Current)", screen);
             Assert.Contains("10.00 %", screen);
             phone.Run("tap Transfer Department");
-            Assert.Contains("Warehouse", phone.Run("show"));
+            screen = phone.Run("show");
+            Assert.Contains("Warehouse", screen);
+            Assert.Contains("Department name", screen);
         }
     }
 }
