@@ -238,19 +238,16 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
 			HasBenefitDetails = false;
 			// EmployeeUid.Value throws if no employee is selected, and _selectedBenefit must be
 			// non-null, so the page cannot load without the navigation parameter.
-			HttpResponseMessage response;
+			HttpResponseMessage response = null;
 			try
 			{
 				response = await _mobileAuthHcmClient.CreateService<IBenefits>().GetBenefitDetails(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value, _selectedBenefit.BenefitElectionID);
 			}
 			catch (AppNetworkError)
 			{
-				// An unreachable server gets the retry of a failed answer; the error has reported itself.
-				RefreshObj.DataRefresh = true;
-				RefreshObj.IsNoRecordsTextVisible = false;
-				return;
+				// An unreachable server takes the failed answer's branch below; the error has reported itself.
 			}
-			if(response.StatusCode == HttpStatusCode.OK)
+			if(response?.StatusCode == HttpStatusCode.OK)
 			{
 				BenefitDetailsModel = await ServiceHelper<BenefitDetailsDisplayModel>.ReadResponse(response);
 				// An OK response with no plan facts is treated as "no data", not as a failure, so

@@ -185,19 +185,16 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
         {
             HasBenefits = false;
             // EmployeeUid must have a value here; .Value throws when no employee is selected.
-            HttpResponseMessage benefitsReponse;
+            HttpResponseMessage benefitsReponse = null;
             try
             {
                 benefitsReponse = await _mobileAuthHcmClient.CreateService<IBenefits>().GetBenefits(_appUtil.SelectedClient.ClientId, _appUtil.SelectedClient.EmployeeUid.Value);
             }
             catch (AppNetworkError)
             {
-                // An unreachable server gets the retry of a failed answer; the error has reported itself.
-                RefreshObj.DataRefresh = true;
-                RefreshObj.IsNoRecordsTextVisible = false;
-                return;
+                // An unreachable server takes the failed answer's branch below; the error has reported itself.
             }
-            if (benefitsReponse.StatusCode == HttpStatusCode.OK)
+            if (benefitsReponse?.StatusCode == HttpStatusCode.OK)
             {
                 var summary = await ServiceHelper<BenefitsSummary>.ReadResponse(benefitsReponse);
 
@@ -220,7 +217,7 @@ namespace DralaVan.Modules.PerformBenefits.ViewModels
             }
             else
             {
-                // Any non-200 status leads to the retry state, with DataRefresh enabling the retry
+                // Any non-200 status, or no answer, leads to the retry state, with DataRefresh enabling the retry
                 // action.
                 HasBenefits = false;
                 BenefitsListItems = null;
