@@ -240,6 +240,8 @@ public partial class PaperLessDocumentsSummaryViewModel : ViewModelBase, ITapLoc
                     }
                     else
                     {
+                        // Not disabled: the option stays consented.
+                        paperlessDocument.HasConsented = true;
                         await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Zallaria"), TextHelper.GetText("UnknownError"), TextHelper.GetText("Ok"));
                         return;
                     }

@@ -46,6 +46,7 @@ namespace DralaVan.Modules.Pay.ViewModels
 
 		public ICommand ComparePaystubsCommand { get; }
 		public ICommand ViewPaystubDocumentCommand { get; }
+		public ICommand RetryCommand { get; }
 
 		public PayDetailsViewModel(IAppUtil appUtil, IMobileAuthHcmClient mobileAuthHcmClient, ILogger logger)
 		{
@@ -56,6 +57,12 @@ namespace DralaVan.Modules.Pay.ViewModels
 			ComparePaystubsCommand = new Command(async () =>
 				await Shell.Current.GoToAsync("PaystubsToCompare", new Dictionary<string, object> { { "selectedPaystub", SelectedPaystub } }));
 			ViewPaystubDocumentCommand = new Command(async () => await ViewPaystubDocument());
+			RetryCommand = new Command(async () =>
+			{
+				RefreshObj.IsNoRecordsTextVisible = true;
+				RefreshObj.DataRefresh = false;
+				await LoadData();
+			});
 		}
 
 		public async void ApplyQueryAttributes(IDictionary<string, object> query)

@@ -32,6 +32,25 @@ namespace DralaVan.Tests.Pay
         }
 
         [Fact]
+        public void Paystub_AFailedLoadShowsTheRetry_WhichLoadsTheDetails()
+        {
+            var phone = PaySession.OpenPay();
+            const string details = "GET/mobilepayrollservice/api/v3/paydetails/clients/_/employees/_/paystubs/_";
+            TestApp.WithAnswer(details + ".status", "500", () => TestApp.WithAnswer(details + ".json", "{}", () =>
+            {
+                phone.Run("tap 11/27/2026");
+                TestApp.WaitFor(() => phone.ViewModel<PayDetailsViewModel>().RefreshObj.DataRefresh);
+                Assert.Contains("[button] Retry", phone.Run("show"));
+            }));
+
+            phone.Run("tap Retry");
+            TestApp.WaitFor(() => phone.ViewModel<PayDetailsViewModel>().HasPaystubDetails);
+            var screen = phone.Run("show");
+            Assert.Contains("$1,654.32", screen);
+            Assert.DoesNotContain("[button] Retry", screen);
+        }
+
+        [Fact]
         public void ComparePaystubs_ComputesTheVariances()
         {
             var phone = PaySession.OpenPay();
@@ -106,6 +125,27 @@ namespace DralaVan.Tests.Pay
             Assert.False(phone.RunOnUi(() => refreshView.IsRefreshing));
             Assert.Single(PaySession.Sent("GET", "/paperlessoptions"));
             Assert.Contains("1095-C", phone.Run("show"));
+        }
+
+        [Fact]
+        public void Paperless_AFailedDisableKeepsTheOptionOn()
+        {
+            var phone = OpenPaperless();
+            const string submit = "POST/PayrollEmployeeSetup/v1/employees/_/paperlessoptions";
+            TestApp.WithAnswer(submit + ".status", "500", () => TestApp.WithAnswer(submit + ".json", "{}", () =>
+            {
+                phone.Run("tap W-2");
+                phone.Run("tap Disable paperless");
+                Assert.Contains("[dialog] An unknown error occurred.", phone.Run("show"));
+                phone.Run("tap OK");
+            }));
+
+            var w2 = phone.ViewModel<PaperLessDocumentsSummaryViewModel>().PaperLessListItems.Single(x => x.ConsentName == "W-2");
+            Assert.True(w2.HasConsented);
+            // tapped again, it offers to disable paperless again, not the consent to sign
+            phone.Run("tap W-2");
+            Assert.Contains("[dialog buttons] Disable paperless", phone.Run("show"));
+            phone.Run("tap Cancel request");
         }
 
         [Fact]
