@@ -88,9 +88,10 @@ public partial class ShiftCoverViewModel : ViewModelBase
             return;
         }
         var day = MyShift.StartAt.GetValueOrDefault().Date;
-        var from = day + FromTime;
-        // A part that ends before it starts runs past midnight.
-        var to = (ToTime <= FromTime ? day.AddDays(1) : day) + ToTime;
+        // Of a shift that runs past midnight, a part that starts before the shift's start time
+        // starts after midnight; a part that ends before it starts runs past midnight.
+        var from = (FromTime < MyShift.StartAt.GetValueOrDefault().TimeOfDay && MyShift.EndAt.GetValueOrDefault().Date > day ? day.AddDays(1) : day) + FromTime;
+        var to = (ToTime <= FromTime ? from.Date.AddDays(1) : from.Date) + ToTime;
         await Shell.Current.GoToAsync("ShiftCoverSendRequestView", new Dictionary<string, object>
         {
             { "SelectedEmployees", SelectedEmployees },

@@ -62,7 +62,7 @@ namespace DralaVan.Tests.Schedule
         /// to come, as a shift is traded, covered or dropped only before it starts. The steps get
         /// the label of that week's Monday shift.
         /// </summary>
-        private static void WithUpcomingWeek(Action<string> steps)
+        private static void WithUpcomingWeek(Action<string> steps, Action<JToken> monday = null)
         {
             var week = SampleWeek.AddDays(7 * ((DateTime.Today - SampleWeek).Days / 7 + 1));
             const string file = "GET/paycorschedulingwrapper/Schedule/mySchedule.json";
@@ -70,6 +70,7 @@ namespace DralaVan.Tests.Schedule
             foreach (var shift in shifts)
                 foreach (var key in new[] { "startAt", "endAt" })
                     shift[key] = ((DateTime)shift[key]).Add(week - SampleWeek);
+            monday?.Invoke(shifts[0]);
             TestApp.WithAnswer(file, shifts.ToString(), () =>
             {
                 OpenScheduleTab(0, week);
@@ -128,6 +129,28 @@ namespace DralaVan.Tests.Schedule
             Phone.Run("back");
             Assert.Contains("No employee selected", screen);
             Assert.DoesNotContain(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/requests/cover"));
+        });
+
+        [Fact]
+        public void CoverRequest_ForTheHoursOfANightShiftAfterMidnight_IsForTheNextDay() => WithUpcomingWeek(monday =>
+        {
+            Phone.Run("tap " + monday);
+            Phone.Run("tap Cover shift");
+            OnUi(() => Vm<ShiftCoverViewModel>().IsWholeShift = false);
+            Phone.Run("type From 02:00");
+            Phone.Run("type To 06:00");
+            Phone.Run("tap Sam Worker");
+            Phone.Run("tap Next");
+            Phone.Run("tap Send request");
+
+            var body = JObject.Parse(Sent("POST", "/paycorschedulingwrapper/requests/cover"));
+            Assert.Equal(DayOfWeek.Tuesday, ((DateTime)body["partShiftStartDate"]).DayOfWeek);
+            Assert.Equal(DayOfWeek.Tuesday, ((DateTime)body["partShiftEndDate"]).DayOfWeek);
+        }, shift =>
+        {
+            // Monday 10:00 PM to Tuesday 6:00 AM.
+            shift["startAt"] = ((DateTime)shift["startAt"]).Date.AddHours(22);
+            shift["endAt"] = ((DateTime)shift["startAt"]).AddHours(8);
         });
 
         [Fact]
