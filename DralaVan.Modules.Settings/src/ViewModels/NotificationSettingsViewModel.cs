@@ -170,8 +170,16 @@ namespace DralaVan.Modules.Settings.ViewModels
             // The culture name is lowercased before it is sent, so "en-US" goes out as "en-us".
             // The texts that come back are in that language.
             var culture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture.ToString().ToLower();
-            var res = await _pushNotificationService.GetNotificationPreferences(culture);
-            if (res.StatusCode == HttpStatusCode.OK)
+            HttpResponseMessage res = null;
+            try
+            {
+                res = await _pushNotificationService.GetNotificationPreferences(culture);
+            }
+            catch (AppNetworkError)
+            {
+                // An unreachable server takes the failed answer's branch below; the error has reported itself.
+            }
+            if (res?.StatusCode == HttpStatusCode.OK)
             {
                 var notificationData = await ServiceHelper<NotificationSettings>.ReadResponse(res);
 

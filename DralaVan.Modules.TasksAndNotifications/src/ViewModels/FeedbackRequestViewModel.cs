@@ -54,6 +54,7 @@ public partial class FeedbackRequestViewModel : ViewModelBase
     public ICommand GotoZallariaWebCommand { get; }
     public ICommand EditorTextChangedCommand { get; }
     public ICommand SubmitFeedbackCommand { get; }
+    public ICommand RetryCommand { get; }
 
     public FeedbackRequestViewModel(IBrowser browser, IActivityIndicator activityIndicator, IMobileAuthHcmClient mobileAuthHcmClient,
         IAppUtil appUtil, IAlertsHelper alertsHelper, IToast toastHelper, ILogger logger)
@@ -69,6 +70,7 @@ public partial class FeedbackRequestViewModel : ViewModelBase
         GotoZallariaWebCommand = new Command(async () => await _browser.OpenAsync(EmployeeTask.EventUrl));
         EditorTextChangedCommand = new Command(UpdateTextCounter);
         SubmitFeedbackCommand = new Command(SubmitFeedback);
+        RetryCommand = new Command(async () => await InitializeAsync());
         UpdateTextCounter();
     }
 

@@ -58,6 +58,7 @@ public partial class ProcessFlowViewModel : ViewModelBase
     public ICommand GotoZallariaWebCommand { get; }
     public ICommand ApproveCommand { get; }
     public ICommand DenyCommand { get; }
+    public ICommand RetryCommand { get; }
 
     public ProcessFlowViewModel(IBrowser browser, IActivityIndicator activityIndicator, IAuthenticatedApimClient authenticatedApimClient,
         IAppUtil appUtil, IAlertsHelper alertsHelper, IToast toastHelper, ILogger logger)
@@ -74,6 +75,7 @@ public partial class ProcessFlowViewModel : ViewModelBase
         GotoZallariaWebCommand = new Command(async () => await _browser.OpenAsync(EmployeeTask.EventUrl));
         ApproveCommand = new Command(async () => await Submit(SubmitActionType.Approve));
         DenyCommand = new Command(async () => await Submit(SubmitActionType.Deny));
+        RetryCommand = new Command(async () => await LoadFlowData());
     }
 
     partial void OnEmployeeTaskChanged(EmployeeTask value) => _ = LoadFlowData();

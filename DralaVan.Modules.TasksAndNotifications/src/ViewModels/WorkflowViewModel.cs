@@ -51,6 +51,7 @@ public partial class WorkflowViewModel : ViewModelBase
     public ICommand GotoZallariaWebCommand { get; }
     public ICommand ApproveCommand { get; }
     public ICommand DenyCommand { get; }
+    public ICommand RetryCommand { get; }
 
     public WorkflowViewModel(IBrowser browser, IActivityIndicator activityIndicator, IMobileAuthHcmClient mobileAuthHcmClient,
         IAppUtil appUtil, IAlertsHelper alertsHelper, IToast toastHelper, ILogger logger)
@@ -66,6 +67,7 @@ public partial class WorkflowViewModel : ViewModelBase
         GotoZallariaWebCommand = new Command(async () => await _browser.OpenAsync(EmployeeTask.EventUrl));
         ApproveCommand = new Command(async () => await SubmitAction(TaskAction.Approved));
         DenyCommand = new Command(async () => await SubmitAction(TaskAction.Denied));
+        RetryCommand = new Command(async () => await LoadTaskDetails());
     }
 
     partial void OnEmployeeTaskChanged(EmployeeTask value) => _ = LoadTaskDetails();

@@ -125,6 +125,27 @@ namespace DralaVan.Tests.Settings
         }
 
         [Fact]
+        public void NotificationSettings_ServerUnreachable_ShowsTheRetry_WhichLoadsThemOnceItIsBack()
+        {
+            var config = Phone.Services.GetRequiredService<IAppConfiguration>();
+            var baseUrl = config.BaseUrl;
+            var stopped = ApiServerHost.Start();
+            stopped.Dispose();
+            config.BaseUrl = stopped.BaseUrl;
+            try
+            {
+                AuthFlow.Run("goto NotificationSettings");
+                Assert.Contains("[button] Retry", AuthFlow.WaitFor("[button] Retry"));
+
+                // The server is back at the same address.
+                using var back = ApiServerHost.Start(new Uri(stopped.BaseUrl).Port);
+                Phone.Run("tap Retry");
+                Assert.Contains("Paycheck available", AuthFlow.WaitFor("Paycheck available"));
+            }
+            finally { config.BaseUrl = baseUrl; }
+        }
+
+        [Fact]
         public void ChangePassword_OpensTheWebPageWithTheSessionToken()
         {
             var vm = Open<ChangePasswordViewModel>("Settings", "Change password");

@@ -184,6 +184,24 @@ namespace DralaVan.Tests.TasksAndNotifications
             Assert.IsType<DralaVan.Modules.TasksAndNotifications.Views.TasksAndNotifications>(Phone.CurrentPage);
         }
 
+        [Theory]
+        [InlineData("Approve Sam Worker's address change", "GET/mobilehrservice/api/v1/company/_/clients/_/employees/_/taskdetails/11111111-0000-0000-0000-000000000006/tasktype/_", "9 New Street")]
+        [InlineData("Feedback for Sam Worker", "GET/mobilehrservice/api/v1/company/_/clients/_/employees/_/taskdetails/11111111-0000-0000-0000-000000000003/tasktype/_", "How does Sam work with the team?")]
+        [InlineData("Approve Sam Worker's pay rate change", "GET/processflow/v1/company/_/workflow-instances/66666666-0000-0000-0000-000000000001", "24.50")]
+        public void TaskDetails_AFailedLoadShowsTheRetry_WhichLoadsThem(string task, string answer, string detail)
+        {
+            TestApp.WithAnswer(answer + ".status", "500", () => TestApp.WithAnswer(answer + ".json", "{}", () =>
+            {
+                Open(task);
+                TestApp.WaitFor(() => Phone.Run("show").Contains("[button] Retry"));
+                Assert.Contains("[button] Retry", Phone.Run("show"));
+            }));
+
+            Phone.Run("tap Retry");
+            TestApp.WaitFor(() => Phone.Run("show").Contains(detail));
+            Assert.Contains(detail, Phone.Run("show"));
+        }
+
         [Fact]
         public void FailedCompletion_ShowsTheErrorAndStaysOnTheTask()
         {
