@@ -15,8 +15,8 @@ namespace DralaVan.Modules.TimeCard.ViewModels
 {
     /// <summary>
     /// The pay item attestation of a punch: the client's pay item questions (payItemAttestation),
-    /// an amount for each or "no pay item recorded"; submit makes the punch and sends the pay
-    /// items (OtherPayItems).
+    /// an amount for each or "no pay item recorded"; submit makes the punch (unless the meal
+    /// attestation has made it) and sends the pay items (OtherPayItems).
     /// </summary>
     public partial class PunchPayItemAttestationViewModel : ViewModelBase
     {
@@ -35,8 +35,13 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         [ObservableProperty]
         private bool _hasPunchPayItemAttestation;
 
+        /// <summary>The "no pay items recorded" row shows while no amount is entered.</summary>
         [ObservableProperty]
-        private bool _hasNoPayItemRecorded;
+        private bool _hasNoPayItemRecorded = true;
+
+        /// <summary>The row's check box: no pay item to record.</summary>
+        [ObservableProperty]
+        private bool _isChecked;
 
         [ObservableProperty]
         private bool _isLastPunchOfTheDayQuestionVisible;
@@ -115,18 +120,19 @@ namespace DralaVan.Modules.TimeCard.ViewModels
             return false;
         }
 
-        /// <summary>An amount entered clears "no pay item recorded".</summary>
+        /// <summary>An amount entered hides and clears "no pay item recorded"; with none it shows again.</summary>
         public void ValidateNoPayItemCheck()
         {
-            if (PunchPayItemAttestation?.Any(q => !string.IsNullOrWhiteSpace(q.Amount)) == true)
-                HasNoPayItemRecorded = false;
+            HasNoPayItemRecorded = PunchPayItemAttestation?.Any(q => !string.IsNullOrWhiteSpace(q.Amount)) != true;
+            if (!HasNoPayItemRecorded)
+                IsChecked = false;
         }
 
         [RelayCommand]
         private void NoPayItemTapped()
         {
-            HasNoPayItemRecorded = !HasNoPayItemRecorded;
-            if (HasNoPayItemRecorded)
+            IsChecked = !IsChecked;
+            if (IsChecked)
                 foreach (var question in PunchPayItemAttestation ?? new ObservableCollection<PayItemAttestationQuestion>())
                     question.Amount = null;
         }
@@ -138,14 +144,15 @@ namespace DralaVan.Modules.TimeCard.ViewModels
         private async Task Submit()
         {
             var items = PunchPayItemAttestation?.Where(q => !string.IsNullOrWhiteSpace(q.Amount)).ToList() ?? new List<PayItemAttestationQuestion>();
-            if (!items.Any() && !HasNoPayItemRecorded)
+            if (!items.Any() && !IsChecked)
             {
                 await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("Error"), TextHelper.GetText("AnswerAllQuestions"), TextHelper.GetText("AlertOk"));
                 return;
             }
             try
             {
-                if (!await _punchHelper.TryCreatePunch())
+                // The meal attestation ("isDetailed") has made the punch before it opens this page.
+                if (!IsDetailed && !await _punchHelper.TryCreatePunch())
                     return;
                 if (items.Any())
                 {

@@ -134,6 +134,43 @@ namespace DralaVan.Tests.TimeCard
         }
 
         [Fact]
+        public void PayItemAttestation_AfterTheMealAttestationsPunch_SendsThePayItemsWithoutASecondPunch()
+        {
+            var phone = Open("MealAttestation");
+            var punchInformation = phone.Services.GetRequiredService<IAppUtil>().PunchInformation;
+            var (attestation, payItems) = (punchInformation.HasPayItemAttestation, punchInformation.HasPayItems);
+            punchInformation.HasPayItemAttestation = punchInformation.HasPayItems = true;
+            try
+            {
+                phone.Run("tap Yes");
+                phone.Run("tap Submit");
+                Assert.Contains("How much did you receive in tips today?", phone.Run("show"));
+                phone.Run("type 0.00 12.50");
+                phone.Run("tap Submit");
+
+                Assert.Single(TestApp.Server.Requests, r => r.Method == "POST" && r.Path.EndsWith("/time/submitpunch"));
+                Assert.Contains("\"amount\":\"12.50\"", Sent("POST", "/time/v2/employee/OtherPayItems").Body.Replace(" ", ""));
+            }
+            finally
+            {
+                (punchInformation.HasPayItemAttestation, punchInformation.HasPayItems) = (attestation, payItems);
+            }
+        }
+
+        [Fact]
+        public void PayItemAttestation_NoPayItemsRecorded_PunchesWithNoPayItem()
+        {
+            var phone = Open("PunchPayItemAttestation");
+            Assert.Contains("No pay items recorded", phone.Run("show"));
+            phone.Run("tap checkbox_unchecked");
+            phone.Run("tap Submit");
+
+            Sent("POST", "/time/submitpunch");
+            Assert.DoesNotContain(TestApp.Server.Requests, r => r.Path.EndsWith("/OtherPayItems"));
+            Assert.DoesNotContain("Please answer all questions.", phone.Run("show"));
+        }
+
+        [Fact]
         public void AddPayItem_SendsTheAmountForTheEarningCode_AndRefusesNoAmount()
         {
             var phone = Open("AddPayItem");
