@@ -158,6 +158,8 @@ namespace DralaVan.Tests.TasksAndNotifications
             Assert.IsType<Workflow>(Phone.CurrentPage);
             Assert.Contains("9 New Street", screen);
             Assert.Contains("Dana Demo", screen);
+            Phone.Run("tap Open on the web");
+            Assert.Contains("http://127.0.0.1:5080/tasks/workflow", Phone.Device.OpenedUrls);
 
             Phone.Run("type Reason Confirmed with Sam");
             Phone.Run("tap Approve");
