@@ -87,10 +87,11 @@ public partial class ShiftCoverViewModel : ViewModelBase
             await _alertsHelper.DisplayAlertAsync(TextHelper.GetText("CoverShift"), TextHelper.GetText("NoEmployeeSelected"), TextHelper.GetText("Ok"));
             return;
         }
-        var day = MyShift.StartAt.GetValueOrDefault().Date;
+        var start = MyShift.StartAt.GetValueOrDefault();
+        var day = start.Date;
         // Of a shift that runs past midnight, a part that starts before the shift's start time
         // starts after midnight; a part that ends before it starts runs past midnight.
-        var from = (FromTime < MyShift.StartAt.GetValueOrDefault().TimeOfDay && MyShift.EndAt.GetValueOrDefault().Date > day ? day.AddDays(1) : day) + FromTime;
+        var from = (FromTime < start.TimeOfDay && MyShift.EndAt.GetValueOrDefault().Date > day ? day.AddDays(1) : day) + FromTime;
         var to = (ToTime <= FromTime ? from.Date.AddDays(1) : from.Date) + ToTime;
         await Shell.Current.GoToAsync("ShiftCoverSendRequestView", new Dictionary<string, object>
         {

@@ -5,6 +5,7 @@ using DralaVan.Modules.Dashboard.ViewModels;
 using DralaVan.Modules.PerformBenefits.ViewModels;
 using DralaVan.Shared.Config;
 using DralaVan.Shared.Enums;
+using DralaVan.Tests.Auth;
 using DralaVan.Tests.Start;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -143,8 +144,7 @@ namespace DralaVan.Tests.PerformBenefits
         {
             server.Dispose();
             Phone.Run(step);
-            TestApp.WaitFor(() => Phone.Run("show").Contains("[button] Retry"));
-            Assert.Contains("[button] Retry", Phone.Run("show"));
+            Assert.Contains("[button] Retry", AuthFlow.WaitFor("[button] Retry"));
         });
 
         [Fact]

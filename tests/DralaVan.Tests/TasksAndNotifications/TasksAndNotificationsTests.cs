@@ -9,6 +9,7 @@ using DralaVan.Modules.TasksAndNotifications.ViewModels;
 using DralaVan.Modules.TasksAndNotifications.Views;
 using DralaVan.Shared.Utilities;
 using DralaVan.Shared.ViewModels;
+using DralaVan.Tests.Auth;
 using DralaVan.Tests.Start;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -195,13 +196,11 @@ namespace DralaVan.Tests.TasksAndNotifications
             TestApp.WithAnswer(answer + ".status", "500", () => TestApp.WithAnswer(answer + ".json", "{}", () =>
             {
                 Open(task);
-                TestApp.WaitFor(() => Phone.Run("show").Contains("[button] Retry"));
-                Assert.Contains("[button] Retry", Phone.Run("show"));
+                Assert.Contains("[button] Retry", AuthFlow.WaitFor("[button] Retry"));
             }));
 
             Phone.Run("tap Retry");
-            TestApp.WaitFor(() => Phone.Run("show").Contains(detail));
-            Assert.Contains(detail, Phone.Run("show"));
+            Assert.Contains(detail, AuthFlow.WaitFor(detail));
         }
 
         [Fact]
